@@ -1,0 +1,53 @@
+using System;
+using Linq = System.Linq.Expressions;
+using System.Data.Metadata.Edm;
+using System.Data.Entity;
+using System.Data.Objects;
+using System.Data.Entity.Infrastructure;
+
+using MileLio.Common.Manager;
+using MileLio.Entities;
+
+
+using MileLio.Commons.CommonClasses;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+using IGenericRepositoryData = MileLio.Commons.IGenericRepository;
+
+using System.Data.SqlClient;
+using MileLio.Entities.CompararInventario;
+using MileLio.Commons.Exceptions;
+
+using MileLio.Entities.Extensions;
+using MileLio.Commons.Resources;
+
+using System.Data.Objects.DataClasses;
+
+using MileLio.Common.Exceptions;
+
+using Model = MileLio.Common.BL.Model;
+
+using MileLio.Common.BL.ParamObjects;
+
+using MileLio.Commons.Properties;
+using MileLio.Commons.Validations;
+
+using MileLio.Common;
+using MileLio.Entities.RemitosEntregados;
+using MileLio.Common.BL.Model;
+
+namespace MileLio.Common.BL
+{
+    public partial class StockCommonMgr : BLManager
+    {
+        private bool EsPedidoNuevoDeSucursalActual(PedidoSelectionData x) {
+            return x.IDSucursalOrigen == Sucursal.ID && x.EstadoPedido == EstadoPedido.Nuevo    ;
+        }
+        private class StockDepositoSKU 
+        {
+            public Int64 IDSku = 0;
+            public Double Cantidad = 0;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Milelio.Entities
+{
+    public class ProductoRestriccionDC
+    {
+        public ProductoRestriccionDC()
+        {
+
+        }
+    }
+}
