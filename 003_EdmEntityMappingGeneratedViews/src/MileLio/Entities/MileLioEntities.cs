@@ -4,7 +4,7 @@ namespace MileLio.Entities
 {
     public partial class MileLioEntities
     {
-        public System.Data.Objects.ObjectQuery<CategoriaClienteRetailSucursal> _CategoriaClienteRetailSucursalSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<CategoriaClienteRetailSucursal> _CategoriaClienteRetailSucursalSet
         {
             get
             {
@@ -16,7 +16,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<CategoriaClienteRetailSucursal> _EmptyCategoriaClienteRetailSucursalSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<CategoriaClienteRetailSucursal> _EmptyCategoriaClienteRetailSucursalSet
         {
             get
             {
@@ -28,7 +28,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Promocion> EmptyPromocionSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Promocion> EmptyPromocionSet
         {
             get
             {
@@ -40,7 +40,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Promocion> PromocionSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Promocion> PromocionSet
         {
             get
             {
@@ -52,7 +52,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<PromocionAplicada> EmptyPromocionAplicadaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<PromocionAplicada> EmptyPromocionAplicadaSet
         {
             get
             {
@@ -64,7 +64,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<PromocionAplicada> PromocionAplicadaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<PromocionAplicada> PromocionAplicadaSet
         {
             get
             {
@@ -76,7 +76,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<PromocionEnGrupo> EmptyPromocionEnGrupoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<PromocionEnGrupo> EmptyPromocionEnGrupoSet
         {
             get
             {
@@ -88,7 +88,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<PromocionEnGrupo> PromocionEnGrupoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<PromocionEnGrupo> PromocionEnGrupoSet
         {
             get
             {
@@ -100,7 +100,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<PromocionesGrupo> EmptyPromocionesGrupoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<PromocionesGrupo> EmptyPromocionesGrupoSet
         {
             get
             {
@@ -112,7 +112,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<PromocionesGrupo> PromocionesGrupoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<PromocionesGrupo> PromocionesGrupoSet
         {
             get
             {
@@ -124,7 +124,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<FacturaTerminoPago> EmptyFacturaTerminoPagoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<FacturaTerminoPago> EmptyFacturaTerminoPagoSet
         {
             get
             {
@@ -136,7 +136,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<FacturaTerminoPago> FacturaTerminoPagoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<FacturaTerminoPago> FacturaTerminoPagoSet
         {
             get
             {
@@ -148,7 +148,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<TerminoPago> EmptyTerminoPagoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<TerminoPago> EmptyTerminoPagoSet
         {
             get
             {
@@ -160,7 +160,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<TerminoPago> TerminoPagoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<TerminoPago> TerminoPagoSet
         {
             get
             {
@@ -172,7 +172,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<TerminoPagoEmpresa> EmptyTerminoPagoEmpresaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<TerminoPagoEmpresa> EmptyTerminoPagoEmpresaSet
         {
             get
             {
@@ -184,7 +184,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<TerminoPagoEmpresa> TerminoPagoEmpresaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<TerminoPagoEmpresa> TerminoPagoEmpresaSet
         {
             get
             {
@@ -196,7 +196,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<CuponesConciliacion> EmptyCuponesConciliacionSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<CuponesConciliacion> EmptyCuponesConciliacionSet
         {
             get
             {
@@ -208,7 +208,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<CuponesConciliacion> CuponesConciliacionSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<CuponesConciliacion> CuponesConciliacionSet
         {
             get
             {
@@ -220,7 +220,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<CuentaCliente> EmptyCuentaClienteSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<CuentaCliente> EmptyCuentaClienteSet
         {
             get
             {
@@ -232,7 +232,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<CuentaCliente> CuentaClienteSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<CuentaCliente> CuentaClienteSet
         {
             get
             {
@@ -244,7 +244,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<SistemaExterno> EmptySistemaExternoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<SistemaExterno> EmptySistemaExternoSet
         {
             get
             {
@@ -256,7 +256,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<SistemaExterno> SistemaExternoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<SistemaExterno> SistemaExternoSet
         {
             get
             {
@@ -268,7 +268,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<MapeoCodigosSistema> EmptyMapeoCodigosSistemaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<MapeoCodigosSistema> EmptyMapeoCodigosSistemaSet
         {
             get
             {
@@ -280,7 +280,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<MapeoCodigosSistema> MapeoCodigosSistemaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<MapeoCodigosSistema> MapeoCodigosSistemaSet
         {
             get
             {
@@ -292,7 +292,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<CasoUsoGridView> EmptyCasoUsoGridViewSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<CasoUsoGridView> EmptyCasoUsoGridViewSet
         {
             get
             {
@@ -304,7 +304,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<CasoUsoGridView> CasoUsoGridViewSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<CasoUsoGridView> CasoUsoGridViewSet
         {
             get
             {
@@ -316,7 +316,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteFinalRetail> EmptyClienteFinalRetailSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteFinalRetail> EmptyClienteFinalRetailSet
         {
             get
             {
@@ -329,7 +329,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteFinalRetail> ClienteFinalRetailSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteFinalRetail> ClienteFinalRetailSet
         {
             get
             {
@@ -342,7 +342,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteFinalRetail> _ClienteFinalRetail
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteFinalRetail> _ClienteFinalRetail
         {
             get
             {
@@ -355,7 +355,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteFinalRetail> _EmptyClienteFinalRetail
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteFinalRetail> _EmptyClienteFinalRetail
         {
             get
             {
@@ -368,7 +368,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteMayorista> EmptyClienteMayoristaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteMayorista> EmptyClienteMayoristaSet
         {
             get
             {
@@ -381,7 +381,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteMayorista> ClienteMayoristaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteMayorista> ClienteMayoristaSet
         {
             get
             {
@@ -394,7 +394,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteMayorista> _ClienteMayorista
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteMayorista> _ClienteMayorista
         {
             get
             {
@@ -407,7 +407,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteMayorista> _EmptyClienteMayorista
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteMayorista> _EmptyClienteMayorista
         {
             get
             {
@@ -420,7 +420,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteRetail> EmptyClienteRetailSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteRetail> EmptyClienteRetailSet
         {
             get
             {
@@ -433,7 +433,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteRetail> ClienteRetailSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteRetail> ClienteRetailSet
         {
             get
             {
@@ -446,7 +446,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteRetail> _ClienteRetail
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteRetail> _ClienteRetail
         {
             get
             {
@@ -459,7 +459,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<ClienteRetail> _EmptyClienteRetail
+        public System.Data.Entity.Core.Objects.ObjectQuery<ClienteRetail> _EmptyClienteRetail
         {
             get
             {
@@ -472,7 +472,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Empleado> EmptyEmpleadoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Empleado> EmptyEmpleadoSet
         {
             get
             {
@@ -485,7 +485,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Empleado> EmpleadoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Empleado> EmpleadoSet
         {
             get
             {
@@ -498,7 +498,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Empleado> _Empleado
+        public System.Data.Entity.Core.Objects.ObjectQuery<Empleado> _Empleado
         {
             get
             {
@@ -511,7 +511,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Empleado> _EmptyEmpleado
+        public System.Data.Entity.Core.Objects.ObjectQuery<Empleado> _EmptyEmpleado
         {
             get
             {
@@ -524,7 +524,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Factura> EmptyFacturaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Factura> EmptyFacturaSet
         {
             get
             {
@@ -537,7 +537,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Factura> FacturaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Factura> FacturaSet
         {
             get
             {
@@ -550,7 +550,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Factura> _Factura
+        public System.Data.Entity.Core.Objects.ObjectQuery<Factura> _Factura
         {
             get
             {
@@ -563,7 +563,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Factura> _EmptyFactura
+        public System.Data.Entity.Core.Objects.ObjectQuery<Factura> _EmptyFactura
         {
             get
             {
@@ -576,7 +576,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<HojaRuta> EmptyHojaRutaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<HojaRuta> EmptyHojaRutaSet
         {
             get
             {
@@ -589,7 +589,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<HojaRuta> HojaRutaSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<HojaRuta> HojaRutaSet
         {
             get
             {
@@ -602,7 +602,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<HojaRuta> _HojaRuta
+        public System.Data.Entity.Core.Objects.ObjectQuery<HojaRuta> _HojaRuta
         {
             get
             {
@@ -615,7 +615,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<HojaRuta> _EmptyHojaRuta
+        public System.Data.Entity.Core.Objects.ObjectQuery<HojaRuta> _EmptyHojaRuta
         {
             get
             {
@@ -628,7 +628,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Pedido> EmptyPedidoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Pedido> EmptyPedidoSet
         {
             get
             {
@@ -641,7 +641,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Pedido> PedidoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Pedido> PedidoSet
         {
             get
             {
@@ -654,7 +654,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Pedido> _Pedido
+        public System.Data.Entity.Core.Objects.ObjectQuery<Pedido> _Pedido
         {
             get
             {
@@ -667,7 +667,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Pedido> _EmptyPedido
+        public System.Data.Entity.Core.Objects.ObjectQuery<Pedido> _EmptyPedido
         {
             get
             {
@@ -680,7 +680,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Remito> EmptyRemitoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Remito> EmptyRemitoSet
         {
             get
             {
@@ -693,7 +693,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Remito> RemitoSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Remito> RemitoSet
         {
             get
             {
@@ -706,7 +706,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Remito> _Remito
+        public System.Data.Entity.Core.Objects.ObjectQuery<Remito> _Remito
         {
             get
             {
@@ -719,7 +719,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Remito> _EmptyRemito
+        public System.Data.Entity.Core.Objects.ObjectQuery<Remito> _EmptyRemito
         {
             get
             {
@@ -732,7 +732,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Vale> EmptyValeSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Vale> EmptyValeSet
         {
             get
             {
@@ -745,7 +745,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Vale> ValeSet
+        public System.Data.Entity.Core.Objects.ObjectQuery<Vale> ValeSet
         {
             get
             {
@@ -758,7 +758,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Vale> _Vale
+        public System.Data.Entity.Core.Objects.ObjectQuery<Vale> _Vale
         {
             get
             {
@@ -771,7 +771,7 @@ namespace MileLio.Entities
             }
         }
 
-        public System.Data.Objects.ObjectQuery<Vale> _EmptyVale
+        public System.Data.Entity.Core.Objects.ObjectQuery<Vale> _EmptyVale
         {
             get
             {
