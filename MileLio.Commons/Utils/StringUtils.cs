@@ -6,6 +6,24 @@ namespace MileLio.Commons.Utils
 {
     public static class StringUtils
     {
+        /// <summary>
+        /// string.Format con la cultura invariante, para que los números queden con punto decimal en SQL y mensajes.
+        /// </summary>
+        public static string FormatString(string format, params object[] args)
+        {
+            return string.Format(CultureInfo.InvariantCulture, format, args);
+        }
+
+        public static string TrimOrEmpty(string s)
+        {
+            return s == null ? "" : s.Trim();
+        }
+
+        public static bool IsNullOrEmpty(this string s)
+        {
+            return string.IsNullOrEmpty(s);
+        }
+
         public static bool IsNullOrWhiteSpace(this string s)
         {
             return string.IsNullOrWhiteSpace(s);

@@ -9,7 +9,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using MileLio.Commons.Utils;
-using Commons.Utils;
 
 namespace MileLio.Entities
 {

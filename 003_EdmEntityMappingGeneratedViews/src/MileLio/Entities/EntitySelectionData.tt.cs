@@ -9,7 +9,7 @@ namespace MileLio.Entities
         #region Properties
 
         private long _id;
-        public new long ID { get { return _id; } set { _id = value; } }
+        public override long ID { get { return _id; } set { _id = value; } }
 
         //Multiselect
         private bool _isMultiSelected;

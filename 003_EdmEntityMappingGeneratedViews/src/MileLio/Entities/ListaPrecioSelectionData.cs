@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Media;
-using MileLio.Commons.DataAccess;
 using MileLio.Commons.Utils;
 
 namespace MileLio.Entities

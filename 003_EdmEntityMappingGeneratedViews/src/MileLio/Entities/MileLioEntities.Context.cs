@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Entity;
+using System.Data.Entity.Core;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.Objects.DataClasses;
@@ -13,6 +15,7 @@ using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Exceptions.Validation;
 using MileLio.Entities.Utils;
+using UniqueConstraint = MileLio.Commons.Utils.UniqueConstraint;
 
 namespace MileLio.Entities {
     public partial class MileLioEntities : ObjectContext

@@ -1,4 +1,5 @@
 using System.Reflection;
+using MileLio.Entities;
 
 namespace Milelio.Entities
 {

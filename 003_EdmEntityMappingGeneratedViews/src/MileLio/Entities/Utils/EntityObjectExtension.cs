@@ -4,6 +4,8 @@ using System.Linq;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data;
+using System.Data.Entity;
+using System.Data.Entity.Core;
 using MileLio.Commons.Utils;
 using System.Reflection;
 using MileLio.Commons.Exceptions;

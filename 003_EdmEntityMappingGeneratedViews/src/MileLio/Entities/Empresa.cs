@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    [DataContract(IsReference = true)]
+    public partial class Empresa : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        public long ID { get { return _iDEmpresa; } }
+        public static string StaticIDPropertyName { get { return "IDEmpresa"; } }
+        public string IDPropertyName { get { return "IDEmpresa"; } }
+        public static bool StaticHasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return true; } }
+
+        private long _iDEmpresa;
+        [DataMember]
+        public long IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                        throw new InvalidOperationException("The property 'IDEmpresa' is part of the object's key and cannot be changed.");
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private DateTime _fechaCreacion;
+        [DataMember]
+        public DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private long? _usrModificacion;
+        [DataMember]
+        public long? UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private DateTime? _fechaModificacion;
+        [DataMember]
+        public DateTime? FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private string _nroRegImpositivo;
+        [DataMember]
+        public string NroRegImpositivo
+        {
+            get { return _nroRegImpositivo; }
+            set
+            {
+                if (_nroRegImpositivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NroRegImpositivo", _nroRegImpositivo);
+                    _nroRegImpositivo = value;
+                    OnPropertyChanged("NroRegImpositivo");
+                }
+            }
+        }
+
+        private bool _borrado;
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        #endregion
+        #region Navigation Properties
+
+        private ConfiguracionContableEmpresa _configuracionContable;
+        [DataMember]
+        public ConfiguracionContableEmpresa ConfiguracionContable
+        {
+            get { return _configuracionContable; }
+            set
+            {
+                if (!ReferenceEquals(_configuracionContable, value))
+                {
+                    var previousValue = _configuracionContable;
+                    _configuracionContable = value;
+                    FixupConfiguracionContable(previousValue);
+                    OnNavigationPropertyChanged("ConfiguracionContable");
+                }
+            }
+        }
+
+        #endregion
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+                ChangeTracker.State = ObjectState.Modified;
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                _changeTracker = value;
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted) ClearNavigationProperties();
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            ConfiguracionContable = null;
+        }
+
+        #endregion
+        #region Association Fixup
+
+        private void FixupConfiguracionContable(ConfiguracionContableEmpresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && ReferenceEquals(previousValue.Empresa, this)) previousValue.Empresa = null;
+            if (ConfiguracionContable != null) ConfiguracionContable.Empresa = this;
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ConfiguracionContable") && ChangeTracker.OriginalValues["ConfiguracionContable"] == ConfiguracionContable)
+                    ChangeTracker.OriginalValues.Remove("ConfiguracionContable");
+                else
+                    ChangeTracker.RecordOriginalValue("ConfiguracionContable", previousValue);
+                if (ConfiguracionContable != null && !ConfiguracionContable.ChangeTracker.ChangeTrackingEnabled) ConfiguracionContable.StartTracking();
+            }
+        }
+
+        #endregion
+
+        public virtual void Validate()
+        {
+        }
+
+        public virtual List<UniqueConstraint> GetUniqueKeyProperties()
+        {
+            return null;
+        }
+
+        public override bool Equals(object o)
+        {
+            return this.IsEntityEqual(o);
+        }
+
+        public override int GetHashCode()
+        {
+            return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+    }
+}

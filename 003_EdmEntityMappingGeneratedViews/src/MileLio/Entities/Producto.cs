@@ -1,0 +1,526 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    [DataContract(IsReference = true)]
+    public partial class Producto : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        public long ID { get { return _iDProducto; } }
+        public static string StaticIDPropertyName { get { return "IDProducto"; } }
+        public string IDPropertyName { get { return "IDProducto"; } }
+        public static bool StaticHasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return true; } }
+
+        private long _iDProducto;
+        [DataMember]
+        public long IDProducto
+        {
+            get { return _iDProducto; }
+            set
+            {
+                if (_iDProducto != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                        throw new InvalidOperationException("The property 'IDProducto' is part of the object's key and cannot be changed.");
+                    _iDProducto = value;
+                    OnPropertyChanged("IDProducto");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private DateTime _fechaCreacion;
+        [DataMember]
+        public DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private long? _usrModificacion;
+        [DataMember]
+        public long? UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private DateTime? _fechaModificacion;
+        [DataMember]
+        public DateTime? FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private long _iDUnidadMedida;
+        [DataMember]
+        public long IDUnidadMedida
+        {
+            get { return _iDUnidadMedida; }
+            set
+            {
+                if (_iDUnidadMedida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadMedida", _iDUnidadMedida);
+                    if (!IsDeserializing && UnidadMedida != null && UnidadMedida.IDUnidad != value) UnidadMedida = null;
+                    _iDUnidadMedida = value;
+                    OnPropertyChanged("IDUnidadMedida");
+                }
+            }
+        }
+
+        private long? _iDUnidadVtaDefecto;
+        [DataMember]
+        public long? IDUnidadVtaDefecto
+        {
+            get { return _iDUnidadVtaDefecto; }
+            set
+            {
+                if (_iDUnidadVtaDefecto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadVtaDefecto", _iDUnidadVtaDefecto);
+                    if (!IsDeserializing && UnidadVtaDefecto != null && UnidadVtaDefecto.IDUnidad != value) UnidadVtaDefecto = null;
+                    _iDUnidadVtaDefecto = value;
+                    OnPropertyChanged("IDUnidadVtaDefecto");
+                }
+            }
+        }
+
+        private long? _iDUnidadStockDefecto;
+        [DataMember]
+        public long? IDUnidadStockDefecto
+        {
+            get { return _iDUnidadStockDefecto; }
+            set
+            {
+                if (_iDUnidadStockDefecto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadStockDefecto", _iDUnidadStockDefecto);
+                    if (!IsDeserializing && UnidadStockDefecto != null && UnidadStockDefecto.IDUnidad != value) UnidadStockDefecto = null;
+                    _iDUnidadStockDefecto = value;
+                    OnPropertyChanged("IDUnidadStockDefecto");
+                }
+            }
+        }
+
+        private long? _iDTemporada;
+        [DataMember]
+        public long? IDTemporada
+        {
+            get { return _iDTemporada; }
+            set
+            {
+                if (_iDTemporada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTemporada", _iDTemporada);
+                    if (!IsDeserializing && Temporada != null && Temporada.IDTemporada != value) Temporada = null;
+                    _iDTemporada = value;
+                    OnPropertyChanged("IDTemporada");
+                }
+            }
+        }
+
+        private string _codigoInterno;
+        [DataMember]
+        public string CodigoInterno
+        {
+            get { return _codigoInterno; }
+            set
+            {
+                if (_codigoInterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoInterno", _codigoInterno);
+                    _codigoInterno = value;
+                    OnPropertyChanged("CodigoInterno");
+                }
+            }
+        }
+
+        private long _iDUnidadGestion;
+        [DataMember]
+        public long IDUnidadGestion
+        {
+            get { return _iDUnidadGestion; }
+            set
+            {
+                if (_iDUnidadGestion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    _iDUnidadGestion = value;
+                    OnPropertyChanged("IDUnidadGestion");
+                }
+            }
+        }
+
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private bool _borrado;
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        #endregion
+        #region Navigation Properties
+
+        private Unidad _unidadMedida;
+        [DataMember]
+        public Unidad UnidadMedida
+        {
+            get { return _unidadMedida; }
+            set
+            {
+                if (!ReferenceEquals(_unidadMedida, value))
+                {
+                    var previousValue = _unidadMedida;
+                    _unidadMedida = value;
+                    FixupUnidadMedida(previousValue);
+                    OnNavigationPropertyChanged("UnidadMedida");
+                }
+            }
+        }
+
+        private Unidad _unidadVtaDefecto;
+        [DataMember]
+        public Unidad UnidadVtaDefecto
+        {
+            get { return _unidadVtaDefecto; }
+            set
+            {
+                if (!ReferenceEquals(_unidadVtaDefecto, value))
+                {
+                    var previousValue = _unidadVtaDefecto;
+                    _unidadVtaDefecto = value;
+                    FixupUnidadVtaDefecto(previousValue);
+                    OnNavigationPropertyChanged("UnidadVtaDefecto");
+                }
+            }
+        }
+
+        private Unidad _unidadStockDefecto;
+        [DataMember]
+        public Unidad UnidadStockDefecto
+        {
+            get { return _unidadStockDefecto; }
+            set
+            {
+                if (!ReferenceEquals(_unidadStockDefecto, value))
+                {
+                    var previousValue = _unidadStockDefecto;
+                    _unidadStockDefecto = value;
+                    FixupUnidadStockDefecto(previousValue);
+                    OnNavigationPropertyChanged("UnidadStockDefecto");
+                }
+            }
+        }
+
+        private Temporada _temporada;
+        [DataMember]
+        public Temporada Temporada
+        {
+            get { return _temporada; }
+            set
+            {
+                if (!ReferenceEquals(_temporada, value))
+                {
+                    var previousValue = _temporada;
+                    _temporada = value;
+                    FixupTemporada(previousValue);
+                    OnNavigationPropertyChanged("Temporada");
+                }
+            }
+        }
+
+        private TrackableCollection<ValorCategoria> _valoresCategoria;
+        [DataMember]
+        public TrackableCollection<ValorCategoria> ValoresCategoria
+        {
+            get
+            {
+                if (_valoresCategoria == null)
+                {
+                    _valoresCategoria = new TrackableCollection<ValorCategoria>();
+                    _valoresCategoria.CollectionChanged += FixupValoresCategoria;
+                }
+                return _valoresCategoria;
+            }
+            set
+            {
+                if (!ReferenceEquals(_valoresCategoria, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_valoresCategoria != null) _valoresCategoria.CollectionChanged -= FixupValoresCategoria;
+                    _valoresCategoria = value;
+                    if (_valoresCategoria != null) _valoresCategoria.CollectionChanged += FixupValoresCategoria;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ValoresCategoria");
+                }
+            }
+        }
+
+        #endregion
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+                ChangeTracker.State = ObjectState.Modified;
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                _changeTracker = value;
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted) ClearNavigationProperties();
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            UnidadMedida = null;
+            UnidadVtaDefecto = null;
+            UnidadStockDefecto = null;
+            Temporada = null;
+            ValoresCategoria.Clear();
+        }
+
+        #endregion
+        #region Association Fixup
+
+        private void FixupUnidadMedida(Unidad previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.ProductosUnidadMedida.Contains(this)) previousValue.ProductosUnidadMedida.Remove(this);
+            if (UnidadMedida != null)
+            {
+                if (!UnidadMedida.ProductosUnidadMedida.Contains(this)) UnidadMedida.ProductosUnidadMedida.Add(this);
+                IDUnidadMedida = UnidadMedida.IDUnidad;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadMedida") && ChangeTracker.OriginalValues["UnidadMedida"] == UnidadMedida)
+                    ChangeTracker.OriginalValues.Remove("UnidadMedida");
+                else
+                    ChangeTracker.RecordOriginalValue("UnidadMedida", previousValue);
+                if (UnidadMedida != null && !UnidadMedida.ChangeTracker.ChangeTrackingEnabled) UnidadMedida.StartTracking();
+            }
+        }
+
+        private void FixupUnidadVtaDefecto(Unidad previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.ProductosUnidadVentaDefault.Contains(this)) previousValue.ProductosUnidadVentaDefault.Remove(this);
+            if (UnidadVtaDefecto != null)
+            {
+                if (!UnidadVtaDefecto.ProductosUnidadVentaDefault.Contains(this)) UnidadVtaDefecto.ProductosUnidadVentaDefault.Add(this);
+                IDUnidadVtaDefecto = UnidadVtaDefecto.IDUnidad;
+            }
+            else
+            {
+                IDUnidadVtaDefecto = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadVtaDefecto") && ChangeTracker.OriginalValues["UnidadVtaDefecto"] == UnidadVtaDefecto)
+                    ChangeTracker.OriginalValues.Remove("UnidadVtaDefecto");
+                else
+                    ChangeTracker.RecordOriginalValue("UnidadVtaDefecto", previousValue);
+                if (UnidadVtaDefecto != null && !UnidadVtaDefecto.ChangeTracker.ChangeTrackingEnabled) UnidadVtaDefecto.StartTracking();
+            }
+        }
+
+        private void FixupUnidadStockDefecto(Unidad previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.ProductosUnidadStockDefault.Contains(this)) previousValue.ProductosUnidadStockDefault.Remove(this);
+            if (UnidadStockDefecto != null)
+            {
+                if (!UnidadStockDefecto.ProductosUnidadStockDefault.Contains(this)) UnidadStockDefecto.ProductosUnidadStockDefault.Add(this);
+                IDUnidadStockDefecto = UnidadStockDefecto.IDUnidad;
+            }
+            else
+            {
+                IDUnidadStockDefecto = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadStockDefecto") && ChangeTracker.OriginalValues["UnidadStockDefecto"] == UnidadStockDefecto)
+                    ChangeTracker.OriginalValues.Remove("UnidadStockDefecto");
+                else
+                    ChangeTracker.RecordOriginalValue("UnidadStockDefecto", previousValue);
+                if (UnidadStockDefecto != null && !UnidadStockDefecto.ChangeTracker.ChangeTrackingEnabled) UnidadStockDefecto.StartTracking();
+            }
+        }
+
+        private void FixupTemporada(Temporada previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Temporada != null)
+            {
+                IDTemporada = Temporada.IDTemporada;
+            }
+            else
+            {
+                IDTemporada = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Temporada") && ChangeTracker.OriginalValues["Temporada"] == Temporada)
+                    ChangeTracker.OriginalValues.Remove("Temporada");
+                else
+                    ChangeTracker.RecordOriginalValue("Temporada", previousValue);
+                if (Temporada != null && !Temporada.ChangeTracker.ChangeTrackingEnabled) Temporada.StartTracking();
+            }
+        }
+
+        private void FixupValoresCategoria(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (ValorCategoria item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("ValoresCategoria", item);
+                }
+            if (e.OldItems != null)
+                foreach (ValorCategoria item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("ValoresCategoria", item);
+        }
+
+        #endregion
+
+        public virtual void Validate()
+        {
+        }
+
+        public virtual List<UniqueConstraint> GetUniqueKeyProperties()
+        {
+            return null;
+        }
+
+        public override bool Equals(object o)
+        {
+            return this.IsEntityEqual(o);
+        }
+
+        public override int GetHashCode()
+        {
+            return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+         public string TemporadaString { get { return Temporada != null ? Temporada.Nombre : ""; } }
+    }
+}

@@ -1,0 +1,381 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    [DataContract(IsReference = true)]
+    public partial class ProductoEmpresa : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        public long ID { get { return _iDProductoEmpresa; } }
+        public static string StaticIDPropertyName { get { return "IDProductoEmpresa"; } }
+        public string IDPropertyName { get { return "IDProductoEmpresa"; } }
+        public static bool StaticHasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return true; } }
+
+        private long _iDProductoEmpresa;
+        [DataMember]
+        public long IDProductoEmpresa
+        {
+            get { return _iDProductoEmpresa; }
+            set
+            {
+                if (_iDProductoEmpresa != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                        throw new InvalidOperationException("The property 'IDProductoEmpresa' is part of the object's key and cannot be changed.");
+                    _iDProductoEmpresa = value;
+                    OnPropertyChanged("IDProductoEmpresa");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private DateTime _fechaCreacion;
+        [DataMember]
+        public DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private long? _usrModificacion;
+        [DataMember]
+        public long? UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private DateTime? _fechaModificacion;
+        [DataMember]
+        public DateTime? FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private bool _aLiquidar;
+        [DataMember]
+        public bool ALiquidar
+        {
+            get { return _aLiquidar; }
+            set
+            {
+                if (_aLiquidar != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ALiquidar", _aLiquidar);
+                    _aLiquidar = value;
+                    OnPropertyChanged("ALiquidar");
+                }
+            }
+        }
+
+        private long _iDProducto;
+        [DataMember]
+        public long IDProducto
+        {
+            get { return _iDProducto; }
+            set
+            {
+                if (_iDProducto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProducto", _iDProducto);
+                    if (!IsDeserializing && Producto != null && Producto.IDProducto != value) Producto = null;
+                    _iDProducto = value;
+                    OnPropertyChanged("IDProducto");
+                }
+            }
+        }
+
+        private bool _importado;
+        [DataMember]
+        public bool Importado
+        {
+            get { return _importado; }
+            set
+            {
+                if (_importado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Importado", _importado);
+                    _importado = value;
+                    OnPropertyChanged("Importado");
+                }
+            }
+        }
+
+        private bool _saldoNivelProducto;
+        [DataMember]
+        public bool SaldoNivelProducto
+        {
+            get { return _saldoNivelProducto; }
+            set
+            {
+                if (_saldoNivelProducto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SaldoNivelProducto", _saldoNivelProducto);
+                    _saldoNivelProducto = value;
+                    OnPropertyChanged("SaldoNivelProducto");
+                }
+            }
+        }
+
+        private bool _tagOn;
+        [DataMember]
+        public bool TagOn
+        {
+            get { return _tagOn; }
+            set
+            {
+                if (_tagOn != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TagOn", _tagOn);
+                    _tagOn = value;
+                    OnPropertyChanged("TagOn");
+                }
+            }
+        }
+
+        private long? _iDImpuesto;
+        [DataMember]
+        public long? IDImpuesto
+        {
+            get { return _iDImpuesto; }
+            set
+            {
+                if (_iDImpuesto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuesto", _iDImpuesto);
+                    if (!IsDeserializing && Impuesto != null && Impuesto.IDImpuesto != value) Impuesto = null;
+                    _iDImpuesto = value;
+                    OnPropertyChanged("IDImpuesto");
+                }
+            }
+        }
+
+        private bool _borrado;
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        #endregion
+        #region Navigation Properties
+
+        private Impuesto _impuesto;
+        [DataMember]
+        public Impuesto Impuesto
+        {
+            get { return _impuesto; }
+            set
+            {
+                if (!ReferenceEquals(_impuesto, value))
+                {
+                    var previousValue = _impuesto;
+                    _impuesto = value;
+                    FixupImpuesto(previousValue);
+                    OnNavigationPropertyChanged("Impuesto");
+                }
+            }
+        }
+
+        private Producto _producto;
+        [DataMember]
+        public Producto Producto
+        {
+            get { return _producto; }
+            set
+            {
+                if (!ReferenceEquals(_producto, value))
+                {
+                    var previousValue = _producto;
+                    _producto = value;
+                    FixupProducto(previousValue);
+                    OnNavigationPropertyChanged("Producto");
+                }
+            }
+        }
+
+        #endregion
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+                ChangeTracker.State = ObjectState.Modified;
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                _changeTracker = value;
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted) ClearNavigationProperties();
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            Impuesto = null;
+            Producto = null;
+        }
+
+        #endregion
+        #region Association Fixup
+
+        private void FixupImpuesto(Impuesto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Impuesto != null)
+            {
+                IDImpuesto = Impuesto.IDImpuesto;
+            }
+            else
+            {
+                IDImpuesto = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Impuesto") && ChangeTracker.OriginalValues["Impuesto"] == Impuesto)
+                    ChangeTracker.OriginalValues.Remove("Impuesto");
+                else
+                    ChangeTracker.RecordOriginalValue("Impuesto", previousValue);
+                if (Impuesto != null && !Impuesto.ChangeTracker.ChangeTrackingEnabled) Impuesto.StartTracking();
+            }
+        }
+
+        private void FixupProducto(Producto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Producto != null)
+            {
+                IDProducto = Producto.IDProducto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Producto") && ChangeTracker.OriginalValues["Producto"] == Producto)
+                    ChangeTracker.OriginalValues.Remove("Producto");
+                else
+                    ChangeTracker.RecordOriginalValue("Producto", previousValue);
+                if (Producto != null && !Producto.ChangeTracker.ChangeTrackingEnabled) Producto.StartTracking();
+            }
+        }
+
+        #endregion
+
+        public virtual void Validate()
+        {
+        }
+
+        public virtual List<UniqueConstraint> GetUniqueKeyProperties()
+        {
+            return null;
+        }
+
+        public override bool Equals(object o)
+        {
+            return this.IsEntityEqual(o);
+        }
+
+        public override int GetHashCode()
+        {
+            return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,433 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    [DataContract(IsReference = true)]
+    public partial class Remito : Documento
+    {
+        #region Primitive Properties
+
+        private bool _creadoEnDestino;
+        [DataMember]
+        public bool CreadoEnDestino
+        {
+            get { return _creadoEnDestino; }
+            set
+            {
+                if (_creadoEnDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreadoEnDestino", _creadoEnDestino);
+                    _creadoEnDestino = value;
+                    OnPropertyChanged("CreadoEnDestino");
+                }
+            }
+        }
+
+        private string _descripcion;
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private DateTime _fechaConfirmado;
+        [DataMember]
+        public DateTime FechaConfirmado
+        {
+            get { return _fechaConfirmado; }
+            set
+            {
+                if (_fechaConfirmado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaConfirmado", _fechaConfirmado);
+                    _fechaConfirmado = value;
+                    OnPropertyChanged("FechaConfirmado");
+                }
+            }
+        }
+
+        private DateTime _fechaEntregado;
+        [DataMember]
+        public DateTime FechaEntregado
+        {
+            get { return _fechaEntregado; }
+            set
+            {
+                if (_fechaEntregado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEntregado", _fechaEntregado);
+                    _fechaEntregado = value;
+                    OnPropertyChanged("FechaEntregado");
+                }
+            }
+        }
+
+        private DateTime? _fechaEnviar;
+        [DataMember]
+        public DateTime? FechaEnviar
+        {
+            get { return _fechaEnviar; }
+            set
+            {
+                if (_fechaEnviar != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEnviar", _fechaEnviar);
+                    _fechaEnviar = value;
+                    OnPropertyChanged("FechaEnviar");
+                }
+            }
+        }
+
+        private DateTime? _fechaEstimadaArribo;
+        [DataMember]
+        public DateTime? FechaEstimadaArribo
+        {
+            get { return _fechaEstimadaArribo; }
+            set
+            {
+                if (_fechaEstimadaArribo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEstimadaArribo", _fechaEstimadaArribo);
+                    _fechaEstimadaArribo = value;
+                    OnPropertyChanged("FechaEstimadaArribo");
+                }
+            }
+        }
+
+        private DateTime _fechaRecibido;
+        [DataMember]
+        public DateTime FechaRecibido
+        {
+            get { return _fechaRecibido; }
+            set
+            {
+                if (_fechaRecibido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaRecibido", _fechaRecibido);
+                    _fechaRecibido = value;
+                    OnPropertyChanged("FechaRecibido");
+                }
+            }
+        }
+
+        private long? _iDCliente;
+        [DataMember]
+        public long? IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing && Cliente != null && Cliente.IDCliente != value) Cliente = null;
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
+        private int _tEstado;
+        [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
+        private long? _iDDepositoDestino;
+        [DataMember]
+        public long? IDDepositoDestino
+        {
+            get { return _iDDepositoDestino; }
+            set
+            {
+                if (_iDDepositoDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoDestino", _iDDepositoDestino);
+                    if (!IsDeserializing && DepositoDestino != null && DepositoDestino.IDDeposito != value) DepositoDestino = null;
+                    _iDDepositoDestino = value;
+                    OnPropertyChanged("IDDepositoDestino");
+                }
+            }
+        }
+
+        private long? _iDDepositoOrigen;
+        [DataMember]
+        public long? IDDepositoOrigen
+        {
+            get { return _iDDepositoOrigen; }
+            set
+            {
+                if (_iDDepositoOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoOrigen", _iDDepositoOrigen);
+                    if (!IsDeserializing && DepositoOrigen != null && DepositoOrigen.IDDeposito != value) DepositoOrigen = null;
+                    _iDDepositoOrigen = value;
+                    OnPropertyChanged("IDDepositoOrigen");
+                }
+            }
+        }
+
+        private long? _iDFactura;
+        [DataMember]
+        public long? IDFactura
+        {
+            get { return _iDFactura; }
+            set
+            {
+                if (_iDFactura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFactura", _iDFactura);
+                    if (!IsDeserializing && Factura != null && Factura.IDDocumento != value) Factura = null;
+                    _iDFactura = value;
+                    OnPropertyChanged("IDFactura");
+                }
+            }
+        }
+
+        #endregion
+        #region Navigation Properties
+
+        private Cliente _cliente;
+        [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = _cliente;
+                    _cliente = value;
+                    FixupCliente(previousValue);
+                    OnNavigationPropertyChanged("Cliente");
+                }
+            }
+        }
+
+        private Deposito _depositoDestino;
+        [DataMember]
+        public Deposito DepositoDestino
+        {
+            get { return _depositoDestino; }
+            set
+            {
+                if (!ReferenceEquals(_depositoDestino, value))
+                {
+                    var previousValue = _depositoDestino;
+                    _depositoDestino = value;
+                    FixupDepositoDestino(previousValue);
+                    OnNavigationPropertyChanged("DepositoDestino");
+                }
+            }
+        }
+
+        private Deposito _depositoOrigen;
+        [DataMember]
+        public Deposito DepositoOrigen
+        {
+            get { return _depositoOrigen; }
+            set
+            {
+                if (!ReferenceEquals(_depositoOrigen, value))
+                {
+                    var previousValue = _depositoOrigen;
+                    _depositoOrigen = value;
+                    FixupDepositoOrigen(previousValue);
+                    OnNavigationPropertyChanged("DepositoOrigen");
+                }
+            }
+        }
+
+        private Factura _factura;
+        [DataMember]
+        public Factura Factura
+        {
+            get { return _factura; }
+            set
+            {
+                if (!ReferenceEquals(_factura, value))
+                {
+                    var previousValue = _factura;
+                    _factura = value;
+                    FixupFactura(previousValue);
+                    OnNavigationPropertyChanged("Factura");
+                }
+            }
+        }
+
+        private TrackableCollection<RemitoLinea> _lineas;
+        [DataMember]
+        public TrackableCollection<RemitoLinea> Lineas
+        {
+            get
+            {
+                if (_lineas == null)
+                {
+                    _lineas = new TrackableCollection<RemitoLinea>();
+                    _lineas.CollectionChanged += FixupLineas;
+                }
+                return _lineas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_lineas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_lineas != null) _lineas.CollectionChanged -= FixupLineas;
+                    _lineas = value;
+                    if (_lineas != null) _lineas.CollectionChanged += FixupLineas;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Lineas");
+                }
+            }
+        }
+
+        #endregion
+        #region ChangeTracking
+
+        protected override void ClearNavigationProperties()
+        {
+            base.ClearNavigationProperties();
+            Cliente = null;
+            DepositoDestino = null;
+            DepositoOrigen = null;
+            Factura = null;
+            Lineas.Clear();
+        }
+
+        #endregion
+        #region Association Fixup
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Cliente != null)
+            {
+                IDCliente = Cliente.IDCliente;
+            }
+            else
+            {
+                IDCliente = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente") && ChangeTracker.OriginalValues["Cliente"] == Cliente)
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                else
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled) Cliente.StartTracking();
+            }
+        }
+
+        private void FixupDepositoDestino(Deposito previousValue)
+        {
+            if (IsDeserializing) return;
+            if (DepositoDestino != null)
+            {
+                IDDepositoDestino = DepositoDestino.IDDeposito;
+            }
+            else
+            {
+                IDDepositoDestino = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DepositoDestino") && ChangeTracker.OriginalValues["DepositoDestino"] == DepositoDestino)
+                    ChangeTracker.OriginalValues.Remove("DepositoDestino");
+                else
+                    ChangeTracker.RecordOriginalValue("DepositoDestino", previousValue);
+                if (DepositoDestino != null && !DepositoDestino.ChangeTracker.ChangeTrackingEnabled) DepositoDestino.StartTracking();
+            }
+        }
+
+        private void FixupDepositoOrigen(Deposito previousValue)
+        {
+            if (IsDeserializing) return;
+            if (DepositoOrigen != null)
+            {
+                IDDepositoOrigen = DepositoOrigen.IDDeposito;
+            }
+            else
+            {
+                IDDepositoOrigen = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DepositoOrigen") && ChangeTracker.OriginalValues["DepositoOrigen"] == DepositoOrigen)
+                    ChangeTracker.OriginalValues.Remove("DepositoOrigen");
+                else
+                    ChangeTracker.RecordOriginalValue("DepositoOrigen", previousValue);
+                if (DepositoOrigen != null && !DepositoOrigen.ChangeTracker.ChangeTrackingEnabled) DepositoOrigen.StartTracking();
+            }
+        }
+
+        private void FixupFactura(Factura previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Factura != null)
+            {
+                IDFactura = Factura.IDDocumento;
+            }
+            else
+            {
+                IDFactura = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Factura") && ChangeTracker.OriginalValues["Factura"] == Factura)
+                    ChangeTracker.OriginalValues.Remove("Factura");
+                else
+                    ChangeTracker.RecordOriginalValue("Factura", previousValue);
+                if (Factura != null && !Factura.ChangeTracker.ChangeTrackingEnabled) Factura.StartTracking();
+            }
+        }
+
+        private void FixupLineas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (RemitoLinea item in e.NewItems)
+                {
+                    item.Remito = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Lineas", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (RemitoLinea item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Remito, this)) item.Remito = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Lineas", item);
+                }
+        }
+
+        #endregion
+    }
+}

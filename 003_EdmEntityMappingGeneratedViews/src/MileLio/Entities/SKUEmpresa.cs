@@ -1,0 +1,560 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    [DataContract(IsReference = true)]
+    public partial class SKUEmpresa : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        public long ID { get { return _iDSKUEmpresa; } }
+        public static string StaticIDPropertyName { get { return "IDSKUEmpresa"; } }
+        public string IDPropertyName { get { return "IDSKUEmpresa"; } }
+        public static bool StaticHasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return true; } }
+
+        private long _iDSKUEmpresa;
+        [DataMember]
+        public long IDSKUEmpresa
+        {
+            get { return _iDSKUEmpresa; }
+            set
+            {
+                if (_iDSKUEmpresa != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                        throw new InvalidOperationException("The property 'IDSKUEmpresa' is part of the object's key and cannot be changed.");
+                    _iDSKUEmpresa = value;
+                    OnPropertyChanged("IDSKUEmpresa");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private DateTime _fechaCreacion;
+        [DataMember]
+        public DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private long? _usrModificacion;
+        [DataMember]
+        public long? UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private DateTime? _fechaModificacion;
+        [DataMember]
+        public DateTime? FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private bool _esSaldo;
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private long _iDProductoEmpresa;
+        [DataMember]
+        public long IDProductoEmpresa
+        {
+            get { return _iDProductoEmpresa; }
+            set
+            {
+                if (_iDProductoEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProductoEmpresa", _iDProductoEmpresa);
+                    if (!IsDeserializing && ProductoEmpresa != null && ProductoEmpresa.IDProductoEmpresa != value) ProductoEmpresa = null;
+                    _iDProductoEmpresa = value;
+                    OnPropertyChanged("IDProductoEmpresa");
+                }
+            }
+        }
+
+        private long _iDSKU;
+        [DataMember]
+        public long IDSKU
+        {
+            get { return _iDSKU; }
+            set
+            {
+                if (_iDSKU != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSKU", _iDSKU);
+                    if (!IsDeserializing && SKU != null && SKU.IDSKU != value) SKU = null;
+                    _iDSKU = value;
+                    OnPropertyChanged("IDSKU");
+                }
+            }
+        }
+
+        private long _iDCalidad;
+        [DataMember]
+        public long IDCalidad
+        {
+            get { return _iDCalidad; }
+            set
+            {
+                if (_iDCalidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCalidad", _iDCalidad);
+                    if (!IsDeserializing && Calidad != null && Calidad.IDCalidad != value) Calidad = null;
+                    _iDCalidad = value;
+                    OnPropertyChanged("IDCalidad");
+                }
+            }
+        }
+
+        private long? _iDUnidadStock;
+        [DataMember]
+        public long? IDUnidadStock
+        {
+            get { return _iDUnidadStock; }
+            set
+            {
+                if (_iDUnidadStock != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadStock", _iDUnidadStock);
+                    if (!IsDeserializing && UnidadStock != null && UnidadStock.IDUnidad != value) UnidadStock = null;
+                    _iDUnidadStock = value;
+                    OnPropertyChanged("IDUnidadStock");
+                }
+            }
+        }
+
+        private long? _iDUnidadVentas;
+        [DataMember]
+        public long? IDUnidadVentas
+        {
+            get { return _iDUnidadVentas; }
+            set
+            {
+                if (_iDUnidadVentas != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadVentas", _iDUnidadVentas);
+                    if (!IsDeserializing && UnidadVentas != null && UnidadVentas.IDUnidad != value) UnidadVentas = null;
+                    _iDUnidadVentas = value;
+                    OnPropertyChanged("IDUnidadVentas");
+                }
+            }
+        }
+
+        private bool _borrado;
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
+        #endregion
+        #region Navigation Properties
+
+        private Unidad _unidadStock;
+        [DataMember]
+        public Unidad UnidadStock
+        {
+            get { return _unidadStock; }
+            set
+            {
+                if (!ReferenceEquals(_unidadStock, value))
+                {
+                    var previousValue = _unidadStock;
+                    _unidadStock = value;
+                    FixupUnidadStock(previousValue);
+                    OnNavigationPropertyChanged("UnidadStock");
+                }
+            }
+        }
+
+        private Unidad _unidadVentas;
+        [DataMember]
+        public Unidad UnidadVentas
+        {
+            get { return _unidadVentas; }
+            set
+            {
+                if (!ReferenceEquals(_unidadVentas, value))
+                {
+                    var previousValue = _unidadVentas;
+                    _unidadVentas = value;
+                    FixupUnidadVentas(previousValue);
+                    OnNavigationPropertyChanged("UnidadVentas");
+                }
+            }
+        }
+
+        private ProductoEmpresa _productoEmpresa;
+        [DataMember]
+        public ProductoEmpresa ProductoEmpresa
+        {
+            get { return _productoEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_productoEmpresa, value))
+                {
+                    var previousValue = _productoEmpresa;
+                    _productoEmpresa = value;
+                    FixupProductoEmpresa(previousValue);
+                    OnNavigationPropertyChanged("ProductoEmpresa");
+                }
+            }
+        }
+
+        private SKU _sKU;
+        [DataMember]
+        public SKU SKU
+        {
+            get { return _sKU; }
+            set
+            {
+                if (!ReferenceEquals(_sKU, value))
+                {
+                    var previousValue = _sKU;
+                    _sKU = value;
+                    FixupSKU(previousValue);
+                    OnNavigationPropertyChanged("SKU");
+                }
+            }
+        }
+
+        private Calidad _calidad;
+        [DataMember]
+        public Calidad Calidad
+        {
+            get { return _calidad; }
+            set
+            {
+                if (!ReferenceEquals(_calidad, value))
+                {
+                    var previousValue = _calidad;
+                    _calidad = value;
+                    FixupCalidad(previousValue);
+                    OnNavigationPropertyChanged("Calidad");
+                }
+            }
+        }
+
+        private TrackableCollection<CodigoBarra> _codigosBarras;
+        [DataMember]
+        public TrackableCollection<CodigoBarra> CodigosBarras
+        {
+            get
+            {
+                if (_codigosBarras == null)
+                {
+                    _codigosBarras = new TrackableCollection<CodigoBarra>();
+                    _codigosBarras.CollectionChanged += FixupCodigosBarras;
+                }
+                return _codigosBarras;
+            }
+            set
+            {
+                if (!ReferenceEquals(_codigosBarras, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_codigosBarras != null) _codigosBarras.CollectionChanged -= FixupCodigosBarras;
+                    _codigosBarras = value;
+                    if (_codigosBarras != null) _codigosBarras.CollectionChanged += FixupCodigosBarras;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("CodigosBarras");
+                }
+            }
+        }
+
+        #endregion
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+                ChangeTracker.State = ObjectState.Modified;
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                _changeTracker = value;
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted) ClearNavigationProperties();
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            UnidadStock = null;
+            UnidadVentas = null;
+            ProductoEmpresa = null;
+            SKU = null;
+            Calidad = null;
+            CodigosBarras.Clear();
+        }
+
+        #endregion
+        #region Association Fixup
+
+        private void FixupUnidadStock(Unidad previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SKUsEmpresaUnidadStock.Contains(this)) previousValue.SKUsEmpresaUnidadStock.Remove(this);
+            if (UnidadStock != null)
+            {
+                if (!UnidadStock.SKUsEmpresaUnidadStock.Contains(this)) UnidadStock.SKUsEmpresaUnidadStock.Add(this);
+                IDUnidadStock = UnidadStock.IDUnidad;
+            }
+            else
+            {
+                IDUnidadStock = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadStock") && ChangeTracker.OriginalValues["UnidadStock"] == UnidadStock)
+                    ChangeTracker.OriginalValues.Remove("UnidadStock");
+                else
+                    ChangeTracker.RecordOriginalValue("UnidadStock", previousValue);
+                if (UnidadStock != null && !UnidadStock.ChangeTracker.ChangeTrackingEnabled) UnidadStock.StartTracking();
+            }
+        }
+
+        private void FixupUnidadVentas(Unidad previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SKUsEmpresaUnidadVenta.Contains(this)) previousValue.SKUsEmpresaUnidadVenta.Remove(this);
+            if (UnidadVentas != null)
+            {
+                if (!UnidadVentas.SKUsEmpresaUnidadVenta.Contains(this)) UnidadVentas.SKUsEmpresaUnidadVenta.Add(this);
+                IDUnidadVentas = UnidadVentas.IDUnidad;
+            }
+            else
+            {
+                IDUnidadVentas = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadVentas") && ChangeTracker.OriginalValues["UnidadVentas"] == UnidadVentas)
+                    ChangeTracker.OriginalValues.Remove("UnidadVentas");
+                else
+                    ChangeTracker.RecordOriginalValue("UnidadVentas", previousValue);
+                if (UnidadVentas != null && !UnidadVentas.ChangeTracker.ChangeTrackingEnabled) UnidadVentas.StartTracking();
+            }
+        }
+
+        private void FixupProductoEmpresa(ProductoEmpresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ProductoEmpresa != null)
+            {
+                IDProductoEmpresa = ProductoEmpresa.IDProductoEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ProductoEmpresa") && ChangeTracker.OriginalValues["ProductoEmpresa"] == ProductoEmpresa)
+                    ChangeTracker.OriginalValues.Remove("ProductoEmpresa");
+                else
+                    ChangeTracker.RecordOriginalValue("ProductoEmpresa", previousValue);
+                if (ProductoEmpresa != null && !ProductoEmpresa.ChangeTracker.ChangeTrackingEnabled) ProductoEmpresa.StartTracking();
+            }
+        }
+
+        private void FixupSKU(SKU previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SKU != null)
+            {
+                IDSKU = SKU.IDSKU;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SKU") && ChangeTracker.OriginalValues["SKU"] == SKU)
+                    ChangeTracker.OriginalValues.Remove("SKU");
+                else
+                    ChangeTracker.RecordOriginalValue("SKU", previousValue);
+                if (SKU != null && !SKU.ChangeTracker.ChangeTrackingEnabled) SKU.StartTracking();
+            }
+        }
+
+        private void FixupCalidad(Calidad previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Calidad != null)
+            {
+                IDCalidad = Calidad.IDCalidad;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Calidad") && ChangeTracker.OriginalValues["Calidad"] == Calidad)
+                    ChangeTracker.OriginalValues.Remove("Calidad");
+                else
+                    ChangeTracker.RecordOriginalValue("Calidad", previousValue);
+                if (Calidad != null && !Calidad.ChangeTracker.ChangeTrackingEnabled) Calidad.StartTracking();
+            }
+        }
+
+        private void FixupCodigosBarras(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (CodigoBarra item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("CodigosBarras", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (CodigoBarra item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this)) item.SKUEmpresa = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("CodigosBarras", item);
+                }
+        }
+
+        #endregion
+
+        public virtual void Validate()
+        {
+        }
+
+        public virtual List<UniqueConstraint> GetUniqueKeyProperties()
+        {
+            return null;
+        }
+
+        public override bool Equals(object o)
+        {
+            return this.IsEntityEqual(o);
+        }
+
+        public override int GetHashCode()
+        {
+            return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+         public static string GetNombre(string calidad, IEnumerable<string> valoresSKU, string talle, bool esSaldo)
+         {
+             var partes = new List<string>(valoresSKU ?? new string[0]);
+             if (!string.IsNullOrEmpty(talle)) partes.Add(talle);
+             if (!string.IsNullOrEmpty(calidad)) partes.Add(calidad);
+             return string.Join(" ", partes) + (esSaldo ? " (Saldo)" : "");
+         }
+
+         public static string GetFullNombre(string calidad, IEnumerable<string> valoresSKU, IEnumerable<string> valoresProducto, string talle, bool esSaldo)
+         {
+             var valores = new List<string>(valoresProducto ?? new string[0]);
+             valores.AddRange(valoresSKU ?? new string[0]);
+             return GetNombre(calidad, valores, talle, esSaldo);
+         }
+    }
+}

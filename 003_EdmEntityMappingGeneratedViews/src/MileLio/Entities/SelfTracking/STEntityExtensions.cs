@@ -1,0 +1,57 @@
+using System.Reflection;
+using MileLio.Commons.Interfaces;
+
+namespace MileLio.Entities
+{
+    public static class STEntityExtensions
+    {
+        public static void StartTracking(this IObjectWithChangeTracker trackingItem)
+        {
+            trackingItem.ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        public static void StopTracking(this IObjectWithChangeTracker trackingItem)
+        {
+            trackingItem.ChangeTracker.ChangeTrackingEnabled = false;
+        }
+
+        public static T MarkAsDeleted<T>(this T trackingItem) where T : IObjectWithChangeTracker
+        {
+            trackingItem.ChangeTracker.ChangeTrackingEnabled = true;
+            trackingItem.ChangeTracker.State = ObjectState.Deleted;
+            return trackingItem;
+        }
+
+        public static T MarkAsUnchanged<T>(this T trackingItem) where T : IObjectWithChangeTracker
+        {
+            trackingItem.ChangeTracker.ChangeTrackingEnabled = true;
+            trackingItem.ChangeTracker.State = ObjectState.Unchanged;
+            return trackingItem;
+        }
+
+        public static void AcceptChanges(this IObjectWithChangeTracker trackingItem)
+        {
+            trackingItem.ChangeTracker.AcceptChanges();
+        }
+
+        /// <summary>
+        /// Valor de la propiedad que guarda la columna dbName (ID_Producto -> IDProducto); null si no hay tal propiedad.
+        /// </summary>
+        public static object GetPropertyByDbName(this ISTEntity entity, string dbName)
+        {
+            var p = entity.GetType().GetProperty(dbName.Replace("_", ""), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            return p == null ? null : p.GetValue(entity, null);
+        }
+
+        /// <summary>
+        /// Dos entidades son iguales si son la misma instancia o si son del mismo tipo y tienen el mismo ID guardado.
+        /// </summary>
+        public static bool IsEntityEqual(this ISTEntity entity, object o)
+        {
+            if (ReferenceEquals(entity, o)) return true;
+            var other = o as ISTEntity;
+            if (other == null || other.GetType() != entity.GetType() || !entity.HasOnePropertyID) return false;
+            return entity.ID > 0 && entity.ID == other.ID;
+        }
+    }
+}

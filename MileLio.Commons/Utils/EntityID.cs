@@ -1,0 +1,30 @@
+namespace MileLio.Commons.Utils
+{
+    /// <summary>
+    /// El ID de una entidad de tipo T, para no confundir IDs de distintas entidades en las firmas.
+    /// </summary>
+    public class EntityID<T>
+    {
+        public long ID { get; private set; }
+
+        public EntityID(long id)
+        {
+            ID = id;
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is EntityID<T> && ((EntityID<T>)obj).ID == ID;
+        }
+
+        public override int GetHashCode()
+        {
+            return ID.GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return ID.ToString();
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Data;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.SqlClient;
+
+namespace MileLio.Commons.Utils
+{
+    /// <summary>
+    /// Parámetro de un stored procedure o de una consulta directa, independiente del proveedor.
+    /// </summary>
+    public class StoredProcedureParameter
+    {
+        public string Nombre { get; private set; }
+        public object Valor { get; private set; }
+        public DbType Tipo { get; private set; }
+        public bool IsNullable { get; private set; }
+        public ParameterDirection Direction { get; private set; }
+
+        public StoredProcedureParameter(string nombre, object valor, DbType tipo)
+            : this(nombre, valor, tipo, false, ParameterDirection.Input)
+        {
+        }
+
+        public StoredProcedureParameter(string nombre, object valor, DbType tipo, bool isNullable, ParameterDirection direction)
+        {
+            Nombre = nombre;
+            Valor = valor;
+            Tipo = tipo;
+            IsNullable = isNullable;
+            Direction = direction;
+        }
+
+        public EntityParameter CreateEntityParameter()
+        {
+            return new EntityParameter(Nombre, Tipo) { Value = Valor ?? System.DBNull.Value, IsNullable = IsNullable, Direction = Direction };
+        }
+
+        public SqlParameter CreateSqlParameter()
+        {
+            return new SqlParameter(Nombre, Valor ?? System.DBNull.Value) { DbType = Tipo, IsNullable = IsNullable, Direction = Direction };
+        }
+    }
+}
