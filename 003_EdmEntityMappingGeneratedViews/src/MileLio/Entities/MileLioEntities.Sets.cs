@@ -89,32 +89,32 @@ private ObjectQuery<Area> _All_areaSet;
         private ObjectQuery<TerminoPagoEmpresa> _terminoPagoEmpresaSet;
         private ObjectQuery<TerminoPago> _terminoPagoSet;
 
-        private ObjectQuery<SKU_INFO> _aLL_SKU_INFO;
+        private ObjectQuery<ALL_SKU_INFO> _aLL_SKU_INFO;
 
         #region ALL_SKU_INFO
-        public ObjectQuery<SKU_INFO> ALL_SKU_INFO
+        public ObjectQuery<ALL_SKU_INFO> ALL_SKU_INFO
         {
             get
             {
                 if ((_aLL_SKU_INFO == null))
                 {
-                    _aLL_SKU_INFO = base.CreateObjectSet<SKU_INFO>("ALL_SKU_INFO");
+                    _aLL_SKU_INFO = base.CreateObjectSet<ALL_SKU_INFO>("ALL_SKU_INFO");
                 }
                 return _aLL_SKU_INFO;
             }
         }
         #endregion
 
-        private ObjectQuery<SKU_INFO_CON_CATEGORIAS> _aLL_SKU_INFO_CON_CATEGORIAS;
+        private ObjectQuery<ALL_SKU_INFO_CON_CATEGORIAS> _aLL_SKU_INFO_CON_CATEGORIAS;
 
         #region ALL_SKU_INFO_CON_CATEGORIAS
-        public ObjectQuery<SKU_INFO_CON_CATEGORIAS> ALL_SKU_INFO_CON_CATEGORIAS
+        public ObjectQuery<ALL_SKU_INFO_CON_CATEGORIAS> ALL_SKU_INFO_CON_CATEGORIAS
         {
             get
             {
                 if ((_aLL_SKU_INFO_CON_CATEGORIAS == null))
                 {
-                    _aLL_SKU_INFO_CON_CATEGORIAS = base.CreateObjectSet<SKU_INFO_CON_CATEGORIAS>("ALL_SKU_INFO_CON_CATEGORIAS");
+                    _aLL_SKU_INFO_CON_CATEGORIAS = base.CreateObjectSet<ALL_SKU_INFO_CON_CATEGORIAS>("ALL_SKU_INFO_CON_CATEGORIAS");
                 }
                 return _aLL_SKU_INFO_CON_CATEGORIAS;
             }

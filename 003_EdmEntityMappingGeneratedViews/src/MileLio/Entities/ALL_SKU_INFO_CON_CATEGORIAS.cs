@@ -9,7 +9,7 @@ using MileLio.Commons.Utils;
 namespace MileLio.Entities
 {
     [DataContract(IsReference = true)]
-    public partial class SKU_INFO : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged
+    public partial class ALL_SKU_INFO_CON_CATEGORIAS : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 
