@@ -6,22 +6,45 @@ using MileLio.Entities;
 namespace MileLio.Example
 {
     /// <summary>
-    /// Starts the library as a host program would: the store that stands in for SQL Server, the first
-    /// records of an installation, then the library's own entry points on them.
+    /// Starts the library as a host program would: the store that stands in for SQL Server (Effort,
+    /// registered in App.config), the first records of an installation, then the library's own entry
+    /// points on them.
     /// </summary>
     public static class Program
     {
         public static int Main()
         {
-            Effort.Provider.EffortProviderConfiguration.RegisterProvider();
+            long idUsuario, idEmpresa, idSucursal;
             using (var ctx = new MileLioEntities(PropertiesManager.GetConnectionString()))
             {
                 ctx.CreateDatabase();
-                var unidad = new Unidad { Codigo = "KG", Nombre = "Kilo" };
-                ctx.CallerUser = new Usuario { IDUsuario = 1 };
-                ctx.ApplyChanges(unidad);
+
+                // The first user records itself as its creator.
+                var admin = new Usuario { NombreUsuario = "admin", Password = "admin" };
+                ctx.CallerUser = admin;
+                ctx.ApplyChanges(admin);
                 ctx.SaveChanges();
-                Console.WriteLine("Unidad {0}: {1}", unidad.IDUnidad, ctx.CreateObjectSet<Unidad>().Count());
+                admin.AcceptChanges();
+                idUsuario = admin.IDUsuario;
+
+                var grupo = new GrupoComercial { Nombre = "Grupo Sur" };
+                var empresa = new Empresa { Codigo = "TS", Nombre = "Tiendas del Sur", GrupoComercial = grupo };
+                var sucursal = new Sucursal { Codigo = "CEN", Nombre = "Centro" };
+                empresa.Sucursales.Add(sucursal);
+                ctx.ApplyChanges(empresa);
+                ctx.SaveChanges();
+                idEmpresa = empresa.IDEmpresa;
+                idSucursal = sucursal.IDSucursal;
+            }
+
+            using (var ctx = new MileLioEntities(PropertiesManager.GetConnectionString()))
+            {
+                var usuario = ctx.UsuarioSet.First(u => u.IDUsuario == idUsuario);
+                var empresa = ctx.EmpresaSet.First(e => e.IDEmpresa == idEmpresa);
+                var sucursal = ctx.SucursalSet.First(s => s.IDSucursal == idSucursal);
+                Console.WriteLine("Usuario {0}: {1} (creado {2:yyyy-MM-dd})", usuario.IDUsuario, usuario, usuario.FechaCreacion);
+                Console.WriteLine("Empresa {0}: {1}, grupo {2}", empresa.IDEmpresa, empresa, empresa.GrupoComercial);
+                Console.WriteLine("Sucursal {0}: {1} de {2}", sucursal.IDSucursal, sucursal, sucursal.Empresa);
             }
             return 0;
         }

@@ -132,8 +132,74 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private long? _iDGrupoComercial;
+        [DataMember]
+        public long? IDGrupoComercial
+        {
+            get { return _iDGrupoComercial; }
+            set
+            {
+                if (_iDGrupoComercial != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDGrupoComercial", _iDGrupoComercial);
+                    if (!IsDeserializing && GrupoComercial != null && GrupoComercial.IDGrupoComercial != value) GrupoComercial = null;
+                    _iDGrupoComercial = value;
+                    OnPropertyChanged("IDGrupoComercial");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private GrupoComercial _grupoComercial;
+        [DataMember]
+        public GrupoComercial GrupoComercial
+        {
+            get { return _grupoComercial; }
+            set
+            {
+                if (!ReferenceEquals(_grupoComercial, value))
+                {
+                    var previousValue = _grupoComercial;
+                    _grupoComercial = value;
+                    FixupGrupoComercial(previousValue);
+                    OnNavigationPropertyChanged("GrupoComercial");
+                }
+            }
+        }
 
         private ConfiguracionContableEmpresa _configuracionContable;
         [DataMember]
@@ -148,6 +214,33 @@ namespace MileLio.Entities
                     _configuracionContable = value;
                     FixupConfiguracionContable(previousValue);
                     OnNavigationPropertyChanged("ConfiguracionContable");
+                }
+            }
+        }
+
+        private TrackableCollection<Sucursal> _sucursales;
+        [DataMember]
+        public TrackableCollection<Sucursal> Sucursales
+        {
+            get
+            {
+                if (_sucursales == null)
+                {
+                    _sucursales = new TrackableCollection<Sucursal>();
+                    _sucursales.CollectionChanged += FixupSucursales;
+                }
+                return _sucursales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sucursales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sucursales != null) _sucursales.CollectionChanged -= FixupSucursales;
+                    _sucursales = value;
+                    if (_sucursales != null) _sucursales.CollectionChanged += FixupSucursales;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Sucursales");
                 }
             }
         }
@@ -213,11 +306,36 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            GrupoComercial = null;
             ConfiguracionContable = null;
+            Sucursales.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupGrupoComercial(GrupoComercial previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Empresas.Contains(this)) previousValue.Empresas.Remove(this);
+            if (GrupoComercial != null)
+            {
+                if (!GrupoComercial.Empresas.Contains(this)) GrupoComercial.Empresas.Add(this);
+                IDGrupoComercial = GrupoComercial.IDGrupoComercial;
+            }
+            else
+            {
+                IDGrupoComercial = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("GrupoComercial") && ChangeTracker.OriginalValues["GrupoComercial"] == GrupoComercial)
+                    ChangeTracker.OriginalValues.Remove("GrupoComercial");
+                else
+                    ChangeTracker.RecordOriginalValue("GrupoComercial", previousValue);
+                if (GrupoComercial != null && !GrupoComercial.ChangeTracker.ChangeTrackingEnabled) GrupoComercial.StartTracking();
+            }
+        }
 
         private void FixupConfiguracionContable(ConfiguracionContableEmpresa previousValue)
         {
@@ -232,6 +350,27 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("ConfiguracionContable", previousValue);
                 if (ConfiguracionContable != null && !ConfiguracionContable.ChangeTracker.ChangeTrackingEnabled) ConfiguracionContable.StartTracking();
             }
+        }
+
+        private void FixupSucursales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (Sucursal item in e.NewItems)
+                {
+                    item.Empresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Sucursales", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (Sucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Empresa, this)) item.Empresa = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
+                }
         }
 
         #endregion
@@ -253,6 +392,11 @@ namespace MileLio.Entities
         public override int GetHashCode()
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return Nombre;
         }
     }
 }

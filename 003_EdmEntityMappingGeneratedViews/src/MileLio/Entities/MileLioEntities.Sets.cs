@@ -445,7 +445,7 @@ private ObjectQuery<Area> _All_areaSet;
             {
                 if ((_sucursalSet == null))
                 {
-                    _sucursalSet = base.CreateObjectSet<Sucursal>("SucursalSet");
+                    _sucursalSet = base.CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa");
                         _sucursalSet = _sucursalSet.Where("it.Borrado = false");
                 }
                 return _sucursalSet;
@@ -481,6 +481,106 @@ private ObjectQuery<Area> _All_areaSet;
                     _notificacionSet = base.CreateObjectSet<Notificacion>("NotificacionSet");
                 }
                 return _notificacionSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<Empresa> _empty_empresaSet;
+
+        #region EmptyEmpresaSet
+        public ObjectQuery<Empresa> EmptyEmpresaSet
+        {
+            get
+            {
+                if ((_empty_empresaSet == null))
+                {
+                    _empty_empresaSet = base.CreateObjectSet<Empresa>("EmpresaSet");
+                        _empty_empresaSet = _empty_empresaSet.Where("it.Borrado = false");
+                }
+                return _empty_empresaSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<Empresa> _empresaSet;
+
+        #region EmpresaSet
+        public ObjectQuery<Empresa> EmpresaSet
+        {
+            get
+            {
+                if ((_empresaSet == null))
+                {
+                    _empresaSet = base.CreateObjectSet<Empresa>("EmpresaSet").Include("GrupoComercial");
+                        _empresaSet = _empresaSet.Where("it.Borrado = false");
+                }
+                return _empresaSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<GrupoComercial> _empty_grupoComercialSet;
+
+        #region EmptyGrupoComercialSet
+        public ObjectQuery<GrupoComercial> EmptyGrupoComercialSet
+        {
+            get
+            {
+                if ((_empty_grupoComercialSet == null))
+                {
+                    _empty_grupoComercialSet = base.CreateObjectSet<GrupoComercial>("GrupoComercialSet");
+                }
+                return _empty_grupoComercialSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<GrupoComercial> _grupoComercialSet;
+
+        #region GrupoComercialSet
+        public ObjectQuery<GrupoComercial> GrupoComercialSet
+        {
+            get
+            {
+                if ((_grupoComercialSet == null))
+                {
+                    _grupoComercialSet = base.CreateObjectSet<GrupoComercial>("GrupoComercialSet");
+                }
+                return _grupoComercialSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<Usuario> _empty_usuarioSet;
+
+        #region EmptyUsuarioSet
+        public ObjectQuery<Usuario> EmptyUsuarioSet
+        {
+            get
+            {
+                if ((_empty_usuarioSet == null))
+                {
+                    _empty_usuarioSet = base.CreateObjectSet<Usuario>("UsuarioSet");
+                        _empty_usuarioSet = _empty_usuarioSet.Where("it.Borrado = false");
+                }
+                return _empty_usuarioSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<Usuario> _usuarioSet;
+
+        #region UsuarioSet
+        public ObjectQuery<Usuario> UsuarioSet
+        {
+            get
+            {
+                if ((_usuarioSet == null))
+                {
+                    _usuarioSet = base.CreateObjectSet<Usuario>("UsuarioSet");
+                        _usuarioSet = _usuarioSet.Where("it.Borrado = false");
+                }
+                return _usuarioSet;
             }
         }
         #endregion

@@ -149,6 +149,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -239,8 +255,10 @@ namespace MileLio.Entities
         private void FixupEmpresa(Empresa previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Sucursales.Contains(this)) previousValue.Sucursales.Remove(this);
             if (Empresa != null)
             {
+                if (!Empresa.Sucursales.Contains(this)) Empresa.Sucursales.Add(this);
                 IDEmpresa = Empresa.IDEmpresa;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
@@ -272,6 +290,11 @@ namespace MileLio.Entities
         public override int GetHashCode()
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return Nombre;
         }
     }
 }

@@ -116,6 +116,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _nombreUsuario;
+        [DataMember]
+        public string NombreUsuario
+        {
+            get { return _nombreUsuario; }
+            set
+            {
+                if (_nombreUsuario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NombreUsuario", _nombreUsuario);
+                    _nombreUsuario = value;
+                    OnPropertyChanged("NombreUsuario");
+                }
+            }
+        }
+
+        private string _password;
+        [DataMember]
+        public string Password
+        {
+            get { return _password; }
+            set
+            {
+                if (_password != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Password", _password);
+                    _password = value;
+                    OnPropertyChanged("Password");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -204,6 +236,11 @@ namespace MileLio.Entities
         public override int GetHashCode()
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return NombreUsuario;
         }
     }
 }
