@@ -1,9 +1,7 @@
 using MileLio.ParserReglas;
 using MileLio.Commons.ClassExplorerUtils;
-using MileLio.Commons;
 using Brilania.PromocionesCommons.Exceptions;
 using MileLio.Server.BL.Domain;
-using MileLio.Server.BL;
 using Brilania.PromocionesCommons;
 using System;
 using Brilania.PromocionesCommons.Interfaces;
