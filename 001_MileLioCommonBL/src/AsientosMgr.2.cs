@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Entities;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using MileLio.AsientosCommon;
 using MileLio.Commons;
 using MileLio.Commons.Utils;

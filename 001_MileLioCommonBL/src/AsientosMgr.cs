@@ -10,7 +10,7 @@ using System.Data;
 using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Utils.File;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using MileLio.Commons.Data;
 using MileLio.Commons.Error;
 using Utils;

@@ -4,7 +4,7 @@ using MileLio.Commons.Utils;
 using MileLio.Entities;
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 
 namespace MileLio.Common.BL {

@@ -7,7 +7,7 @@ using MileLio.Common.BL.Utils;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Exceptions;
 using MileLio.Common.BL.Common;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace MileLio.Common.BL
 {

@@ -5,7 +5,7 @@ using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Common.BL.ParamObjects;
 using MileLio.Common.BL.Utils;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 
 namespace MileLio.Common.BL

@@ -13,7 +13,7 @@ using MileLio.Common.BL.Utils;
 using System.Data.Common;
 using MileLio.Common.Utils;
 using MileLio.Commons.Utils;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using MileLio.Commons.Security;
 using MileLio.Common.BL.Dtos;
 using MileLio.Entities.DataFactories;

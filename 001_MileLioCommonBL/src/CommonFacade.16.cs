@@ -172,7 +172,7 @@ namespace MileLio.Common.BL
                         // Prepare assigned.
                         entities.SaveChanges();
                         documento.AcceptChanges();
-                        entities.Refresh(System.Data.Objects.RefreshMode.StoreWins, documento);
+                        entities.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, documento);
 
                         // The mapping must be present before printing; a null one aborts the
                         // transaction.

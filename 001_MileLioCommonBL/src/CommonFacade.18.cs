@@ -16,7 +16,7 @@ using System.Collections.Generic;
 using System;
 using MileLio.Commons.Filtering.QueryPath;
 using MileLio.Common.BL.Model;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using AsientosCommon.Entities;
 using MileLio.Commons.Utils.Notificaciones;
 using MileLio.Common.BL.Strategies;

@@ -25,7 +25,7 @@ using MileLio.Common.BL.Utils;
 using MileLio.Common.BL.Impuestos;
 using Commisiones;
 using PromocionesCommons.ChangePromoData.ResultTypes.Actions;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using PromocionesCommons;
 using ParserReglas;
 using PromocionesCommons.ChangePromoData;

@@ -9,7 +9,7 @@ using MileLio.Common.BL.Utils;
 using MileLio.Commons.ClassExplorerUtils;
 using Brilania.PromocionesCommons;
 using Brilania.PromocionesCommons.Exceptions;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using MileLio.Commons.Exceptions;
 using System.Data.Common;
 using System.Data.SqlClient;

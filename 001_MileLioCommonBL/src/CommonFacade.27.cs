@@ -19,7 +19,7 @@ using Facebook;
 using MileLio.Commons.Exceptions;
 using MileLio.Reports;
 using MileLio.Commons.Utils;
-using System.Data.Objects.SqlClient;
+using System.Data.Entity.SqlServer;
 using Commons.Utils;
 using RepackFacade = MileLio.Common.BL.Repack.RepackFacade;
 using RepackSelection = MileLio.Common.BL.Repack.RepackFacade.RepackSelection;

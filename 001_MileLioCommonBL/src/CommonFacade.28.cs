@@ -7,7 +7,7 @@ using MileLio.Common.BL.Model;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities.Reports;
 using MileLio.Commons.Utils;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using Entities.Model;
 using MileLio.Commons.QueryBuilderEntities;
 using System.Diagnostics;

@@ -15,7 +15,7 @@ using MileLio.Entities;
 using MileLio.Commons.Utils;
 using System.Data;
 using MileLio.Common.BL.Utils;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace MileLio.Common.BL
 {

@@ -9,7 +9,7 @@
  */
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using MileLio.Common.BL.Batches;
 using MileLio.Common.BL.Constants;
 using MileLio.Common.BL.Entities;
@@ -27,14 +27,14 @@ using MileLio.Entities;
 using System;
 using System.Linq;
 using MileLio.Extractors;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using MileLio.Asientos.BL;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics.Contracts;
 using MileLio.Commons.Utils.Extensions;
 using MileLio.Reports;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using MileLio.Common.BL.Expresiones;
 using MileLio.Common.BL.Model.Excel;
 using System.Linq.Expressions;
@@ -43,7 +43,7 @@ using MileLio.Common.BL.Saldos;
 using MileLio.Common.BL.Utils.TypeInfoExtractors;
 using MileLio.Common.BL.Contabilidad;
 using MileLio.PromocionesCommons;
-using System.Data.Metadata.Edm;
+using System.Data.Entity.Core.Metadata.Edm;
 
 namespace MileLio.Common.BL
 {

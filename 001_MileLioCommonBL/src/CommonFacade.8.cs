@@ -14,7 +14,7 @@ using System.Linq.Expressions;
 using MileLio.Entities;
 using MileLio.Commons.Exceptions;
 using MileLio.Entities.Filters;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data;
 using MileLio.Commons;
 using MileLio.Commons.StrategyInterfaces;

@@ -16,7 +16,7 @@ using MileLio.Common.BL.Utils;
 using MileLio.Entities;
 using System.Data;
 using System.DirectoryServices;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.ServiceModel;
 using MileLio.Commons.Comms;
 using System.Transactions;

@@ -11,7 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;

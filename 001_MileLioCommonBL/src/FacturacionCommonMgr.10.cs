@@ -13,7 +13,7 @@ using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Server.BL.Model.ReportsDTO;
 using MileLio.Global;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons;
 using MileLio.Commons.Exceptions;

@@ -10,7 +10,7 @@ using System.Linq;
 using MileLio.Entities;
 using MileLio.Commons.Exceptions;
 using System.Linq.Expressions;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace MileLio.Common.BL
 {

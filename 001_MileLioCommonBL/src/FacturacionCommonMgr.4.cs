@@ -12,8 +12,8 @@ using System.Linq;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using MileLio.Commons.Exceptions;
-using System.Data.Objects.SqlClient;
-using System.Data.Objects;
+using System.Data.Entity.SqlServer;
+using System.Data.Entity.Core.Objects;
 using RuleFunctions;
 
 namespace MileLio.Common.BL

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data;
 using MileLio.Commons.Data;
 using MileLio.Commons.BL.CommonServicesInterface;

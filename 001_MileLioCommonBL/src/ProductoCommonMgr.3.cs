@@ -16,7 +16,7 @@ using MileLio.Entities;
 using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Properties;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data;
     
 namespace MileLio.Common.BL

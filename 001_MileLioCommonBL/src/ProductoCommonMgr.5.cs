@@ -10,7 +10,7 @@ using MileLio.Entities;
 using MileLio.Entities.BusinessException;
 using MileLio.Entities.BusinessException.ProductoExceptions;
 using MileLio.Entities.BusinessServicesObj;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace MileLio.Common.BL
 {

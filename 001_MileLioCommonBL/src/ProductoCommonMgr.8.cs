@@ -13,9 +13,9 @@ using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Commons;
 using MileLio.Commons.Exceptions;
-using System.Data.Spatial;
+using System.Data.Entity.Spatial;
 using MileLio.Commons.Reports;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace MileLio.Common.BL
 {

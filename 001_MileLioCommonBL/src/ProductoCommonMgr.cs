@@ -10,8 +10,8 @@ using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Logging;
 using MileLio.Commons.BL;
 using MileLio.Commons.Properties;
-using System.Data.Objects.SqlClient;
-using System.Data.Objects;
+using System.Data.Entity.SqlServer;
+using System.Data.Entity.Core.Objects;
 using MileLio.Commons.Maths;
 
 namespace MileLio.Common.BL

@@ -4,7 +4,7 @@ using System.Linq;
 using MileLio.Entities;
 using MileLio.Commons.Utils;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using MileLio.Common.BL.Model;
 using System.Linq.Expressions;
 

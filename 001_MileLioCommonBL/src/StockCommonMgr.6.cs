@@ -1,8 +1,8 @@
 using System;
 using Linq = System.Linq.Expressions;
-using System.Data.Metadata.Edm;
+using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
 
 using MileLio.Common.Manager;
@@ -22,7 +22,7 @@ using MileLio.Commons.Exceptions;
 using MileLio.Entities.Extensions;
 using MileLio.Commons.Resources;
 
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 using MileLio.Common.Exceptions;
 

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using MileLio.Entities;
-using System.Data.Objects.DataClasses;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
 using MileLio.Commons.Utils;
 
 namespace MileLio.Branch.BL

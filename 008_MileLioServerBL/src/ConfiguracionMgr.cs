@@ -21,7 +21,7 @@ using MileLio.Commons.Exceptions.TransactionEx;
 using MileLio.Commons.Utils.VisitorPattern;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Templates;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 #endregion
 
 namespace MileLio.Server.BL

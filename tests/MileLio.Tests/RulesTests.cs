@@ -6,6 +6,7 @@ using Brilania.PromocionesCommons.Exceptions;
 using Brilania.PromocionesCommons.Interfaces;
 using MileLio.CommisionsEngine;
 using MileLio.Commons.ClassExplorerUtils;
+using MileLio.Entities;
 using MileLio.ParserReglas;
 using Xunit;
 
@@ -13,15 +14,9 @@ namespace MileLio.Tests
 {
     public class RulesTests
     {
-        // Until the entities Promocion, Factura, FacturaLinea and VariableNegocio implement the rule interfaces.
-        class Regla : IPromoRule
-        {
-            public string TextoRegla { get; set; }
-            public string ForEachText { get; set; }
-            public string ActionText { get; set; }
-        }
-
-        public class Factura : IInvoice
+        // An invoice shaped for the engine's own rules (totals, dates, methods with arguments); the
+        // program's Factura and FacturaLinea are checked in PromotionRunsOverTheProgramsInvoice.
+        public class FacturaRegla : IInvoice
         {
             public decimal Total { get; set; }
             public DateTime Fecha { get; set; }
@@ -39,39 +34,33 @@ namespace MileLio.Tests
             public IDictionary<string, object> Properties { get; } = new Dictionary<string, object>();
         }
 
-        class Variable : IBusinessVariable
-        {
-            public string Name { get; set; }
-            public object Value { get; set; }
-        }
-
         static readonly ProcesadorReglas PR = ProcesadorReglas.getInstance();
 
-        static Factura NuevaFactura(params decimal[] precios)
+        static FacturaRegla NuevaFactura(params decimal[] precios)
         {
-            var f = new Factura { Fecha = new DateTime(2024, 6, 1) };
+            var f = new FacturaRegla { Fecha = new DateTime(2024, 6, 1) };
             for (int i = 0; i < precios.Length; i++)
                 f.Lineas.Add(new Linea { InvoiceArticleID = i + 1, ArticleCode = "A" + i, ItemUnitPrice = precios[i] });
             f.Total = precios.Sum();
             return f;
         }
 
-        static List<PromoAction> Ejecutar(Factura f, string condicion, string cada, string accion)
+        static List<PromoAction> Ejecutar(FacturaRegla f, string condicion, string cada, string accion)
         {
-            return PR.ExcecutePromo(new Regla { TextoRegla = condicion, ForEachText = cada, ActionText = accion }, f, PR.CreateContenedorObjetos(f));
+            return PR.ExcecutePromo(new Promocion { TextoCondicion = condicion, TextoCADA = cada, TextoAccion = accion }, f, PR.CreateContenedorObjetos(f));
         }
 
-        static bool Cumple(string condicion, Factura f = null)
+        static bool Cumple(string condicion, FacturaRegla f = null)
         {
-            return PR.AppliesComsRegla(new Regla { TextoRegla = condicion }, PR.CreateContenedorObjetos(f ?? NuevaFactura(60, 40)));
+            return PR.AppliesComsRegla(new Promocion { TextoCondicion = condicion }, PR.CreateContenedorObjetos(f ?? NuevaFactura(60, 40)));
         }
 
         [Fact]
         public void J51_PromotionRuleCompilesToItsTree()
         {
-            var regla = PR.CompileRegla(new Regla { TextoRegla = "Factura.Total >= 100 AND NOT Factura.Fecha = Func.Today()",
-                ForEachText = "cada(2, Linea.ArticleCode like \"A%\") or cadasumaimporte(500, true)",
-                ActionText = "AplicarDescuentoArticulosSeleccionados(50)" });
+            var regla = PR.CompileRegla(new Promocion { TextoCondicion = "Factura.Total >= 100 AND NOT Factura.Fecha = Func.Today()",
+                TextoCADA = "cada(2, Linea.ArticleCode like \"A%\") or cadasumaimporte(500, true)",
+                TextoAccion = "AplicarDescuentoArticulosSeleccionados(50)" });
 
             Assert.Equal(TiposNodo.AND, regla.MainCondition.TipoNodo);
             Assert.Equal("Factura.Total", regla.MainCondition.getHijoIzq().getHijoIzq().getRutaCompletaLlamadoPropiedad());
@@ -85,15 +74,15 @@ namespace MileLio.Tests
         [Fact]
         public void CompileRejectsSyntaxErrorsAndMissingOrUnknownActions()
         {
-            var ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Regla { TextoRegla = "Factura.Total >\n1 1", ActionText = "APPLYINVOICEDISCOUNT(5)" }));
+            var ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Promocion { TextoCondicion = "Factura.Total >\n1 1", TextoAccion = "APPLYINVOICEDISCOUNT(5)" }));
             Assert.Equal("Linea 2 : Se esperaba fin de la regla y se encontró 1", ex.Message);
-            ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Regla { TextoRegla = "true", ForEachText = "cada(2)", ActionText = "APPLYINVOICEDISCOUNT(5)" }));
+            ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Promocion { TextoCondicion = "true", TextoCADA = "cada(2)", TextoAccion = "APPLYINVOICEDISCOUNT(5)" }));
             Assert.Contains("CADA espera (cantidad, condición de línea)", ex.Message);
-            ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Regla { TextoRegla = "true" }));
+            ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Promocion { TextoCondicion = "true" }));
             Assert.Equal("No se definió la función a aplicar", ex.Message);
-            ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Regla { TextoRegla = "true", ActionText = "Regalar(1)" }));
+            ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Promocion { TextoCondicion = "true", TextoAccion = "Regalar(1)" }));
             Assert.Equal("Función no definida: Regalar", ex.Message);
-            Assert.Null(PR.CompileRegla(new Regla { TextoRegla = "true" }, false).Action);
+            Assert.Null(PR.CompileRegla(new Promocion { TextoCondicion = "true" }, false).Action);
         }
 
         [Fact]
@@ -141,13 +130,13 @@ namespace MileLio.Tests
         [Fact]
         public void J54_FirstCommissionRuleThatAppliesIsChosen()
         {
-            var reglas = new List<Regla> { new Regla { TextoRegla = "VENTAS_MES > 1000" },
-                new Regla { TextoRegla = "Factura.Total >= 100 AND VENDEDOR = \"juan\"" }, new Regla { TextoRegla = "true" } };
-            var variables = new List<Variable> { new Variable { Name = "Ventas_Mes", Value = 500m }, new Variable { Name = "VENDEDOR", Value = "Juan" } };
+            var reglas = new List<Promocion> { new Promocion { TextoCondicion = "VENTAS_MES > 1000" },
+                new Promocion { TextoCondicion = "Factura.Total >= 100 AND VENDEDOR = \"juan\"" }, new Promocion { TextoCondicion = "true" } };
+            var variables = new List<VariableNegocio> { new VariableNegocio { Nombre = "Ventas_Mes", ValorNum = 500m }, new VariableNegocio { Nombre = "VENDEDOR", ValorStr = "Juan" } };
 
             Assert.Same(reglas[1], PR.GetComsReglaThatApplies(NuevaFactura(60, 40), reglas, variables));
             var ex = Assert.Throws<RuleExcecutionException>(() => PR.GetComsReglaThatApplies(NuevaFactura(1),
-                new List<Regla> { new Regla { TextoRegla = "Linea.ItemUnitPrice > 0" } }, variables));
+                new List<Promocion> { new Promocion { TextoCondicion = "Linea.ItemUnitPrice > 0" } }, variables));
             Assert.IsType<ObjectNotFoundException>(ex.InnerException);
         }
 
@@ -155,8 +144,8 @@ namespace MileLio.Tests
         public void CommissionRuleMayOnlyUseValidProperties()
         {
             var validas = new List<string> { "Factura.Total" };
-            PR.CompileRegla(new Regla { TextoRegla = "Factura.Total > 1 AND Factura.Cliente.Conectado(\"Facebook\") AND VENTAS > 2" }, validas, null, null);
-            var ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Regla { TextoRegla = "Factura.Total > Factura.Monto" }, validas, null, null));
+            PR.CompileRegla(new Promocion { TextoCondicion = "Factura.Total > 1 AND Factura.Cliente.Conectado(\"Facebook\") AND VENTAS > 2" }, validas, null, null);
+            var ex = Assert.Throws<RulesParserMainException>(() => PR.CompileRegla(new Promocion { TextoCondicion = "Factura.Total > Factura.Monto" }, validas, null, null));
             Assert.Equal("[Factura.Monto] no es una propiedad válida", ex.Message);
         }
 
@@ -168,12 +157,26 @@ namespace MileLio.Tests
             var acciones = ReglasUtil.GetPromocionesAcciones(null);
             Assert.Equal(8, acciones.Count);
             foreach (var a in acciones)
-                PR.CompileRegla(new Regla { TextoRegla = "true", ActionText = a.Codigo.Substring(0, a.Codigo.IndexOf('(')) + "()" });
+                PR.CompileRegla(new Promocion { TextoCondicion = "true", TextoAccion = a.Codigo.Substring(0, a.Codigo.IndexOf('(')) + "()" });
 
-            var factura = new ComplexObjectProperty("Factura", typeof(Factura));
+            var factura = new ComplexObjectProperty("Factura", typeof(FacturaRegla));
             PR.CreateChildMethodsStructure(factura, 1);
             Assert.Equal(new[] { "Fecha", "Total" }, factura.Properties.Select(p => p.Nombre));
             Assert.Contains(factura.Methods, m => m.Nombre == "Puntos(<factor>)");
+        }
+
+        [Fact]
+        public void PromotionRunsOverTheProgramsInvoice()
+        {
+            var factura = new Factura { Monto = 300 };
+            factura.Lineas.Add(new FacturaLinea { IDFacturaLinea = 1, IDSKUEmpresa = 10, Cantidad = 1, PrecioUnitario = 100 });
+            factura.Lineas.Add(new FacturaLinea { IDFacturaLinea = 2, IDSKUEmpresa = 11, Cantidad = 1, PrecioUnitario = 200 });
+            var promo = new Promocion { TextoCondicion = "Factura.Monto >= 300", TextoCADA = "cada(2, true)", TextoAccion = "AplicarDescuentoArticulosSeleccionados(50)" };
+
+            var acciones = PR.ExcecutePromo(promo, factura, PR.CreateContenedorObjetos(factura));
+
+            Assert.Equal(new long?[] { 1, 2 }, acciones.Select(a => a.InvoiceArticleID).OrderBy(i => i).ToArray());
+            Assert.All(acciones, a => Assert.Equal(50, a.Discount));
         }
     }
 }

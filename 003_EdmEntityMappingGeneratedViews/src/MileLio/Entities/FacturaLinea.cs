@@ -9,7 +9,7 @@ using MileLio.Commons.Utils;
 namespace MileLio.Entities
 {
     [DataContract(IsReference = true)]
-    public partial class FacturaLinea : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    public partial class FacturaLinea : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity, Brilania.PromocionesCommons.Interfaces.IInvoiceArticle, Brilania.PromocionesCommons.Interfaces.IRuleBusinessObject
     {
         #region Primitive Properties
 
@@ -117,6 +117,72 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDFacura;
+        [DataMember]
+        public long IDFacura
+        {
+            get { return _iDFacura; }
+            set
+            {
+                if (_iDFacura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacura", _iDFacura);
+                    if (!IsDeserializing && Factura != null && Factura.IDDocumento != value) Factura = null;
+                    _iDFacura = value;
+                    OnPropertyChanged("IDFacura");
+                }
+            }
+        }
+
+        private long _iDSKUEmpresa;
+        [DataMember]
+        public long IDSKUEmpresa
+        {
+            get { return _iDSKUEmpresa; }
+            set
+            {
+                if (_iDSKUEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    if (!IsDeserializing && SKUEmpresa != null && SKUEmpresa.IDSKUEmpresa != value) SKUEmpresa = null;
+                    _iDSKUEmpresa = value;
+                    OnPropertyChanged("IDSKUEmpresa");
+                }
+            }
+        }
+
+        private double _cantidad;
+        [DataMember]
+        public double Cantidad
+        {
+            get { return _cantidad; }
+            set
+            {
+                if (_cantidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cantidad", _cantidad);
+                    _cantidad = value;
+                    OnPropertyChanged("Cantidad");
+                }
+            }
+        }
+
+        private decimal _precioUnitario;
+        [DataMember]
+        public decimal PrecioUnitario
+        {
+            get { return _precioUnitario; }
+            set
+            {
+                if (_precioUnitario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrecioUnitario", _precioUnitario);
+                    _precioUnitario = value;
+                    OnPropertyChanged("PrecioUnitario");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -133,6 +199,40 @@ namespace MileLio.Entities
                     _unidadVenta = value;
                     FixupUnidadVenta(previousValue);
                     OnNavigationPropertyChanged("UnidadVenta");
+                }
+            }
+        }
+
+        private Factura _factura;
+        [DataMember]
+        public Factura Factura
+        {
+            get { return _factura; }
+            set
+            {
+                if (!ReferenceEquals(_factura, value))
+                {
+                    var previousValue = _factura;
+                    _factura = value;
+                    FixupFactura(previousValue);
+                    OnNavigationPropertyChanged("Factura");
+                }
+            }
+        }
+
+        private SKUEmpresa _sKUEmpresa;
+        [DataMember]
+        public SKUEmpresa SKUEmpresa
+        {
+            get { return _sKUEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_sKUEmpresa, value))
+                {
+                    var previousValue = _sKUEmpresa;
+                    _sKUEmpresa = value;
+                    FixupSKUEmpresa(previousValue);
+                    OnNavigationPropertyChanged("SKUEmpresa");
                 }
             }
         }
@@ -199,6 +299,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             UnidadVenta = null;
+            Factura = null;
+            SKUEmpresa = null;
         }
 
         #endregion
@@ -227,6 +329,42 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupFactura(Factura previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Lineas.Contains(this)) previousValue.Lineas.Remove(this);
+            if (Factura != null)
+            {
+                if (!Factura.Lineas.Contains(this)) Factura.Lineas.Add(this);
+                IDFacura = Factura.IDDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Factura") && ChangeTracker.OriginalValues["Factura"] == Factura)
+                    ChangeTracker.OriginalValues.Remove("Factura");
+                else
+                    ChangeTracker.RecordOriginalValue("Factura", previousValue);
+                if (Factura != null && !Factura.ChangeTracker.ChangeTrackingEnabled) Factura.StartTracking();
+            }
+        }
+
+        private void FixupSKUEmpresa(SKUEmpresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SKUEmpresa != null)
+            {
+                IDSKUEmpresa = SKUEmpresa.IDSKUEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SKUEmpresa") && ChangeTracker.OriginalValues["SKUEmpresa"] == SKUEmpresa)
+                    ChangeTracker.OriginalValues.Remove("SKUEmpresa");
+                else
+                    ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
+                if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled) SKUEmpresa.StartTracking();
+            }
+        }
+
         #endregion
 
         public virtual void Validate()
@@ -247,5 +385,28 @@ namespace MileLio.Entities
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
+         long Brilania.PromocionesCommons.Interfaces.IInvoiceArticle.InvoiceArticleID { get { return IDFacturaLinea; } }
+         string Brilania.PromocionesCommons.Interfaces.IInvoiceArticle.ArticleCode { get { return IDSKUEmpresa.ToString(); } }
+         decimal Brilania.PromocionesCommons.Interfaces.IInvoiceArticle.ItemUnitPrice { get { return PrecioUnitario; } }
+         bool Brilania.PromocionesCommons.Interfaces.IInvoiceArticle.IsReturnItem { get { return Cantidad < 0; } }
+
+         /// <summary>
+         /// Los valores de categoría del SKU de la línea, como los nombran las reglas ("Color_Codigo", "Color_Valor").
+         /// </summary>
+         IDictionary<string, object> Brilania.PromocionesCommons.Interfaces.IRuleBusinessObject.Properties
+         {
+             get
+             {
+         var props = new Dictionary<string, object>();
+         if (SKUEmpresa != null && SKUEmpresa.SKU != null)
+             foreach (var v in SKUEmpresa.SKU.Valores)
+                 if (v.Categoria != null)
+                 {
+                     props[v.Categoria.Nombre.QuitSpaces_Dots_Dash() + "_Codigo"] = v.Codigo;
+                     props[v.Categoria.Nombre.QuitSpaces_Dots_Dash() + "_Valor"] = v.Valor;
+                 }
+         return props;
+             }
+         }
     }
 }

@@ -9,7 +9,7 @@ using MileLio.Commons.Utils;
 namespace MileLio.Entities
 {
     [DataContract(IsReference = true)]
-    public partial class Promocion : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    public partial class Promocion : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity, Brilania.PromocionesCommons.Interfaces.IPromoRule
     {
         #region Primitive Properties
 
@@ -96,6 +96,54 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
                     _fechaModificacion = value;
                     OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private string _textoCondicion;
+        [DataMember]
+        public string TextoCondicion
+        {
+            get { return _textoCondicion; }
+            set
+            {
+                if (_textoCondicion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TextoCondicion", _textoCondicion);
+                    _textoCondicion = value;
+                    OnPropertyChanged("TextoCondicion");
+                }
+            }
+        }
+
+        private string _textoCADA;
+        [DataMember]
+        public string TextoCADA
+        {
+            get { return _textoCADA; }
+            set
+            {
+                if (_textoCADA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TextoCADA", _textoCADA);
+                    _textoCADA = value;
+                    OnPropertyChanged("TextoCADA");
+                }
+            }
+        }
+
+        private string _textoAccion;
+        [DataMember]
+        public string TextoAccion
+        {
+            get { return _textoAccion; }
+            set
+            {
+                if (_textoAccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TextoAccion", _textoAccion);
+                    _textoAccion = value;
+                    OnPropertyChanged("TextoAccion");
                 }
             }
         }
@@ -189,5 +237,8 @@ namespace MileLio.Entities
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
+         string Brilania.PromocionesCommons.Interfaces.IComsRule.TextoRegla { get { return TextoCondicion; } }
+         string Brilania.PromocionesCommons.Interfaces.IPromoRule.ForEachText { get { return TextoCADA; } }
+         string Brilania.PromocionesCommons.Interfaces.IPromoRule.ActionText { get { return TextoAccion; } }
     }
 }

@@ -126,6 +126,7 @@ namespace MileLio.Entities
                 if (_iDCategoria != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCategoria", _iDCategoria);
+                    if (!IsDeserializing && Categoria != null && Categoria.IDCategoriaProducto != value) Categoria = null;
                     _iDCategoria = value;
                     OnPropertyChanged("IDCategoria");
                 }
@@ -148,8 +149,41 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private CategoriaProducto _categoria;
+        [DataMember]
+        public CategoriaProducto Categoria
+        {
+            get { return _categoria; }
+            set
+            {
+                if (!ReferenceEquals(_categoria, value))
+                {
+                    var previousValue = _categoria;
+                    _categoria = value;
+                    FixupCategoria(previousValue);
+                    OnNavigationPropertyChanged("Categoria");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -212,10 +246,28 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Categoria = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCategoria(CategoriaProducto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Categoria != null)
+            {
+                IDCategoria = Categoria.IDCategoriaProducto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Categoria") && ChangeTracker.OriginalValues["Categoria"] == Categoria)
+                    ChangeTracker.OriginalValues.Remove("Categoria");
+                else
+                    ChangeTracker.RecordOriginalValue("Categoria", previousValue);
+                if (Categoria != null && !Categoria.ChangeTracker.ChangeTrackingEnabled) Categoria.StartTracking();
+            }
+        }
 
         #endregion
 
