@@ -10,14 +10,10 @@ using System.Data;
 using MileLio.Commons.Utils;
 
 using MileLio.Entities;
-using MileLio.Entities.Commons;
 using MileLio.Entities.Utils;
-using MileLio.Entities.Constants;
-using MileLio.Commons.Constants;
 using MileLio.Commons.Exceptions;
 using MileLio.AsientosCommon;
 using MileLio.Common;
-using MileLio.Common.Utils;
 
 namespace MileLio.Common.BL
 {

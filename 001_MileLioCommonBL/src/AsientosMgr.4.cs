@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using MileLio.AsientosCommon;
-using MileLio.Commons.BL;
-using MileLio.Commons.DAL;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using MileLio.Commons.Exceptions;

@@ -9,11 +9,7 @@ using System.Linq;
 using System.Data;
 using MileLio.Entities;
 using MileLio.Commons.Utils;
-using MileLio.Commons.Utils.File;
 using System.Data.Entity.Core.Objects;
-using MileLio.Commons.Data;
-using MileLio.Commons.Error;
-using Utils;
 
 namespace MileLio.Common.BL
 {

@@ -1,4 +1,3 @@
-using MileLio.Commons.Extensions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 using MileLio.Entities;

@@ -6,7 +6,6 @@ using MileLio.Entities;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Exceptions;
-using MileLio.Common.BL.Common;
 using System.Data.Entity.Core.Objects;
 
 namespace MileLio.Common.BL

@@ -4,23 +4,16 @@ using System.Linq;
 using MileLio.Common.BL.Utils;
 using MileLio.Common.BL.Model;
 using MileLio.Entities;
-using MileLio.Common.BL.Entry;
 using MileLio.Commons.Utils;
-using MileLio.Common.BD;
 using MileLio.Commons.Exceptions;
-using MileLio.Common.BL.Reports;
 using System.Data;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.Common;
-using MileLio.Commons.Reports;
 using MileLio.Reports;
 using MileLio.Commons.Properties;
 using System.Data.Entity.Core.Objects;
 using MileLio.Commons.Interfaces;
 using System.Data.SqlClient;
-using MileLio.Common.BL.Data;
-using CommisionsEngine;
-using CommisionsEngine.Entry;
 using MileLio.Commons;
 
 namespace MileLio.Common.BL
@@ -29,10 +22,6 @@ namespace MileLio.Common.BL
     {
         #region Properties
 
-        public Usuario CallerUser { get; set; }
-        public Empresa Empresa { get; set; }
-        public Sucursal Sucursal { get; set; }
-        public POS Pos { get; set; }
 
         #endregion
 

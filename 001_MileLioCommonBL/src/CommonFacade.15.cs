@@ -6,17 +6,11 @@ using MileLio.Commons.Properties;
 using MileLio.Entities;
 using System.Data;
 using MileLio.Common.BL.Model;
-using MileLio.Commons.Secure;
-using MileLio.Entities.AllData;
 using MileLio.Commons.Interfaces;
 using MileLio.Common.BL.Utils;
 using System.Data.Common;
-using MileLio.Common.Utils;
 using MileLio.Commons.Utils;
 using System.Data.Entity.Core.Objects;
-using MileLio.Commons.Security;
-using MileLio.Common.BL.Dtos;
-using MileLio.Entities.DataFactories;
 
 
 namespace MileLio.Common.BL

@@ -8,26 +8,18 @@
  */
 using System;
 using System.Linq;
-using Microsoft.Practices.Unity;
-using Database.Transactions.BL;
-using MileLio.Entities.Binders;
 using MileLio.Reports.PrintDocuments;
 using MileLio.Entities;
-using MileLio.Common.DO;
 using MileLio.Common.BL.Model;
-using MileLio.Common.Extensions;
 using MileLio.Reports;
 using MileLio.Commons.Exceptions;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.Utils;
-using MileLio.Common.BL.Repl.Clients;
-using MileLio.Common.BL.Repl.DTO;
-using MileLio.Entities.Repl;
 using MileLio.Commons.Interfaces;
 
 namespace MileLio.Common.BL
 {
-    public class CommonFacade 
+    public partial class CommonFacade 
     {
         #region Propiedades
 
@@ -35,11 +27,8 @@ namespace MileLio.Common.BL
         /// These three properties are never read or checked here; whatever they hold, even null, is
         /// passed to DocumentoCommonMgr and ConfiguracionCommonMgr.
         /// </summary>
-        public Usuario CallerUser { get; set; }
 
-        public Empresa Empresa { get; set; }
 
-        public Sucursal Sucursal { get; set; }
         #endregion
 
         #region Imprimir documentos

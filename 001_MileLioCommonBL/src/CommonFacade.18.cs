@@ -4,23 +4,15 @@ using System.Data.SqlClient;
 using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Common.BL.Utils;
-using MileLio.Commons.Filtering.Format;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Interfaces;
-using MileLio.Common.Utils;
 using System.Linq;
-using MileLio.Commons.Filtering.Criteria;
 using System.Data.Entity;
 using System.Collections.Generic;
 using System;
-using MileLio.Commons.Filtering.QueryPath;
 using MileLio.Common.BL.Model;
 using System.Data.Entity.Core.Objects;
-using AsientosCommon.Entities;
-using MileLio.Commons.Utils.Notificaciones;
-using MileLio.Common.BL.Strategies;
-using MileLio.Common.BL.Common;
 
 namespace MileLio.Common.BL
 {

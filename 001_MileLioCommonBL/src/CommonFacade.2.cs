@@ -3,13 +3,10 @@ using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 
-using MileLio.Commons.Consts;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Properties;
 using MileLio.Common.BL.Utils;
-using MileLio.Common.BL.Utils.Logging;
-using MileLio.Entities.Reporting;
 using MileLio.Common.BL.ParamObjects;
 using System.Collections.Generic;
 using MileLio.Entities;

@@ -20,7 +20,6 @@ using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
-using MileLio.Common.BL.ConfigurationMgrs;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities;
 using MileLio.Entities.Utils;

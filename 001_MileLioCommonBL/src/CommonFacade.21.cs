@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using MileLio.Entities;
 using MileLio.Common.BL.Utils;
-using MileLio.Commons.Entities;
-using MileLio.Common.Commons;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Interfaces;
 

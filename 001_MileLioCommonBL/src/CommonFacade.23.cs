@@ -8,7 +8,6 @@ using MileLio.Commons.Utils;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities;
 using MileLio.Entities.Utils;
-using MileLio.Server.BL.Model.Utils;
 using MileLio.Server.BL.Model.ReportsDTO;
 
 namespace MileLio.Common.BL

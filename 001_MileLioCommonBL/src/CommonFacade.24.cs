@@ -5,19 +5,13 @@ using System.Linq;
 using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Exceptions;
-using MileLio.Common.BL.DataSelectionObjects;
 using MileLio.Common.BL.Utils;
-using MileLio.Commons.Reports.Params;
 using MileLio.Reports;
 using System.Collections.Generic;
-using MileLio.AsientosCommon.Constants;
-using MileLio.Commons.Vales;
 using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Interfaces;
-using MileLio.PromocionesCommons.Engine.Util;
 using MileLio.ParserReglas;
 using Brilania.PromocionesCommons.Exceptions;
-using MileLio.Common.BL.Specifications;
 #endregion
 
 namespace MileLio.Common.BL

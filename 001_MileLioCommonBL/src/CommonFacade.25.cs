@@ -13,30 +13,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Entities;
-using MileLio.Entities.Presentation;
 using System.Linq.Expressions;
-using MileLio.Extentions.Exceptions;
 using System.Transactions;
-using MileLio.Common.VOs;
 using MileLio.Common.BL.ParamObjects;
-using MileLio.Entities.ParamObjects;
-using MileLio.Common.BL.ParamObjects.Reports;
 using MileLio.Common.BL.Utils;
-using MileLio.Common.BL.Impuestos;
-using Commisiones;
-using PromocionesCommons.ChangePromoData.ResultTypes.Actions;
 using System.Data.Entity.Core.Objects.DataClasses;
-using PromocionesCommons;
-using ParserReglas;
-using PromocionesCommons.ChangePromoData;
-using PromocionesCommons.ChangePromoData.ResultTypes;
-using PromocionesCommons.SerializableClasses.Externo;
-using PromocionesCommons.ChangePromoData.ResultTypes.ExternoConvenio.ResultTypes;
-using PromocionesCommons.ChangePromoData.ResultTypes.ExternoRedSocial.ResultTypes;
-using PromocionesCommons.ChangePromoData.ResultTypes.ExternoRedSocial.Result;
-using MileLio.Commons.Extentions;
 using MileLio.Commons.Utils;
-using MileLio.Common.BL.ParamObjects.Promociones;
 
 namespace MileLio.Common.BL
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
-using MileLio.Commons.Convers;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.ClassExplorerUtils;
 using Brilania.PromocionesCommons;

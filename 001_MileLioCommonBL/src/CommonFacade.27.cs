@@ -13,26 +13,15 @@ using System.Collections.Generic;
 using System.Linq;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities;
-using MileLio.Commons.Common;
 using MileLio.Common.BL.ParamObjects;
 using Facebook;
 using MileLio.Commons.Exceptions;
 using MileLio.Reports;
 using MileLio.Commons.Utils;
 using System.Data.Entity.SqlServer;
-using Commons.Utils;
-using RepackFacade = MileLio.Common.BL.Repack.RepackFacade;
-using RepackSelection = MileLio.Common.BL.Repack.RepackFacade.RepackSelection;
-using RepackInformation = MileLio.Common.BL.Repack.RepackFacade.RepackInformation;
-using AsientoSelection = MileLio.Common.BL.Repack.RepackFacade.AsientoSelection;
-using ClienteFinalSelection = MileLio.Common.BL.Repack.RepackFacade.ClienteFinalSelection;
 using System.Data.SqlClient;
 using System.Data.Common;
-using Commons;
-using MileLio.Common.BL.Repack.ProveedorLoader;
 using MileLio.Commons.Properties;
-using MileLio.Common.BL.Comisiones;
-using MileLio.Common.BL.Promociones;
 
 namespace MileLio.Common.BL
 {

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Entities;
-using MileLio.Entities.POCO;
 using MileLio.Common.BL.Model;
 using MileLio.Common.BL.Utils;
-using MileLio.Entities.Reports;
 using MileLio.Commons.Utils;
 using System.Data.Entity.Core.Objects;
-using Entities.Model;
-using MileLio.Commons.QueryBuilderEntities;
 using System.Diagnostics;
 using System.Data;
 

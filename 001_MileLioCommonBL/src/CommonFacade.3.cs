@@ -7,9 +7,7 @@ using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 using MileLio.Common.BL.Utils;
-using MileLio.Common.BL.Utils.Logging;
 using MileLio.Entities;
-using MileLio.Entities.Reporting;
 using MileLio.Common.BL.ParamObjects;
 using System.Collections.Generic;
 

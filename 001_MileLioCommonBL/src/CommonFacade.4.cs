@@ -9,8 +9,6 @@ using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
-using MileLio.Common.BL.Utils.Logging;
-using MileLio.Entities.Reporting;
 
 namespace MileLio.Common.BL
 {

@@ -25,13 +25,10 @@ namespace MileLio.Common.BL
         /// Passed unchanged, together with Empresa and Sucursal, into every manager constructor in
         /// this class.
         /// </summary>
-        public Usuario CallerUser { get; set; }
         /// <summary>
         /// When null, GetProductoForEdit skips the company-specific data and returns only the
         /// shared product graph.
         /// </summary>
-        public Empresa Empresa { get; set; }
-        public Sucursal Sucursal { get; set; }
 
         /// <summary>
         /// Builds a complete product graph for editing in a single context, so everything is loaded

@@ -13,12 +13,9 @@ using MileLio.Commons.Utils;
 using MileLio.Entities;
 using System.Linq.Expressions;
 using MileLio.Commons.Exceptions;
-using MileLio.Entities.Filters;
 using System.Collections.Generic;
 using MileLio.Common.BL.Utils;
-using MileLio.Common.BL.Validation;
 using MileLio.Commons.Properties;
-using MileLio.Common.BL.Utils.Queries;
 using MileLio.Commons;
 
 namespace MileLio.Common.BL

@@ -13,23 +13,15 @@ using System.Linq;
 using System.Linq.Expressions;
 using MileLio.Entities;
 using MileLio.Commons.Exceptions;
-using MileLio.Entities.Filters;
 using System.Data.Entity.Core.Objects;
 using System.Data;
 using MileLio.Commons;
-using MileLio.Commons.StrategyInterfaces;
 using MileLio.Commons.Interfaces;
 using MileLio.Common;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.Properties;
-using MileLio.Common.BL.Helpers;
 using System.Data.Common;
-using MileLio.Common.Utils;
-using MileLio.ReportesCommons.Reportes;
-using MileLio.EntititiesViews;
-using MileLio.Facebook.Helpers;
 using MileLio.Common.BL.Model;
-using MileLio.Common.BL.CustomExceptions;
 
 namespace MileLio.Common.BL
 {

@@ -15,21 +15,12 @@ using MileLio.Commons.Exceptions;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities;
 using System.Data;
-using System.DirectoryServices;
 using System.Data.Entity.Core.Objects;
-using System.ServiceModel;
-using MileLio.Commons.Comms;
 using System.Transactions;
 using MileLio.Commons.Interfaces;
-using MileLio.Commissions.BL;
-using MileLio.Entities.Promociones;
-using MileLio.Promociones.BL;
-using MileLio.Commons.CustomValidation;
 using System.Net.Mail;
 using System.Data.Common;
-using MileLio.Common.BL.ServicioWeb;
 using RuleFunctions;
-using System.ServiceModel.Security;
 
 namespace MileLio.Common.BL
 {

@@ -11,7 +11,6 @@ using MileLio.Commons.Utils;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Properties;
-using MileLio.Commons.Extensions;
 using MileLio.Reports;
 using MileLio.Reports.Documentos;
 using MileLio.Common.BL.Model;

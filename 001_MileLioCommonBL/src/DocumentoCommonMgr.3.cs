@@ -13,10 +13,8 @@ using MileLio.Commons;
 using MileLio.Common.BL.Model;
 using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Exceptions;
-using MileLio.Commons.Contexts;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Interfaces;
-using MileLio.Commons.Services.Hashing;
 
 namespace MileLio.Common.BL
 {

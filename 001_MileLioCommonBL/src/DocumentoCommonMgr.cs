@@ -9,7 +9,7 @@ using MileLio.Commons.Interfaces;
 
 namespace MileLio.Common.BL
 {
-    public class DocumentoCommonMgr : BLManager
+    public partial class DocumentoCommonMgr : BLManager
     {
         public List<RemitoSelectionData> GetRemitosByFilter(EntityID<Remito> remitoID,EntityID<Sucursal> idSucursalOrigen = null, EntityID<Deposito> idDepositoOrigen  = null,EntityID<Sucursal> idsucursalDestino = null, EstadoRemito? estado = null, DateTime? desde = null, DateTime? hasta = null, EntityID<ClienteMayorista> idClienteMayorista = null, EntityID<TipoDocumento> tipoDocID = null)
         {

@@ -12,7 +12,6 @@ using System.Linq;
 using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Server.BL.Model.ReportsDTO;
-using MileLio.Global;
 using System.Data.Entity.Core.Objects;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons;
@@ -20,7 +19,7 @@ using MileLio.Commons.Exceptions;
 
 namespace MileLio.Common.BL
 {
-    public class FacturacionCommonMgr : BLManager
+    public partial class FacturacionCommonMgr : BLManager
     {
         /// <summary>
         /// Returns one row per seller name, with every amount expressed in the company's local

@@ -6,8 +6,6 @@ using MileLio.Entities;
 using MileLio.Commons.Utils;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Exceptions;
-using MileLio.Common.ParserRules;
-using MileLio.Common.BL.PromocionesEngine;
 using MileLio.Commons.Properties;
 using MileLio.Reports.ListadosOperativos.ReportData;
 using System.Data.Entity.SqlServer;
@@ -16,9 +14,7 @@ using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.EntityClient;
 using MileLio.Reports.ListadosOperativos.Adapters;
-using MileLio.Common.Properties;
 using MileLio.CommisionsEngine;
-using MileLio.CommisionsEngine.Rules;
 
 namespace MileLio.Common.BL
 {

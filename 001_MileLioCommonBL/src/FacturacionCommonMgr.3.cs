@@ -6,10 +6,8 @@ using MileLio.Entities;
 using MileLio.Reports.ListadosOperativos.Adapters;
 using MileLio.Commons.Utils;
 using MileLio.Reports.DevExpress;
-using AsientosCommon;
 using System.Transactions;
 using MileLio.Commons.Exceptions;
-using INTV = MileLio.Entities.INTV_POS;
 using MileLio.Commons;
 
 namespace MileLio.Common.BL

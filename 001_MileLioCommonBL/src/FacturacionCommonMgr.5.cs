@@ -4,13 +4,9 @@ using System.Linq;
 using System.Text;
 using MileLio.Entities;
 using MileLio.Commons.Interfaces;
-using MileLio.Entities.Helpers;
 using System.Diagnostics;
 using MileLio.Commons.Utils;
-using MileLio.Common.BL.Helpers;
 using MileLio.Commons.Exceptions;
-using MileLio.Commons.Logger;
-using MileLio.Common.Utils;
 using MileLio.Commons.Properties;
 
 namespace MileLio.Common.BL

@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using MileLio.Common.DataAccess;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
-using MileLio.Entities.MyDataTableAdapters;
-using MileLio.Common.AsientosCommon;
 using MileLio.Commons;
-using MileLio.CommissionsEngine.BL;
 
 namespace MileLio.Common.BL
 {

@@ -9,8 +9,6 @@ using MileLio.Commons.Utils;
 using MileLio.Entities;
 using System.Data.Entity.Core.Objects;
 using System.Data;
-using MileLio.Commons.Data;
-using MileLio.Commons.BL.CommonServicesInterface;
 using MileLio.Server.BL.Model.ReportsDTO;
 
 namespace MileLio.Common.BL {

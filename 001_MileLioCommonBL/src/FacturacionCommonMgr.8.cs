@@ -14,7 +14,7 @@ using MileLio.Server.BL.Model.ReportsDTO;
 
 namespace MileLio.Common.BL
 {
-    public class FacturacionCommonMgr : BLManager
+    public partial class FacturacionCommonMgr : BLManager
     {
         public List<RptResumenVentas> GetResumenVentas(List<long> idsEmpresa, DateTime fechaDesde, DateTime? fechaHasta,
             Moneda moneda, EntityID<Sucursal> sucursal = null)

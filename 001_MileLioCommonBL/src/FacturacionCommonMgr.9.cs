@@ -12,13 +12,11 @@ using System.Data;
 using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Entities;
-using MileLio.Entities.Serializacion;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Properties;
 using MileLio.Entities.Utils;
 using MileLio.Server.BL.Model.ReportsDTO;
 using MileLio.Commons.Utils;
-using MileLio.Constants.Common.BL;
 
 namespace MileLio.Common.BL
 {

@@ -13,29 +13,17 @@ using System.Collections.Generic;
 using MileLio.Entities;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
-using MileLio.Resources;
-using MileLio.Entities.Cache;
 using System.Data.Entity.Core.Objects;
-using MileLio.Commons.Reports;
 using MileLio.Reports.Adapters;
-using MileLio.Commons.Security;
 using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity.Core.Objects.DataClasses;
 using MileLio.Server.BL.Model.ReportsDTO;
-using MileLio.Server.BL.Control;
-using MileLio.Commons.Reports.Code;
 
-using NameGenerating;
 
-using MileLio.Common.BL.Traces;
-using MileLio.Server.BL.LiquidacionesSupervisor;
 using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Transactions;
-using MileLio.Common.Tools.Optimizer;
 using MileLio.Reports.ListadosOperativos.Adapters;
-using ParserReglas;
-using ParserReglas.ValueData;
 using System.Data.SqlClient;
 using System.Linq.Expressions;
 

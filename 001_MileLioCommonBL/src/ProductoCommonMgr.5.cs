@@ -7,9 +7,6 @@ using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
-using MileLio.Entities.BusinessException;
-using MileLio.Entities.BusinessException.ProductoExceptions;
-using MileLio.Entities.BusinessServicesObj;
 using System.Data.Entity.Core.Objects;
 
 namespace MileLio.Common.BL

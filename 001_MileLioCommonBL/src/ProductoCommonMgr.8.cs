@@ -14,7 +14,6 @@ using MileLio.Commons.Utils;
 using MileLio.Commons;
 using MileLio.Commons.Exceptions;
 using System.Data.Entity.Spatial;
-using MileLio.Commons.Reports;
 using System.Data.Entity.Core.Objects;
 
 namespace MileLio.Common.BL

@@ -13,15 +13,9 @@ using System.Linq;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using System.Linq.Expressions;
-using MileLio.Entities.InformacionComercial;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Properties;
-using MileLio.Entities.InformacionComercial.CompraVenta;
 using System.Data;
-using MileLio.Commons.BL;
-using MileLio.Parser.Reglas;
-using MileLio.Commons.Entities;
-using MileLio.Commons.Constants;
 
 namespace MileLio.Common.BL
 {

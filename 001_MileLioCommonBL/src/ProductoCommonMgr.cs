@@ -5,14 +5,10 @@ using MileLio.Commons.Utils;
 using System.Linq.Expressions;
 using MileLio.Entities;
 using MileLio.Commons.Exceptions;
-using MileLio.Commons.Entities;
 using MileLio.Common.BL.ParamObjects;
-using MileLio.Commons.Logging;
-using MileLio.Commons.BL;
 using MileLio.Commons.Properties;
 using System.Data.Entity.SqlServer;
 using System.Data.Entity.Core.Objects;
-using MileLio.Commons.Maths;
 
 namespace MileLio.Common.BL
 {

@@ -4,18 +4,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Transactions;
 using System.Linq;
-using Microsoft.SqlServer.Management.Smo.Agent;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
-using MileLio.Commons.DAOs;
 using MileLio.Commons;
 using MileLio.Commons.Exceptions;
-using MileLio.Commons.Comparers;
-using MileLio.Entities.Evaluators;
-using Commons.Dto;
 using MileLio.Common.BL.Model;
-using Entities.Promocion.Model;
-using PromocionesCommons.Constants;
 
 namespace MileLio.Common.BL
 {

@@ -5,36 +5,27 @@ using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
 
-using MileLio.Common.Manager;
 using MileLio.Entities;
 
 
-using MileLio.Commons.CommonClasses;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 
-using IGenericRepositoryData = MileLio.Commons.IGenericRepository;
 
 using System.Data.SqlClient;
-using MileLio.Entities.CompararInventario;
 using MileLio.Commons.Exceptions;
 
-using MileLio.Entities.Extensions;
-using MileLio.Commons.Resources;
 
 using System.Data.Entity.Core.Objects.DataClasses;
 
-using MileLio.Common.Exceptions;
 
 using Model = MileLio.Common.BL.Model;
 
 using MileLio.Common.BL.ParamObjects;
 
 using MileLio.Commons.Properties;
-using MileLio.Commons.Validations;
 
 using MileLio.Common;
-using MileLio.Entities.RemitosEntregados;
 using MileLio.Common.BL.Model;
 
 namespace MileLio.Common.BL

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Common.BL.Model;
-using MileLio.Common.Enums;
 using MileLio.Entities;
 using MileLio.Common.BL;
 

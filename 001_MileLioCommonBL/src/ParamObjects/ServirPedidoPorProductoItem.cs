@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using MileLio.Entities;
 using MileLio.Common.BL.ParamObjects;
-using MileLio.Common.Extensions;
 
 namespace MileLio.Common.BL.ParamObjects
 {

@@ -198,6 +198,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDArqueoApertura;
+        [DataMember]
+        public long? IDArqueoApertura
+        {
+            get { return _iDArqueoApertura; }
+            set
+            {
+                if (_iDArqueoApertura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    _iDArqueoApertura = value;
+                    OnPropertyChanged("IDArqueoApertura");
+                }
+            }
+        }
+
         private long? _iDMotivoReimpresionDocumento;
         [DataMember]
         public long? IDMotivoReimpresionDocumento

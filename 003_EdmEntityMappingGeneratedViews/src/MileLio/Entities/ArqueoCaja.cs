@@ -100,6 +100,102 @@ namespace MileLio.Entities
             }
         }
 
+        private DateTime _fecha;
+        [DataMember]
+        public DateTime Fecha
+        {
+            get { return _fecha; }
+            set
+            {
+                if (_fecha != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fecha", _fecha);
+                    _fecha = value;
+                    OnPropertyChanged("Fecha");
+                }
+            }
+        }
+
+        private DateTime? _fechaPasajeContabilidad;
+        [DataMember]
+        public DateTime? FechaPasajeContabilidad
+        {
+            get { return _fechaPasajeContabilidad; }
+            set
+            {
+                if (_fechaPasajeContabilidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaPasajeContabilidad", _fechaPasajeContabilidad);
+                    _fechaPasajeContabilidad = value;
+                    OnPropertyChanged("FechaPasajeContabilidad");
+                }
+            }
+        }
+
+        private long _iDAperturaCaja;
+        [DataMember]
+        public long IDAperturaCaja
+        {
+            get { return _iDAperturaCaja; }
+            set
+            {
+                if (_iDAperturaCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDAperturaCaja", _iDAperturaCaja);
+                    _iDAperturaCaja = value;
+                    OnPropertyChanged("IDAperturaCaja");
+                }
+            }
+        }
+
+        private long _iDCaja;
+        [DataMember]
+        public long IDCaja
+        {
+            get { return _iDCaja; }
+            set
+            {
+                if (_iDCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCaja", _iDCaja);
+                    _iDCaja = value;
+                    OnPropertyChanged("IDCaja");
+                }
+            }
+        }
+
+        private long _iDUsuarioAuditoria;
+        [DataMember]
+        public long IDUsuarioAuditoria
+        {
+            get { return _iDUsuarioAuditoria; }
+            set
+            {
+                if (_iDUsuarioAuditoria != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioAuditoria", _iDUsuarioAuditoria);
+                    _iDUsuarioAuditoria = value;
+                    OnPropertyChanged("IDUsuarioAuditoria");
+                }
+            }
+        }
+
+        private int _tTipoArqueo;
+        [DataMember]
+        public int tTipoArqueo
+        {
+            get { return _tTipoArqueo; }
+            set
+            {
+                if (_tTipoArqueo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoArqueo", _tTipoArqueo);
+                    _tTipoArqueo = value;
+                    OnPropertyChanged("tTipoArqueo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

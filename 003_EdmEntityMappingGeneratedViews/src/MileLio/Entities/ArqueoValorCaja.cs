@@ -100,6 +100,70 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _montoReal;
+        [DataMember]
+        public decimal MontoReal
+        {
+            get { return _montoReal; }
+            set
+            {
+                if (_montoReal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoReal", _montoReal);
+                    _montoReal = value;
+                    OnPropertyChanged("MontoReal");
+                }
+            }
+        }
+
+        private decimal _montoRealML;
+        [DataMember]
+        public decimal MontoRealML
+        {
+            get { return _montoRealML; }
+            set
+            {
+                if (_montoRealML != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoRealML", _montoRealML);
+                    _montoRealML = value;
+                    OnPropertyChanged("MontoRealML");
+                }
+            }
+        }
+
+        private decimal _montoTeorico;
+        [DataMember]
+        public decimal MontoTeorico
+        {
+            get { return _montoTeorico; }
+            set
+            {
+                if (_montoTeorico != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoTeorico", _montoTeorico);
+                    _montoTeorico = value;
+                    OnPropertyChanged("MontoTeorico");
+                }
+            }
+        }
+
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

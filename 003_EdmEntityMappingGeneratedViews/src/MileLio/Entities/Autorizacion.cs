@@ -36,6 +36,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDEntidad;
+        [DataMember]
+        public long IDEntidad
+        {
+            get { return _iDEntidad; }
+            set
+            {
+                if (_iDEntidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEntidad", _iDEntidad);
+                    _iDEntidad = value;
+                    OnPropertyChanged("IDEntidad");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

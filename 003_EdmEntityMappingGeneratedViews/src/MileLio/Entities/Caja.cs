@@ -116,6 +116,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -183,6 +183,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDSucursalCreacion;
+        [DataMember]
+        public long IDSucursalCreacion
+        {
+            get { return _iDSucursalCreacion; }
+            set
+            {
+                if (_iDSucursalCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalCreacion", _iDSucursalCreacion);
+                    _iDSucursalCreacion = value;
+                    OnPropertyChanged("IDSucursalCreacion");
+                }
+            }
+        }
+
+        private bool _suspendido;
+        [DataMember]
+        public bool Suspendido
+        {
+            get { return _suspendido; }
+            set
+            {
+                if (_suspendido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Suspendido", _suspendido);
+                    _suspendido = value;
+                    OnPropertyChanged("Suspendido");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

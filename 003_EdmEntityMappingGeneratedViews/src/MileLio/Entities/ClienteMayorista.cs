@@ -13,6 +13,22 @@ namespace MileLio.Entities
     {
         #region Primitive Properties
 
+        private long _prioridadEntrega;
+        [DataMember]
+        public long PrioridadEntrega
+        {
+            get { return _prioridadEntrega; }
+            set
+            {
+                if (_prioridadEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrioridadEntrega", _prioridadEntrega);
+                    _prioridadEntrega = value;
+                    OnPropertyChanged("PrioridadEntrega");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _identificadorExterno;
+        [DataMember]
+        public string IdentificadorExterno
+        {
+            get { return _identificadorExterno; }
+            set
+            {
+                if (_identificadorExterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IdentificadorExterno", _identificadorExterno);
+                    _identificadorExterno = value;
+                    OnPropertyChanged("IdentificadorExterno");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

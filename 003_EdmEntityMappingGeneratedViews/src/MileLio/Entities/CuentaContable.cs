@@ -116,6 +116,102 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _muevePorAuxSucursal;
+        [DataMember]
+        public string MuevePorAuxSucursal
+        {
+            get { return _muevePorAuxSucursal; }
+            set
+            {
+                if (_muevePorAuxSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MuevePorAuxSucursal", _muevePorAuxSucursal);
+                    _muevePorAuxSucursal = value;
+                    OnPropertyChanged("MuevePorAuxSucursal");
+                }
+            }
+        }
+
+        private string _muevePorCCSucursal;
+        [DataMember]
+        public string MuevePorCCSucursal
+        {
+            get { return _muevePorCCSucursal; }
+            set
+            {
+                if (_muevePorCCSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MuevePorCCSucursal", _muevePorCCSucursal);
+                    _muevePorCCSucursal = value;
+                    OnPropertyChanged("MuevePorCCSucursal");
+                }
+            }
+        }
+
+        private string _nombreAuxiliar;
+        [DataMember]
+        public string NombreAuxiliar
+        {
+            get { return _nombreAuxiliar; }
+            set
+            {
+                if (_nombreAuxiliar != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NombreAuxiliar", _nombreAuxiliar);
+                    _nombreAuxiliar = value;
+                    OnPropertyChanged("NombreAuxiliar");
+                }
+            }
+        }
+
+        private long? _numeroAuxiliar;
+        [DataMember]
+        public long? NumeroAuxiliar
+        {
+            get { return _numeroAuxiliar; }
+            set
+            {
+                if (_numeroAuxiliar != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroAuxiliar", _numeroAuxiliar);
+                    _numeroAuxiliar = value;
+                    OnPropertyChanged("NumeroAuxiliar");
+                }
+            }
+        }
+
+        private long _numeroCentroCostos;
+        [DataMember]
+        public long NumeroCentroCostos
+        {
+            get { return _numeroCentroCostos; }
+            set
+            {
+                if (_numeroCentroCostos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroCentroCostos", _numeroCentroCostos);
+                    _numeroCentroCostos = value;
+                    OnPropertyChanged("NumeroCentroCostos");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

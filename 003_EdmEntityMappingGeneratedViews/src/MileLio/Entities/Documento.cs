@@ -235,6 +235,70 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDEmpresa;
+        [DataMember]
+        public long? IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDPOS;
+        [DataMember]
+        public long IDPOS
+        {
+            get { return _iDPOS; }
+            set
+            {
+                if (_iDPOS != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
+                    _iDPOS = value;
+                    OnPropertyChanged("IDPOS");
+                }
+            }
+        }
+
+        private DateTime _ultimaReimpresion;
+        [DataMember]
+        public DateTime UltimaReimpresion
+        {
+            get { return _ultimaReimpresion; }
+            set
+            {
+                if (_ultimaReimpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UltimaReimpresion", _ultimaReimpresion);
+                    _ultimaReimpresion = value;
+                    OnPropertyChanged("UltimaReimpresion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -447,9 +511,13 @@ namespace MileLio.Entities
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
+         /// <summary>
+         /// Serie y número de un documento como se muestran: "A-123", o sólo "123" sin serie; vacío sin número.
+         /// </summary>
          public static string GetSerieYNumero(string serie, long? numero)
          {
-             return MileLio.Commons.Utils.Documento.GetSerieYNumero(serie, numero);
+             if (numero == null) return "";
+             return string.IsNullOrEmpty(serie) ? numero.ToString() : serie + "-" + numero;
          }
     }
 }

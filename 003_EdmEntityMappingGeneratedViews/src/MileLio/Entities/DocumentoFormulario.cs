@@ -149,6 +149,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDFormulario;
+        [DataMember]
+        public long IDFormulario
+        {
+            get { return _iDFormulario; }
+            set
+            {
+                if (_iDFormulario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFormulario", _iDFormulario);
+                    _iDFormulario = value;
+                    OnPropertyChanged("IDFormulario");
+                }
+            }
+        }
+
+        private string _nroVia;
+        [DataMember]
+        public string NroVia
+        {
+            get { return _nroVia; }
+            set
+            {
+                if (_nroVia != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NroVia", _nroVia);
+                    _nroVia = value;
+                    OnPropertyChanged("NroVia");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -181,6 +181,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDMonedaLocal;
+        [DataMember]
+        public long? IDMonedaLocal
+        {
+            get { return _iDMonedaLocal; }
+            set
+            {
+                if (_iDMonedaLocal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMonedaLocal", _iDMonedaLocal);
+                    _iDMonedaLocal = value;
+                    OnPropertyChanged("IDMonedaLocal");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _defineSKU;
+        [DataMember]
+        public string DefineSKU
+        {
+            get { return _defineSKU; }
+            set
+            {
+                if (_defineSKU != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DefineSKU", _defineSKU);
+                    _defineSKU = value;
+                    OnPropertyChanged("DefineSKU");
+                }
+            }
+        }
+
+        private long? _iDUnidadGestion;
+        [DataMember]
+        public long? IDUnidadGestion
+        {
+            get { return _iDUnidadGestion; }
+            set
+            {
+                if (_iDUnidadGestion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    _iDUnidadGestion = value;
+                    OnPropertyChanged("IDUnidadGestion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -29,6 +29,326 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _descuento;
+        [DataMember]
+        public decimal Descuento
+        {
+            get { return _descuento; }
+            set
+            {
+                if (_descuento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento", _descuento);
+                    _descuento = value;
+                    OnPropertyChanged("Descuento");
+                }
+            }
+        }
+
+        private decimal _descuentoPromoReglas;
+        [DataMember]
+        public decimal DescuentoPromoReglas
+        {
+            get { return _descuentoPromoReglas; }
+            set
+            {
+                if (_descuentoPromoReglas != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoPromoReglas", _descuentoPromoReglas);
+                    _descuentoPromoReglas = value;
+                    OnPropertyChanged("DescuentoPromoReglas");
+                }
+            }
+        }
+
+        private decimal _descuentoTotalPorcentaje;
+        [DataMember]
+        public decimal DescuentoTotalPorcentaje
+        {
+            get { return _descuentoTotalPorcentaje; }
+            set
+            {
+                if (_descuentoTotalPorcentaje != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoTotalPorcentaje", _descuentoTotalPorcentaje);
+                    _descuentoTotalPorcentaje = value;
+                    OnPropertyChanged("DescuentoTotalPorcentaje");
+                }
+            }
+        }
+
+        private decimal _descuentoTotalPromoFinancierasIVAInc;
+        [DataMember]
+        public decimal DescuentoTotalPromoFinancierasIVAInc
+        {
+            get { return _descuentoTotalPromoFinancierasIVAInc; }
+            set
+            {
+                if (_descuentoTotalPromoFinancierasIVAInc != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoTotalPromoFinancierasIVAInc", _descuentoTotalPromoFinancierasIVAInc);
+                    _descuentoTotalPromoFinancierasIVAInc = value;
+                    OnPropertyChanged("DescuentoTotalPromoFinancierasIVAInc");
+                }
+            }
+        }
+
+        private decimal _descuentoTotalPromoReglasIVAInc;
+        [DataMember]
+        public decimal DescuentoTotalPromoReglasIVAInc
+        {
+            get { return _descuentoTotalPromoReglasIVAInc; }
+            set
+            {
+                if (_descuentoTotalPromoReglasIVAInc != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoTotalPromoReglasIVAInc", _descuentoTotalPromoReglasIVAInc);
+                    _descuentoTotalPromoReglasIVAInc = value;
+                    OnPropertyChanged("DescuentoTotalPromoReglasIVAInc");
+                }
+            }
+        }
+
+        private decimal _descuentoTotalPromoReglasSinIVA;
+        [DataMember]
+        public decimal DescuentoTotalPromoReglasSinIVA
+        {
+            get { return _descuentoTotalPromoReglasSinIVA; }
+            set
+            {
+                if (_descuentoTotalPromoReglasSinIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoTotalPromoReglasSinIVA", _descuentoTotalPromoReglasSinIVA);
+                    _descuentoTotalPromoReglasSinIVA = value;
+                    OnPropertyChanged("DescuentoTotalPromoReglasSinIVA");
+                }
+            }
+        }
+
+        private decimal _descuentoTotalUsuarioSinIVA;
+        [DataMember]
+        public decimal DescuentoTotalUsuarioSinIVA
+        {
+            get { return _descuentoTotalUsuarioSinIVA; }
+            set
+            {
+                if (_descuentoTotalUsuarioSinIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoTotalUsuarioSinIVA", _descuentoTotalUsuarioSinIVA);
+                    _descuentoTotalUsuarioSinIVA = value;
+                    OnPropertyChanged("DescuentoTotalUsuarioSinIVA");
+                }
+            }
+        }
+
+        private long? _iDArqueoApertura;
+        [DataMember]
+        public long? IDArqueoApertura
+        {
+            get { return _iDArqueoApertura; }
+            set
+            {
+                if (_iDArqueoApertura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    _iDArqueoApertura = value;
+                    OnPropertyChanged("IDArqueoApertura");
+                }
+            }
+        }
+
+        private long? _iDValeAutoGenerado;
+        [DataMember]
+        public long? IDValeAutoGenerado
+        {
+            get { return _iDValeAutoGenerado; }
+            set
+            {
+                if (_iDValeAutoGenerado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDValeAutoGenerado", _iDValeAutoGenerado);
+                    _iDValeAutoGenerado = value;
+                    OnPropertyChanged("IDValeAutoGenerado");
+                }
+            }
+        }
+
+        private long? _iDValeVendido;
+        [DataMember]
+        public long? IDValeVendido
+        {
+            get { return _iDValeVendido; }
+            set
+            {
+                if (_iDValeVendido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDValeVendido", _iDValeVendido);
+                    _iDValeVendido = value;
+                    OnPropertyChanged("IDValeVendido");
+                }
+            }
+        }
+
+        private string _observaciones;
+        [DataMember]
+        public string Observaciones
+        {
+            get { return _observaciones; }
+            set
+            {
+                if (_observaciones != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Observaciones", _observaciones);
+                    _observaciones = value;
+                    OnPropertyChanged("Observaciones");
+                }
+            }
+        }
+
+        private decimal _recargo;
+        [DataMember]
+        public decimal Recargo
+        {
+            get { return _recargo; }
+            set
+            {
+                if (_recargo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Recargo", _recargo);
+                    _recargo = value;
+                    OnPropertyChanged("Recargo");
+                }
+            }
+        }
+
+        private decimal _redondeo;
+        [DataMember]
+        public decimal Redondeo
+        {
+            get { return _redondeo; }
+            set
+            {
+                if (_redondeo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Redondeo", _redondeo);
+                    _redondeo = value;
+                    OnPropertyChanged("Redondeo");
+                }
+            }
+        }
+
+        private bool _suspendida;
+        [DataMember]
+        public bool Suspendida
+        {
+            get { return _suspendida; }
+            set
+            {
+                if (_suspendida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Suspendida", _suspendida);
+                    _suspendida = value;
+                    OnPropertyChanged("Suspendida");
+                }
+            }
+        }
+
+        private decimal _totalDescuentos;
+        [DataMember]
+        public decimal TotalDescuentos
+        {
+            get { return _totalDescuentos; }
+            set
+            {
+                if (_totalDescuentos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalDescuentos", _totalDescuentos);
+                    _totalDescuentos = value;
+                    OnPropertyChanged("TotalDescuentos");
+                }
+            }
+        }
+
+        private decimal _totalDescuentosSinIVA;
+        [DataMember]
+        public decimal TotalDescuentosSinIVA
+        {
+            get { return _totalDescuentosSinIVA; }
+            set
+            {
+                if (_totalDescuentosSinIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalDescuentosSinIVA", _totalDescuentosSinIVA);
+                    _totalDescuentosSinIVA = value;
+                    OnPropertyChanged("TotalDescuentosSinIVA");
+                }
+            }
+        }
+
+        private decimal _totalFinalIVAIncl;
+        [DataMember]
+        public decimal TotalFinalIVAIncl
+        {
+            get { return _totalFinalIVAIncl; }
+            set
+            {
+                if (_totalFinalIVAIncl != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalFinalIVAIncl", _totalFinalIVAIncl);
+                    _totalFinalIVAIncl = value;
+                    OnPropertyChanged("TotalFinalIVAIncl");
+                }
+            }
+        }
+
+        private decimal? _totalImpuestos;
+        [DataMember]
+        public decimal? TotalImpuestos
+        {
+            get { return _totalImpuestos; }
+            set
+            {
+                if (_totalImpuestos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalImpuestos", _totalImpuestos);
+                    _totalImpuestos = value;
+                    OnPropertyChanged("TotalImpuestos");
+                }
+            }
+        }
+
+        private decimal _totalNeto;
+        [DataMember]
+        public decimal TotalNeto
+        {
+            get { return _totalNeto; }
+            set
+            {
+                if (_totalNeto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalNeto", _totalNeto);
+                    _totalNeto = value;
+                    OnPropertyChanged("TotalNeto");
+                }
+            }
+        }
+
+        private decimal _valorCotizacion;
+        [DataMember]
+        public decimal ValorCotizacion
+        {
+            get { return _valorCotizacion; }
+            set
+            {
+                if (_valorCotizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ValorCotizacion", _valorCotizacion);
+                    _valorCotizacion = value;
+                    OnPropertyChanged("ValorCotizacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -183,6 +183,150 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _costoSKU;
+        [DataMember]
+        public decimal CostoSKU
+        {
+            get { return _costoSKU; }
+            set
+            {
+                if (_costoSKU != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CostoSKU", _costoSKU);
+                    _costoSKU = value;
+                    OnPropertyChanged("CostoSKU");
+                }
+            }
+        }
+
+        private decimal _descuento;
+        [DataMember]
+        public decimal Descuento
+        {
+            get { return _descuento; }
+            set
+            {
+                if (_descuento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento", _descuento);
+                    _descuento = value;
+                    OnPropertyChanged("Descuento");
+                }
+            }
+        }
+
+        private bool _esSaldo;
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private long? _iDImpuestoIVA;
+        [DataMember]
+        public long? IDImpuestoIVA
+        {
+            get { return _iDImpuestoIVA; }
+            set
+            {
+                if (_iDImpuestoIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuestoIVA", _iDImpuestoIVA);
+                    _iDImpuestoIVA = value;
+                    OnPropertyChanged("IDImpuestoIVA");
+                }
+            }
+        }
+
+        private decimal _impuesto;
+        [DataMember]
+        public decimal Impuesto
+        {
+            get { return _impuesto; }
+            set
+            {
+                if (_impuesto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Impuesto", _impuesto);
+                    _impuesto = value;
+                    OnPropertyChanged("Impuesto");
+                }
+            }
+        }
+
+        private decimal _precioUnitarioLista;
+        [DataMember]
+        public decimal PrecioUnitarioLista
+        {
+            get { return _precioUnitarioLista; }
+            set
+            {
+                if (_precioUnitarioLista != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrecioUnitarioLista", _precioUnitarioLista);
+                    _precioUnitarioLista = value;
+                    OnPropertyChanged("PrecioUnitarioLista");
+                }
+            }
+        }
+
+        private string _productoPropiedades;
+        [DataMember]
+        public string ProductoPropiedades
+        {
+            get { return _productoPropiedades; }
+            set
+            {
+                if (_productoPropiedades != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ProductoPropiedades", _productoPropiedades);
+                    _productoPropiedades = value;
+                    OnPropertyChanged("ProductoPropiedades");
+                }
+            }
+        }
+
+        private string _textoLinea;
+        [DataMember]
+        public string TextoLinea
+        {
+            get { return _textoLinea; }
+            set
+            {
+                if (_textoLinea != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TextoLinea", _textoLinea);
+                    _textoLinea = value;
+                    OnPropertyChanged("TextoLinea");
+                }
+            }
+        }
+
+        private decimal? _totalLinea;
+        [DataMember]
+        public decimal? TotalLinea
+        {
+            get { return _totalLinea; }
+            set
+            {
+                if (_totalLinea != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalLinea", _totalLinea);
+                    _totalLinea = value;
+                    OnPropertyChanged("TotalLinea");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

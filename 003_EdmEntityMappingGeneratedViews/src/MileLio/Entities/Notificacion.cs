@@ -100,6 +100,118 @@ namespace MileLio.Entities
             }
         }
 
+        private DateTime _fechaLimite;
+        [DataMember]
+        public DateTime FechaLimite
+        {
+            get { return _fechaLimite; }
+            set
+            {
+                if (_fechaLimite != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaLimite", _fechaLimite);
+                    _fechaLimite = value;
+                    OnPropertyChanged("FechaLimite");
+                }
+            }
+        }
+
+        private DateTime _fechaNotificacion;
+        [DataMember]
+        public DateTime FechaNotificacion
+        {
+            get { return _fechaNotificacion; }
+            set
+            {
+                if (_fechaNotificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaNotificacion", _fechaNotificacion);
+                    _fechaNotificacion = value;
+                    OnPropertyChanged("FechaNotificacion");
+                }
+            }
+        }
+
+        private long _iDEntidad;
+        [DataMember]
+        public long IDEntidad
+        {
+            get { return _iDEntidad; }
+            set
+            {
+                if (_iDEntidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEntidad", _iDEntidad);
+                    _iDEntidad = value;
+                    OnPropertyChanged("IDEntidad");
+                }
+            }
+        }
+
+        private long _iDSucursalDestino;
+        [DataMember]
+        public long IDSucursalDestino
+        {
+            get { return _iDSucursalDestino; }
+            set
+            {
+                if (_iDSucursalDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalDestino", _iDSucursalDestino);
+                    _iDSucursalDestino = value;
+                    OnPropertyChanged("IDSucursalDestino");
+                }
+            }
+        }
+
+        private long _iDSucursalOrigen;
+        [DataMember]
+        public long IDSucursalOrigen
+        {
+            get { return _iDSucursalOrigen; }
+            set
+            {
+                if (_iDSucursalOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalOrigen", _iDSucursalOrigen);
+                    _iDSucursalOrigen = value;
+                    OnPropertyChanged("IDSucursalOrigen");
+                }
+            }
+        }
+
+        private string _mensaje;
+        [DataMember]
+        public string Mensaje
+        {
+            get { return _mensaje; }
+            set
+            {
+                if (_mensaje != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Mensaje", _mensaje);
+                    _mensaje = value;
+                    OnPropertyChanged("Mensaje");
+                }
+            }
+        }
+
+        private string _titulo;
+        [DataMember]
+        public string Titulo
+        {
+            get { return _titulo; }
+            set
+            {
+                if (_titulo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Titulo", _titulo);
+                    _titulo = value;
+                    OnPropertyChanged("Titulo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

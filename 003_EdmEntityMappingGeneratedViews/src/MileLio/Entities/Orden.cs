@@ -100,6 +100,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _finalizada;
+        [DataMember]
+        public string Finalizada
+        {
+            get { return _finalizada; }
+            set
+            {
+                if (_finalizada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Finalizada", _finalizada);
+                    _finalizada = value;
+                    OnPropertyChanged("Finalizada");
+                }
+            }
+        }
+
+        private string _nroOrdenProveedor;
+        [DataMember]
+        public string NroOrdenProveedor
+        {
+            get { return _nroOrdenProveedor; }
+            set
+            {
+                if (_nroOrdenProveedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NroOrdenProveedor", _nroOrdenProveedor);
+                    _nroOrdenProveedor = value;
+                    OnPropertyChanged("NroOrdenProveedor");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,54 @@ namespace MileLio.Entities
             }
         }
 
+        private string _comentarios;
+        [DataMember]
+        public string Comentarios
+        {
+            get { return _comentarios; }
+            set
+            {
+                if (_comentarios != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Comentarios", _comentarios);
+                    _comentarios = value;
+                    OnPropertyChanged("Comentarios");
+                }
+            }
+        }
+
+        private DateTime? _fechaRecepcionReal;
+        [DataMember]
+        public DateTime? FechaRecepcionReal
+        {
+            get { return _fechaRecepcionReal; }
+            set
+            {
+                if (_fechaRecepcionReal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaRecepcionReal", _fechaRecepcionReal);
+                    _fechaRecepcionReal = value;
+                    OnPropertyChanged("FechaRecepcionReal");
+                }
+            }
+        }
+
+        private string _nroDocProveedor;
+        [DataMember]
+        public string NroDocProveedor
+        {
+            get { return _nroDocProveedor; }
+            set
+            {
+                if (_nroDocProveedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NroDocProveedor", _nroDocProveedor);
+                    _nroDocProveedor = value;
+                    OnPropertyChanged("NroDocProveedor");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

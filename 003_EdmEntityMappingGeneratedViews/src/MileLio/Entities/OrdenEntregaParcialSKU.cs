@@ -100,6 +100,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long _cantEntregada;
+        [DataMember]
+        public long CantEntregada
+        {
+            get { return _cantEntregada; }
+            set
+            {
+                if (_cantEntregada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantEntregada", _cantEntregada);
+                    _cantEntregada = value;
+                    OnPropertyChanged("CantEntregada");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -149,6 +149,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCajaAcumula;
+        [DataMember]
+        public long? IDCajaAcumula
+        {
+            get { return _iDCajaAcumula; }
+            set
+            {
+                if (_iDCajaAcumula != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCajaAcumula", _iDCajaAcumula);
+                    _iDCajaAcumula = value;
+                    OnPropertyChanged("IDCajaAcumula");
+                }
+            }
+        }
+
+        private long? _numeroFiscal;
+        [DataMember]
+        public long? NumeroFiscal
+        {
+            get { return _numeroFiscal; }
+            set
+            {
+                if (_numeroFiscal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroFiscal", _numeroFiscal);
+                    _numeroFiscal = value;
+                    OnPropertyChanged("NumeroFiscal");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

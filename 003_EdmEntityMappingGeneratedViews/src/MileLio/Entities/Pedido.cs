@@ -13,6 +13,70 @@ namespace MileLio.Entities
     {
         #region Primitive Properties
 
+        private DateTime _fechaPedido;
+        [DataMember]
+        public DateTime FechaPedido
+        {
+            get { return _fechaPedido; }
+            set
+            {
+                if (_fechaPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaPedido", _fechaPedido);
+                    _fechaPedido = value;
+                    OnPropertyChanged("FechaPedido");
+                }
+            }
+        }
+
+        private DateTime? _fechalimite;
+        [DataMember]
+        public DateTime? Fechalimite
+        {
+            get { return _fechalimite; }
+            set
+            {
+                if (_fechalimite != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fechalimite", _fechalimite);
+                    _fechalimite = value;
+                    OnPropertyChanged("Fechalimite");
+                }
+            }
+        }
+
+        private long _iDSucursalOrigen;
+        [DataMember]
+        public long IDSucursalOrigen
+        {
+            get { return _iDSucursalOrigen; }
+            set
+            {
+                if (_iDSucursalOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalOrigen", _iDSucursalOrigen);
+                    _iDSucursalOrigen = value;
+                    OnPropertyChanged("IDSucursalOrigen");
+                }
+            }
+        }
+
+        private int _tEstado;
+        [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,38 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _porcentaje;
+        [DataMember]
+        public decimal Porcentaje
+        {
+            get { return _porcentaje; }
+            set
+            {
+                if (_porcentaje != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Porcentaje", _porcentaje);
+                    _porcentaje = value;
+                    OnPropertyChanged("Porcentaje");
+                }
+            }
+        }
+
+        private decimal _precio;
+        [DataMember]
+        public decimal Precio
+        {
+            get { return _precio; }
+            set
+            {
+                if (_precio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Precio", _precio);
+                    _precio = value;
+                    OnPropertyChanged("Precio");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

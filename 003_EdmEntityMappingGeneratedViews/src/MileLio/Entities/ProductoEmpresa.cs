@@ -214,6 +214,38 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _costoNivelProducto;
+        [DataMember]
+        public decimal CostoNivelProducto
+        {
+            get { return _costoNivelProducto; }
+            set
+            {
+                if (_costoNivelProducto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CostoNivelProducto", _costoNivelProducto);
+                    _costoNivelProducto = value;
+                    OnPropertyChanged("CostoNivelProducto");
+                }
+            }
+        }
+
+        private long? _iDEmpresa;
+        [DataMember]
+        public long? IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -158,6 +158,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDArqueoApertura;
+        [DataMember]
+        public long? IDArqueoApertura
+        {
+            get { return _iDArqueoApertura; }
+            set
+            {
+                if (_iDArqueoApertura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    _iDArqueoApertura = value;
+                    OnPropertyChanged("IDArqueoApertura");
+                }
+            }
+        }
+
+        private long _iDPedido;
+        [DataMember]
+        public long IDPedido
+        {
+            get { return _iDPedido; }
+            set
+            {
+                if (_iDPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPedido", _iDPedido);
+                    _iDPedido = value;
+                    OnPropertyChanged("IDPedido");
+                }
+            }
+        }
+
         private long? _iDDepositoDestino;
         [DataMember]
         public long? IDDepositoDestino

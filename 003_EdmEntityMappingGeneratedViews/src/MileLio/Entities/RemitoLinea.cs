@@ -198,6 +198,38 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _esSaldo;
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private long _iDPedidoSKUAbastece;
+        [DataMember]
+        public long IDPedidoSKUAbastece
+        {
+            get { return _iDPedidoSKUAbastece; }
+            set
+            {
+                if (_iDPedidoSKUAbastece != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPedidoSKUAbastece", _iDPedidoSKUAbastece);
+                    _iDPedidoSKUAbastece = value;
+                    OnPropertyChanged("IDPedidoSKUAbastece");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

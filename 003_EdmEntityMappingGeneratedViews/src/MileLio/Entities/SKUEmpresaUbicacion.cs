@@ -100,6 +100,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDUbicacion;
+        [DataMember]
+        public long IDUbicacion
+        {
+            get { return _iDUbicacion; }
+            set
+            {
+                if (_iDUbicacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUbicacion", _iDUbicacion);
+                    _iDUbicacion = value;
+                    OnPropertyChanged("IDUbicacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

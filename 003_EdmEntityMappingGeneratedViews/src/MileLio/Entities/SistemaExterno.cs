@@ -100,6 +100,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _conexionDatos;
+        [DataMember]
+        public string ConexionDatos
+        {
+            get { return _conexionDatos; }
+            set
+            {
+                if (_conexionDatos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ConexionDatos", _conexionDatos);
+                    _conexionDatos = value;
+                    OnPropertyChanged("ConexionDatos");
+                }
+            }
+        }
+
+        private string _implementacion;
+        [DataMember]
+        public string Implementacion
+        {
+            get { return _implementacion; }
+            set
+            {
+                if (_implementacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Implementacion", _implementacion);
+                    _implementacion = value;
+                    OnPropertyChanged("Implementacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -165,6 +165,54 @@ namespace MileLio.Entities
             }
         }
 
+        private string _cont_Nro_Aux;
+        [DataMember]
+        public string Cont_Nro_Aux
+        {
+            get { return _cont_Nro_Aux; }
+            set
+            {
+                if (_cont_Nro_Aux != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cont_Nro_Aux", _cont_Nro_Aux);
+                    _cont_Nro_Aux = value;
+                    OnPropertyChanged("Cont_Nro_Aux");
+                }
+            }
+        }
+
+        private string _cont_Nro_CC;
+        [DataMember]
+        public string Cont_Nro_CC
+        {
+            get { return _cont_Nro_CC; }
+            set
+            {
+                if (_cont_Nro_CC != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cont_Nro_CC", _cont_Nro_CC);
+                    _cont_Nro_CC = value;
+                    OnPropertyChanged("Cont_Nro_CC");
+                }
+            }
+        }
+
+        private long _prioridadEntrega;
+        [DataMember]
+        public long PrioridadEntrega
+        {
+            get { return _prioridadEntrega; }
+            set
+            {
+                if (_prioridadEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrioridadEntrega", _prioridadEntrega);
+                    _prioridadEntrega = value;
+                    OnPropertyChanged("PrioridadEntrega");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -148,6 +148,54 @@ namespace MileLio.Entities
             }
         }
 
+        private string _calculaImpuestos;
+        [DataMember]
+        public string CalculaImpuestos
+        {
+            get { return _calculaImpuestos; }
+            set
+            {
+                if (_calculaImpuestos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CalculaImpuestos", _calculaImpuestos);
+                    _calculaImpuestos = value;
+                    OnPropertyChanged("CalculaImpuestos");
+                }
+            }
+        }
+
+        private long _cantViasImprimir;
+        [DataMember]
+        public long CantViasImprimir
+        {
+            get { return _cantViasImprimir; }
+            set
+            {
+                if (_cantViasImprimir != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantViasImprimir", _cantViasImprimir);
+                    _cantViasImprimir = value;
+                    OnPropertyChanged("CantViasImprimir");
+                }
+            }
+        }
+
+        private string _textoVias;
+        [DataMember]
+        public string TextoVias
+        {
+            get { return _textoVias; }
+            set
+            {
+                if (_textoVias != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TextoVias", _textoVias);
+                    _textoVias = value;
+                    OnPropertyChanged("TextoVias");
+                }
+            }
+        }
+
         private long? _iDTipoMovimientoCaja;
         [DataMember]
         public long? IDTipoMovimientoCaja

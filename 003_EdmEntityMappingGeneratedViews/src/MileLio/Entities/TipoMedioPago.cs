@@ -132,6 +132,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tMedioPago;
+        [DataMember]
+        public int tMedioPago
+        {
+            get { return _tMedioPago; }
+            set
+            {
+                if (_tMedioPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tMedioPago", _tMedioPago);
+                    _tMedioPago = value;
+                    OnPropertyChanged("tMedioPago");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

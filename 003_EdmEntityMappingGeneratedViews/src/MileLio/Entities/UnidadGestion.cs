@@ -117,6 +117,54 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private long _nivel;
+        [DataMember]
+        public long Nivel
+        {
+            get { return _nivel; }
+            set
+            {
+                if (_nivel != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nivel", _nivel);
+                    _nivel = value;
+                    OnPropertyChanged("Nivel");
+                }
+            }
+        }
+
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -106,7 +106,7 @@ this ._fechaModificacion = value ;
         {
             get
             {
-                if (this.FacturaAnulacionNumeroInterno.HasValue) return  MileLio.Commons.Utils.Documento.GetSerieYNumero(this.FacturaAnulacionSerieInterna, this.FacturaAnulacionNumeroInterno) ; else return "" ;
+                if (this.FacturaAnulacionNumeroInterno.HasValue) return  MileLio.Entities.Documento.GetSerieYNumero(this.FacturaAnulacionSerieInterna, this.FacturaAnulacionNumeroInterno) ; else return "" ;
             }
             
         }//SerieYNumeroFacturaAnulacion

@@ -13,6 +13,22 @@ namespace MileLio.Entities
     {
         #region Primitive Properties
 
+        private decimal _montoSinIVA;
+        [DataMember]
+        public decimal MontoSinIVA
+        {
+            get { return _montoSinIVA; }
+            set
+            {
+                if (_montoSinIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoSinIVA", _montoSinIVA);
+                    _montoSinIVA = value;
+                    OnPropertyChanged("MontoSinIVA");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
