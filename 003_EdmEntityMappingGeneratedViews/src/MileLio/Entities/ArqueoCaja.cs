@@ -142,6 +142,7 @@ namespace MileLio.Entities
                 if (_iDAperturaCaja != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDAperturaCaja", _iDAperturaCaja);
+                    if (!IsDeserializing && AperturaCaja != null && AperturaCaja.IDArqueoCaja != value) AperturaCaja = null;
                     _iDAperturaCaja = value;
                     OnPropertyChanged("IDAperturaCaja");
                 }
@@ -158,6 +159,7 @@ namespace MileLio.Entities
                 if (_iDCaja != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCaja", _iDCaja);
+                    if (!IsDeserializing && Caja != null && Caja.IDCaja != value) Caja = null;
                     _iDCaja = value;
                     OnPropertyChanged("IDCaja");
                 }
@@ -198,6 +200,67 @@ namespace MileLio.Entities
 
         #endregion
         #region Navigation Properties
+
+        private ArqueoCaja _aperturaCaja;
+        [DataMember]
+        public ArqueoCaja AperturaCaja
+        {
+            get { return _aperturaCaja; }
+            set
+            {
+                if (!ReferenceEquals(_aperturaCaja, value))
+                {
+                    var previousValue = _aperturaCaja;
+                    _aperturaCaja = value;
+                    FixupAperturaCaja(previousValue);
+                    OnNavigationPropertyChanged("AperturaCaja");
+                }
+            }
+        }
+
+        private Caja _caja;
+        [DataMember]
+        public Caja Caja
+        {
+            get { return _caja; }
+            set
+            {
+                if (!ReferenceEquals(_caja, value))
+                {
+                    var previousValue = _caja;
+                    _caja = value;
+                    FixupCaja(previousValue);
+                    OnNavigationPropertyChanged("Caja");
+                }
+            }
+        }
+
+        private TrackableCollection<ArqueoValorCaja> _valores;
+        [DataMember]
+        public TrackableCollection<ArqueoValorCaja> Valores
+        {
+            get
+            {
+                if (_valores == null)
+                {
+                    _valores = new TrackableCollection<ArqueoValorCaja>();
+                    _valores.CollectionChanged += FixupValores;
+                }
+                return _valores;
+            }
+            set
+            {
+                if (!ReferenceEquals(_valores, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_valores != null) _valores.CollectionChanged -= FixupValores;
+                    _valores = value;
+                    if (_valores != null) _valores.CollectionChanged += FixupValores;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Valores");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -260,10 +323,68 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            AperturaCaja = null;
+            Caja = null;
+            Valores.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupAperturaCaja(ArqueoCaja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (AperturaCaja != null)
+            {
+                IDAperturaCaja = AperturaCaja.IDArqueoCaja;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("AperturaCaja") && ChangeTracker.OriginalValues["AperturaCaja"] == AperturaCaja)
+                    ChangeTracker.OriginalValues.Remove("AperturaCaja");
+                else
+                    ChangeTracker.RecordOriginalValue("AperturaCaja", previousValue);
+                if (AperturaCaja != null && !AperturaCaja.ChangeTracker.ChangeTrackingEnabled) AperturaCaja.StartTracking();
+            }
+        }
+
+        private void FixupCaja(Caja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Caja != null)
+            {
+                IDCaja = Caja.IDCaja;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Caja") && ChangeTracker.OriginalValues["Caja"] == Caja)
+                    ChangeTracker.OriginalValues.Remove("Caja");
+                else
+                    ChangeTracker.RecordOriginalValue("Caja", previousValue);
+                if (Caja != null && !Caja.ChangeTracker.ChangeTrackingEnabled) Caja.StartTracking();
+            }
+        }
+
+        private void FixupValores(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ArqueoValorCaja item in e.NewItems)
+                {
+                    item.ArqueoCaja = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Valores", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ArqueoValorCaja item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ArqueoCaja, this)) item.ArqueoCaja = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Valores", item);
+                }
+        }
 
         #endregion
 

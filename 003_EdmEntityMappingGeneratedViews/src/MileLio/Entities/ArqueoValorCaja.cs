@@ -164,8 +164,76 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDArqueoCaja;
+        [DataMember]
+        public long IDArqueoCaja
+        {
+            get { return _iDArqueoCaja; }
+            set
+            {
+                if (_iDArqueoCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArqueoCaja", _iDArqueoCaja);
+                    if (!IsDeserializing && ArqueoCaja != null && ArqueoCaja.IDArqueoCaja != value) ArqueoCaja = null;
+                    _iDArqueoCaja = value;
+                    OnPropertyChanged("IDArqueoCaja");
+                }
+            }
+        }
+
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private ArqueoCaja _arqueoCaja;
+        [DataMember]
+        public ArqueoCaja ArqueoCaja
+        {
+            get { return _arqueoCaja; }
+            set
+            {
+                if (!ReferenceEquals(_arqueoCaja, value))
+                {
+                    var previousValue = _arqueoCaja;
+                    _arqueoCaja = value;
+                    FixupArqueoCaja(previousValue);
+                    OnNavigationPropertyChanged("ArqueoCaja");
+                }
+            }
+        }
+
+        private Moneda _moneda;
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = _moneda;
+                    _moneda = value;
+                    FixupMoneda(previousValue);
+                    OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -228,10 +296,52 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ArqueoCaja = null;
+            Moneda = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupArqueoCaja(ArqueoCaja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Valores.Contains(this)) previousValue.Valores.Remove(this);
+            if (ArqueoCaja != null)
+            {
+                if (!ArqueoCaja.Valores.Contains(this)) ArqueoCaja.Valores.Add(this);
+                IDArqueoCaja = ArqueoCaja.IDArqueoCaja;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ArqueoCaja") && ChangeTracker.OriginalValues["ArqueoCaja"] == ArqueoCaja)
+                    ChangeTracker.OriginalValues.Remove("ArqueoCaja");
+                else
+                    ChangeTracker.RecordOriginalValue("ArqueoCaja", previousValue);
+                if (ArqueoCaja != null && !ArqueoCaja.ChangeTracker.ChangeTrackingEnabled) ArqueoCaja.StartTracking();
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMoneda = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda") && ChangeTracker.OriginalValues["Moneda"] == Moneda)
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                else
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -126,14 +126,66 @@ namespace MileLio.Entities
                 if (_iDUnidadGestion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    if (!IsDeserializing && UnidadGestion != null && UnidadGestion.IDUnidadGestion != value) UnidadGestion = null;
                     _iDUnidadGestion = value;
                     OnPropertyChanged("IDUnidadGestion");
                 }
             }
         }
 
+        private long? _iDCalidad;
+        [DataMember]
+        public long? IDCalidad
+        {
+            get { return _iDCalidad; }
+            set
+            {
+                if (_iDCalidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCalidad", _iDCalidad);
+                    if (!IsDeserializing && Calidad != null && Calidad.IDCalidad != value) Calidad = null;
+                    _iDCalidad = value;
+                    OnPropertyChanged("IDCalidad");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Calidad _calidad;
+        [DataMember]
+        public Calidad Calidad
+        {
+            get { return _calidad; }
+            set
+            {
+                if (!ReferenceEquals(_calidad, value))
+                {
+                    var previousValue = _calidad;
+                    _calidad = value;
+                    FixupCalidad(previousValue);
+                    OnNavigationPropertyChanged("Calidad");
+                }
+            }
+        }
+
+        private UnidadGestion _unidadGestion;
+        [DataMember]
+        public UnidadGestion UnidadGestion
+        {
+            get { return _unidadGestion; }
+            set
+            {
+                if (!ReferenceEquals(_unidadGestion, value))
+                {
+                    var previousValue = _unidadGestion;
+                    _unidadGestion = value;
+                    FixupUnidadGestion(previousValue);
+                    OnNavigationPropertyChanged("UnidadGestion");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -196,10 +248,54 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Calidad = null;
+            UnidadGestion = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCalidad(Calidad previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Calidad != null)
+            {
+                IDCalidad = Calidad.IDCalidad;
+            }
+            else
+            {
+                IDCalidad = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Calidad") && ChangeTracker.OriginalValues["Calidad"] == Calidad)
+                    ChangeTracker.OriginalValues.Remove("Calidad");
+                else
+                    ChangeTracker.RecordOriginalValue("Calidad", previousValue);
+                if (Calidad != null && !Calidad.ChangeTracker.ChangeTrackingEnabled) Calidad.StartTracking();
+            }
+        }
+
+        private void FixupUnidadGestion(UnidadGestion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UnidadGestion != null)
+            {
+                IDUnidadGestion = UnidadGestion.IDUnidadGestion;
+            }
+            else
+            {
+                IDUnidadGestion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadGestion") && ChangeTracker.OriginalValues["UnidadGestion"] == UnidadGestion)
+                    ChangeTracker.OriginalValues.Remove("UnidadGestion");
+                else
+                    ChangeTracker.RecordOriginalValue("UnidadGestion", previousValue);
+                if (UnidadGestion != null && !UnidadGestion.ChangeTracker.ChangeTrackingEnabled) UnidadGestion.StartTracking();
+            }
+        }
 
         #endregion
 

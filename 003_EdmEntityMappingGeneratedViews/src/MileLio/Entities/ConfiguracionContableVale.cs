@@ -100,8 +100,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDTipoDocumento;
+        [DataMember]
+        public long? IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    if (!IsDeserializing && TipoDocumento != null && TipoDocumento.IDTipoDocumento != value) TipoDocumento = null;
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TipoDocumento _tipoDocumento;
+        [DataMember]
+        public TipoDocumento TipoDocumento
+        {
+            get { return _tipoDocumento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocumento, value))
+                {
+                    var previousValue = _tipoDocumento;
+                    _tipoDocumento = value;
+                    FixupTipoDocumento(previousValue);
+                    OnNavigationPropertyChanged("TipoDocumento");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +198,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TipoDocumento = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTipoDocumento(TipoDocumento previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoDocumento != null)
+            {
+                IDTipoDocumento = TipoDocumento.IDTipoDocumento;
+            }
+            else
+            {
+                IDTipoDocumento = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocumento") && ChangeTracker.OriginalValues["TipoDocumento"] == TipoDocumento)
+                    ChangeTracker.OriginalValues.Remove("TipoDocumento");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoDocumento", previousValue);
+                if (TipoDocumento != null && !TipoDocumento.ChangeTracker.ChangeTrackingEnabled) TipoDocumento.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -245,6 +245,7 @@ namespace MileLio.Entities
                 if (_iDEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing && Empresa != null && Empresa.IDEmpresa != value) Empresa = null;
                     _iDEmpresa = value;
                     OnPropertyChanged("IDEmpresa");
                 }
@@ -261,6 +262,7 @@ namespace MileLio.Entities
                 if (_iDSucursal != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing && Sucursal != null && Sucursal.IDSucursal != value) Sucursal = null;
                     _iDSucursal = value;
                     OnPropertyChanged("IDSucursal");
                 }
@@ -277,6 +279,7 @@ namespace MileLio.Entities
                 if (_iDPOS != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDPOS", _iDPOS);
+                    if (!IsDeserializing && POS != null && POS.IDPOS != value) POS = null;
                     _iDPOS = value;
                     OnPropertyChanged("IDPOS");
                 }
@@ -295,6 +298,23 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("UltimaReimpresion", _ultimaReimpresion);
                     _ultimaReimpresion = value;
                     OnPropertyChanged("UltimaReimpresion");
+                }
+            }
+        }
+
+        private long? _iDImpuestoIVA;
+        [DataMember]
+        public long? IDImpuestoIVA
+        {
+            get { return _iDImpuestoIVA; }
+            set
+            {
+                if (_iDImpuestoIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuestoIVA", _iDImpuestoIVA);
+                    if (!IsDeserializing && ImpuestoIVA != null && ImpuestoIVA.IDImpuesto != value) ImpuestoIVA = null;
+                    _iDImpuestoIVA = value;
+                    OnPropertyChanged("IDImpuestoIVA");
                 }
             }
         }
@@ -332,6 +352,74 @@ namespace MileLio.Entities
                     _tipoDocumento = value;
                     FixupTipoDocumento(previousValue);
                     OnNavigationPropertyChanged("TipoDocumento");
+                }
+            }
+        }
+
+        private Impuesto _impuestoIVA;
+        [DataMember]
+        public Impuesto ImpuestoIVA
+        {
+            get { return _impuestoIVA; }
+            set
+            {
+                if (!ReferenceEquals(_impuestoIVA, value))
+                {
+                    var previousValue = _impuestoIVA;
+                    _impuestoIVA = value;
+                    FixupImpuestoIVA(previousValue);
+                    OnNavigationPropertyChanged("ImpuestoIVA");
+                }
+            }
+        }
+
+        private Empresa _empresa;
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = _empresa;
+                    _empresa = value;
+                    FixupEmpresa(previousValue);
+                    OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = _sucursal;
+                    _sucursal = value;
+                    FixupSucursal(previousValue);
+                    OnNavigationPropertyChanged("Sucursal");
+                }
+            }
+        }
+
+        private POS _pOS;
+        [DataMember]
+        public POS POS
+        {
+            get { return _pOS; }
+            set
+            {
+                if (!ReferenceEquals(_pOS, value))
+                {
+                    var previousValue = _pOS;
+                    _pOS = value;
+                    FixupPOS(previousValue);
+                    OnNavigationPropertyChanged("POS");
                 }
             }
         }
@@ -426,6 +514,10 @@ namespace MileLio.Entities
         {
             Moneda = null;
             TipoDocumento = null;
+            ImpuestoIVA = null;
+            Empresa = null;
+            Sucursal = null;
+            POS = null;
             Formularios.Clear();
         }
 
@@ -467,6 +559,86 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("TipoDocumento", previousValue);
                 if (TipoDocumento != null && !TipoDocumento.ChangeTracker.ChangeTrackingEnabled) TipoDocumento.StartTracking();
+            }
+        }
+
+        private void FixupImpuestoIVA(Impuesto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ImpuestoIVA != null)
+            {
+                IDImpuestoIVA = ImpuestoIVA.IDImpuesto;
+            }
+            else
+            {
+                IDImpuestoIVA = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImpuestoIVA") && ChangeTracker.OriginalValues["ImpuestoIVA"] == ImpuestoIVA)
+                    ChangeTracker.OriginalValues.Remove("ImpuestoIVA");
+                else
+                    ChangeTracker.RecordOriginalValue("ImpuestoIVA", previousValue);
+                if (ImpuestoIVA != null && !ImpuestoIVA.ChangeTracker.ChangeTrackingEnabled) ImpuestoIVA.StartTracking();
+            }
+        }
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            else
+            {
+                IDEmpresa = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa") && ChangeTracker.OriginalValues["Empresa"] == Empresa)
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                else
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Sucursal != null)
+            {
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            else
+            {
+                IDSucursal = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal") && ChangeTracker.OriginalValues["Sucursal"] == Sucursal)
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                else
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled) Sucursal.StartTracking();
+            }
+        }
+
+        private void FixupPOS(POS previousValue)
+        {
+            if (IsDeserializing) return;
+            if (POS != null)
+            {
+                IDPOS = POS.IDPOS;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("POS") && ChangeTracker.OriginalValues["POS"] == POS)
+                    ChangeTracker.OriginalValues.Remove("POS");
+                else
+                    ChangeTracker.RecordOriginalValue("POS", previousValue);
+                if (POS != null && !POS.ChangeTracker.ChangeTrackingEnabled) POS.StartTracking();
             }
         }
 

@@ -191,8 +191,26 @@ namespace MileLio.Entities
                 if (_iDMonedaLocal != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDMonedaLocal", _iDMonedaLocal);
+                    if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
                     _iDMonedaLocal = value;
                     OnPropertyChanged("IDMonedaLocal");
+                }
+            }
+        }
+
+        private long? _iDImpuestoIVA;
+        [DataMember]
+        public long? IDImpuestoIVA
+        {
+            get { return _iDImpuestoIVA; }
+            set
+            {
+                if (_iDImpuestoIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuestoIVA", _iDImpuestoIVA);
+                    if (!IsDeserializing && ImpuestoIVA != null && ImpuestoIVA.IDImpuesto != value) ImpuestoIVA = null;
+                    _iDImpuestoIVA = value;
+                    OnPropertyChanged("IDImpuestoIVA");
                 }
             }
         }
@@ -213,6 +231,40 @@ namespace MileLio.Entities
                     _grupoComercial = value;
                     FixupGrupoComercial(previousValue);
                     OnNavigationPropertyChanged("GrupoComercial");
+                }
+            }
+        }
+
+        private Impuesto _impuestoIVA;
+        [DataMember]
+        public Impuesto ImpuestoIVA
+        {
+            get { return _impuestoIVA; }
+            set
+            {
+                if (!ReferenceEquals(_impuestoIVA, value))
+                {
+                    var previousValue = _impuestoIVA;
+                    _impuestoIVA = value;
+                    FixupImpuestoIVA(previousValue);
+                    OnNavigationPropertyChanged("ImpuestoIVA");
+                }
+            }
+        }
+
+        private Moneda _moneda;
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = _moneda;
+                    _moneda = value;
+                    FixupMoneda(previousValue);
+                    OnNavigationPropertyChanged("Moneda");
                 }
             }
         }
@@ -323,6 +375,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             GrupoComercial = null;
+            ImpuestoIVA = null;
+            Moneda = null;
             ConfiguracionContable = null;
             Sucursales.Clear();
         }
@@ -350,6 +404,48 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("GrupoComercial", previousValue);
                 if (GrupoComercial != null && !GrupoComercial.ChangeTracker.ChangeTrackingEnabled) GrupoComercial.StartTracking();
+            }
+        }
+
+        private void FixupImpuestoIVA(Impuesto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ImpuestoIVA != null)
+            {
+                IDImpuestoIVA = ImpuestoIVA.IDImpuesto;
+            }
+            else
+            {
+                IDImpuestoIVA = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImpuestoIVA") && ChangeTracker.OriginalValues["ImpuestoIVA"] == ImpuestoIVA)
+                    ChangeTracker.OriginalValues.Remove("ImpuestoIVA");
+                else
+                    ChangeTracker.RecordOriginalValue("ImpuestoIVA", previousValue);
+                if (ImpuestoIVA != null && !ImpuestoIVA.ChangeTracker.ChangeTrackingEnabled) ImpuestoIVA.StartTracking();
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Moneda != null)
+            {
+                IDMonedaLocal = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMonedaLocal = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda") && ChangeTracker.OriginalValues["Moneda"] == Moneda)
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                else
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
             }
         }
 

@@ -126,14 +126,66 @@ namespace MileLio.Entities
                 if (_iDUnidadGestion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    if (!IsDeserializing && UnidadGestion != null && UnidadGestion.IDUnidadGestion != value) UnidadGestion = null;
                     _iDUnidadGestion = value;
                     OnPropertyChanged("IDUnidadGestion");
                 }
             }
         }
 
+        private long? _iDCategoria;
+        [DataMember]
+        public long? IDCategoria
+        {
+            get { return _iDCategoria; }
+            set
+            {
+                if (_iDCategoria != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCategoria", _iDCategoria);
+                    if (!IsDeserializing && Categoria != null && Categoria.IDCategoriaProducto != value) Categoria = null;
+                    _iDCategoria = value;
+                    OnPropertyChanged("IDCategoria");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private CategoriaProducto _categoria;
+        [DataMember]
+        public CategoriaProducto Categoria
+        {
+            get { return _categoria; }
+            set
+            {
+                if (!ReferenceEquals(_categoria, value))
+                {
+                    var previousValue = _categoria;
+                    _categoria = value;
+                    FixupCategoria(previousValue);
+                    OnNavigationPropertyChanged("Categoria");
+                }
+            }
+        }
+
+        private UnidadGestion _unidadGestion;
+        [DataMember]
+        public UnidadGestion UnidadGestion
+        {
+            get { return _unidadGestion; }
+            set
+            {
+                if (!ReferenceEquals(_unidadGestion, value))
+                {
+                    var previousValue = _unidadGestion;
+                    _unidadGestion = value;
+                    FixupUnidadGestion(previousValue);
+                    OnNavigationPropertyChanged("UnidadGestion");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -196,10 +248,56 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Categoria = null;
+            UnidadGestion = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCategoria(CategoriaProducto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Categoria != null)
+            {
+                IDCategoria = Categoria.IDCategoriaProducto;
+            }
+            else
+            {
+                IDCategoria = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Categoria") && ChangeTracker.OriginalValues["Categoria"] == Categoria)
+                    ChangeTracker.OriginalValues.Remove("Categoria");
+                else
+                    ChangeTracker.RecordOriginalValue("Categoria", previousValue);
+                if (Categoria != null && !Categoria.ChangeTracker.ChangeTrackingEnabled) Categoria.StartTracking();
+            }
+        }
+
+        private void FixupUnidadGestion(UnidadGestion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.EstructurasUnidadesGestion.Contains(this)) previousValue.EstructurasUnidadesGestion.Remove(this);
+            if (UnidadGestion != null)
+            {
+                if (!UnidadGestion.EstructurasUnidadesGestion.Contains(this)) UnidadGestion.EstructurasUnidadesGestion.Add(this);
+                IDUnidadGestion = UnidadGestion.IDUnidadGestion;
+            }
+            else
+            {
+                IDUnidadGestion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadGestion") && ChangeTracker.OriginalValues["UnidadGestion"] == UnidadGestion)
+                    ChangeTracker.OriginalValues.Remove("UnidadGestion");
+                else
+                    ChangeTracker.RecordOriginalValue("UnidadGestion", previousValue);
+                if (UnidadGestion != null && !UnidadGestion.ChangeTracker.ChangeTrackingEnabled) UnidadGestion.StartTracking();
+            }
+        }
 
         #endregion
 

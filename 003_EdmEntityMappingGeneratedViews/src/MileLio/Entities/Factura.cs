@@ -167,6 +167,7 @@ namespace MileLio.Entities
                 if (_iDValeAutoGenerado != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDValeAutoGenerado", _iDValeAutoGenerado);
+                    if (!IsDeserializing && ValeAutoGenerado != null && ValeAutoGenerado.IDDocumento != value) ValeAutoGenerado = null;
                     _iDValeAutoGenerado = value;
                     OnPropertyChanged("IDValeAutoGenerado");
                 }
@@ -183,6 +184,7 @@ namespace MileLio.Entities
                 if (_iDValeVendido != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDValeVendido", _iDValeVendido);
+                    if (!IsDeserializing && ValeVendido != null && ValeVendido.IDDocumento != value) ValeVendido = null;
                     _iDValeVendido = value;
                     OnPropertyChanged("IDValeVendido");
                 }
@@ -349,8 +351,144 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCliente;
+        [DataMember]
+        public long? IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing && Cliente != null && Cliente.IDCliente != value) Cliente = null;
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
+        private long? _iDVendedor;
+        [DataMember]
+        public long? IDVendedor
+        {
+            get { return _iDVendedor; }
+            set
+            {
+                if (_iDVendedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDVendedor", _iDVendedor);
+                    if (!IsDeserializing && Vendedor != null && Vendedor.IDUsuario != value) Vendedor = null;
+                    _iDVendedor = value;
+                    OnPropertyChanged("IDVendedor");
+                }
+            }
+        }
+
+        private long? _iDCajero;
+        [DataMember]
+        public long? IDCajero
+        {
+            get { return _iDCajero; }
+            set
+            {
+                if (_iDCajero != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCajero", _iDCajero);
+                    if (!IsDeserializing && Cajero != null && Cajero.IDUsuario != value) Cajero = null;
+                    _iDCajero = value;
+                    OnPropertyChanged("IDCajero");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Cliente _cliente;
+        [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = _cliente;
+                    _cliente = value;
+                    FixupCliente(previousValue);
+                    OnNavigationPropertyChanged("Cliente");
+                }
+            }
+        }
+
+        private Vale _valeAutoGenerado;
+        [DataMember]
+        public Vale ValeAutoGenerado
+        {
+            get { return _valeAutoGenerado; }
+            set
+            {
+                if (!ReferenceEquals(_valeAutoGenerado, value))
+                {
+                    var previousValue = _valeAutoGenerado;
+                    _valeAutoGenerado = value;
+                    FixupValeAutoGenerado(previousValue);
+                    OnNavigationPropertyChanged("ValeAutoGenerado");
+                }
+            }
+        }
+
+        private Vale _valeVendido;
+        [DataMember]
+        public Vale ValeVendido
+        {
+            get { return _valeVendido; }
+            set
+            {
+                if (!ReferenceEquals(_valeVendido, value))
+                {
+                    var previousValue = _valeVendido;
+                    _valeVendido = value;
+                    FixupValeVendido(previousValue);
+                    OnNavigationPropertyChanged("ValeVendido");
+                }
+            }
+        }
+
+        private Usuario _vendedor;
+        [DataMember]
+        public Usuario Vendedor
+        {
+            get { return _vendedor; }
+            set
+            {
+                if (!ReferenceEquals(_vendedor, value))
+                {
+                    var previousValue = _vendedor;
+                    _vendedor = value;
+                    FixupVendedor(previousValue);
+                    OnNavigationPropertyChanged("Vendedor");
+                }
+            }
+        }
+
+        private Usuario _cajero;
+        [DataMember]
+        public Usuario Cajero
+        {
+            get { return _cajero; }
+            set
+            {
+                if (!ReferenceEquals(_cajero, value))
+                {
+                    var previousValue = _cajero;
+                    _cajero = value;
+                    FixupCajero(previousValue);
+                    OnNavigationPropertyChanged("Cajero");
+                }
+            }
+        }
 
         private TrackableCollection<FacturaLinea> _lineas;
         [DataMember]
@@ -385,11 +523,121 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Cliente = null;
+            ValeAutoGenerado = null;
+            ValeVendido = null;
+            Vendedor = null;
+            Cajero = null;
             Lineas.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Cliente != null)
+            {
+                IDCliente = Cliente.IDCliente;
+            }
+            else
+            {
+                IDCliente = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente") && ChangeTracker.OriginalValues["Cliente"] == Cliente)
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                else
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled) Cliente.StartTracking();
+            }
+        }
+
+        private void FixupValeAutoGenerado(Vale previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ValeAutoGenerado != null)
+            {
+                IDValeAutoGenerado = ValeAutoGenerado.IDDocumento;
+            }
+            else
+            {
+                IDValeAutoGenerado = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ValeAutoGenerado") && ChangeTracker.OriginalValues["ValeAutoGenerado"] == ValeAutoGenerado)
+                    ChangeTracker.OriginalValues.Remove("ValeAutoGenerado");
+                else
+                    ChangeTracker.RecordOriginalValue("ValeAutoGenerado", previousValue);
+                if (ValeAutoGenerado != null && !ValeAutoGenerado.ChangeTracker.ChangeTrackingEnabled) ValeAutoGenerado.StartTracking();
+            }
+        }
+
+        private void FixupValeVendido(Vale previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ValeVendido != null)
+            {
+                IDValeVendido = ValeVendido.IDDocumento;
+            }
+            else
+            {
+                IDValeVendido = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ValeVendido") && ChangeTracker.OriginalValues["ValeVendido"] == ValeVendido)
+                    ChangeTracker.OriginalValues.Remove("ValeVendido");
+                else
+                    ChangeTracker.RecordOriginalValue("ValeVendido", previousValue);
+                if (ValeVendido != null && !ValeVendido.ChangeTracker.ChangeTrackingEnabled) ValeVendido.StartTracking();
+            }
+        }
+
+        private void FixupVendedor(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Vendedor != null)
+            {
+                IDVendedor = Vendedor.IDUsuario;
+            }
+            else
+            {
+                IDVendedor = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Vendedor") && ChangeTracker.OriginalValues["Vendedor"] == Vendedor)
+                    ChangeTracker.OriginalValues.Remove("Vendedor");
+                else
+                    ChangeTracker.RecordOriginalValue("Vendedor", previousValue);
+                if (Vendedor != null && !Vendedor.ChangeTracker.ChangeTrackingEnabled) Vendedor.StartTracking();
+            }
+        }
+
+        private void FixupCajero(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Cajero != null)
+            {
+                IDCajero = Cajero.IDUsuario;
+            }
+            else
+            {
+                IDCajero = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cajero") && ChangeTracker.OriginalValues["Cajero"] == Cajero)
+                    ChangeTracker.OriginalValues.Remove("Cajero");
+                else
+                    ChangeTracker.RecordOriginalValue("Cajero", previousValue);
+                if (Cajero != null && !Cajero.ChangeTracker.ChangeTrackingEnabled) Cajero.StartTracking();
+            }
+        }
 
         private void FixupLineas(object sender, NotifyCollectionChangedEventArgs e)
         {

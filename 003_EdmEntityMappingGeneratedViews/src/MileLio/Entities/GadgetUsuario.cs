@@ -100,6 +100,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDUsuario;
+        [DataMember]
+        public long IDUsuario
+        {
+            get { return _iDUsuario; }
+            set
+            {
+                if (_iDUsuario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuario", _iDUsuario);
+                    _iDUsuario = value;
+                    OnPropertyChanged("IDUsuario");
+                }
+            }
+        }
+
+        private int _tGadgetType;
+        [DataMember]
+        public int tGadgetType
+        {
+            get { return _tGadgetType; }
+            set
+            {
+                if (_tGadgetType != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tGadgetType", _tGadgetType);
+                    _tGadgetType = value;
+                    OnPropertyChanged("tGadgetType");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,54 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDUsuario;
+        [DataMember]
+        public long IDUsuario
+        {
+            get { return _iDUsuario; }
+            set
+            {
+                if (_iDUsuario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuario", _iDUsuario);
+                    _iDUsuario = value;
+                    OnPropertyChanged("IDUsuario");
+                }
+            }
+        }
+
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private long _numero;
+        [DataMember]
+        public long Numero
+        {
+            get { return _numero; }
+            set
+            {
+                if (_numero != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Numero", _numero);
+                    _numero = value;
+                    OnPropertyChanged("Numero");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,8 +100,76 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCuentaContable;
+        [DataMember]
+        public long? IDCuentaContable
+        {
+            get { return _iDCuentaContable; }
+            set
+            {
+                if (_iDCuentaContable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCuentaContable", _iDCuentaContable);
+                    if (!IsDeserializing && CuentaContable != null && CuentaContable.IDCuentaContable != value) CuentaContable = null;
+                    _iDCuentaContable = value;
+                    OnPropertyChanged("IDCuentaContable");
+                }
+            }
+        }
+
+        private long? _iDImpuesto;
+        [DataMember]
+        public long? IDImpuesto
+        {
+            get { return _iDImpuesto; }
+            set
+            {
+                if (_iDImpuesto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuesto", _iDImpuesto);
+                    if (!IsDeserializing && Impuesto != null && Impuesto.IDImpuesto != value) Impuesto = null;
+                    _iDImpuesto = value;
+                    OnPropertyChanged("IDImpuesto");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private CuentaContable _cuentaContable;
+        [DataMember]
+        public CuentaContable CuentaContable
+        {
+            get { return _cuentaContable; }
+            set
+            {
+                if (!ReferenceEquals(_cuentaContable, value))
+                {
+                    var previousValue = _cuentaContable;
+                    _cuentaContable = value;
+                    FixupCuentaContable(previousValue);
+                    OnNavigationPropertyChanged("CuentaContable");
+                }
+            }
+        }
+
+        private Impuesto _impuesto;
+        [DataMember]
+        public Impuesto Impuesto
+        {
+            get { return _impuesto; }
+            set
+            {
+                if (!ReferenceEquals(_impuesto, value))
+                {
+                    var previousValue = _impuesto;
+                    _impuesto = value;
+                    FixupImpuesto(previousValue);
+                    OnNavigationPropertyChanged("Impuesto");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +232,54 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            CuentaContable = null;
+            Impuesto = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCuentaContable(CuentaContable previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CuentaContable != null)
+            {
+                IDCuentaContable = CuentaContable.IDCuentaContable;
+            }
+            else
+            {
+                IDCuentaContable = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CuentaContable") && ChangeTracker.OriginalValues["CuentaContable"] == CuentaContable)
+                    ChangeTracker.OriginalValues.Remove("CuentaContable");
+                else
+                    ChangeTracker.RecordOriginalValue("CuentaContable", previousValue);
+                if (CuentaContable != null && !CuentaContable.ChangeTracker.ChangeTrackingEnabled) CuentaContable.StartTracking();
+            }
+        }
+
+        private void FixupImpuesto(Impuesto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Impuesto != null)
+            {
+                IDImpuesto = Impuesto.IDImpuesto;
+            }
+            else
+            {
+                IDImpuesto = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Impuesto") && ChangeTracker.OriginalValues["Impuesto"] == Impuesto)
+                    ChangeTracker.OriginalValues.Remove("Impuesto");
+                else
+                    ChangeTracker.RecordOriginalValue("Impuesto", previousValue);
+                if (Impuesto != null && !Impuesto.ChangeTracker.ChangeTrackingEnabled) Impuesto.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -333,6 +333,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<ListaPrecioSucursal> _sucursales;
+        [DataMember]
+        public TrackableCollection<ListaPrecioSucursal> Sucursales
+        {
+            get
+            {
+                if (_sucursales == null)
+                {
+                    _sucursales = new TrackableCollection<ListaPrecioSucursal>();
+                    _sucursales.CollectionChanged += FixupSucursales;
+                }
+                return _sucursales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sucursales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sucursales != null) _sucursales.CollectionChanged -= FixupSucursales;
+                    _sucursales = value;
+                    if (_sucursales != null) _sucursales.CollectionChanged += FixupSucursales;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Sucursales");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -397,6 +424,7 @@ namespace MileLio.Entities
             ListaBase = null;
             Moneda = null;
             Temporada = null;
+            Sucursales.Clear();
         }
 
         #endregion
@@ -463,6 +491,27 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("Temporada", previousValue);
                 if (Temporada != null && !Temporada.ChangeTracker.ChangeTrackingEnabled) Temporada.StartTracking();
             }
+        }
+
+        private void FixupSucursales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ListaPrecioSucursal item in e.NewItems)
+                {
+                    item.ListaPrecio = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Sucursales", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ListaPrecioSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ListaPrecio, this)) item.ListaPrecio = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
+                }
         }
 
         #endregion

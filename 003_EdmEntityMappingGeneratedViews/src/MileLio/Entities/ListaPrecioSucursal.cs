@@ -100,8 +100,76 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDListaPrecio;
+        [DataMember]
+        public long? IDListaPrecio
+        {
+            get { return _iDListaPrecio; }
+            set
+            {
+                if (_iDListaPrecio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    if (!IsDeserializing && ListaPrecio != null && ListaPrecio.IDListaPrecio != value) ListaPrecio = null;
+                    _iDListaPrecio = value;
+                    OnPropertyChanged("IDListaPrecio");
+                }
+            }
+        }
+
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing && Sucursal != null && Sucursal.IDSucursal != value) Sucursal = null;
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private ListaPrecio _listaPrecio;
+        [DataMember]
+        public ListaPrecio ListaPrecio
+        {
+            get { return _listaPrecio; }
+            set
+            {
+                if (!ReferenceEquals(_listaPrecio, value))
+                {
+                    var previousValue = _listaPrecio;
+                    _listaPrecio = value;
+                    FixupListaPrecio(previousValue);
+                    OnNavigationPropertyChanged("ListaPrecio");
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = _sucursal;
+                    _sucursal = value;
+                    FixupSucursal(previousValue);
+                    OnNavigationPropertyChanged("Sucursal");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +232,58 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ListaPrecio = null;
+            Sucursal = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupListaPrecio(ListaPrecio previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Sucursales.Contains(this)) previousValue.Sucursales.Remove(this);
+            if (ListaPrecio != null)
+            {
+                if (!ListaPrecio.Sucursales.Contains(this)) ListaPrecio.Sucursales.Add(this);
+                IDListaPrecio = ListaPrecio.IDListaPrecio;
+            }
+            else
+            {
+                IDListaPrecio = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio") && ChangeTracker.OriginalValues["ListaPrecio"] == ListaPrecio)
+                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
+                else
+                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
+                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled) ListaPrecio.StartTracking();
+            }
+        }
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.ListasPrecios.Contains(this)) previousValue.ListasPrecios.Remove(this);
+            if (Sucursal != null)
+            {
+                if (!Sucursal.ListasPrecios.Contains(this)) Sucursal.ListasPrecios.Add(this);
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            else
+            {
+                IDSucursal = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal") && ChangeTracker.OriginalValues["Sucursal"] == Sucursal)
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                else
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled) Sucursal.StartTracking();
+            }
+        }
 
         #endregion
 

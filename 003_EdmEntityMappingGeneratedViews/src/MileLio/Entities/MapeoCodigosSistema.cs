@@ -100,8 +100,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDSistemaExterno;
+        [DataMember]
+        public long? IDSistemaExterno
+        {
+            get { return _iDSistemaExterno; }
+            set
+            {
+                if (_iDSistemaExterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSistemaExterno", _iDSistemaExterno);
+                    if (!IsDeserializing && SistemaExterno != null && SistemaExterno.IDSistemaExterno != value) SistemaExterno = null;
+                    _iDSistemaExterno = value;
+                    OnPropertyChanged("IDSistemaExterno");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private SistemaExterno _sistemaExterno;
+        [DataMember]
+        public SistemaExterno SistemaExterno
+        {
+            get { return _sistemaExterno; }
+            set
+            {
+                if (!ReferenceEquals(_sistemaExterno, value))
+                {
+                    var previousValue = _sistemaExterno;
+                    _sistemaExterno = value;
+                    FixupSistemaExterno(previousValue);
+                    OnNavigationPropertyChanged("SistemaExterno");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +198,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            SistemaExterno = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupSistemaExterno(SistemaExterno previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SistemaExterno != null)
+            {
+                IDSistemaExterno = SistemaExterno.IDSistemaExterno;
+            }
+            else
+            {
+                IDSistemaExterno = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SistemaExterno") && ChangeTracker.OriginalValues["SistemaExterno"] == SistemaExterno)
+                    ChangeTracker.OriginalValues.Remove("SistemaExterno");
+                else
+                    ChangeTracker.RecordOriginalValue("SistemaExterno", previousValue);
+                if (SistemaExterno != null && !SistemaExterno.ChangeTracker.ChangeTrackingEnabled) SistemaExterno.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -116,8 +116,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDTipoMovimiento;
+        [DataMember]
+        public long? IDTipoMovimiento
+        {
+            get { return _iDTipoMovimiento; }
+            set
+            {
+                if (_iDTipoMovimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMovimiento", _iDTipoMovimiento);
+                    if (!IsDeserializing && TipoMovimiento != null && TipoMovimiento.IDTipoMovimientoStock != value) TipoMovimiento = null;
+                    _iDTipoMovimiento = value;
+                    OnPropertyChanged("IDTipoMovimiento");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TipoMovimientoStock _tipoMovimiento;
+        [DataMember]
+        public TipoMovimientoStock TipoMovimiento
+        {
+            get { return _tipoMovimiento; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMovimiento, value))
+                {
+                    var previousValue = _tipoMovimiento;
+                    _tipoMovimiento = value;
+                    FixupTipoMovimiento(previousValue);
+                    OnNavigationPropertyChanged("TipoMovimiento");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -180,10 +214,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TipoMovimiento = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTipoMovimiento(TipoMovimientoStock previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoMovimiento != null)
+            {
+                IDTipoMovimiento = TipoMovimiento.IDTipoMovimientoStock;
+            }
+            else
+            {
+                IDTipoMovimiento = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMovimiento") && ChangeTracker.OriginalValues["TipoMovimiento"] == TipoMovimiento)
+                    ChangeTracker.OriginalValues.Remove("TipoMovimiento");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoMovimiento", previousValue);
+                if (TipoMovimiento != null && !TipoMovimiento.ChangeTracker.ChangeTrackingEnabled) TipoMovimiento.StartTracking();
+            }
+        }
 
         #endregion
 

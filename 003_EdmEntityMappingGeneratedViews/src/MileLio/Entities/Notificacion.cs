@@ -158,6 +158,7 @@ namespace MileLio.Entities
                 if (_iDSucursalDestino != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursalDestino", _iDSucursalDestino);
+                    if (!IsDeserializing && SucursalDestino != null && SucursalDestino.IDSucursal != value) SucursalDestino = null;
                     _iDSucursalDestino = value;
                     OnPropertyChanged("IDSucursalDestino");
                 }
@@ -174,6 +175,7 @@ namespace MileLio.Entities
                 if (_iDSucursalOrigen != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursalOrigen", _iDSucursalOrigen);
+                    if (!IsDeserializing && SucursalOrigen != null && SucursalOrigen.IDSucursal != value) SucursalOrigen = null;
                     _iDSucursalOrigen = value;
                     OnPropertyChanged("IDSucursalOrigen");
                 }
@@ -212,8 +214,144 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDArea;
+        [DataMember]
+        public long? IDArea
+        {
+            get { return _iDArea; }
+            set
+            {
+                if (_iDArea != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArea", _iDArea);
+                    if (!IsDeserializing && Area != null && Area.IDArea != value) Area = null;
+                    _iDArea = value;
+                    OnPropertyChanged("IDArea");
+                }
+            }
+        }
+
+        private long? _iDEmpresa;
+        [DataMember]
+        public long? IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing && Empresa != null && Empresa.IDEmpresa != value) Empresa = null;
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long? _iDUsuarioAsignado;
+        [DataMember]
+        public long? IDUsuarioAsignado
+        {
+            get { return _iDUsuarioAsignado; }
+            set
+            {
+                if (_iDUsuarioAsignado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioAsignado", _iDUsuarioAsignado);
+                    if (!IsDeserializing && UsuarioAsignado != null && UsuarioAsignado.IDUsuario != value) UsuarioAsignado = null;
+                    _iDUsuarioAsignado = value;
+                    OnPropertyChanged("IDUsuarioAsignado");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Area _area;
+        [DataMember]
+        public Area Area
+        {
+            get { return _area; }
+            set
+            {
+                if (!ReferenceEquals(_area, value))
+                {
+                    var previousValue = _area;
+                    _area = value;
+                    FixupArea(previousValue);
+                    OnNavigationPropertyChanged("Area");
+                }
+            }
+        }
+
+        private Empresa _empresa;
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = _empresa;
+                    _empresa = value;
+                    FixupEmpresa(previousValue);
+                    OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
+        private Sucursal _sucursalDestino;
+        [DataMember]
+        public Sucursal SucursalDestino
+        {
+            get { return _sucursalDestino; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalDestino, value))
+                {
+                    var previousValue = _sucursalDestino;
+                    _sucursalDestino = value;
+                    FixupSucursalDestino(previousValue);
+                    OnNavigationPropertyChanged("SucursalDestino");
+                }
+            }
+        }
+
+        private Sucursal _sucursalOrigen;
+        [DataMember]
+        public Sucursal SucursalOrigen
+        {
+            get { return _sucursalOrigen; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalOrigen, value))
+                {
+                    var previousValue = _sucursalOrigen;
+                    _sucursalOrigen = value;
+                    FixupSucursalOrigen(previousValue);
+                    OnNavigationPropertyChanged("SucursalOrigen");
+                }
+            }
+        }
+
+        private Usuario _usuarioAsignado;
+        [DataMember]
+        public Usuario UsuarioAsignado
+        {
+            get { return _usuarioAsignado; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioAsignado, value))
+                {
+                    var previousValue = _usuarioAsignado;
+                    _usuarioAsignado = value;
+                    FixupUsuarioAsignado(previousValue);
+                    OnNavigationPropertyChanged("UsuarioAsignado");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -276,10 +414,112 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Area = null;
+            Empresa = null;
+            SucursalDestino = null;
+            SucursalOrigen = null;
+            UsuarioAsignado = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupArea(Area previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Area != null)
+            {
+                IDArea = Area.IDArea;
+            }
+            else
+            {
+                IDArea = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Area") && ChangeTracker.OriginalValues["Area"] == Area)
+                    ChangeTracker.OriginalValues.Remove("Area");
+                else
+                    ChangeTracker.RecordOriginalValue("Area", previousValue);
+                if (Area != null && !Area.ChangeTracker.ChangeTrackingEnabled) Area.StartTracking();
+            }
+        }
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            else
+            {
+                IDEmpresa = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa") && ChangeTracker.OriginalValues["Empresa"] == Empresa)
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                else
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
+
+        private void FixupSucursalDestino(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SucursalDestino != null)
+            {
+                IDSucursalDestino = SucursalDestino.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalDestino") && ChangeTracker.OriginalValues["SucursalDestino"] == SucursalDestino)
+                    ChangeTracker.OriginalValues.Remove("SucursalDestino");
+                else
+                    ChangeTracker.RecordOriginalValue("SucursalDestino", previousValue);
+                if (SucursalDestino != null && !SucursalDestino.ChangeTracker.ChangeTrackingEnabled) SucursalDestino.StartTracking();
+            }
+        }
+
+        private void FixupSucursalOrigen(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SucursalOrigen != null)
+            {
+                IDSucursalOrigen = SucursalOrigen.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalOrigen") && ChangeTracker.OriginalValues["SucursalOrigen"] == SucursalOrigen)
+                    ChangeTracker.OriginalValues.Remove("SucursalOrigen");
+                else
+                    ChangeTracker.RecordOriginalValue("SucursalOrigen", previousValue);
+                if (SucursalOrigen != null && !SucursalOrigen.ChangeTracker.ChangeTrackingEnabled) SucursalOrigen.StartTracking();
+            }
+        }
+
+        private void FixupUsuarioAsignado(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsuarioAsignado != null)
+            {
+                IDUsuarioAsignado = UsuarioAsignado.IDUsuario;
+            }
+            else
+            {
+                IDUsuarioAsignado = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioAsignado") && ChangeTracker.OriginalValues["UsuarioAsignado"] == UsuarioAsignado)
+                    ChangeTracker.OriginalValues.Remove("UsuarioAsignado");
+                else
+                    ChangeTracker.RecordOriginalValue("UsuarioAsignado", previousValue);
+                if (UsuarioAsignado != null && !UsuarioAsignado.ChangeTracker.ChangeTrackingEnabled) UsuarioAsignado.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -135,6 +135,33 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private TrackableCollection<OrdenEntregaParcial> _entregasParciales;
+        [DataMember]
+        public TrackableCollection<OrdenEntregaParcial> EntregasParciales
+        {
+            get
+            {
+                if (_entregasParciales == null)
+                {
+                    _entregasParciales = new TrackableCollection<OrdenEntregaParcial>();
+                    _entregasParciales.CollectionChanged += FixupEntregasParciales;
+                }
+                return _entregasParciales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_entregasParciales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_entregasParciales != null) _entregasParciales.CollectionChanged -= FixupEntregasParciales;
+                    _entregasParciales = value;
+                    if (_entregasParciales != null) _entregasParciales.CollectionChanged += FixupEntregasParciales;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EntregasParciales");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -196,10 +223,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            EntregasParciales.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupEntregasParciales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (OrdenEntregaParcial item in e.NewItems)
+                {
+                    item.Orden = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("EntregasParciales", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (OrdenEntregaParcial item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Orden, this)) item.Orden = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("EntregasParciales", item);
+                }
+        }
 
         #endregion
 

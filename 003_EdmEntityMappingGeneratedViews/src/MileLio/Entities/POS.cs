@@ -159,6 +159,7 @@ namespace MileLio.Entities
                 if (_iDCajaAcumula != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCajaAcumula", _iDCajaAcumula);
+                    if (!IsDeserializing && CajaAcumula != null && CajaAcumula.IDCaja != value) CajaAcumula = null;
                     _iDCajaAcumula = value;
                     OnPropertyChanged("IDCajaAcumula");
                 }
@@ -197,6 +198,23 @@ namespace MileLio.Entities
                     _sucursal = value;
                     FixupSucursal(previousValue);
                     OnNavigationPropertyChanged("Sucursal");
+                }
+            }
+        }
+
+        private Caja _cajaAcumula;
+        [DataMember]
+        public Caja CajaAcumula
+        {
+            get { return _cajaAcumula; }
+            set
+            {
+                if (!ReferenceEquals(_cajaAcumula, value))
+                {
+                    var previousValue = _cajaAcumula;
+                    _cajaAcumula = value;
+                    FixupCajaAcumula(previousValue);
+                    OnNavigationPropertyChanged("CajaAcumula");
                 }
             }
         }
@@ -263,6 +281,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Sucursal = null;
+            CajaAcumula = null;
         }
 
         #endregion
@@ -282,6 +301,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
                 if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled) Sucursal.StartTracking();
+            }
+        }
+
+        private void FixupCajaAcumula(Caja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CajaAcumula != null)
+            {
+                IDCajaAcumula = CajaAcumula.IDCaja;
+            }
+            else
+            {
+                IDCajaAcumula = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CajaAcumula") && ChangeTracker.OriginalValues["CajaAcumula"] == CajaAcumula)
+                    ChangeTracker.OriginalValues.Remove("CajaAcumula");
+                else
+                    ChangeTracker.RecordOriginalValue("CajaAcumula", previousValue);
+                if (CajaAcumula != null && !CajaAcumula.ChangeTracker.ChangeTrackingEnabled) CajaAcumula.StartTracking();
             }
         }
 

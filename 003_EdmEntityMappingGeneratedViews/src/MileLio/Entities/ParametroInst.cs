@@ -100,8 +100,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDParametro;
+        [DataMember]
+        public long IDParametro
+        {
+            get { return _iDParametro; }
+            set
+            {
+                if (_iDParametro != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDParametro", _iDParametro);
+                    if (!IsDeserializing && Parametro != null && Parametro.IDParametro != value) Parametro = null;
+                    _iDParametro = value;
+                    OnPropertyChanged("IDParametro");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Parametro _parametro;
+        [DataMember]
+        public Parametro Parametro
+        {
+            get { return _parametro; }
+            set
+            {
+                if (!ReferenceEquals(_parametro, value))
+                {
+                    var previousValue = _parametro;
+                    _parametro = value;
+                    FixupParametro(previousValue);
+                    OnNavigationPropertyChanged("Parametro");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +198,30 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Parametro = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupParametro(Parametro previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Instancias.Contains(this)) previousValue.Instancias.Remove(this);
+            if (Parametro != null)
+            {
+                if (!Parametro.Instancias.Contains(this)) Parametro.Instancias.Add(this);
+                IDParametro = Parametro.IDParametro;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Parametro") && ChangeTracker.OriginalValues["Parametro"] == Parametro)
+                    ChangeTracker.OriginalValues.Remove("Parametro");
+                else
+                    ChangeTracker.RecordOriginalValue("Parametro", previousValue);
+                if (Parametro != null && !Parametro.ChangeTracker.ChangeTrackingEnabled) Parametro.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -55,6 +55,7 @@ namespace MileLio.Entities
                 if (_iDSucursalOrigen != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursalOrigen", _iDSucursalOrigen);
+                    if (!IsDeserializing && SucursalOrigen != null && SucursalOrigen.IDSucursal != value) SucursalOrigen = null;
                     _iDSucursalOrigen = value;
                     OnPropertyChanged("IDSucursalOrigen");
                 }
@@ -77,8 +78,109 @@ namespace MileLio.Entities
             }
         }
 
+        private string _descripcion;
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private long? _iDCliente;
+        [DataMember]
+        public long? IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing && Cliente != null && Cliente.IDCliente != value) Cliente = null;
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
+        private long _iDSucursalDestino;
+        [DataMember]
+        public long IDSucursalDestino
+        {
+            get { return _iDSucursalDestino; }
+            set
+            {
+                if (_iDSucursalDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalDestino", _iDSucursalDestino);
+                    if (!IsDeserializing && SucursalDestino != null && SucursalDestino.IDSucursal != value) SucursalDestino = null;
+                    _iDSucursalDestino = value;
+                    OnPropertyChanged("IDSucursalDestino");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Cliente _cliente;
+        [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = _cliente;
+                    _cliente = value;
+                    FixupCliente(previousValue);
+                    OnNavigationPropertyChanged("Cliente");
+                }
+            }
+        }
+
+        private Sucursal _sucursalDestino;
+        [DataMember]
+        public Sucursal SucursalDestino
+        {
+            get { return _sucursalDestino; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalDestino, value))
+                {
+                    var previousValue = _sucursalDestino;
+                    _sucursalDestino = value;
+                    FixupSucursalDestino(previousValue);
+                    OnNavigationPropertyChanged("SucursalDestino");
+                }
+            }
+        }
+
+        private Sucursal _sucursalOrigen;
+        [DataMember]
+        public Sucursal SucursalOrigen
+        {
+            get { return _sucursalOrigen; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalOrigen, value))
+                {
+                    var previousValue = _sucursalOrigen;
+                    _sucursalOrigen = value;
+                    FixupSucursalOrigen(previousValue);
+                    OnNavigationPropertyChanged("SucursalOrigen");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -86,10 +188,68 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Cliente = null;
+            SucursalDestino = null;
+            SucursalOrigen = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Cliente != null)
+            {
+                IDCliente = Cliente.IDCliente;
+            }
+            else
+            {
+                IDCliente = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente") && ChangeTracker.OriginalValues["Cliente"] == Cliente)
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                else
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled) Cliente.StartTracking();
+            }
+        }
+
+        private void FixupSucursalDestino(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SucursalDestino != null)
+            {
+                IDSucursalDestino = SucursalDestino.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalDestino") && ChangeTracker.OriginalValues["SucursalDestino"] == SucursalDestino)
+                    ChangeTracker.OriginalValues.Remove("SucursalDestino");
+                else
+                    ChangeTracker.RecordOriginalValue("SucursalDestino", previousValue);
+                if (SucursalDestino != null && !SucursalDestino.ChangeTracker.ChangeTrackingEnabled) SucursalDestino.StartTracking();
+            }
+        }
+
+        private void FixupSucursalOrigen(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SucursalOrigen != null)
+            {
+                IDSucursalOrigen = SucursalOrigen.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalOrigen") && ChangeTracker.OriginalValues["SucursalOrigen"] == SucursalOrigen)
+                    ChangeTracker.OriginalValues.Remove("SucursalOrigen");
+                else
+                    ChangeTracker.RecordOriginalValue("SucursalOrigen", previousValue);
+                if (SucursalOrigen != null && !SucursalOrigen.ChangeTracker.ChangeTrackingEnabled) SucursalOrigen.StartTracking();
+            }
+        }
 
         #endregion
     }

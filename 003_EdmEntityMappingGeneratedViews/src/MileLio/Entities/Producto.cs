@@ -194,6 +194,7 @@ namespace MileLio.Entities
                 if (_iDUnidadGestion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUnidadGestion", _iDUnidadGestion);
+                    if (!IsDeserializing && UnidadGestion != null && UnidadGestion.IDUnidadGestion != value) UnidadGestion = null;
                     _iDUnidadGestion = value;
                     OnPropertyChanged("IDUnidadGestion");
                 }
@@ -303,6 +304,23 @@ namespace MileLio.Entities
             }
         }
 
+        private UnidadGestion _unidadGestion;
+        [DataMember]
+        public UnidadGestion UnidadGestion
+        {
+            get { return _unidadGestion; }
+            set
+            {
+                if (!ReferenceEquals(_unidadGestion, value))
+                {
+                    var previousValue = _unidadGestion;
+                    _unidadGestion = value;
+                    FixupUnidadGestion(previousValue);
+                    OnNavigationPropertyChanged("UnidadGestion");
+                }
+            }
+        }
+
         private TrackableCollection<ValorCategoria> _valoresCategoria;
         [DataMember]
         public TrackableCollection<ValorCategoria> ValoresCategoria
@@ -326,6 +344,33 @@ namespace MileLio.Entities
                     _valoresCategoria = value;
                     if (_valoresCategoria != null) _valoresCategoria.CollectionChanged += FixupValoresCategoria;
                     if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ValoresCategoria");
+                }
+            }
+        }
+
+        private TrackableCollection<SKU> _sKUs;
+        [DataMember]
+        public TrackableCollection<SKU> SKUs
+        {
+            get
+            {
+                if (_sKUs == null)
+                {
+                    _sKUs = new TrackableCollection<SKU>();
+                    _sKUs.CollectionChanged += FixupSKUs;
+                }
+                return _sKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sKUs != null) _sKUs.CollectionChanged -= FixupSKUs;
+                    _sKUs = value;
+                    if (_sKUs != null) _sKUs.CollectionChanged += FixupSKUs;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUs");
                 }
             }
         }
@@ -395,7 +440,9 @@ namespace MileLio.Entities
             UnidadVtaDefecto = null;
             UnidadStockDefecto = null;
             Temporada = null;
+            UnidadGestion = null;
             ValoresCategoria.Clear();
+            SKUs.Clear();
         }
 
         #endregion
@@ -487,6 +534,23 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupUnidadGestion(UnidadGestion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UnidadGestion != null)
+            {
+                IDUnidadGestion = UnidadGestion.IDUnidadGestion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadGestion") && ChangeTracker.OriginalValues["UnidadGestion"] == UnidadGestion)
+                    ChangeTracker.OriginalValues.Remove("UnidadGestion");
+                else
+                    ChangeTracker.RecordOriginalValue("UnidadGestion", previousValue);
+                if (UnidadGestion != null && !UnidadGestion.ChangeTracker.ChangeTrackingEnabled) UnidadGestion.StartTracking();
+            }
+        }
+
         private void FixupValoresCategoria(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
@@ -499,6 +563,27 @@ namespace MileLio.Entities
             if (e.OldItems != null)
                 foreach (ValorCategoria item in e.OldItems)
                     ChangeTracker.RecordRemovalFromCollectionProperties("ValoresCategoria", item);
+        }
+
+        private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (SKU item in e.NewItems)
+                {
+                    item.Producto = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUs", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (SKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Producto, this)) item.Producto = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                }
         }
 
         #endregion

@@ -240,8 +240,26 @@ namespace MileLio.Entities
                 if (_iDEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing && Empresa != null && Empresa.IDEmpresa != value) Empresa = null;
                     _iDEmpresa = value;
                     OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private long? _iDCosto;
+        [DataMember]
+        public long? IDCosto
+        {
+            get { return _iDCosto; }
+            set
+            {
+                if (_iDCosto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCosto", _iDCosto);
+                    if (!IsDeserializing && Costo != null && Costo.IDCosto != value) Costo = null;
+                    _iDCosto = value;
+                    OnPropertyChanged("IDCosto");
                 }
             }
         }
@@ -279,6 +297,67 @@ namespace MileLio.Entities
                     _producto = value;
                     FixupProducto(previousValue);
                     OnNavigationPropertyChanged("Producto");
+                }
+            }
+        }
+
+        private Costo _costo;
+        [DataMember]
+        public Costo Costo
+        {
+            get { return _costo; }
+            set
+            {
+                if (!ReferenceEquals(_costo, value))
+                {
+                    var previousValue = _costo;
+                    _costo = value;
+                    FixupCosto(previousValue);
+                    OnNavigationPropertyChanged("Costo");
+                }
+            }
+        }
+
+        private Empresa _empresa;
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = _empresa;
+                    _empresa = value;
+                    FixupEmpresa(previousValue);
+                    OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
+        private TrackableCollection<SKUEmpresa> _sKUsEmpresa;
+        [DataMember]
+        public TrackableCollection<SKUEmpresa> SKUsEmpresa
+        {
+            get
+            {
+                if (_sKUsEmpresa == null)
+                {
+                    _sKUsEmpresa = new TrackableCollection<SKUEmpresa>();
+                    _sKUsEmpresa.CollectionChanged += FixupSKUsEmpresa;
+                }
+                return _sKUsEmpresa;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUsEmpresa, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sKUsEmpresa != null) _sKUsEmpresa.CollectionChanged -= FixupSKUsEmpresa;
+                    _sKUsEmpresa = value;
+                    if (_sKUsEmpresa != null) _sKUsEmpresa.CollectionChanged += FixupSKUsEmpresa;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUsEmpresa");
                 }
             }
         }
@@ -346,6 +425,9 @@ namespace MileLio.Entities
         {
             Impuesto = null;
             Producto = null;
+            Costo = null;
+            Empresa = null;
+            SKUsEmpresa.Clear();
         }
 
         #endregion
@@ -387,6 +469,69 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("Producto", previousValue);
                 if (Producto != null && !Producto.ChangeTracker.ChangeTrackingEnabled) Producto.StartTracking();
             }
+        }
+
+        private void FixupCosto(Costo previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Costo != null)
+            {
+                IDCosto = Costo.IDCosto;
+            }
+            else
+            {
+                IDCosto = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Costo") && ChangeTracker.OriginalValues["Costo"] == Costo)
+                    ChangeTracker.OriginalValues.Remove("Costo");
+                else
+                    ChangeTracker.RecordOriginalValue("Costo", previousValue);
+                if (Costo != null && !Costo.ChangeTracker.ChangeTrackingEnabled) Costo.StartTracking();
+            }
+        }
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            else
+            {
+                IDEmpresa = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa") && ChangeTracker.OriginalValues["Empresa"] == Empresa)
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                else
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
+
+        private void FixupSKUsEmpresa(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (SKUEmpresa item in e.NewItems)
+                {
+                    item.ProductoEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUsEmpresa", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (SKUEmpresa item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ProductoEmpresa, this)) item.ProductoEmpresa = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUsEmpresa", item);
+                }
         }
 
         #endregion

@@ -100,8 +100,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDPromocion;
+        [DataMember]
+        public long? IDPromocion
+        {
+            get { return _iDPromocion; }
+            set
+            {
+                if (_iDPromocion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPromocion", _iDPromocion);
+                    if (!IsDeserializing && Promocion != null && Promocion.IDPromocion != value) Promocion = null;
+                    _iDPromocion = value;
+                    OnPropertyChanged("IDPromocion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Promocion _promocion;
+        [DataMember]
+        public Promocion Promocion
+        {
+            get { return _promocion; }
+            set
+            {
+                if (!ReferenceEquals(_promocion, value))
+                {
+                    var previousValue = _promocion;
+                    _promocion = value;
+                    FixupPromocion(previousValue);
+                    OnNavigationPropertyChanged("Promocion");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +198,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Promocion = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupPromocion(Promocion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Promocion != null)
+            {
+                IDPromocion = Promocion.IDPromocion;
+            }
+            else
+            {
+                IDPromocion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Promocion") && ChangeTracker.OriginalValues["Promocion"] == Promocion)
+                    ChangeTracker.OriginalValues.Remove("Promocion");
+                else
+                    ChangeTracker.RecordOriginalValue("Promocion", previousValue);
+                if (Promocion != null && !Promocion.ChangeTracker.ChangeTrackingEnabled) Promocion.StartTracking();
+            }
+        }
 
         #endregion
 

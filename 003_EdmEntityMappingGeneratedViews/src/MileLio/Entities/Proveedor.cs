@@ -100,6 +100,22 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _borrado;
+        [DataMember]
+        public bool Borrado
+        {
+            get { return _borrado; }
+            set
+            {
+                if (_borrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado", _borrado);
+                    _borrado = value;
+                    OnPropertyChanged("Borrado");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

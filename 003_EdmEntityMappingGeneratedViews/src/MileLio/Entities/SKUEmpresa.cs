@@ -233,6 +233,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCosto;
+        [DataMember]
+        public long? IDCosto
+        {
+            get { return _iDCosto; }
+            set
+            {
+                if (_iDCosto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCosto", _iDCosto);
+                    if (!IsDeserializing && Costo != null && Costo.IDCosto != value) Costo = null;
+                    _iDCosto = value;
+                    OnPropertyChanged("IDCosto");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -317,6 +334,23 @@ namespace MileLio.Entities
                     _calidad = value;
                     FixupCalidad(previousValue);
                     OnNavigationPropertyChanged("Calidad");
+                }
+            }
+        }
+
+        private Costo _costo;
+        [DataMember]
+        public Costo Costo
+        {
+            get { return _costo; }
+            set
+            {
+                if (!ReferenceEquals(_costo, value))
+                {
+                    var previousValue = _costo;
+                    _costo = value;
+                    FixupCosto(previousValue);
+                    OnNavigationPropertyChanged("Costo");
                 }
             }
         }
@@ -414,6 +448,7 @@ namespace MileLio.Entities
             ProductoEmpresa = null;
             SKU = null;
             Calidad = null;
+            Costo = null;
             CodigosBarras.Clear();
         }
 
@@ -469,8 +504,10 @@ namespace MileLio.Entities
         private void FixupProductoEmpresa(ProductoEmpresa previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SKUsEmpresa.Contains(this)) previousValue.SKUsEmpresa.Remove(this);
             if (ProductoEmpresa != null)
             {
+                if (!ProductoEmpresa.SKUsEmpresa.Contains(this)) ProductoEmpresa.SKUsEmpresa.Add(this);
                 IDProductoEmpresa = ProductoEmpresa.IDProductoEmpresa;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
@@ -514,6 +551,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Calidad", previousValue);
                 if (Calidad != null && !Calidad.ChangeTracker.ChangeTrackingEnabled) Calidad.StartTracking();
+            }
+        }
+
+        private void FixupCosto(Costo previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Costo != null)
+            {
+                IDCosto = Costo.IDCosto;
+            }
+            else
+            {
+                IDCosto = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Costo") && ChangeTracker.OriginalValues["Costo"] == Costo)
+                    ChangeTracker.OriginalValues.Remove("Costo");
+                else
+                    ChangeTracker.RecordOriginalValue("Costo", previousValue);
+                if (Costo != null && !Costo.ChangeTracker.ChangeTrackingEnabled) Costo.StartTracking();
             }
         }
 

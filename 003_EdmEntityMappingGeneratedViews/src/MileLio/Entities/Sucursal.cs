@@ -213,6 +213,39 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tTipoSucursal;
+        [DataMember]
+        public int tTipoSucursal
+        {
+            get { return _tTipoSucursal; }
+            set
+            {
+                if (_tTipoSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoSucursal", _tTipoSucursal);
+                    _tTipoSucursal = value;
+                    OnPropertyChanged("tTipoSucursal");
+                }
+            }
+        }
+
+        private long? _iDImagen;
+        [DataMember]
+        public long? IDImagen
+        {
+            get { return _iDImagen; }
+            set
+            {
+                if (_iDImagen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagen", _iDImagen);
+                    if (!IsDeserializing && Imagen != null && Imagen.IDImagen != value) Imagen = null;
+                    _iDImagen = value;
+                    OnPropertyChanged("IDImagen");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -229,6 +262,50 @@ namespace MileLio.Entities
                     _empresa = value;
                     FixupEmpresa(previousValue);
                     OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
+        private Imagen _imagen;
+        [DataMember]
+        public Imagen Imagen
+        {
+            get { return _imagen; }
+            set
+            {
+                if (!ReferenceEquals(_imagen, value))
+                {
+                    var previousValue = _imagen;
+                    _imagen = value;
+                    FixupImagen(previousValue);
+                    OnNavigationPropertyChanged("Imagen");
+                }
+            }
+        }
+
+        private TrackableCollection<ListaPrecioSucursal> _listasPrecios;
+        [DataMember]
+        public TrackableCollection<ListaPrecioSucursal> ListasPrecios
+        {
+            get
+            {
+                if (_listasPrecios == null)
+                {
+                    _listasPrecios = new TrackableCollection<ListaPrecioSucursal>();
+                    _listasPrecios.CollectionChanged += FixupListasPrecios;
+                }
+                return _listasPrecios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_listasPrecios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_listasPrecios != null) _listasPrecios.CollectionChanged -= FixupListasPrecios;
+                    _listasPrecios = value;
+                    if (_listasPrecios != null) _listasPrecios.CollectionChanged += FixupListasPrecios;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ListasPrecios");
                 }
             }
         }
@@ -295,6 +372,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Empresa = null;
+            Imagen = null;
+            ListasPrecios.Clear();
         }
 
         #endregion
@@ -317,6 +396,48 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("Empresa", previousValue);
                 if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
             }
+        }
+
+        private void FixupImagen(Imagen previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Imagen != null)
+            {
+                IDImagen = Imagen.IDImagen;
+            }
+            else
+            {
+                IDImagen = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Imagen") && ChangeTracker.OriginalValues["Imagen"] == Imagen)
+                    ChangeTracker.OriginalValues.Remove("Imagen");
+                else
+                    ChangeTracker.RecordOriginalValue("Imagen", previousValue);
+                if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled) Imagen.StartTracking();
+            }
+        }
+
+        private void FixupListasPrecios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ListaPrecioSucursal item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("ListasPrecios", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ListaPrecioSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("ListasPrecios", item);
+                }
         }
 
         #endregion

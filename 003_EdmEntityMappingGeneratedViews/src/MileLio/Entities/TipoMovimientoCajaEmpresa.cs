@@ -100,8 +100,76 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCuentaContable;
+        [DataMember]
+        public long? IDCuentaContable
+        {
+            get { return _iDCuentaContable; }
+            set
+            {
+                if (_iDCuentaContable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCuentaContable", _iDCuentaContable);
+                    if (!IsDeserializing && CuentaContable != null && CuentaContable.IDCuentaContable != value) CuentaContable = null;
+                    _iDCuentaContable = value;
+                    OnPropertyChanged("IDCuentaContable");
+                }
+            }
+        }
+
+        private long? _iDTipoMovimientoCaja;
+        [DataMember]
+        public long? IDTipoMovimientoCaja
+        {
+            get { return _iDTipoMovimientoCaja; }
+            set
+            {
+                if (_iDTipoMovimientoCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMovimientoCaja", _iDTipoMovimientoCaja);
+                    if (!IsDeserializing && TipoMovimientoCaja != null && TipoMovimientoCaja.IDTipoMovimientoCaja != value) TipoMovimientoCaja = null;
+                    _iDTipoMovimientoCaja = value;
+                    OnPropertyChanged("IDTipoMovimientoCaja");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private CuentaContable _cuentaContable;
+        [DataMember]
+        public CuentaContable CuentaContable
+        {
+            get { return _cuentaContable; }
+            set
+            {
+                if (!ReferenceEquals(_cuentaContable, value))
+                {
+                    var previousValue = _cuentaContable;
+                    _cuentaContable = value;
+                    FixupCuentaContable(previousValue);
+                    OnNavigationPropertyChanged("CuentaContable");
+                }
+            }
+        }
+
+        private TipoMovimientoCaja _tipoMovimientoCaja;
+        [DataMember]
+        public TipoMovimientoCaja TipoMovimientoCaja
+        {
+            get { return _tipoMovimientoCaja; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMovimientoCaja, value))
+                {
+                    var previousValue = _tipoMovimientoCaja;
+                    _tipoMovimientoCaja = value;
+                    FixupTipoMovimientoCaja(previousValue);
+                    OnNavigationPropertyChanged("TipoMovimientoCaja");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +232,54 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            CuentaContable = null;
+            TipoMovimientoCaja = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCuentaContable(CuentaContable previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CuentaContable != null)
+            {
+                IDCuentaContable = CuentaContable.IDCuentaContable;
+            }
+            else
+            {
+                IDCuentaContable = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CuentaContable") && ChangeTracker.OriginalValues["CuentaContable"] == CuentaContable)
+                    ChangeTracker.OriginalValues.Remove("CuentaContable");
+                else
+                    ChangeTracker.RecordOriginalValue("CuentaContable", previousValue);
+                if (CuentaContable != null && !CuentaContable.ChangeTracker.ChangeTrackingEnabled) CuentaContable.StartTracking();
+            }
+        }
+
+        private void FixupTipoMovimientoCaja(TipoMovimientoCaja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoMovimientoCaja != null)
+            {
+                IDTipoMovimientoCaja = TipoMovimientoCaja.IDTipoMovimientoCaja;
+            }
+            else
+            {
+                IDTipoMovimientoCaja = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMovimientoCaja") && ChangeTracker.OriginalValues["TipoMovimientoCaja"] == TipoMovimientoCaja)
+                    ChangeTracker.OriginalValues.Remove("TipoMovimientoCaja");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoMovimientoCaja", previousValue);
+                if (TipoMovimientoCaja != null && !TipoMovimientoCaja.ChangeTracker.ChangeTrackingEnabled) TipoMovimientoCaja.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -165,6 +165,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDUnidadGestionPadre;
+        [DataMember]
+        public long? IDUnidadGestionPadre
+        {
+            get { return _iDUnidadGestionPadre; }
+            set
+            {
+                if (_iDUnidadGestionPadre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUnidadGestionPadre", _iDUnidadGestionPadre);
+                    if (!IsDeserializing && UnidadGestionPadre != null && UnidadGestionPadre.IDUnidadGestion != value) UnidadGestionPadre = null;
+                    _iDUnidadGestionPadre = value;
+                    OnPropertyChanged("IDUnidadGestionPadre");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -181,6 +198,77 @@ namespace MileLio.Entities
                     _unidadMedidaDefault = value;
                     FixupUnidadMedidaDefault(previousValue);
                     OnNavigationPropertyChanged("UnidadMedidaDefault");
+                }
+            }
+        }
+
+        private UnidadGestion _unidadGestionPadre;
+        [DataMember]
+        public UnidadGestion UnidadGestionPadre
+        {
+            get { return _unidadGestionPadre; }
+            set
+            {
+                if (!ReferenceEquals(_unidadGestionPadre, value))
+                {
+                    var previousValue = _unidadGestionPadre;
+                    _unidadGestionPadre = value;
+                    FixupUnidadGestionPadre(previousValue);
+                    OnNavigationPropertyChanged("UnidadGestionPadre");
+                }
+            }
+        }
+
+        private TrackableCollection<EstructuraUnidadGestion> _estructurasUnidadesGestion;
+        [DataMember]
+        public TrackableCollection<EstructuraUnidadGestion> EstructurasUnidadesGestion
+        {
+            get
+            {
+                if (_estructurasUnidadesGestion == null)
+                {
+                    _estructurasUnidadesGestion = new TrackableCollection<EstructuraUnidadGestion>();
+                    _estructurasUnidadesGestion.CollectionChanged += FixupEstructurasUnidadesGestion;
+                }
+                return _estructurasUnidadesGestion;
+            }
+            set
+            {
+                if (!ReferenceEquals(_estructurasUnidadesGestion, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_estructurasUnidadesGestion != null) _estructurasUnidadesGestion.CollectionChanged -= FixupEstructurasUnidadesGestion;
+                    _estructurasUnidadesGestion = value;
+                    if (_estructurasUnidadesGestion != null) _estructurasUnidadesGestion.CollectionChanged += FixupEstructurasUnidadesGestion;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EstructurasUnidadesGestion");
+                }
+            }
+        }
+
+        private TrackableCollection<UnidadGestion> _subUnidadesGestion;
+        [DataMember]
+        public TrackableCollection<UnidadGestion> SubUnidadesGestion
+        {
+            get
+            {
+                if (_subUnidadesGestion == null)
+                {
+                    _subUnidadesGestion = new TrackableCollection<UnidadGestion>();
+                    _subUnidadesGestion.CollectionChanged += FixupSubUnidadesGestion;
+                }
+                return _subUnidadesGestion;
+            }
+            set
+            {
+                if (!ReferenceEquals(_subUnidadesGestion, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_subUnidadesGestion != null) _subUnidadesGestion.CollectionChanged -= FixupSubUnidadesGestion;
+                    _subUnidadesGestion = value;
+                    if (_subUnidadesGestion != null) _subUnidadesGestion.CollectionChanged += FixupSubUnidadesGestion;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SubUnidadesGestion");
                 }
             }
         }
@@ -247,6 +335,9 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             UnidadMedidaDefault = null;
+            UnidadGestionPadre = null;
+            EstructurasUnidadesGestion.Clear();
+            SubUnidadesGestion.Clear();
         }
 
         #endregion
@@ -273,6 +364,71 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("UnidadMedidaDefault", previousValue);
                 if (UnidadMedidaDefault != null && !UnidadMedidaDefault.ChangeTracker.ChangeTrackingEnabled) UnidadMedidaDefault.StartTracking();
             }
+        }
+
+        private void FixupUnidadGestionPadre(UnidadGestion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SubUnidadesGestion.Contains(this)) previousValue.SubUnidadesGestion.Remove(this);
+            if (UnidadGestionPadre != null)
+            {
+                if (!UnidadGestionPadre.SubUnidadesGestion.Contains(this)) UnidadGestionPadre.SubUnidadesGestion.Add(this);
+                IDUnidadGestionPadre = UnidadGestionPadre.IDUnidadGestion;
+            }
+            else
+            {
+                IDUnidadGestionPadre = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UnidadGestionPadre") && ChangeTracker.OriginalValues["UnidadGestionPadre"] == UnidadGestionPadre)
+                    ChangeTracker.OriginalValues.Remove("UnidadGestionPadre");
+                else
+                    ChangeTracker.RecordOriginalValue("UnidadGestionPadre", previousValue);
+                if (UnidadGestionPadre != null && !UnidadGestionPadre.ChangeTracker.ChangeTrackingEnabled) UnidadGestionPadre.StartTracking();
+            }
+        }
+
+        private void FixupEstructurasUnidadesGestion(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (EstructuraUnidadGestion item in e.NewItems)
+                {
+                    item.UnidadGestion = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("EstructurasUnidadesGestion", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (EstructuraUnidadGestion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.UnidadGestion, this)) item.UnidadGestion = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("EstructurasUnidadesGestion", item);
+                }
+        }
+
+        private void FixupSubUnidadesGestion(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (UnidadGestion item in e.NewItems)
+                {
+                    item.UnidadGestionPadre = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("SubUnidadesGestion", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (UnidadGestion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.UnidadGestionPadre, this)) item.UnidadGestionPadre = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SubUnidadesGestion", item);
+                }
         }
 
         #endregion

@@ -148,8 +148,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDFoto;
+        [DataMember]
+        public long? IDFoto
+        {
+            get { return _iDFoto; }
+            set
+            {
+                if (_iDFoto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFoto", _iDFoto);
+                    if (!IsDeserializing && Foto != null && Foto.IDImagen != value) Foto = null;
+                    _iDFoto = value;
+                    OnPropertyChanged("IDFoto");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Imagen _foto;
+        [DataMember]
+        public Imagen Foto
+        {
+            get { return _foto; }
+            set
+            {
+                if (!ReferenceEquals(_foto, value))
+                {
+                    var previousValue = _foto;
+                    _foto = value;
+                    FixupFoto(previousValue);
+                    OnNavigationPropertyChanged("Foto");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -212,10 +246,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Foto = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupFoto(Imagen previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Foto != null)
+            {
+                IDFoto = Foto.IDImagen;
+            }
+            else
+            {
+                IDFoto = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Foto") && ChangeTracker.OriginalValues["Foto"] == Foto)
+                    ChangeTracker.OriginalValues.Remove("Foto");
+                else
+                    ChangeTracker.RecordOriginalValue("Foto", previousValue);
+                if (Foto != null && !Foto.ChangeTracker.ChangeTrackingEnabled) Foto.StartTracking();
+            }
+        }
 
         #endregion
 
