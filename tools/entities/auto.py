@@ -46,7 +46,7 @@ def guess(m):
     return t
 errs = open(sys.argv[1]).read()
 want = {}
-for t, m in re.findall(r"'([A-Za-z]+)' does not contain a definition for '([A-Za-z_0-9]+)'", errs):
+for t, m in re.findall(r"'([A-Za-z_0-9]+)' does not contain a definition for '([A-Za-z_0-9]+)'", errs):
     if t in ents: want.setdefault(t, set()).add(m)
 report = []
 for t, ms in want.items():

@@ -198,6 +198,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _comentarios;
+        [DataMember]
+        public string Comentarios
+        {
+            get { return _comentarios; }
+            set
+            {
+                if (_comentarios != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Comentarios", _comentarios);
+                    _comentarios = value;
+                    OnPropertyChanged("Comentarios");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

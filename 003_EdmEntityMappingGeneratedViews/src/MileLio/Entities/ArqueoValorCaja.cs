@@ -181,6 +181,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDTipoMedioPago;
+        [DataMember]
+        public long IDTipoMedioPago
+        {
+            get { return _iDTipoMedioPago; }
+            set
+            {
+                if (_iDTipoMedioPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMedioPago", _iDTipoMedioPago);
+                    _iDTipoMedioPago = value;
+                    OnPropertyChanged("IDTipoMedioPago");
+                }
+            }
+        }
+
         private long? _iDMoneda;
         [DataMember]
         public long? IDMoneda

@@ -52,6 +52,102 @@ namespace MileLio.Entities
             }
         }
 
+        private DateTime _fecha;
+        [DataMember]
+        public DateTime Fecha
+        {
+            get { return _fecha; }
+            set
+            {
+                if (_fecha != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fecha", _fecha);
+                    _fecha = value;
+                    OnPropertyChanged("Fecha");
+                }
+            }
+        }
+
+        private long _iDUsuarioAutorizaAccion;
+        [DataMember]
+        public long IDUsuarioAutorizaAccion
+        {
+            get { return _iDUsuarioAutorizaAccion; }
+            set
+            {
+                if (_iDUsuarioAutorizaAccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioAutorizaAccion", _iDUsuarioAutorizaAccion);
+                    _iDUsuarioAutorizaAccion = value;
+                    OnPropertyChanged("IDUsuarioAutorizaAccion");
+                }
+            }
+        }
+
+        private long _iDUsuarioAutorizaSistema;
+        [DataMember]
+        public long IDUsuarioAutorizaSistema
+        {
+            get { return _iDUsuarioAutorizaSistema; }
+            set
+            {
+                if (_iDUsuarioAutorizaSistema != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioAutorizaSistema", _iDUsuarioAutorizaSistema);
+                    _iDUsuarioAutorizaSistema = value;
+                    OnPropertyChanged("IDUsuarioAutorizaSistema");
+                }
+            }
+        }
+
+        private string _entidad;
+        [DataMember]
+        public string Entidad
+        {
+            get { return _entidad; }
+            set
+            {
+                if (_entidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Entidad", _entidad);
+                    _entidad = value;
+                    OnPropertyChanged("Entidad");
+                }
+            }
+        }
+
+        private string _textoAutorizacion;
+        [DataMember]
+        public string TextoAutorizacion
+        {
+            get { return _textoAutorizacion; }
+            set
+            {
+                if (_textoAutorizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TextoAutorizacion", _textoAutorizacion);
+                    _textoAutorizacion = value;
+                    OnPropertyChanged("TextoAutorizacion");
+                }
+            }
+        }
+
+        private string _textoAutorizacionUsuario;
+        [DataMember]
+        public string TextoAutorizacionUsuario
+        {
+            get { return _textoAutorizacionUsuario; }
+            set
+            {
+                if (_textoAutorizacionUsuario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TextoAutorizacionUsuario", _textoAutorizacionUsuario);
+                    _textoAutorizacionUsuario = value;
+                    OnPropertyChanged("TextoAutorizacionUsuario");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -133,6 +133,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _nombreCaja;
+        [DataMember]
+        public string NombreCaja
+        {
+            get { return _nombreCaja; }
+            set
+            {
+                if (_nombreCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NombreCaja", _nombreCaja);
+                    _nombreCaja = value;
+                    OnPropertyChanged("NombreCaja");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,22 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _costoValor;
+        [DataMember]
+        public decimal CostoValor
+        {
+            get { return _costoValor; }
+            set
+            {
+                if (_costoValor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CostoValor", _costoValor);
+                    _costoValor = value;
+                    OnPropertyChanged("CostoValor");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

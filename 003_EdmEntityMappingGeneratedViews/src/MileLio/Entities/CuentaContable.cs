@@ -212,6 +212,54 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDEmpresa;
+        [DataMember]
+        public long? IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private string _netearCuenta;
+        [DataMember]
+        public string NetearCuenta
+        {
+            get { return _netearCuenta; }
+            set
+            {
+                if (_netearCuenta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NetearCuenta", _netearCuenta);
+                    _netearCuenta = value;
+                    OnPropertyChanged("NetearCuenta");
+                }
+            }
+        }
+
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

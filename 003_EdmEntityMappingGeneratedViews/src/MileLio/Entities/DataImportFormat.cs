@@ -132,6 +132,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _name;
+        [DataMember]
+        public string Name
+        {
+            get { return _name; }
+            set
+            {
+                if (_name != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Name", _name);
+                    _name = value;
+                    OnPropertyChanged("Name");
+                }
+            }
+        }
+
+        private int _tType;
+        [DataMember]
+        public int tType
+        {
+            get { return _tType; }
+            set
+            {
+                if (_tType != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tType", _tType);
+                    _tType = value;
+                    OnPropertyChanged("tType");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -116,6 +116,134 @@ namespace MileLio.Entities
             }
         }
 
+        private string _apartamento;
+        [DataMember]
+        public string Apartamento
+        {
+            get { return _apartamento; }
+            set
+            {
+                if (_apartamento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Apartamento", _apartamento);
+                    _apartamento = value;
+                    OnPropertyChanged("Apartamento");
+                }
+            }
+        }
+
+        private string _calle;
+        [DataMember]
+        public string Calle
+        {
+            get { return _calle; }
+            set
+            {
+                if (_calle != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Calle", _calle);
+                    _calle = value;
+                    OnPropertyChanged("Calle");
+                }
+            }
+        }
+
+        private string _ciudad;
+        [DataMember]
+        public string Ciudad
+        {
+            get { return _ciudad; }
+            set
+            {
+                if (_ciudad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Ciudad", _ciudad);
+                    _ciudad = value;
+                    OnPropertyChanged("Ciudad");
+                }
+            }
+        }
+
+        private string _codigoPostal;
+        [DataMember]
+        public string CodigoPostal
+        {
+            get { return _codigoPostal; }
+            set
+            {
+                if (_codigoPostal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoPostal", _codigoPostal);
+                    _codigoPostal = value;
+                    OnPropertyChanged("CodigoPostal");
+                }
+            }
+        }
+
+        private bool _estado;
+        [DataMember]
+        public bool Estado
+        {
+            get { return _estado; }
+            set
+            {
+                if (_estado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Estado", _estado);
+                    _estado = value;
+                    OnPropertyChanged("Estado");
+                }
+            }
+        }
+
+        private string _localidad;
+        [DataMember]
+        public string Localidad
+        {
+            get { return _localidad; }
+            set
+            {
+                if (_localidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Localidad", _localidad);
+                    _localidad = value;
+                    OnPropertyChanged("Localidad");
+                }
+            }
+        }
+
+        private long _numero;
+        [DataMember]
+        public long Numero
+        {
+            get { return _numero; }
+            set
+            {
+                if (_numero != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Numero", _numero);
+                    _numero = value;
+                    OnPropertyChanged("Numero");
+                }
+            }
+        }
+
+        private string _pais;
+        [DataMember]
+        public string Pais
+        {
+            get { return _pais; }
+            set
+            {
+                if (_pais != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Pais", _pais);
+                    _pais = value;
+                    OnPropertyChanged("Pais");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

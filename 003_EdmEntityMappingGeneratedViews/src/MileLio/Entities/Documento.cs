@@ -302,6 +302,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _dato4;
+        [DataMember]
+        public string Dato4
+        {
+            get { return _dato4; }
+            set
+            {
+                if (_dato4 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Dato4", _dato4);
+                    _dato4 = value;
+                    OnPropertyChanged("Dato4");
+                }
+            }
+        }
+
+        private bool _renumerando;
+        [DataMember]
+        public bool Renumerando
+        {
+            get { return _renumerando; }
+            set
+            {
+                if (_renumerando != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Renumerando", _renumerando);
+                    _renumerando = value;
+                    OnPropertyChanged("Renumerando");
+                }
+            }
+        }
+
         private long? _iDImpuestoIVA;
         [DataMember]
         public long? IDImpuestoIVA

@@ -181,6 +181,22 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _renumerando;
+        [DataMember]
+        public bool Renumerando
+        {
+            get { return _renumerando; }
+            set
+            {
+                if (_renumerando != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Renumerando", _renumerando);
+                    _renumerando = value;
+                    OnPropertyChanged("Renumerando");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,86 @@ namespace MileLio.Entities
             }
         }
 
+        private string _entrada;
+        [DataMember]
+        public string Entrada
+        {
+            get { return _entrada; }
+            set
+            {
+                if (_entrada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Entrada", _entrada);
+                    _entrada = value;
+                    OnPropertyChanged("Entrada");
+                }
+            }
+        }
+
+        private DateTime _fechaHora;
+        [DataMember]
+        public DateTime FechaHora
+        {
+            get { return _fechaHora; }
+            set
+            {
+                if (_fechaHora != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaHora", _fechaHora);
+                    _fechaHora = value;
+                    OnPropertyChanged("FechaHora");
+                }
+            }
+        }
+
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDUsuario;
+        [DataMember]
+        public long IDUsuario
+        {
+            get { return _iDUsuario; }
+            set
+            {
+                if (_iDUsuario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuario", _iDUsuario);
+                    _iDUsuario = value;
+                    OnPropertyChanged("IDUsuario");
+                }
+            }
+        }
+
+        private string _salida;
+        [DataMember]
+        public string Salida
+        {
+            get { return _salida; }
+            set
+            {
+                if (_salida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Salida", _salida);
+                    _salida = value;
+                    OnPropertyChanged("Salida");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -133,6 +133,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long _ordenDespliegue;
+        [DataMember]
+        public long OrdenDespliegue
+        {
+            get { return _ordenDespliegue; }
+            set
+            {
+                if (_ordenDespliegue != value)
+                {
+                    ChangeTracker.RecordOriginalValue("OrdenDespliegue", _ordenDespliegue);
+                    _ordenDespliegue = value;
+                    OnPropertyChanged("OrdenDespliegue");
+                }
+            }
+        }
+
         private long? _iDCategoria;
         [DataMember]
         public long? IDCategoria

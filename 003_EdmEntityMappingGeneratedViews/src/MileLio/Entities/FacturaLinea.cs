@@ -327,6 +327,22 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _descuentoPromoReglas;
+        [DataMember]
+        public decimal DescuentoPromoReglas
+        {
+            get { return _descuentoPromoReglas; }
+            set
+            {
+                if (_descuentoPromoReglas != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoPromoReglas", _descuentoPromoReglas);
+                    _descuentoPromoReglas = value;
+                    OnPropertyChanged("DescuentoPromoReglas");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

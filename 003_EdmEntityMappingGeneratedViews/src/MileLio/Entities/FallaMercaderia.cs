@@ -116,6 +116,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _falla;
+        [DataMember]
+        public string Falla
+        {
+            get { return _falla; }
+            set
+            {
+                if (_falla != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Falla", _falla);
+                    _falla = value;
+                    OnPropertyChanged("Falla");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

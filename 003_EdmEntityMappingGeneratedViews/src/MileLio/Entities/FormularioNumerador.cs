@@ -116,6 +116,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _ultimaSerieImpresa;
+        [DataMember]
+        public string UltimaSerieImpresa
+        {
+            get { return _ultimaSerieImpresa; }
+            set
+            {
+                if (_ultimaSerieImpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UltimaSerieImpresa", _ultimaSerieImpresa);
+                    _ultimaSerieImpresa = value;
+                    OnPropertyChanged("UltimaSerieImpresa");
+                }
+            }
+        }
+
+        private string _ultimoNumeroImpreso;
+        [DataMember]
+        public string UltimoNumeroImpreso
+        {
+            get { return _ultimoNumeroImpreso; }
+            set
+            {
+                if (_ultimoNumeroImpreso != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UltimoNumeroImpreso", _ultimoNumeroImpreso);
+                    _ultimoNumeroImpreso = value;
+                    OnPropertyChanged("UltimoNumeroImpreso");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -132,6 +132,54 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDGadgetWindow;
+        [DataMember]
+        public long IDGadgetWindow
+        {
+            get { return _iDGadgetWindow; }
+            set
+            {
+                if (_iDGadgetWindow != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDGadgetWindow", _iDGadgetWindow);
+                    _iDGadgetWindow = value;
+                    OnPropertyChanged("IDGadgetWindow");
+                }
+            }
+        }
+
+        private string _pagina;
+        [DataMember]
+        public string Pagina
+        {
+            get { return _pagina; }
+            set
+            {
+                if (_pagina != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Pagina", _pagina);
+                    _pagina = value;
+                    OnPropertyChanged("Pagina");
+                }
+            }
+        }
+
+        private string _settings;
+        [DataMember]
+        public string Settings
+        {
+            get { return _settings; }
+            set
+            {
+                if (_settings != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Settings", _settings);
+                    _settings = value;
+                    OnPropertyChanged("Settings");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

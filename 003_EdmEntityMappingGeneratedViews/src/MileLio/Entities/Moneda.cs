@@ -164,6 +164,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tTipoRedondeo;
+        [DataMember]
+        public int tTipoRedondeo
+        {
+            get { return _tTipoRedondeo; }
+            set
+            {
+                if (_tTipoRedondeo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoRedondeo", _tTipoRedondeo);
+                    _tTipoRedondeo = value;
+                    OnPropertyChanged("tTipoRedondeo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,86 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _cotizacion;
+        [DataMember]
+        public decimal Cotizacion
+        {
+            get { return _cotizacion; }
+            set
+            {
+                if (_cotizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cotizacion", _cotizacion);
+                    _cotizacion = value;
+                    OnPropertyChanged("Cotizacion");
+                }
+            }
+        }
+
+        private long? _iDArqueoApertura;
+        [DataMember]
+        public long? IDArqueoApertura
+        {
+            get { return _iDArqueoApertura; }
+            set
+            {
+                if (_iDArqueoApertura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    _iDArqueoApertura = value;
+                    OnPropertyChanged("IDArqueoApertura");
+                }
+            }
+        }
+
+        private long _iDCaja;
+        [DataMember]
+        public long IDCaja
+        {
+            get { return _iDCaja; }
+            set
+            {
+                if (_iDCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCaja", _iDCaja);
+                    _iDCaja = value;
+                    OnPropertyChanged("IDCaja");
+                }
+            }
+        }
+
+        private string _manual;
+        [DataMember]
+        public string Manual
+        {
+            get { return _manual; }
+            set
+            {
+                if (_manual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Manual", _manual);
+                    _manual = value;
+                    OnPropertyChanged("Manual");
+                }
+            }
+        }
+
+        private decimal _monto;
+        [DataMember]
+        public decimal Monto
+        {
+            get { return _monto; }
+            set
+            {
+                if (_monto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Monto", _monto);
+                    _monto = value;
+                    OnPropertyChanged("Monto");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

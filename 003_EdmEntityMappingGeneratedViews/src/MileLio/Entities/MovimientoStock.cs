@@ -116,6 +116,54 @@ namespace MileLio.Entities
             }
         }
 
+        private DateTime _fecha;
+        [DataMember]
+        public DateTime Fecha
+        {
+            get { return _fecha; }
+            set
+            {
+                if (_fecha != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fecha", _fecha);
+                    _fecha = value;
+                    OnPropertyChanged("Fecha");
+                }
+            }
+        }
+
+        private long _iDEntregaParcial;
+        [DataMember]
+        public long IDEntregaParcial
+        {
+            get { return _iDEntregaParcial; }
+            set
+            {
+                if (_iDEntregaParcial != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEntregaParcial", _iDEntregaParcial);
+                    _iDEntregaParcial = value;
+                    OnPropertyChanged("IDEntregaParcial");
+                }
+            }
+        }
+
+        private double _cantidad;
+        [DataMember]
+        public double Cantidad
+        {
+            get { return _cantidad; }
+            set
+            {
+                if (_cantidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cantidad", _cantidad);
+                    _cantidad = value;
+                    OnPropertyChanged("Cantidad");
+                }
+            }
+        }
+
         private long? _iDTipoMovimiento;
         [DataMember]
         public long? IDTipoMovimiento

@@ -148,6 +148,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDProveedor;
+        [DataMember]
+        public long? IDProveedor
+        {
+            get { return _iDProveedor; }
+            set
+            {
+                if (_iDProveedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    _iDProveedor = value;
+                    OnPropertyChanged("IDProveedor");
+                }
+            }
+        }
+
         private long? _iDOrden;
         [DataMember]
         public long? IDOrden

@@ -117,6 +117,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDEntidadSistema;
+        [DataMember]
+        public long IDEntidadSistema
+        {
+            get { return _iDEntidadSistema; }
+            set
+            {
+                if (_iDEntidadSistema != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEntidadSistema", _iDEntidadSistema);
+                    _iDEntidadSistema = value;
+                    OnPropertyChanged("IDEntidadSistema");
+                }
+            }
+        }
+
+        private int _tEntidad;
+        [DataMember]
+        public int tEntidad
+        {
+            get { return _tEntidad; }
+            set
+            {
+                if (_tEntidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEntidad", _tEntidad);
+                    _tEntidad = value;
+                    OnPropertyChanged("tEntidad");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDUsuario;
+        [DataMember]
+        public long IDUsuario
+        {
+            get { return _iDUsuario; }
+            set
+            {
+                if (_iDUsuario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuario", _iDUsuario);
+                    _iDUsuario = value;
+                    OnPropertyChanged("IDUsuario");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private string _valor;
+        [DataMember]
+        public string Valor
+        {
+            get { return _valor; }
+            set
+            {
+                if (_valor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Valor", _valor);
+                    _valor = value;
+                    OnPropertyChanged("Valor");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

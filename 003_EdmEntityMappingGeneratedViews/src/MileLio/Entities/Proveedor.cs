@@ -116,6 +116,54 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private string _numRegImpositivo;
+        [DataMember]
+        public string NumRegImpositivo
+        {
+            get { return _numRegImpositivo; }
+            set
+            {
+                if (_numRegImpositivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumRegImpositivo", _numRegImpositivo);
+                    _numRegImpositivo = value;
+                    OnPropertyChanged("NumRegImpositivo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

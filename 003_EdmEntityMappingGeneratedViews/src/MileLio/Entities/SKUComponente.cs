@@ -100,6 +100,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDCompuesto;
+        [DataMember]
+        public long IDCompuesto
+        {
+            get { return _iDCompuesto; }
+            set
+            {
+                if (_iDCompuesto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCompuesto", _iDCompuesto);
+                    _iDCompuesto = value;
+                    OnPropertyChanged("IDCompuesto");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -116,6 +116,22 @@ namespace MileLio.Entities
             }
         }
 
+        private double _cantidad;
+        [DataMember]
+        public double Cantidad
+        {
+            get { return _cantidad; }
+            set
+            {
+                if (_cantidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cantidad", _cantidad);
+                    _cantidad = value;
+                    OnPropertyChanged("Cantidad");
+                }
+            }
+        }
+
         private long? _iDSKUEmpresa;
         [DataMember]
         public long? IDSKUEmpresa

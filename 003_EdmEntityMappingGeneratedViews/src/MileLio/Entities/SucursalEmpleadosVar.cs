@@ -100,6 +100,86 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDEmpleado;
+        [DataMember]
+        public long IDEmpleado
+        {
+            get { return _iDEmpleado; }
+            set
+            {
+                if (_iDEmpleado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpleado", _iDEmpleado);
+                    _iDEmpleado = value;
+                    OnPropertyChanged("IDEmpleado");
+                }
+            }
+        }
+
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long? _iDTipoEmpleado;
+        [DataMember]
+        public long? IDTipoEmpleado
+        {
+            get { return _iDTipoEmpleado; }
+            set
+            {
+                if (_iDTipoEmpleado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoEmpleado", _iDTipoEmpleado);
+                    _iDTipoEmpleado = value;
+                    OnPropertyChanged("IDTipoEmpleado");
+                }
+            }
+        }
+
+        private DateTime _vigenciaDesde;
+        [DataMember]
+        public DateTime VigenciaDesde
+        {
+            get { return _vigenciaDesde; }
+            set
+            {
+                if (_vigenciaDesde != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaDesde", _vigenciaDesde);
+                    _vigenciaDesde = value;
+                    OnPropertyChanged("VigenciaDesde");
+                }
+            }
+        }
+
+        private DateTime? _vigenciaHasta;
+        [DataMember]
+        public DateTime? VigenciaHasta
+        {
+            get { return _vigenciaHasta; }
+            set
+            {
+                if (_vigenciaHasta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaHasta", _vigenciaHasta);
+                    _vigenciaHasta = value;
+                    OnPropertyChanged("VigenciaHasta");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

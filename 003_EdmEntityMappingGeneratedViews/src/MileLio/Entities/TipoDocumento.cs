@@ -196,6 +196,38 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tModo;
+        [DataMember]
+        public int tModo
+        {
+            get { return _tModo; }
+            set
+            {
+                if (_tModo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tModo", _tModo);
+                    _tModo = value;
+                    OnPropertyChanged("tModo");
+                }
+            }
+        }
+
+        private int _tModoImpresion;
+        [DataMember]
+        public int tModoImpresion
+        {
+            get { return _tModoImpresion; }
+            set
+            {
+                if (_tModoImpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tModoImpresion", _tModoImpresion);
+                    _tModoImpresion = value;
+                    OnPropertyChanged("tModoImpresion");
+                }
+            }
+        }
+
         private long? _iDTipoMovimientoCaja;
         [DataMember]
         public long? IDTipoMovimientoCaja

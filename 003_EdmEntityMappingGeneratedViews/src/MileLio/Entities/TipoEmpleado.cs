@@ -132,6 +132,22 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _habilitadoControlHorario;
+        [DataMember]
+        public bool HabilitadoControlHorario
+        {
+            get { return _habilitadoControlHorario; }
+            set
+            {
+                if (_habilitadoControlHorario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("HabilitadoControlHorario", _habilitadoControlHorario);
+                    _habilitadoControlHorario = value;
+                    OnPropertyChanged("HabilitadoControlHorario");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

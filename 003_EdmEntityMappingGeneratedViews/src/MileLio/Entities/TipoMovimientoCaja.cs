@@ -132,6 +132,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private string _internoSistema;
+        [DataMember]
+        public string InternoSistema
+        {
+            get { return _internoSistema; }
+            set
+            {
+                if (_internoSistema != value)
+                {
+                    ChangeTracker.RecordOriginalValue("InternoSistema", _internoSistema);
+                    _internoSistema = value;
+                    OnPropertyChanged("InternoSistema");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

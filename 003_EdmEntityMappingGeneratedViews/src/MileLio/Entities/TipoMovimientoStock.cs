@@ -116,6 +116,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private int _tSigno;
+        [DataMember]
+        public int tSigno
+        {
+            get { return _tSigno; }
+            set
+            {
+                if (_tSigno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tSigno", _tSigno);
+                    _tSigno = value;
+                    OnPropertyChanged("tSigno");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

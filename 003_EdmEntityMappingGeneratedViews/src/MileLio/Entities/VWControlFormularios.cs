@@ -36,6 +36,70 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDFormulario;
+        [DataMember]
+        public long IDFormulario
+        {
+            get { return _iDFormulario; }
+            set
+            {
+                if (_iDFormulario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFormulario", _iDFormulario);
+                    _iDFormulario = value;
+                    OnPropertyChanged("IDFormulario");
+                }
+            }
+        }
+
+        private long _iD_Apertura_Caja;
+        [DataMember]
+        public long ID_Apertura_Caja
+        {
+            get { return _iD_Apertura_Caja; }
+            set
+            {
+                if (_iD_Apertura_Caja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ID_Apertura_Caja", _iD_Apertura_Caja);
+                    _iD_Apertura_Caja = value;
+                    OnPropertyChanged("ID_Apertura_Caja");
+                }
+            }
+        }
+
+        private long _numeroPreImpreso;
+        [DataMember]
+        public long NumeroPreImpreso
+        {
+            get { return _numeroPreImpreso; }
+            set
+            {
+                if (_numeroPreImpreso != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroPreImpreso", _numeroPreImpreso);
+                    _numeroPreImpreso = value;
+                    OnPropertyChanged("NumeroPreImpreso");
+                }
+            }
+        }
+
+        private long _iDTipoDocumento;
+        [DataMember]
+        public long IDTipoDocumento
+        {
+            get { return _iDTipoDocumento; }
+            set
+            {
+                if (_iDTipoDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
+                    _iDTipoDocumento = value;
+                    OnPropertyChanged("IDTipoDocumento");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

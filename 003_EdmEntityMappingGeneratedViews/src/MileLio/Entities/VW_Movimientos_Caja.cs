@@ -36,6 +36,246 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _cotizacion;
+        [DataMember]
+        public decimal Cotizacion
+        {
+            get { return _cotizacion; }
+            set
+            {
+                if (_cotizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cotizacion", _cotizacion);
+                    _cotizacion = value;
+                    OnPropertyChanged("Cotizacion");
+                }
+            }
+        }
+
+        private string _descripcion;
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private DateTime _fecha_Hora;
+        [DataMember]
+        public DateTime Fecha_Hora
+        {
+            get { return _fecha_Hora; }
+            set
+            {
+                if (_fecha_Hora != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fecha_Hora", _fecha_Hora);
+                    _fecha_Hora = value;
+                    OnPropertyChanged("Fecha_Hora");
+                }
+            }
+        }
+
+        private long _iD_Arqueo_Apertura;
+        [DataMember]
+        public long ID_Arqueo_Apertura
+        {
+            get { return _iD_Arqueo_Apertura; }
+            set
+            {
+                if (_iD_Arqueo_Apertura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ID_Arqueo_Apertura", _iD_Arqueo_Apertura);
+                    _iD_Arqueo_Apertura = value;
+                    OnPropertyChanged("ID_Arqueo_Apertura");
+                }
+            }
+        }
+
+        private long _iD_Caja;
+        [DataMember]
+        public long ID_Caja
+        {
+            get { return _iD_Caja; }
+            set
+            {
+                if (_iD_Caja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ID_Caja", _iD_Caja);
+                    _iD_Caja = value;
+                    OnPropertyChanged("ID_Caja");
+                }
+            }
+        }
+
+        private long _iD_Documento;
+        [DataMember]
+        public long ID_Documento
+        {
+            get { return _iD_Documento; }
+            set
+            {
+                if (_iD_Documento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ID_Documento", _iD_Documento);
+                    _iD_Documento = value;
+                    OnPropertyChanged("ID_Documento");
+                }
+            }
+        }
+
+        private long _iD_Moneda;
+        [DataMember]
+        public long ID_Moneda
+        {
+            get { return _iD_Moneda; }
+            set
+            {
+                if (_iD_Moneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ID_Moneda", _iD_Moneda);
+                    _iD_Moneda = value;
+                    OnPropertyChanged("ID_Moneda");
+                }
+            }
+        }
+
+        private string _manual;
+        [DataMember]
+        public string Manual
+        {
+            get { return _manual; }
+            set
+            {
+                if (_manual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Manual", _manual);
+                    _manual = value;
+                    OnPropertyChanged("Manual");
+                }
+            }
+        }
+
+        private string _moneda;
+        [DataMember]
+        public string Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (_moneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Moneda", _moneda);
+                    _moneda = value;
+                    OnPropertyChanged("Moneda");
+                }
+            }
+        }
+
+        private string _moneda_Simbolo;
+        [DataMember]
+        public string Moneda_Simbolo
+        {
+            get { return _moneda_Simbolo; }
+            set
+            {
+                if (_moneda_Simbolo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Moneda_Simbolo", _moneda_Simbolo);
+                    _moneda_Simbolo = value;
+                    OnPropertyChanged("Moneda_Simbolo");
+                }
+            }
+        }
+
+        private decimal _monto;
+        [DataMember]
+        public decimal Monto
+        {
+            get { return _monto; }
+            set
+            {
+                if (_monto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Monto", _monto);
+                    _monto = value;
+                    OnPropertyChanged("Monto");
+                }
+            }
+        }
+
+        private string _tipo_Medio_Pago_Medio_Pago;
+        [DataMember]
+        public string Tipo_Medio_Pago_Medio_Pago
+        {
+            get { return _tipo_Medio_Pago_Medio_Pago; }
+            set
+            {
+                if (_tipo_Medio_Pago_Medio_Pago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Tipo_Medio_Pago_Medio_Pago", _tipo_Medio_Pago_Medio_Pago);
+                    _tipo_Medio_Pago_Medio_Pago = value;
+                    OnPropertyChanged("Tipo_Medio_Pago_Medio_Pago");
+                }
+            }
+        }
+
+        private string _tipo_Medio_Pago_Nombre;
+        [DataMember]
+        public string Tipo_Medio_Pago_Nombre
+        {
+            get { return _tipo_Medio_Pago_Nombre; }
+            set
+            {
+                if (_tipo_Medio_Pago_Nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Tipo_Medio_Pago_Nombre", _tipo_Medio_Pago_Nombre);
+                    _tipo_Medio_Pago_Nombre = value;
+                    OnPropertyChanged("Tipo_Medio_Pago_Nombre");
+                }
+            }
+        }
+
+        private string _tipo_Mov_Caja_Codigo;
+        [DataMember]
+        public string Tipo_Mov_Caja_Codigo
+        {
+            get { return _tipo_Mov_Caja_Codigo; }
+            set
+            {
+                if (_tipo_Mov_Caja_Codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Tipo_Mov_Caja_Codigo", _tipo_Mov_Caja_Codigo);
+                    _tipo_Mov_Caja_Codigo = value;
+                    OnPropertyChanged("Tipo_Mov_Caja_Codigo");
+                }
+            }
+        }
+
+        private string _tipo_Mov_Caja_Nombre;
+        [DataMember]
+        public string Tipo_Mov_Caja_Nombre
+        {
+            get { return _tipo_Mov_Caja_Nombre; }
+            set
+            {
+                if (_tipo_Mov_Caja_Nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Tipo_Mov_Caja_Nombre", _tipo_Mov_Caja_Nombre);
+                    _tipo_Mov_Caja_Nombre = value;
+                    OnPropertyChanged("Tipo_Mov_Caja_Nombre");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

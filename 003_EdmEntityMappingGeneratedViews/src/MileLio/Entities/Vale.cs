@@ -29,6 +29,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _comentarios;
+        [DataMember]
+        public string Comentarios
+        {
+            get { return _comentarios; }
+            set
+            {
+                if (_comentarios != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Comentarios", _comentarios);
+                    _comentarios = value;
+                    OnPropertyChanged("Comentarios");
+                }
+            }
+        }
+
+        private decimal _montoIVAInc;
+        [DataMember]
+        public decimal MontoIVAInc
+        {
+            get { return _montoIVAInc; }
+            set
+            {
+                if (_montoIVAInc != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoIVAInc", _montoIVAInc);
+                    _montoIVAInc = value;
+                    OnPropertyChanged("MontoIVAInc");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -1,5 +1,10 @@
+using System;
+using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.Serialization;
 using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Entities
 {
@@ -32,6 +37,65 @@ namespace MileLio.Entities
         public static void AcceptChanges(this IObjectWithChangeTracker trackingItem)
         {
             trackingItem.ChangeTracker.AcceptChanges();
+        }
+
+        public static EntityID<T> GetEntityID<T>(this T entity) where T : ISTEntity
+        {
+            return new EntityID<T>(entity.ID);
+        }
+
+        /// <summary>
+        /// El ID de la entidad, o null si no hay entidad.
+        /// </summary>
+        public static long? IdOrNull(this ISTEntity entity)
+        {
+            return entity == null ? (long?)null : entity.ID;
+        }
+
+        public static long IdOrMenos1IfNull(this ISTEntity entity)
+        {
+            return entity == null ? -1 : entity.ID;
+        }
+
+        /// <summary>
+        /// True si la entidad todavía no se guardó (su estado es Added).
+        /// </summary>
+        public static bool IsNewEntity(this IObjectWithChangeTracker entity)
+        {
+            return entity.ChangeTracker.State == ObjectState.Added;
+        }
+
+        /// <summary>
+        /// El ID de la entidad referida: el de la referencia cargada o, si no está cargada, el de su clave
+        /// foránea ("ID" + nombre de la referencia); null si no hay.
+        /// </summary>
+        public static long? ReferenceNulleableID<T, TRef>(this T entity, Expression<Func<T, TRef>> reference) where TRef : class, ISTEntity
+        {
+            var name = ((MemberExpression)reference.Body).Member.Name;
+            var cargada = reference.Compile()(entity);
+            if (cargada != null) return cargada.ID;
+            var fk = typeof(T).GetProperty("ID" + name);
+            var valor = fk == null ? null : fk.GetValue(entity, null);
+            return valor == null ? (long?)null : Convert.ToInt64(valor);
+        }
+
+        public static EntityID<TRef> GetReferenceEntityID<T, TRef>(this T entity, Expression<Func<T, TRef>> reference) where TRef : class, ISTEntity
+        {
+            var id = entity.ReferenceNulleableID(reference);
+            return id == null ? null : new EntityID<TRef>(id.Value);
+        }
+
+        /// <summary>
+        /// Copia sobre target los valores de las propiedades simples (DataMember) de source, como los dejó el guardado.
+        /// </summary>
+        public static void CopyTo<T>(this T source, T target) where T : IObjectWithChangeTracker
+        {
+            bool tracking = target.ChangeTracker.ChangeTrackingEnabled;
+            target.ChangeTracker.ChangeTrackingEnabled = false;
+            foreach (var p in source.GetType().GetProperties().Where(p => p.CanWrite && p.GetCustomAttributes(typeof(DataMemberAttribute), true).Any()
+                && (p.PropertyType.IsValueType || p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]))))
+                p.SetValue(target, p.GetValue(source, null), null);
+            target.ChangeTracker.ChangeTrackingEnabled = tracking;
         }
 
         /// <summary>

@@ -1,0 +1,78 @@
+using System;
+using System.Collections;
+using System.Data.Entity;
+using System.Data.Entity.Core.Objects;
+using System.Linq;
+using System.Linq.Expressions;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    /// <summary>
+    /// Carga de propiedades de navegación de entidades ya leídas, por rutas "A.B.C".
+    /// </summary>
+    public partial class MileLioEntities
+    {
+        public void LoadPropertiesIfNull<T>(T entity, params Expression<Func<T, object>>[] properties) where T : class
+        {
+            LoadPropertiesIfNull(entity, properties.ParamsAsString());
+        }
+
+        public void LoadPropertiesForced<T>(T entity, params Expression<Func<T, object>>[] properties) where T : class
+        {
+            LoadPropertiesForced(entity, properties.ParamsAsString());
+        }
+
+        public void LoadCollectionPropertiesIfNull<T>(IEnumerable entities, params Expression<Func<T, object>>[] properties) where T : class
+        {
+            LoadCollectionPropertiesIfNull(entities, properties.ParamsAsString());
+        }
+
+        public void LoadPropertiesIfNull(object entity, params string[] paths)
+        {
+            foreach (var path in paths) Load(entity, path.Split('.'), 0, false);
+        }
+
+        public void LoadPropertiesForced(object entity, params string[] paths)
+        {
+            foreach (var path in paths) Load(entity, path.Split('.'), 0, true);
+        }
+
+        public void LoadCollectionPropertiesIfNull(IEnumerable entities, params string[] paths)
+        {
+            if (entities == null) return;
+            foreach (var e in entities.Cast<object>().ToList()) LoadPropertiesIfNull(e, paths);
+        }
+
+        public void LoadCollectionPropertiesForced(IEnumerable entities, params string[] paths)
+        {
+            if (entities == null) return;
+            foreach (var e in entities.Cast<object>().ToList()) LoadPropertiesForced(e, paths);
+        }
+
+        private void Load(object entity, string[] path, int i, bool forced)
+        {
+            if (entity == null || i == path.Length) return;
+            var prop = entity.GetType().GetProperty(path[i]);
+            var value = prop.GetValue(entity, null);
+            bool vacio = value == null || (value is ICollection && ((ICollection)value).Count == 0);
+            if (forced || vacio)
+            {
+                ObjectStateEntry entry;
+                if (!ObjectStateManager.TryGetObjectStateEntry(entity, out entry))
+                    AttachTo(ContextExtensions.GetEntitySetName((ISTEntity)entity, this), entity);
+                var tracker = entity as IObjectWithChangeTracker;
+                bool tracking = tracker != null && tracker.ChangeTracker.ChangeTrackingEnabled;
+                if (tracker != null) tracker.ChangeTracker.ChangeTrackingEnabled = false;
+                try { LoadProperty(entity, path[i], forced ? MergeOption.OverwriteChanges : MergeOption.AppendOnly); }
+                finally { if (tracker != null) tracker.ChangeTracker.ChangeTrackingEnabled = tracking; }
+                value = prop.GetValue(entity, null);
+            }
+            if (value is IEnumerable && !(value is string))
+                foreach (var item in ((IEnumerable)value).Cast<object>().ToList()) Load(item, path, i + 1, forced);
+            else
+                Load(value, path, i + 1, forced);
+        }
+    }
+}

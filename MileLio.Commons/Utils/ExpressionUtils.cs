@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+
+namespace MileLio.Commons.Utils
+{
+    public static class ExpressionUtils
+    {
+        /// <summary>
+        /// Las rutas de propiedades de las expresiones, como las usa Include: x => x.SKU.Talle da "SKU.Talle"
+        /// y x => x.Sucursales[0].Sucursal da "Sucursales.Sucursal".
+        /// </summary>
+        public static string[] ParamsAsString<T>(this Expression<Func<T, object>>[] properties)
+        {
+            return properties.Select(p => Path(p.Body)).ToArray();
+        }
+
+        private static string Path(Expression e)
+        {
+            var names = new List<string>();
+            while (e != null)
+            {
+                if (e is UnaryExpression) e = ((UnaryExpression)e).Operand;
+                else if (e is MemberExpression) { names.Insert(0, ((MemberExpression)e).Member.Name); e = ((MemberExpression)e).Expression; }
+                else if (e is MethodCallExpression && ((MethodCallExpression)e).Method.Name == "get_Item") e = ((MethodCallExpression)e).Object;
+                else if (e is BinaryExpression && e.NodeType == ExpressionType.ArrayIndex) e = ((BinaryExpression)e).Left;
+                else break;
+            }
+            return string.Join(".", names);
+        }
+    }
+
+    public static class IDsHelper
+    {
+        /// <summary>
+        /// El EntityID de la entidad; null si no hay entidad.
+        /// </summary>
+        public static EntityID<T> GetEntityID<T>(T entity) where T : class, MileLio.Commons.Interfaces.ISTEntity
+        {
+            return entity == null ? null : new EntityID<T>(entity.ID);
+        }
+    }
+}
