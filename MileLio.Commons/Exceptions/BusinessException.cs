@@ -7,8 +7,28 @@ namespace MileLio.Commons.Exceptions
     /// </summary>
     public class BusinessException : Exception
     {
-        public BusinessException(string message) : base(message) { }
+        public ExceptionType Type { get; private set; }
 
-        public BusinessException(string message, Exception innerException) : base(message, innerException) { }
+        public BusinessException(string message) : this(message, ExceptionType.BusinessException) { }
+
+        public BusinessException(string message, ExceptionType type) : base(message)
+        {
+            Type = type;
+        }
+
+        public BusinessException(string message, Exception innerException) : base(message, innerException)
+        {
+            Type = ExceptionType.BusinessException;
+        }
+    }
+
+    /// <summary>
+    /// Clase de una excepción, que decide cómo se muestra o registra.
+    /// </summary>
+    public enum ExceptionType
+    {
+        APIException, BusinessError, BusinessException, CONFIGURATION, Common, DataLayerException, DependenciesError, ERROR,
+        EntityInUse, EntityValidation, Error, FunctionalBusiness, INFORMATION, IncorrectValues, Local, Logic, NotFound, SellItem,
+        Semantic, Stop, Technical, User, UserConfirmation, UserVisible, Validate, Validation, WARNING, Warning
     }
 }

@@ -111,6 +111,48 @@ namespace MileLio.Commons.Utils
         ValeCredito
     }
 
+    public enum ModoImpresion
+    {
+        Disabled,
+        Impresora,
+        LocalWindows
+    }
+
+    public enum TipoRegistroControl
+    {
+        Registrado,
+        Anulado,
+        DocumentoFormulario,
+        AnulacionFormulario
+    }
+
+    public enum TipoParametroConsultaSQL
+    {
+        STRING,
+        INT,
+        LONG,
+        DECIMAL,
+        BOOL,
+        DATE,
+        DATE_TIME,
+        ENTITY_SELECTOR
+    }
+
+    /// <summary>
+    /// Códigos de los parámetros de configuración (Parametro.Codigo).
+    /// </summary>
+    public static class ParametrosCodes
+    {
+        public const string EXEC_PROG_AFTER_CIERRE_CAJA = "EXEC_PROG_AFTER_CIERRE_CAJA";
+        public const string EXEC_PROG_AFTER_CIERRE_CAJA_PARAMS = "EXEC_PROG_AFTER_CIERRE_CAJA_PARAMS";
+        public const string EXEC_PROG_AFTER_FACTURA = "EXEC_PROG_AFTER_FACTURA";
+        public const string EXEC_PROG_AFTER_FACTURA_PARAMS = "EXEC_PROG_AFTER_FACTURA_PARAMS";
+        public const string REDONDEO_WHEN_ZERO = "REDONDEO_WHEN_ZERO";
+        public const string SKUFILTER_CALIDADES = "SKUFILTER_CALIDADES";
+        public const string SKUFILTER_UNIDADES_GESTION = "SKUFILTER_UNIDADES_GESTION";
+        public const string TXT_LIN_FACTURA = "TXT_LIN_FACTURA";
+    }
+
     public enum CondicionIVA
     {
     }

@@ -76,3 +76,17 @@ namespace MileLio.Entities
         }
     }
 }
+
+namespace MileLio.Entities
+{
+    public static class ObjectQueryExtensions
+    {
+        /// <summary>
+        /// Include con la ruta escrita como expresión: x => x.Valores[0].PlanPagos equivale a Include("Valores.PlanPagos").
+        /// </summary>
+        public static ObjectQuery<T> Include<T>(this ObjectQuery<T> query, Expression<Func<T, object>> path)
+        {
+            return query.Include(new[] { path }.ParamsAsString()[0]);
+        }
+    }
+}
