@@ -10,6 +10,14 @@ namespace MileLio.Commons.Interfaces
     {
     }
 
+    public interface IFactura : IDocumentoSelectionData
+    {
+    }
+
+    public interface IVale : IDocumentoSelectionData
+    {
+    }
+
     public interface IRemitoLinea
     {
         double Cantidad { get; }
