@@ -148,7 +148,7 @@ namespace MileLio.Common.BL
             }
         }
 
-        public List<CategoriaProducto> GetAllCategoriaProducto(bool includeBorrados, QueryHelper qHelper)
+        public List<CategoriaProducto> GetAllCategoriaProducto(bool includeBorrados = false, QueryHelper qHelper = null)
         {
             MileLioEntities context = GetContext(qHelper);
             try

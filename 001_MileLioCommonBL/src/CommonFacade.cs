@@ -208,7 +208,7 @@ namespace MileLio.Common.BL
         /// </summary>
         /// <param name="givenContext">Context pasado por parámetro.</param>
         /// <returns>Un Contexto para ser usado en esta capa.</returns>
-        protected MileLioEntities GetContext(QueryHelper givenQHelper, MileLioEntities givenContext)
+        protected MileLioEntities GetContext(QueryHelper givenQHelper = null, MileLioEntities givenContext = null)
         {
             // The helper's context takes precedence over givenContext. The helper keeps ownership
             // of it, which is why DisposeIfNeeded returns early whenever a helper is present.
@@ -225,7 +225,7 @@ namespace MileLio.Common.BL
         /// Para en caso de que se esté usando un context que NO fue pasado por parámetro realice el dispose.
         /// </summary>
         /// <param name="givenContext">Context que se puede que tenga dispose. (Se le realiza un control.)</param>
-        protected void DisposeIfNeeded(QueryHelper givenQHelper, MileLioEntities givenContext)
+        protected void DisposeIfNeeded(QueryHelper givenQHelper, MileLioEntities givenContext = null)
         {
             // A helper-owned context must stay open for later calls that share the same helper.
             // Disposing it here would break them.

@@ -16,9 +16,11 @@ namespace MileLio.Commons.Exceptions
             Type = type;
         }
 
-        public BusinessException(string message, Exception innerException) : base(message, innerException)
+        public BusinessException(string message, Exception innerException) : this(message, innerException, ExceptionType.BusinessException) { }
+
+        public BusinessException(string message, Exception innerException, ExceptionType type) : base(message, innerException)
         {
-            Type = ExceptionType.BusinessException;
+            Type = type;
         }
     }
 

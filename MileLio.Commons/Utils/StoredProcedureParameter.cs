@@ -15,6 +15,14 @@ namespace MileLio.Commons.Utils
         public bool IsNullable { get; private set; }
         public ParameterDirection Direction { get; private set; }
 
+        /// <summary>
+        /// Parámetro de entrada cuyo tipo se deduce de su valor.
+        /// </summary>
+        public StoredProcedureParameter(string nombre, object valor)
+            : this(nombre, valor, valor == null ? DbType.Object : new SqlParameter("x", valor).DbType)
+        {
+        }
+
         public StoredProcedureParameter(string nombre, object valor, DbType tipo)
             : this(nombre, valor, tipo, false, ParameterDirection.Input)
         {

@@ -132,6 +132,38 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal? _descuento;
+        [DataMember]
+        public decimal? Descuento
+        {
+            get { return _descuento; }
+            set
+            {
+                if (_descuento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento", _descuento);
+                    _descuento = value;
+                    OnPropertyChanged("Descuento");
+                }
+            }
+        }
+
+        private long _iDListaPrecio;
+        [DataMember]
+        public long IDListaPrecio
+        {
+            get { return _iDListaPrecio; }
+            set
+            {
+                if (_iDListaPrecio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    _iDListaPrecio = value;
+                    OnPropertyChanged("IDListaPrecio");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

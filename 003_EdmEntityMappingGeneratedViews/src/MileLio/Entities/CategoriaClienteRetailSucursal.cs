@@ -100,6 +100,54 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal? _descuento;
+        [DataMember]
+        public decimal? Descuento
+        {
+            get { return _descuento; }
+            set
+            {
+                if (_descuento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento", _descuento);
+                    _descuento = value;
+                    OnPropertyChanged("Descuento");
+                }
+            }
+        }
+
+        private long _iDCategoriaClienteRetail;
+        [DataMember]
+        public long IDCategoriaClienteRetail
+        {
+            get { return _iDCategoriaClienteRetail; }
+            set
+            {
+                if (_iDCategoriaClienteRetail != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCategoriaClienteRetail", _iDCategoriaClienteRetail);
+                    _iDCategoriaClienteRetail = value;
+                    OnPropertyChanged("IDCategoriaClienteRetail");
+                }
+            }
+        }
+
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

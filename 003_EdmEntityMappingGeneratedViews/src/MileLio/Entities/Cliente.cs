@@ -215,6 +215,54 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDEmpresa;
+        [DataMember]
+        public long? IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private string _telefono1;
+        [DataMember]
+        public string Telefono1
+        {
+            get { return _telefono1; }
+            set
+            {
+                if (_telefono1 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Telefono1", _telefono1);
+                    _telefono1 = value;
+                    OnPropertyChanged("Telefono1");
+                }
+            }
+        }
+
+        private string _telefono2;
+        [DataMember]
+        public string Telefono2
+        {
+            get { return _telefono2; }
+            set
+            {
+                if (_telefono2 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Telefono2", _telefono2);
+                    _telefono2 = value;
+                    OnPropertyChanged("Telefono2");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

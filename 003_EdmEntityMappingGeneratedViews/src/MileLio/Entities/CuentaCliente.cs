@@ -116,6 +116,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCliente;
+        [DataMember]
+        public long? IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

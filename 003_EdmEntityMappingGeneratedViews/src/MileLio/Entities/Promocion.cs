@@ -164,6 +164,54 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _habilitada;
+        [DataMember]
+        public bool Habilitada
+        {
+            get { return _habilitada; }
+            set
+            {
+                if (_habilitada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Habilitada", _habilitada);
+                    _habilitada = value;
+                    OnPropertyChanged("Habilitada");
+                }
+            }
+        }
+
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private int _tTipoPromocionComision;
+        [DataMember]
+        public int tTipoPromocionComision
+        {
+            get { return _tTipoPromocionComision; }
+            set
+            {
+                if (_tTipoPromocionComision != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoPromocionComision", _tTipoPromocionComision);
+                    _tTipoPromocionComision = value;
+                    OnPropertyChanged("tTipoPromocionComision");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

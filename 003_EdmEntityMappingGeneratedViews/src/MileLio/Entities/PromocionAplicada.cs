@@ -100,6 +100,86 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _descuentoAplicado;
+        [DataMember]
+        public decimal DescuentoAplicado
+        {
+            get { return _descuentoAplicado; }
+            set
+            {
+                if (_descuentoAplicado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoAplicado", _descuentoAplicado);
+                    _descuentoAplicado = value;
+                    OnPropertyChanged("DescuentoAplicado");
+                }
+            }
+        }
+
+        private long _iDPromocion;
+        [DataMember]
+        public long IDPromocion
+        {
+            get { return _iDPromocion; }
+            set
+            {
+                if (_iDPromocion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPromocion", _iDPromocion);
+                    _iDPromocion = value;
+                    OnPropertyChanged("IDPromocion");
+                }
+            }
+        }
+
+        private long _iDPromocionesGrupo;
+        [DataMember]
+        public long IDPromocionesGrupo
+        {
+            get { return _iDPromocionesGrupo; }
+            set
+            {
+                if (_iDPromocionesGrupo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPromocionesGrupo", _iDPromocionesGrupo);
+                    _iDPromocionesGrupo = value;
+                    OnPropertyChanged("IDPromocionesGrupo");
+                }
+            }
+        }
+
+        private long? _iDTipoEmpleado;
+        [DataMember]
+        public long? IDTipoEmpleado
+        {
+            get { return _iDTipoEmpleado; }
+            set
+            {
+                if (_iDTipoEmpleado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoEmpleado", _iDTipoEmpleado);
+                    _iDTipoEmpleado = value;
+                    OnPropertyChanged("IDTipoEmpleado");
+                }
+            }
+        }
+
+        private decimal _ptajePagaTercero;
+        [DataMember]
+        public decimal PtajePagaTercero
+        {
+            get { return _ptajePagaTercero; }
+            set
+            {
+                if (_ptajePagaTercero != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PtajePagaTercero", _ptajePagaTercero);
+                    _ptajePagaTercero = value;
+                    OnPropertyChanged("PtajePagaTercero");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,86 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDEmpresa;
+        [DataMember]
+        public long? IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private DateTime _vigenciaDesde;
+        [DataMember]
+        public DateTime VigenciaDesde
+        {
+            get { return _vigenciaDesde; }
+            set
+            {
+                if (_vigenciaDesde != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaDesde", _vigenciaDesde);
+                    _vigenciaDesde = value;
+                    OnPropertyChanged("VigenciaDesde");
+                }
+            }
+        }
+
+        private DateTime? _vigenciaHasta;
+        [DataMember]
+        public DateTime? VigenciaHasta
+        {
+            get { return _vigenciaHasta; }
+            set
+            {
+                if (_vigenciaHasta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaHasta", _vigenciaHasta);
+                    _vigenciaHasta = value;
+                    OnPropertyChanged("VigenciaHasta");
+                }
+            }
+        }
+
+        private int _tTipoPromocionComision;
+        [DataMember]
+        public int tTipoPromocionComision
+        {
+            get { return _tTipoPromocionComision; }
+            set
+            {
+                if (_tTipoPromocionComision != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoPromocionComision", _tTipoPromocionComision);
+                    _tTipoPromocionComision = value;
+                    OnPropertyChanged("tTipoPromocionComision");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -276,6 +276,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iD_Tipo_Medio_Pago;
+        [DataMember]
+        public long ID_Tipo_Medio_Pago
+        {
+            get { return _iD_Tipo_Medio_Pago; }
+            set
+            {
+                if (_iD_Tipo_Medio_Pago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ID_Tipo_Medio_Pago", _iD_Tipo_Medio_Pago);
+                    _iD_Tipo_Medio_Pago = value;
+                    OnPropertyChanged("ID_Tipo_Medio_Pago");
+                }
+            }
+        }
+
+        private long _iD_Tipo_Movimiento_Caja;
+        [DataMember]
+        public long ID_Tipo_Movimiento_Caja
+        {
+            get { return _iD_Tipo_Movimiento_Caja; }
+            set
+            {
+                if (_iD_Tipo_Movimiento_Caja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ID_Tipo_Movimiento_Caja", _iD_Tipo_Movimiento_Caja);
+                    _iD_Tipo_Movimiento_Caja = value;
+                    OnPropertyChanged("ID_Tipo_Movimiento_Caja");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -196,6 +196,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _validoDesde;
+        [DataMember]
+        public string ValidoDesde
+        {
+            get { return _validoDesde; }
+            set
+            {
+                if (_validoDesde != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ValidoDesde", _validoDesde);
+                    _validoDesde = value;
+                    OnPropertyChanged("ValidoDesde");
+                }
+            }
+        }
+
+        private string _validoHasta;
+        [DataMember]
+        public string ValidoHasta
+        {
+            get { return _validoHasta; }
+            set
+            {
+                if (_validoHasta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ValidoHasta", _validoHasta);
+                    _validoHasta = value;
+                    OnPropertyChanged("ValidoHasta");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
