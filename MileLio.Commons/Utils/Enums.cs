@@ -5,11 +5,12 @@ namespace MileLio.Commons.Utils
 
     public enum TipoArqueo : byte
     {
-        Apertura,
-        AperturaCaja,
-        Cierre,
-        CierreRangoDeFacturas,
-        Closed
+        Apertura = 0,
+        AperturaCaja = 0,
+        Cierre = 1,
+        Closed = 1,
+        AperturaCajaCiega = 2,
+        CierreRangoDeFacturas = 3
     }
 
     public enum EstadoAuditoria
@@ -151,6 +152,12 @@ namespace MileLio.Commons.Utils
         public const string SKUFILTER_CALIDADES = "SKUFILTER_CALIDADES";
         public const string SKUFILTER_UNIDADES_GESTION = "SKUFILTER_UNIDADES_GESTION";
         public const string TXT_LIN_FACTURA = "TXT_LIN_FACTURA";
+    }
+
+    public enum ModoTipoDocumento
+    {
+        Remito,
+        TipoDocImpresion
     }
 
     public enum CondicionIVA

@@ -9,7 +9,7 @@ namespace MileLio.Commons.Utils
         /// <summary>
         /// string.Format con la cultura invariante, para que los números queden con punto decimal en SQL y mensajes.
         /// </summary>
-        public static string FormatString(string format, params object[] args)
+        public static string FormatString(this string format, params object[] args)
         {
             return string.Format(CultureInfo.InvariantCulture, format, args);
         }

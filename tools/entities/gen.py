@@ -284,10 +284,10 @@ def gen_model():
         tn, cols = table_of(e)
         ssdl.append('    <EntityType Name="%s">' % tn)
         k = keyprop(e)
-        ssdl.append('      <Key><PropertyRef Name="%s" /></Key>' % (cols[k] if not e.base else table_of(root(e))[1][k]))
+        ssdl.append('      <Key><PropertyRef Name="%s" /></Key>' % (cols[k] if not e.base else cols.get(k) or table_of(root(e))[1][k]))
         if e.base:
             et, nul = edm(prop_type(e, k))
-            ssdl.append('      <Property Name="%s" Type="%s" Nullable="false" />' % (table_of(root(e))[1][k], STORE[et]))
+            ssdl.append('      <Property Name="%s" Type="%s" Nullable="false" />' % (cols.get(k) or table_of(root(e))[1][k], STORE[et]))
         for p in e.props:
             et, nul = edm(p['type'])
             ident = ' StoreGeneratedPattern="Identity"' if (not e.base and p['name'] == k and not e.noident) else ''
@@ -346,7 +346,7 @@ def gen_model():
             k = keyprop(x)
             mcont.append('      <EntityTypeMapping TypeName="IsTypeOf(MileLioModel.%s)">' % x.name)
             mcont.append('        <MappingFragment StoreEntitySet="%s">' % tn)
-            if x.base: mcont.append('          <ScalarProperty Name="%s" ColumnName="%s" />' % (k, table_of(root(x))[1][k]))
+            if x.base: mcont.append('          <ScalarProperty Name="%s" ColumnName="%s" />' % (k, cols.get(k) or table_of(root(x))[1][k]))
             for p in x.props: mcont.append('          <ScalarProperty Name="%s" ColumnName="%s" />' % (p['name'], cols[p['name']]))
             mcont.append('        </MappingFragment>')
             mcont.append('      </EntityTypeMapping>')

@@ -214,6 +214,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tEstadoAuditoria;
+        [DataMember]
+        public int tEstadoAuditoria
+        {
+            get { return _tEstadoAuditoria; }
+            set
+            {
+                if (_tEstadoAuditoria != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstadoAuditoria", _tEstadoAuditoria);
+                    _tEstadoAuditoria = value;
+                    OnPropertyChanged("tEstadoAuditoria");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -422,5 +438,19 @@ namespace MileLio.Entities
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
+
+        public TipoArqueo TipoArqueo
+        {
+            get { return (TipoArqueo)tTipoArqueo; }
+            set { tTipoArqueo = (int)value; }
+        }
+
+        public EstadoAuditoria EstadoAuditoria
+        {
+            get { return (EstadoAuditoria)tEstadoAuditoria; }
+            set { tEstadoAuditoria = (int)value; }
+        }
+         public const int TTIPOARQUEO_APERTURA_DE_CAJA = (int)MileLio.Commons.Utils.TipoArqueo.AperturaCaja;
+         public const int TTIPOARQUEO_APERTURA_DE_CAJA_CIEGA = (int)MileLio.Commons.Utils.TipoArqueo.AperturaCajaCiega;
     }
 }

@@ -191,6 +191,7 @@ namespace MileLio.Entities
                 if (_iDTipoMedioPago != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDTipoMedioPago", _iDTipoMedioPago);
+                    if (!IsDeserializing && TipoMedioPago != null && TipoMedioPago.IDTipoMedioPago != value) TipoMedioPago = null;
                     _iDTipoMedioPago = value;
                     OnPropertyChanged("IDTipoMedioPago");
                 }
@@ -210,6 +211,40 @@ namespace MileLio.Entities
                     if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
                     _iDMoneda = value;
                     OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private long? _iDPlanPagos;
+        [DataMember]
+        public long? IDPlanPagos
+        {
+            get { return _iDPlanPagos; }
+            set
+            {
+                if (_iDPlanPagos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPlanPagos", _iDPlanPagos);
+                    if (!IsDeserializing && PlanPagos != null && PlanPagos.IDPlanPagos != value) PlanPagos = null;
+                    _iDPlanPagos = value;
+                    OnPropertyChanged("IDPlanPagos");
+                }
+            }
+        }
+
+        private long? _iDTipoMovCajaManual;
+        [DataMember]
+        public long? IDTipoMovCajaManual
+        {
+            get { return _iDTipoMovCajaManual; }
+            set
+            {
+                if (_iDTipoMovCajaManual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMovCajaManual", _iDTipoMovCajaManual);
+                    if (!IsDeserializing && TipoMovCajaManual != null && TipoMovCajaManual.IDTipoMovimientoCaja != value) TipoMovCajaManual = null;
+                    _iDTipoMovCajaManual = value;
+                    OnPropertyChanged("IDTipoMovCajaManual");
                 }
             }
         }
@@ -247,6 +282,57 @@ namespace MileLio.Entities
                     _moneda = value;
                     FixupMoneda(previousValue);
                     OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
+
+        private TipoMedioPago _tipoMedioPago;
+        [DataMember]
+        public TipoMedioPago TipoMedioPago
+        {
+            get { return _tipoMedioPago; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMedioPago, value))
+                {
+                    var previousValue = _tipoMedioPago;
+                    _tipoMedioPago = value;
+                    FixupTipoMedioPago(previousValue);
+                    OnNavigationPropertyChanged("TipoMedioPago");
+                }
+            }
+        }
+
+        private PlanPagos _planPagos;
+        [DataMember]
+        public PlanPagos PlanPagos
+        {
+            get { return _planPagos; }
+            set
+            {
+                if (!ReferenceEquals(_planPagos, value))
+                {
+                    var previousValue = _planPagos;
+                    _planPagos = value;
+                    FixupPlanPagos(previousValue);
+                    OnNavigationPropertyChanged("PlanPagos");
+                }
+            }
+        }
+
+        private TipoMovimientoCaja _tipoMovCajaManual;
+        [DataMember]
+        public TipoMovimientoCaja TipoMovCajaManual
+        {
+            get { return _tipoMovCajaManual; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMovCajaManual, value))
+                {
+                    var previousValue = _tipoMovCajaManual;
+                    _tipoMovCajaManual = value;
+                    FixupTipoMovCajaManual(previousValue);
+                    OnNavigationPropertyChanged("TipoMovCajaManual");
                 }
             }
         }
@@ -314,6 +400,9 @@ namespace MileLio.Entities
         {
             ArqueoCaja = null;
             Moneda = null;
+            TipoMedioPago = null;
+            PlanPagos = null;
+            TipoMovCajaManual = null;
         }
 
         #endregion
@@ -356,6 +445,65 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Moneda", previousValue);
                 if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
+
+        private void FixupTipoMedioPago(TipoMedioPago previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoMedioPago != null)
+            {
+                IDTipoMedioPago = TipoMedioPago.IDTipoMedioPago;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMedioPago") && ChangeTracker.OriginalValues["TipoMedioPago"] == TipoMedioPago)
+                    ChangeTracker.OriginalValues.Remove("TipoMedioPago");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoMedioPago", previousValue);
+                if (TipoMedioPago != null && !TipoMedioPago.ChangeTracker.ChangeTrackingEnabled) TipoMedioPago.StartTracking();
+            }
+        }
+
+        private void FixupPlanPagos(PlanPagos previousValue)
+        {
+            if (IsDeserializing) return;
+            if (PlanPagos != null)
+            {
+                IDPlanPagos = PlanPagos.IDPlanPagos;
+            }
+            else
+            {
+                IDPlanPagos = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("PlanPagos") && ChangeTracker.OriginalValues["PlanPagos"] == PlanPagos)
+                    ChangeTracker.OriginalValues.Remove("PlanPagos");
+                else
+                    ChangeTracker.RecordOriginalValue("PlanPagos", previousValue);
+                if (PlanPagos != null && !PlanPagos.ChangeTracker.ChangeTrackingEnabled) PlanPagos.StartTracking();
+            }
+        }
+
+        private void FixupTipoMovCajaManual(TipoMovimientoCaja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoMovCajaManual != null)
+            {
+                IDTipoMovCajaManual = TipoMovCajaManual.IDTipoMovimientoCaja;
+            }
+            else
+            {
+                IDTipoMovCajaManual = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMovCajaManual") && ChangeTracker.OriginalValues["TipoMovCajaManual"] == TipoMovCajaManual)
+                    ChangeTracker.OriginalValues.Remove("TipoMovCajaManual");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoMovCajaManual", previousValue);
+                if (TipoMovCajaManual != null && !TipoMovCajaManual.ChangeTracker.ChangeTrackingEnabled) TipoMovCajaManual.StartTracking();
             }
         }
 

@@ -148,8 +148,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDListaPrecio;
+        [DataMember]
+        public long? IDListaPrecio
+        {
+            get { return _iDListaPrecio; }
+            set
+            {
+                if (_iDListaPrecio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    if (!IsDeserializing && ListaPrecio != null && ListaPrecio.IDListaPrecio != value) ListaPrecio = null;
+                    _iDListaPrecio = value;
+                    OnPropertyChanged("IDListaPrecio");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private ListaPrecio _listaPrecio;
+        [DataMember]
+        public ListaPrecio ListaPrecio
+        {
+            get { return _listaPrecio; }
+            set
+            {
+                if (!ReferenceEquals(_listaPrecio, value))
+                {
+                    var previousValue = _listaPrecio;
+                    _listaPrecio = value;
+                    FixupListaPrecio(previousValue);
+                    OnNavigationPropertyChanged("ListaPrecio");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -212,10 +246,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ListaPrecio = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupListaPrecio(ListaPrecio previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ListaPrecio != null)
+            {
+                IDListaPrecio = ListaPrecio.IDListaPrecio;
+            }
+            else
+            {
+                IDListaPrecio = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio") && ChangeTracker.OriginalValues["ListaPrecio"] == ListaPrecio)
+                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
+                else
+                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
+                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled) ListaPrecio.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -149,6 +149,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDUbicacionDefault;
+        [DataMember]
+        public long? IDUbicacionDefault
+        {
+            get { return _iDUbicacionDefault; }
+            set
+            {
+                if (_iDUbicacionDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUbicacionDefault", _iDUbicacionDefault);
+                    if (!IsDeserializing && UbicacionDefault != null && UbicacionDefault.IDDepositoUbicacion != value) UbicacionDefault = null;
+                    _iDUbicacionDefault = value;
+                    OnPropertyChanged("IDUbicacionDefault");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -165,6 +182,23 @@ namespace MileLio.Entities
                     _sucursal = value;
                     FixupSucursal(previousValue);
                     OnNavigationPropertyChanged("Sucursal");
+                }
+            }
+        }
+
+        private DepositoUbicacion _ubicacionDefault;
+        [DataMember]
+        public DepositoUbicacion UbicacionDefault
+        {
+            get { return _ubicacionDefault; }
+            set
+            {
+                if (!ReferenceEquals(_ubicacionDefault, value))
+                {
+                    var previousValue = _ubicacionDefault;
+                    _ubicacionDefault = value;
+                    FixupUbicacionDefault(previousValue);
+                    OnNavigationPropertyChanged("UbicacionDefault");
                 }
             }
         }
@@ -231,6 +265,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Sucursal = null;
+            UbicacionDefault = null;
         }
 
         #endregion
@@ -239,8 +274,10 @@ namespace MileLio.Entities
         private void FixupSucursal(Sucursal previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Depositos.Contains(this)) previousValue.Depositos.Remove(this);
             if (Sucursal != null)
             {
+                if (!Sucursal.Depositos.Contains(this)) Sucursal.Depositos.Add(this);
                 IDSucursal = Sucursal.IDSucursal;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
@@ -250,6 +287,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
                 if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled) Sucursal.StartTracking();
+            }
+        }
+
+        private void FixupUbicacionDefault(DepositoUbicacion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UbicacionDefault != null)
+            {
+                IDUbicacionDefault = UbicacionDefault.IDDepositoUbicacion;
+            }
+            else
+            {
+                IDUbicacionDefault = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UbicacionDefault") && ChangeTracker.OriginalValues["UbicacionDefault"] == UbicacionDefault)
+                    ChangeTracker.OriginalValues.Remove("UbicacionDefault");
+                else
+                    ChangeTracker.RecordOriginalValue("UbicacionDefault", previousValue);
+                if (UbicacionDefault != null && !UbicacionDefault.ChangeTracker.ChangeTrackingEnabled) UbicacionDefault.StartTracking();
             }
         }
 

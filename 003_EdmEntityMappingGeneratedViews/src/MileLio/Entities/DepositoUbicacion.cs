@@ -116,8 +116,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDDeposito;
+        [DataMember]
+        public long? IDDeposito
+        {
+            get { return _iDDeposito; }
+            set
+            {
+                if (_iDDeposito != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDeposito", _iDDeposito);
+                    if (!IsDeserializing && Deposito != null && Deposito.IDDeposito != value) Deposito = null;
+                    _iDDeposito = value;
+                    OnPropertyChanged("IDDeposito");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Deposito _deposito;
+        [DataMember]
+        public Deposito Deposito
+        {
+            get { return _deposito; }
+            set
+            {
+                if (!ReferenceEquals(_deposito, value))
+                {
+                    var previousValue = _deposito;
+                    _deposito = value;
+                    FixupDeposito(previousValue);
+                    OnNavigationPropertyChanged("Deposito");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -180,10 +214,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Deposito = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupDeposito(Deposito previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Deposito != null)
+            {
+                IDDeposito = Deposito.IDDeposito;
+            }
+            else
+            {
+                IDDeposito = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Deposito") && ChangeTracker.OriginalValues["Deposito"] == Deposito)
+                    ChangeTracker.OriginalValues.Remove("Deposito");
+                else
+                    ChangeTracker.RecordOriginalValue("Deposito", previousValue);
+                if (Deposito != null && !Deposito.ChangeTracker.ChangeTrackingEnabled) Deposito.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -13,8 +13,42 @@ namespace MileLio.Entities
     {
         #region Primitive Properties
 
+        private long? _iDTipoEmpleado;
+        [DataMember]
+        public long? IDTipoEmpleado
+        {
+            get { return _iDTipoEmpleado; }
+            set
+            {
+                if (_iDTipoEmpleado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoEmpleado", _iDTipoEmpleado);
+                    if (!IsDeserializing && TipoEmpleado != null && TipoEmpleado.IDTipoEmpleado != value) TipoEmpleado = null;
+                    _iDTipoEmpleado = value;
+                    OnPropertyChanged("IDTipoEmpleado");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TipoEmpleado _tipoEmpleado;
+        [DataMember]
+        public TipoEmpleado TipoEmpleado
+        {
+            get { return _tipoEmpleado; }
+            set
+            {
+                if (!ReferenceEquals(_tipoEmpleado, value))
+                {
+                    var previousValue = _tipoEmpleado;
+                    _tipoEmpleado = value;
+                    FixupTipoEmpleado(previousValue);
+                    OnNavigationPropertyChanged("TipoEmpleado");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -22,10 +56,34 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            TipoEmpleado = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTipoEmpleado(TipoEmpleado previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Empleados.Contains(this)) previousValue.Empleados.Remove(this);
+            if (TipoEmpleado != null)
+            {
+                if (!TipoEmpleado.Empleados.Contains(this)) TipoEmpleado.Empleados.Add(this);
+                IDTipoEmpleado = TipoEmpleado.IDTipoEmpleado;
+            }
+            else
+            {
+                IDTipoEmpleado = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoEmpleado") && ChangeTracker.OriginalValues["TipoEmpleado"] == TipoEmpleado)
+                    ChangeTracker.OriginalValues.Remove("TipoEmpleado");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoEmpleado", previousValue);
+                if (TipoEmpleado != null && !TipoEmpleado.ChangeTracker.ChangeTrackingEnabled) TipoEmpleado.StartTracking();
+            }
+        }
 
         #endregion
     }

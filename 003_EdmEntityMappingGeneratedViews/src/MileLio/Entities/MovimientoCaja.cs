@@ -180,8 +180,76 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDTipoMovimientoCaja;
+        [DataMember]
+        public long? IDTipoMovimientoCaja
+        {
+            get { return _iDTipoMovimientoCaja; }
+            set
+            {
+                if (_iDTipoMovimientoCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMovimientoCaja", _iDTipoMovimientoCaja);
+                    if (!IsDeserializing && TipoMovimientoCaja != null && TipoMovimientoCaja.IDTipoMovimientoCaja != value) TipoMovimientoCaja = null;
+                    _iDTipoMovimientoCaja = value;
+                    OnPropertyChanged("IDTipoMovimientoCaja");
+                }
+            }
+        }
+
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TipoMovimientoCaja _tipoMovimientoCaja;
+        [DataMember]
+        public TipoMovimientoCaja TipoMovimientoCaja
+        {
+            get { return _tipoMovimientoCaja; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMovimientoCaja, value))
+                {
+                    var previousValue = _tipoMovimientoCaja;
+                    _tipoMovimientoCaja = value;
+                    FixupTipoMovimientoCaja(previousValue);
+                    OnNavigationPropertyChanged("TipoMovimientoCaja");
+                }
+            }
+        }
+
+        private Moneda _moneda;
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = _moneda;
+                    _moneda = value;
+                    FixupMoneda(previousValue);
+                    OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -244,10 +312,54 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TipoMovimientoCaja = null;
+            Moneda = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTipoMovimientoCaja(TipoMovimientoCaja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoMovimientoCaja != null)
+            {
+                IDTipoMovimientoCaja = TipoMovimientoCaja.IDTipoMovimientoCaja;
+            }
+            else
+            {
+                IDTipoMovimientoCaja = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMovimientoCaja") && ChangeTracker.OriginalValues["TipoMovimientoCaja"] == TipoMovimientoCaja)
+                    ChangeTracker.OriginalValues.Remove("TipoMovimientoCaja");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoMovimientoCaja", previousValue);
+                if (TipoMovimientoCaja != null && !TipoMovimientoCaja.ChangeTracker.ChangeTrackingEnabled) TipoMovimientoCaja.StartTracking();
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMoneda = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda") && ChangeTracker.OriginalValues["Moneda"] == Moneda)
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                else
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
 
         #endregion
 

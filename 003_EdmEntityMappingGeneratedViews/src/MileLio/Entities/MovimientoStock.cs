@@ -181,6 +181,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDUbicacion;
+        [DataMember]
+        public long? IDUbicacion
+        {
+            get { return _iDUbicacion; }
+            set
+            {
+                if (_iDUbicacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUbicacion", _iDUbicacion);
+                    if (!IsDeserializing && Ubicacion != null && Ubicacion.IDDepositoUbicacion != value) Ubicacion = null;
+                    _iDUbicacion = value;
+                    OnPropertyChanged("IDUbicacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -197,6 +214,23 @@ namespace MileLio.Entities
                     _tipoMovimiento = value;
                     FixupTipoMovimiento(previousValue);
                     OnNavigationPropertyChanged("TipoMovimiento");
+                }
+            }
+        }
+
+        private DepositoUbicacion _ubicacion;
+        [DataMember]
+        public DepositoUbicacion Ubicacion
+        {
+            get { return _ubicacion; }
+            set
+            {
+                if (!ReferenceEquals(_ubicacion, value))
+                {
+                    var previousValue = _ubicacion;
+                    _ubicacion = value;
+                    FixupUbicacion(previousValue);
+                    OnNavigationPropertyChanged("Ubicacion");
                 }
             }
         }
@@ -263,6 +297,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             TipoMovimiento = null;
+            Ubicacion = null;
         }
 
         #endregion
@@ -286,6 +321,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("TipoMovimiento", previousValue);
                 if (TipoMovimiento != null && !TipoMovimiento.ChangeTracker.ChangeTrackingEnabled) TipoMovimiento.StartTracking();
+            }
+        }
+
+        private void FixupUbicacion(DepositoUbicacion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Ubicacion != null)
+            {
+                IDUbicacion = Ubicacion.IDDepositoUbicacion;
+            }
+            else
+            {
+                IDUbicacion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Ubicacion") && ChangeTracker.OriginalValues["Ubicacion"] == Ubicacion)
+                    ChangeTracker.OriginalValues.Remove("Ubicacion");
+                else
+                    ChangeTracker.RecordOriginalValue("Ubicacion", previousValue);
+                if (Ubicacion != null && !Ubicacion.ChangeTracker.ChangeTrackingEnabled) Ubicacion.StartTracking();
             }
         }
 

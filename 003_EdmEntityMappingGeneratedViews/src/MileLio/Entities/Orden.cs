@@ -142,6 +142,7 @@ namespace MileLio.Entities
                 if (_iDProveedor != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    if (!IsDeserializing && Proveedor != null && Proveedor.IDProveedor != value) Proveedor = null;
                     _iDProveedor = value;
                     OnPropertyChanged("IDProveedor");
                 }
@@ -150,6 +151,23 @@ namespace MileLio.Entities
 
         #endregion
         #region Navigation Properties
+
+        private Proveedor _proveedor;
+        [DataMember]
+        public Proveedor Proveedor
+        {
+            get { return _proveedor; }
+            set
+            {
+                if (!ReferenceEquals(_proveedor, value))
+                {
+                    var previousValue = _proveedor;
+                    _proveedor = value;
+                    FixupProveedor(previousValue);
+                    OnNavigationPropertyChanged("Proveedor");
+                }
+            }
+        }
 
         private TrackableCollection<OrdenEntregaParcial> _entregasParciales;
         [DataMember]
@@ -174,6 +192,33 @@ namespace MileLio.Entities
                     _entregasParciales = value;
                     if (_entregasParciales != null) _entregasParciales.CollectionChanged += FixupEntregasParciales;
                     if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EntregasParciales");
+                }
+            }
+        }
+
+        private TrackableCollection<OrdenSKU> _sKUs;
+        [DataMember]
+        public TrackableCollection<OrdenSKU> SKUs
+        {
+            get
+            {
+                if (_sKUs == null)
+                {
+                    _sKUs = new TrackableCollection<OrdenSKU>();
+                    _sKUs.CollectionChanged += FixupSKUs;
+                }
+                return _sKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sKUs != null) _sKUs.CollectionChanged -= FixupSKUs;
+                    _sKUs = value;
+                    if (_sKUs != null) _sKUs.CollectionChanged += FixupSKUs;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUs");
                 }
             }
         }
@@ -239,11 +284,34 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Proveedor = null;
             EntregasParciales.Clear();
+            SKUs.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupProveedor(Proveedor previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Proveedor != null)
+            {
+                IDProveedor = Proveedor.IDProveedor;
+            }
+            else
+            {
+                IDProveedor = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Proveedor") && ChangeTracker.OriginalValues["Proveedor"] == Proveedor)
+                    ChangeTracker.OriginalValues.Remove("Proveedor");
+                else
+                    ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
+                if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled) Proveedor.StartTracking();
+            }
+        }
 
         private void FixupEntregasParciales(object sender, NotifyCollectionChangedEventArgs e)
         {
@@ -263,6 +331,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Orden, this)) item.Orden = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("EntregasParciales", item);
+                }
+        }
+
+        private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (OrdenSKU item in e.NewItems)
+                {
+                    item.Orden = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUs", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (OrdenSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Orden, this)) item.Orden = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
                 }
         }
 

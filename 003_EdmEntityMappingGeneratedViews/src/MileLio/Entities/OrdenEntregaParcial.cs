@@ -158,6 +158,7 @@ namespace MileLio.Entities
                 if (_iDProveedor != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    if (!IsDeserializing && Proveedor != null && Proveedor.IDProveedor != value) Proveedor = null;
                     _iDProveedor = value;
                     OnPropertyChanged("IDProveedor");
                 }
@@ -181,6 +182,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDDepositoUbicacionIngreso;
+        [DataMember]
+        public long? IDDepositoUbicacionIngreso
+        {
+            get { return _iDDepositoUbicacionIngreso; }
+            set
+            {
+                if (_iDDepositoUbicacionIngreso != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoUbicacionIngreso", _iDDepositoUbicacionIngreso);
+                    if (!IsDeserializing && DepositoUbicacionIngreso != null && DepositoUbicacionIngreso.IDDepositoUbicacion != value) DepositoUbicacionIngreso = null;
+                    _iDDepositoUbicacionIngreso = value;
+                    OnPropertyChanged("IDDepositoUbicacionIngreso");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -197,6 +215,67 @@ namespace MileLio.Entities
                     _orden = value;
                     FixupOrden(previousValue);
                     OnNavigationPropertyChanged("Orden");
+                }
+            }
+        }
+
+        private Proveedor _proveedor;
+        [DataMember]
+        public Proveedor Proveedor
+        {
+            get { return _proveedor; }
+            set
+            {
+                if (!ReferenceEquals(_proveedor, value))
+                {
+                    var previousValue = _proveedor;
+                    _proveedor = value;
+                    FixupProveedor(previousValue);
+                    OnNavigationPropertyChanged("Proveedor");
+                }
+            }
+        }
+
+        private DepositoUbicacion _depositoUbicacionIngreso;
+        [DataMember]
+        public DepositoUbicacion DepositoUbicacionIngreso
+        {
+            get { return _depositoUbicacionIngreso; }
+            set
+            {
+                if (!ReferenceEquals(_depositoUbicacionIngreso, value))
+                {
+                    var previousValue = _depositoUbicacionIngreso;
+                    _depositoUbicacionIngreso = value;
+                    FixupDepositoUbicacionIngreso(previousValue);
+                    OnNavigationPropertyChanged("DepositoUbicacionIngreso");
+                }
+            }
+        }
+
+        private TrackableCollection<OrdenEntregaParcialSKU> _sKUs;
+        [DataMember]
+        public TrackableCollection<OrdenEntregaParcialSKU> SKUs
+        {
+            get
+            {
+                if (_sKUs == null)
+                {
+                    _sKUs = new TrackableCollection<OrdenEntregaParcialSKU>();
+                    _sKUs.CollectionChanged += FixupSKUs;
+                }
+                return _sKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sKUs != null) _sKUs.CollectionChanged -= FixupSKUs;
+                    _sKUs = value;
+                    if (_sKUs != null) _sKUs.CollectionChanged += FixupSKUs;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUs");
                 }
             }
         }
@@ -263,6 +342,9 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Orden = null;
+            Proveedor = null;
+            DepositoUbicacionIngreso = null;
+            SKUs.Clear();
         }
 
         #endregion
@@ -289,6 +371,69 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("Orden", previousValue);
                 if (Orden != null && !Orden.ChangeTracker.ChangeTrackingEnabled) Orden.StartTracking();
             }
+        }
+
+        private void FixupProveedor(Proveedor previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Proveedor != null)
+            {
+                IDProveedor = Proveedor.IDProveedor;
+            }
+            else
+            {
+                IDProveedor = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Proveedor") && ChangeTracker.OriginalValues["Proveedor"] == Proveedor)
+                    ChangeTracker.OriginalValues.Remove("Proveedor");
+                else
+                    ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
+                if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled) Proveedor.StartTracking();
+            }
+        }
+
+        private void FixupDepositoUbicacionIngreso(DepositoUbicacion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (DepositoUbicacionIngreso != null)
+            {
+                IDDepositoUbicacionIngreso = DepositoUbicacionIngreso.IDDepositoUbicacion;
+            }
+            else
+            {
+                IDDepositoUbicacionIngreso = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DepositoUbicacionIngreso") && ChangeTracker.OriginalValues["DepositoUbicacionIngreso"] == DepositoUbicacionIngreso)
+                    ChangeTracker.OriginalValues.Remove("DepositoUbicacionIngreso");
+                else
+                    ChangeTracker.RecordOriginalValue("DepositoUbicacionIngreso", previousValue);
+                if (DepositoUbicacionIngreso != null && !DepositoUbicacionIngreso.ChangeTracker.ChangeTrackingEnabled) DepositoUbicacionIngreso.StartTracking();
+            }
+        }
+
+        private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (OrdenEntregaParcialSKU item in e.NewItems)
+                {
+                    item.OrdenEntregaParcial = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUs", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (OrdenEntregaParcialSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.OrdenEntregaParcial, this)) item.OrdenEntregaParcial = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                }
         }
 
         #endregion

@@ -116,8 +116,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDEntregaParcial;
+        [DataMember]
+        public long IDEntregaParcial
+        {
+            get { return _iDEntregaParcial; }
+            set
+            {
+                if (_iDEntregaParcial != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEntregaParcial", _iDEntregaParcial);
+                    if (!IsDeserializing && OrdenEntregaParcial != null && OrdenEntregaParcial.IDOrdenEntregaParcial != value) OrdenEntregaParcial = null;
+                    _iDEntregaParcial = value;
+                    OnPropertyChanged("IDEntregaParcial");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private OrdenEntregaParcial _ordenEntregaParcial;
+        [DataMember]
+        public OrdenEntregaParcial OrdenEntregaParcial
+        {
+            get { return _ordenEntregaParcial; }
+            set
+            {
+                if (!ReferenceEquals(_ordenEntregaParcial, value))
+                {
+                    var previousValue = _ordenEntregaParcial;
+                    _ordenEntregaParcial = value;
+                    FixupOrdenEntregaParcial(previousValue);
+                    OnNavigationPropertyChanged("OrdenEntregaParcial");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -180,10 +214,30 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            OrdenEntregaParcial = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupOrdenEntregaParcial(OrdenEntregaParcial previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SKUs.Contains(this)) previousValue.SKUs.Remove(this);
+            if (OrdenEntregaParcial != null)
+            {
+                if (!OrdenEntregaParcial.SKUs.Contains(this)) OrdenEntregaParcial.SKUs.Add(this);
+                IDEntregaParcial = OrdenEntregaParcial.IDOrdenEntregaParcial;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("OrdenEntregaParcial") && ChangeTracker.OriginalValues["OrdenEntregaParcial"] == OrdenEntregaParcial)
+                    ChangeTracker.OriginalValues.Remove("OrdenEntregaParcial");
+                else
+                    ChangeTracker.RecordOriginalValue("OrdenEntregaParcial", previousValue);
+                if (OrdenEntregaParcial != null && !OrdenEntregaParcial.ChangeTracker.ChangeTrackingEnabled) OrdenEntregaParcial.StartTracking();
+            }
+        }
 
         #endregion
 

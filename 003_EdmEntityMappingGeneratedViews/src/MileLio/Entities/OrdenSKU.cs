@@ -100,8 +100,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDOrden;
+        [DataMember]
+        public long IDOrden
+        {
+            get { return _iDOrden; }
+            set
+            {
+                if (_iDOrden != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDOrden", _iDOrden);
+                    if (!IsDeserializing && Orden != null && Orden.IDOrden != value) Orden = null;
+                    _iDOrden = value;
+                    OnPropertyChanged("IDOrden");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Orden _orden;
+        [DataMember]
+        public Orden Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (!ReferenceEquals(_orden, value))
+                {
+                    var previousValue = _orden;
+                    _orden = value;
+                    FixupOrden(previousValue);
+                    OnNavigationPropertyChanged("Orden");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +198,30 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Orden = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupOrden(Orden previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SKUs.Contains(this)) previousValue.SKUs.Remove(this);
+            if (Orden != null)
+            {
+                if (!Orden.SKUs.Contains(this)) Orden.SKUs.Add(this);
+                IDOrden = Orden.IDOrden;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Orden") && ChangeTracker.OriginalValues["Orden"] == Orden)
+                    ChangeTracker.OriginalValues.Remove("Orden");
+                else
+                    ChangeTracker.RecordOriginalValue("Orden", previousValue);
+                if (Orden != null && !Orden.ChangeTracker.ChangeTrackingEnabled) Orden.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -290,8 +290,10 @@ namespace MileLio.Entities
         private void FixupSucursal(Sucursal previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.POSs.Contains(this)) previousValue.POSs.Remove(this);
             if (Sucursal != null)
             {
+                if (!Sucursal.POSs.Contains(this)) Sucursal.POSs.Add(this);
                 IDSucursal = Sucursal.IDSucursal;
             }
             if (ChangeTracker.ChangeTrackingEnabled)

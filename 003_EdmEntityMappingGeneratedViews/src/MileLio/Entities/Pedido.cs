@@ -128,6 +128,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDDireccion;
+        [DataMember]
+        public long? IDDireccion
+        {
+            get { return _iDDireccion; }
+            set
+            {
+                if (_iDDireccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccion", _iDDireccion);
+                    if (!IsDeserializing && Direccion != null && Direccion.IDDireccion != value) Direccion = null;
+                    _iDDireccion = value;
+                    OnPropertyChanged("IDDireccion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -182,6 +199,50 @@ namespace MileLio.Entities
             }
         }
 
+        private Direccion _direccion;
+        [DataMember]
+        public Direccion Direccion
+        {
+            get { return _direccion; }
+            set
+            {
+                if (!ReferenceEquals(_direccion, value))
+                {
+                    var previousValue = _direccion;
+                    _direccion = value;
+                    FixupDireccion(previousValue);
+                    OnNavigationPropertyChanged("Direccion");
+                }
+            }
+        }
+
+        private TrackableCollection<PedidoSKU> _sKUs;
+        [DataMember]
+        public TrackableCollection<PedidoSKU> SKUs
+        {
+            get
+            {
+                if (_sKUs == null)
+                {
+                    _sKUs = new TrackableCollection<PedidoSKU>();
+                    _sKUs.CollectionChanged += FixupSKUs;
+                }
+                return _sKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sKUs != null) _sKUs.CollectionChanged -= FixupSKUs;
+                    _sKUs = value;
+                    if (_sKUs != null) _sKUs.CollectionChanged += FixupSKUs;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUs");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -191,6 +252,8 @@ namespace MileLio.Entities
             Cliente = null;
             SucursalDestino = null;
             SucursalOrigen = null;
+            Direccion = null;
+            SKUs.Clear();
         }
 
         #endregion
@@ -251,6 +314,54 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupDireccion(Direccion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Direccion != null)
+            {
+                IDDireccion = Direccion.IDDireccion;
+            }
+            else
+            {
+                IDDireccion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Direccion") && ChangeTracker.OriginalValues["Direccion"] == Direccion)
+                    ChangeTracker.OriginalValues.Remove("Direccion");
+                else
+                    ChangeTracker.RecordOriginalValue("Direccion", previousValue);
+                if (Direccion != null && !Direccion.ChangeTracker.ChangeTrackingEnabled) Direccion.StartTracking();
+            }
+        }
+
+        private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (PedidoSKU item in e.NewItems)
+                {
+                    item.Pedido = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUs", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (PedidoSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Pedido, this)) item.Pedido = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                }
+        }
+
         #endregion
+
+        public EstadoPedido EstadoPedido
+        {
+            get { return (EstadoPedido)tEstado; }
+            set { tEstado = (int)value; }
+        }
     }
 }

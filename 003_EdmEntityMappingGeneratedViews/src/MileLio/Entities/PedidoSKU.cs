@@ -100,8 +100,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDPedido;
+        [DataMember]
+        public long IDPedido
+        {
+            get { return _iDPedido; }
+            set
+            {
+                if (_iDPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPedido", _iDPedido);
+                    if (!IsDeserializing && Pedido != null && Pedido.IDDocumento != value) Pedido = null;
+                    _iDPedido = value;
+                    OnPropertyChanged("IDPedido");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Pedido _pedido;
+        [DataMember]
+        public Pedido Pedido
+        {
+            get { return _pedido; }
+            set
+            {
+                if (!ReferenceEquals(_pedido, value))
+                {
+                    var previousValue = _pedido;
+                    _pedido = value;
+                    FixupPedido(previousValue);
+                    OnNavigationPropertyChanged("Pedido");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +198,30 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Pedido = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupPedido(Pedido previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SKUs.Contains(this)) previousValue.SKUs.Remove(this);
+            if (Pedido != null)
+            {
+                if (!Pedido.SKUs.Contains(this)) Pedido.SKUs.Add(this);
+                IDPedido = Pedido.IDDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Pedido") && ChangeTracker.OriginalValues["Pedido"] == Pedido)
+                    ChangeTracker.OriginalValues.Remove("Pedido");
+                else
+                    ChangeTracker.RecordOriginalValue("Pedido", previousValue);
+                if (Pedido != null && !Pedido.ChangeTracker.ChangeTrackingEnabled) Pedido.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -233,6 +233,57 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDImagenPrincipal;
+        [DataMember]
+        public long? IDImagenPrincipal
+        {
+            get { return _iDImagenPrincipal; }
+            set
+            {
+                if (_iDImagenPrincipal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagenPrincipal", _iDImagenPrincipal);
+                    if (!IsDeserializing && ImagenPrincipal != null && ImagenPrincipal.IDImagen != value) ImagenPrincipal = null;
+                    _iDImagenPrincipal = value;
+                    OnPropertyChanged("IDImagenPrincipal");
+                }
+            }
+        }
+
+        private long? _iDTalleria;
+        [DataMember]
+        public long? IDTalleria
+        {
+            get { return _iDTalleria; }
+            set
+            {
+                if (_iDTalleria != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTalleria", _iDTalleria);
+                    if (!IsDeserializing && Talleria != null && Talleria.IDTalleria != value) Talleria = null;
+                    _iDTalleria = value;
+                    OnPropertyChanged("IDTalleria");
+                }
+            }
+        }
+
+        private long? _iDProductoSustituto;
+        [DataMember]
+        public long? IDProductoSustituto
+        {
+            get { return _iDProductoSustituto; }
+            set
+            {
+                if (_iDProductoSustituto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProductoSustituto", _iDProductoSustituto);
+                    if (!IsDeserializing && ProductoSustituto != null && ProductoSustituto.IDProducto != value) ProductoSustituto = null;
+                    _iDProductoSustituto = value;
+                    OnPropertyChanged("IDProductoSustituto");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -317,6 +368,57 @@ namespace MileLio.Entities
                     _unidadGestion = value;
                     FixupUnidadGestion(previousValue);
                     OnNavigationPropertyChanged("UnidadGestion");
+                }
+            }
+        }
+
+        private Imagen _imagenPrincipal;
+        [DataMember]
+        public Imagen ImagenPrincipal
+        {
+            get { return _imagenPrincipal; }
+            set
+            {
+                if (!ReferenceEquals(_imagenPrincipal, value))
+                {
+                    var previousValue = _imagenPrincipal;
+                    _imagenPrincipal = value;
+                    FixupImagenPrincipal(previousValue);
+                    OnNavigationPropertyChanged("ImagenPrincipal");
+                }
+            }
+        }
+
+        private TalleriaProducto _talleria;
+        [DataMember]
+        public TalleriaProducto Talleria
+        {
+            get { return _talleria; }
+            set
+            {
+                if (!ReferenceEquals(_talleria, value))
+                {
+                    var previousValue = _talleria;
+                    _talleria = value;
+                    FixupTalleria(previousValue);
+                    OnNavigationPropertyChanged("Talleria");
+                }
+            }
+        }
+
+        private Producto _productoSustituto;
+        [DataMember]
+        public Producto ProductoSustituto
+        {
+            get { return _productoSustituto; }
+            set
+            {
+                if (!ReferenceEquals(_productoSustituto, value))
+                {
+                    var previousValue = _productoSustituto;
+                    _productoSustituto = value;
+                    FixupProductoSustituto(previousValue);
+                    OnNavigationPropertyChanged("ProductoSustituto");
                 }
             }
         }
@@ -441,6 +543,9 @@ namespace MileLio.Entities
             UnidadStockDefecto = null;
             Temporada = null;
             UnidadGestion = null;
+            ImagenPrincipal = null;
+            Talleria = null;
+            ProductoSustituto = null;
             ValoresCategoria.Clear();
             SKUs.Clear();
         }
@@ -548,6 +653,69 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("UnidadGestion", previousValue);
                 if (UnidadGestion != null && !UnidadGestion.ChangeTracker.ChangeTrackingEnabled) UnidadGestion.StartTracking();
+            }
+        }
+
+        private void FixupImagenPrincipal(Imagen previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ImagenPrincipal != null)
+            {
+                IDImagenPrincipal = ImagenPrincipal.IDImagen;
+            }
+            else
+            {
+                IDImagenPrincipal = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenPrincipal") && ChangeTracker.OriginalValues["ImagenPrincipal"] == ImagenPrincipal)
+                    ChangeTracker.OriginalValues.Remove("ImagenPrincipal");
+                else
+                    ChangeTracker.RecordOriginalValue("ImagenPrincipal", previousValue);
+                if (ImagenPrincipal != null && !ImagenPrincipal.ChangeTracker.ChangeTrackingEnabled) ImagenPrincipal.StartTracking();
+            }
+        }
+
+        private void FixupTalleria(TalleriaProducto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Talleria != null)
+            {
+                IDTalleria = Talleria.IDTalleria;
+            }
+            else
+            {
+                IDTalleria = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Talleria") && ChangeTracker.OriginalValues["Talleria"] == Talleria)
+                    ChangeTracker.OriginalValues.Remove("Talleria");
+                else
+                    ChangeTracker.RecordOriginalValue("Talleria", previousValue);
+                if (Talleria != null && !Talleria.ChangeTracker.ChangeTrackingEnabled) Talleria.StartTracking();
+            }
+        }
+
+        private void FixupProductoSustituto(Producto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ProductoSustituto != null)
+            {
+                IDProductoSustituto = ProductoSustituto.IDProducto;
+            }
+            else
+            {
+                IDProductoSustituto = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ProductoSustituto") && ChangeTracker.OriginalValues["ProductoSustituto"] == ProductoSustituto)
+                    ChangeTracker.OriginalValues.Remove("ProductoSustituto");
+                else
+                    ChangeTracker.RecordOriginalValue("ProductoSustituto", previousValue);
+                if (ProductoSustituto != null && !ProductoSustituto.ChangeTracker.ChangeTrackingEnabled) ProductoSustituto.StartTracking();
             }
         }
 

@@ -100,6 +100,39 @@ namespace MileLio.Entities
             }
         }
 
+        private long _orden;
+        [DataMember]
+        public long Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (_orden != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Orden", _orden);
+                    _orden = value;
+                    OnPropertyChanged("Orden");
+                }
+            }
+        }
+
+        private long _iDPromocionesGrupo;
+        [DataMember]
+        public long IDPromocionesGrupo
+        {
+            get { return _iDPromocionesGrupo; }
+            set
+            {
+                if (_iDPromocionesGrupo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPromocionesGrupo", _iDPromocionesGrupo);
+                    if (!IsDeserializing && PromocionesGrupo != null && PromocionesGrupo.IDPromocionesGrupo != value) PromocionesGrupo = null;
+                    _iDPromocionesGrupo = value;
+                    OnPropertyChanged("IDPromocionesGrupo");
+                }
+            }
+        }
+
         private long? _iDPromocion;
         [DataMember]
         public long? IDPromocion
@@ -133,6 +166,23 @@ namespace MileLio.Entities
                     _promocion = value;
                     FixupPromocion(previousValue);
                     OnNavigationPropertyChanged("Promocion");
+                }
+            }
+        }
+
+        private PromocionesGrupo _promocionesGrupo;
+        [DataMember]
+        public PromocionesGrupo PromocionesGrupo
+        {
+            get { return _promocionesGrupo; }
+            set
+            {
+                if (!ReferenceEquals(_promocionesGrupo, value))
+                {
+                    var previousValue = _promocionesGrupo;
+                    _promocionesGrupo = value;
+                    FixupPromocionesGrupo(previousValue);
+                    OnNavigationPropertyChanged("PromocionesGrupo");
                 }
             }
         }
@@ -199,6 +249,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Promocion = null;
+            PromocionesGrupo = null;
         }
 
         #endregion
@@ -222,6 +273,25 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Promocion", previousValue);
                 if (Promocion != null && !Promocion.ChangeTracker.ChangeTrackingEnabled) Promocion.StartTracking();
+            }
+        }
+
+        private void FixupPromocionesGrupo(PromocionesGrupo previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.PromocionesEnGrupo.Contains(this)) previousValue.PromocionesEnGrupo.Remove(this);
+            if (PromocionesGrupo != null)
+            {
+                if (!PromocionesGrupo.PromocionesEnGrupo.Contains(this)) PromocionesGrupo.PromocionesEnGrupo.Add(this);
+                IDPromocionesGrupo = PromocionesGrupo.IDPromocionesGrupo;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("PromocionesGrupo") && ChangeTracker.OriginalValues["PromocionesGrupo"] == PromocionesGrupo)
+                    ChangeTracker.OriginalValues.Remove("PromocionesGrupo");
+                else
+                    ChangeTracker.RecordOriginalValue("PromocionesGrupo", previousValue);
+                if (PromocionesGrupo != null && !PromocionesGrupo.ChangeTracker.ChangeTrackingEnabled) PromocionesGrupo.StartTracking();
             }
         }
 

@@ -183,6 +183,33 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private TrackableCollection<PromocionEnGrupo> _promocionesEnGrupo;
+        [DataMember]
+        public TrackableCollection<PromocionEnGrupo> PromocionesEnGrupo
+        {
+            get
+            {
+                if (_promocionesEnGrupo == null)
+                {
+                    _promocionesEnGrupo = new TrackableCollection<PromocionEnGrupo>();
+                    _promocionesEnGrupo.CollectionChanged += FixupPromocionesEnGrupo;
+                }
+                return _promocionesEnGrupo;
+            }
+            set
+            {
+                if (!ReferenceEquals(_promocionesEnGrupo, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_promocionesEnGrupo != null) _promocionesEnGrupo.CollectionChanged -= FixupPromocionesEnGrupo;
+                    _promocionesEnGrupo = value;
+                    if (_promocionesEnGrupo != null) _promocionesEnGrupo.CollectionChanged += FixupPromocionesEnGrupo;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PromocionesEnGrupo");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -244,10 +271,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            PromocionesEnGrupo.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupPromocionesEnGrupo(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (PromocionEnGrupo item in e.NewItems)
+                {
+                    item.PromocionesGrupo = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("PromocionesEnGrupo", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (PromocionEnGrupo item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.PromocionesGrupo, this)) item.PromocionesGrupo = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesEnGrupo", item);
+                }
+        }
 
         #endregion
 

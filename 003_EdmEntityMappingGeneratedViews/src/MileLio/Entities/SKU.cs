@@ -214,6 +214,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<SKUEmpresa> _sKUsEmpresa;
+        [DataMember]
+        public TrackableCollection<SKUEmpresa> SKUsEmpresa
+        {
+            get
+            {
+                if (_sKUsEmpresa == null)
+                {
+                    _sKUsEmpresa = new TrackableCollection<SKUEmpresa>();
+                    _sKUsEmpresa.CollectionChanged += FixupSKUsEmpresa;
+                }
+                return _sKUsEmpresa;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUsEmpresa, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sKUsEmpresa != null) _sKUsEmpresa.CollectionChanged -= FixupSKUsEmpresa;
+                    _sKUsEmpresa = value;
+                    if (_sKUsEmpresa != null) _sKUsEmpresa.CollectionChanged += FixupSKUsEmpresa;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUsEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -278,6 +305,7 @@ namespace MileLio.Entities
             Producto = null;
             Talle = null;
             Valores.Clear();
+            SKUsEmpresa.Clear();
         }
 
         #endregion
@@ -333,6 +361,27 @@ namespace MileLio.Entities
             if (e.OldItems != null)
                 foreach (ValorCategoria item in e.OldItems)
                     ChangeTracker.RecordRemovalFromCollectionProperties("Valores", item);
+        }
+
+        private void FixupSKUsEmpresa(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (SKUEmpresa item in e.NewItems)
+                {
+                    item.SKU = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUsEmpresa", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (SKUEmpresa item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKU, this)) item.SKU = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUsEmpresa", item);
+                }
         }
 
         #endregion

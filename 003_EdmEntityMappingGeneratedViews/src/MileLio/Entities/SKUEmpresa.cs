@@ -523,8 +523,10 @@ namespace MileLio.Entities
         private void FixupSKU(SKU previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SKUsEmpresa.Contains(this)) previousValue.SKUsEmpresa.Remove(this);
             if (SKU != null)
             {
+                if (!SKU.SKUsEmpresa.Contains(this)) SKU.SKUsEmpresa.Add(this);
                 IDSKU = SKU.IDSKU;
             }
             if (ChangeTracker.ChangeTrackingEnabled)

@@ -246,6 +246,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDDireccion;
+        [DataMember]
+        public long? IDDireccion
+        {
+            get { return _iDDireccion; }
+            set
+            {
+                if (_iDDireccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccion", _iDDireccion);
+                    if (!IsDeserializing && Direccion != null && Direccion.IDDireccion != value) Direccion = null;
+                    _iDDireccion = value;
+                    OnPropertyChanged("IDDireccion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -283,6 +300,23 @@ namespace MileLio.Entities
             }
         }
 
+        private Direccion _direccion;
+        [DataMember]
+        public Direccion Direccion
+        {
+            get { return _direccion; }
+            set
+            {
+                if (!ReferenceEquals(_direccion, value))
+                {
+                    var previousValue = _direccion;
+                    _direccion = value;
+                    FixupDireccion(previousValue);
+                    OnNavigationPropertyChanged("Direccion");
+                }
+            }
+        }
+
         private TrackableCollection<ListaPrecioSucursal> _listasPrecios;
         [DataMember]
         public TrackableCollection<ListaPrecioSucursal> ListasPrecios
@@ -306,6 +340,60 @@ namespace MileLio.Entities
                     _listasPrecios = value;
                     if (_listasPrecios != null) _listasPrecios.CollectionChanged += FixupListasPrecios;
                     if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ListasPrecios");
+                }
+            }
+        }
+
+        private TrackableCollection<Deposito> _depositos;
+        [DataMember]
+        public TrackableCollection<Deposito> Depositos
+        {
+            get
+            {
+                if (_depositos == null)
+                {
+                    _depositos = new TrackableCollection<Deposito>();
+                    _depositos.CollectionChanged += FixupDepositos;
+                }
+                return _depositos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_depositos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_depositos != null) _depositos.CollectionChanged -= FixupDepositos;
+                    _depositos = value;
+                    if (_depositos != null) _depositos.CollectionChanged += FixupDepositos;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Depositos");
+                }
+            }
+        }
+
+        private TrackableCollection<POS> _pOSs;
+        [DataMember]
+        public TrackableCollection<POS> POSs
+        {
+            get
+            {
+                if (_pOSs == null)
+                {
+                    _pOSs = new TrackableCollection<POS>();
+                    _pOSs.CollectionChanged += FixupPOSs;
+                }
+                return _pOSs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_pOSs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_pOSs != null) _pOSs.CollectionChanged -= FixupPOSs;
+                    _pOSs = value;
+                    if (_pOSs != null) _pOSs.CollectionChanged += FixupPOSs;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("POSs");
                 }
             }
         }
@@ -373,7 +461,10 @@ namespace MileLio.Entities
         {
             Empresa = null;
             Imagen = null;
+            Direccion = null;
             ListasPrecios.Clear();
+            Depositos.Clear();
+            POSs.Clear();
         }
 
         #endregion
@@ -419,6 +510,27 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupDireccion(Direccion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Direccion != null)
+            {
+                IDDireccion = Direccion.IDDireccion;
+            }
+            else
+            {
+                IDDireccion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Direccion") && ChangeTracker.OriginalValues["Direccion"] == Direccion)
+                    ChangeTracker.OriginalValues.Remove("Direccion");
+                else
+                    ChangeTracker.RecordOriginalValue("Direccion", previousValue);
+                if (Direccion != null && !Direccion.ChangeTracker.ChangeTrackingEnabled) Direccion.StartTracking();
+            }
+        }
+
         private void FixupListasPrecios(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (IsDeserializing) return;
@@ -437,6 +549,48 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("ListasPrecios", item);
+                }
+        }
+
+        private void FixupDepositos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (Deposito item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Depositos", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (Deposito item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Depositos", item);
+                }
+        }
+
+        private void FixupPOSs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (POS item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("POSs", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (POS item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("POSs", item);
                 }
         }
 

@@ -228,6 +228,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tTipo;
+        [DataMember]
+        public int tTipo
+        {
+            get { return _tTipo; }
+            set
+            {
+                if (_tTipo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipo", _tTipo);
+                    _tTipo = value;
+                    OnPropertyChanged("tTipo");
+                }
+            }
+        }
+
         private long? _iDTipoMovimientoCaja;
         [DataMember]
         public long? IDTipoMovimientoCaja
@@ -372,6 +388,18 @@ namespace MileLio.Entities
         public override int GetHashCode()
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+
+        public TipoDoc Tipo
+        {
+            get { return (TipoDoc)tTipo; }
+            set { tTipo = (int)value; }
+        }
+
+        public ModoImpresion ModoImpresion
+        {
+            get { return (ModoImpresion)tModoImpresion; }
+            set { tModoImpresion = (int)value; }
         }
     }
 }

@@ -151,6 +151,33 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private TrackableCollection<Empleado> _empleados;
+        [DataMember]
+        public TrackableCollection<Empleado> Empleados
+        {
+            get
+            {
+                if (_empleados == null)
+                {
+                    _empleados = new TrackableCollection<Empleado>();
+                    _empleados.CollectionChanged += FixupEmpleados;
+                }
+                return _empleados;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleados, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_empleados != null) _empleados.CollectionChanged -= FixupEmpleados;
+                    _empleados = value;
+                    if (_empleados != null) _empleados.CollectionChanged += FixupEmpleados;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Empleados");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -212,10 +239,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Empleados.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupEmpleados(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (Empleado item in e.NewItems)
+                {
+                    item.TipoEmpleado = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Empleados", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (Empleado item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.TipoEmpleado, this)) item.TipoEmpleado = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Empleados", item);
+                }
+        }
 
         #endregion
 

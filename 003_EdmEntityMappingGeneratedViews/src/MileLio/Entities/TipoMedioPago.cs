@@ -151,6 +151,33 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private TrackableCollection<TipoMedioPagoEmpresa> _tiposMediosPagoEmpresa;
+        [DataMember]
+        public TrackableCollection<TipoMedioPagoEmpresa> TiposMediosPagoEmpresa
+        {
+            get
+            {
+                if (_tiposMediosPagoEmpresa == null)
+                {
+                    _tiposMediosPagoEmpresa = new TrackableCollection<TipoMedioPagoEmpresa>();
+                    _tiposMediosPagoEmpresa.CollectionChanged += FixupTiposMediosPagoEmpresa;
+                }
+                return _tiposMediosPagoEmpresa;
+            }
+            set
+            {
+                if (!ReferenceEquals(_tiposMediosPagoEmpresa, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_tiposMediosPagoEmpresa != null) _tiposMediosPagoEmpresa.CollectionChanged -= FixupTiposMediosPagoEmpresa;
+                    _tiposMediosPagoEmpresa = value;
+                    if (_tiposMediosPagoEmpresa != null) _tiposMediosPagoEmpresa.CollectionChanged += FixupTiposMediosPagoEmpresa;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("TiposMediosPagoEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -212,10 +239,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TiposMediosPagoEmpresa.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTiposMediosPagoEmpresa(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (TipoMedioPagoEmpresa item in e.NewItems)
+                {
+                    item.TipoMedioPago = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("TiposMediosPagoEmpresa", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (TipoMedioPagoEmpresa item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.TipoMedioPago, this)) item.TipoMedioPago = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("TiposMediosPagoEmpresa", item);
+                }
+        }
 
         #endregion
 
@@ -237,5 +286,9 @@ namespace MileLio.Entities
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
+         /// <summary>
+         /// Los medios de pago base del sistema, por su código (tMedioPago).
+         /// </summary>
+         public enum TIPO_MEDIO_PAGO : short { EFECTIVO, TARJETA_CREDITO, CHEQUE, VALE, TARJETA_FIDELIZACION, EXTERNO }
     }
 }

@@ -116,8 +116,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDTipoMedioPago;
+        [DataMember]
+        public long IDTipoMedioPago
+        {
+            get { return _iDTipoMedioPago; }
+            set
+            {
+                if (_iDTipoMedioPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMedioPago", _iDTipoMedioPago);
+                    if (!IsDeserializing && TipoMedioPago != null && TipoMedioPago.IDTipoMedioPago != value) TipoMedioPago = null;
+                    _iDTipoMedioPago = value;
+                    OnPropertyChanged("IDTipoMedioPago");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TipoMedioPago _tipoMedioPago;
+        [DataMember]
+        public TipoMedioPago TipoMedioPago
+        {
+            get { return _tipoMedioPago; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMedioPago, value))
+                {
+                    var previousValue = _tipoMedioPago;
+                    _tipoMedioPago = value;
+                    FixupTipoMedioPago(previousValue);
+                    OnNavigationPropertyChanged("TipoMedioPago");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -180,10 +214,30 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TipoMedioPago = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTipoMedioPago(TipoMedioPago previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.TiposMediosPagoEmpresa.Contains(this)) previousValue.TiposMediosPagoEmpresa.Remove(this);
+            if (TipoMedioPago != null)
+            {
+                if (!TipoMedioPago.TiposMediosPagoEmpresa.Contains(this)) TipoMedioPago.TiposMediosPagoEmpresa.Add(this);
+                IDTipoMedioPago = TipoMedioPago.IDTipoMedioPago;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMedioPago") && ChangeTracker.OriginalValues["TipoMedioPago"] == TipoMedioPago)
+                    ChangeTracker.OriginalValues.Remove("TipoMedioPago");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoMedioPago", previousValue);
+                if (TipoMedioPago != null && !TipoMedioPago.ChangeTracker.ChangeTrackingEnabled) TipoMedioPago.StartTracking();
+            }
+        }
 
         #endregion
 

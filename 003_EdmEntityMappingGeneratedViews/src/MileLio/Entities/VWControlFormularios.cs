@@ -100,6 +100,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tTipoRegistro;
+        [DataMember]
+        public int tTipoRegistro
+        {
+            get { return _tTipoRegistro; }
+            set
+            {
+                if (_tTipoRegistro != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoRegistro", _tTipoRegistro);
+                    _tTipoRegistro = value;
+                    OnPropertyChanged("tTipoRegistro");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -188,6 +204,12 @@ namespace MileLio.Entities
         public override int GetHashCode()
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+
+        public TipoRegistroControl TipoRegistro
+        {
+            get { return (TipoRegistroControl)tTipoRegistro; }
+            set { tTipoRegistro = (int)value; }
         }
     }
 }

@@ -61,8 +61,76 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCliente;
+        [DataMember]
+        public long? IDCliente
+        {
+            get { return _iDCliente; }
+            set
+            {
+                if (_iDCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing && Cliente != null && Cliente.IDCliente != value) Cliente = null;
+                    _iDCliente = value;
+                    OnPropertyChanged("IDCliente");
+                }
+            }
+        }
+
+        private long? _iDUsuarioCancelacion;
+        [DataMember]
+        public long? IDUsuarioCancelacion
+        {
+            get { return _iDUsuarioCancelacion; }
+            set
+            {
+                if (_iDUsuarioCancelacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioCancelacion", _iDUsuarioCancelacion);
+                    if (!IsDeserializing && UsuarioCancelacion != null && UsuarioCancelacion.IDUsuario != value) UsuarioCancelacion = null;
+                    _iDUsuarioCancelacion = value;
+                    OnPropertyChanged("IDUsuarioCancelacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Cliente _cliente;
+        [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = _cliente;
+                    _cliente = value;
+                    FixupCliente(previousValue);
+                    OnNavigationPropertyChanged("Cliente");
+                }
+            }
+        }
+
+        private Usuario _usuarioCancelacion;
+        [DataMember]
+        public Usuario UsuarioCancelacion
+        {
+            get { return _usuarioCancelacion; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioCancelacion, value))
+                {
+                    var previousValue = _usuarioCancelacion;
+                    _usuarioCancelacion = value;
+                    FixupUsuarioCancelacion(previousValue);
+                    OnNavigationPropertyChanged("UsuarioCancelacion");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -70,10 +138,54 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            Cliente = null;
+            UsuarioCancelacion = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Cliente != null)
+            {
+                IDCliente = Cliente.IDCliente;
+            }
+            else
+            {
+                IDCliente = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente") && ChangeTracker.OriginalValues["Cliente"] == Cliente)
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                else
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled) Cliente.StartTracking();
+            }
+        }
+
+        private void FixupUsuarioCancelacion(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsuarioCancelacion != null)
+            {
+                IDUsuarioCancelacion = UsuarioCancelacion.IDUsuario;
+            }
+            else
+            {
+                IDUsuarioCancelacion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioCancelacion") && ChangeTracker.OriginalValues["UsuarioCancelacion"] == UsuarioCancelacion)
+                    ChangeTracker.OriginalValues.Remove("UsuarioCancelacion");
+                else
+                    ChangeTracker.RecordOriginalValue("UsuarioCancelacion", previousValue);
+                if (UsuarioCancelacion != null && !UsuarioCancelacion.ChangeTracker.ChangeTrackingEnabled) UsuarioCancelacion.StartTracking();
+            }
+        }
 
         #endregion
     }
