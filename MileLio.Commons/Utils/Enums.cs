@@ -87,6 +87,8 @@ namespace MileLio.Commons.Utils
 
     public enum TipoPromocionComision
     {
+        Promocion,
+        Comision
     }
 
     public enum EstadoRemito

@@ -9,7 +9,7 @@ using MileLio.Commons.Utils;
 namespace MileLio.Entities
 {
     [DataContract(IsReference = true)]
-    public partial class ArqueoCaja : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    public partial class ArqueoCaja : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity, MileLio.Commons.Interfaces.IArqueoCaja
     {
         #region Primitive Properties
 

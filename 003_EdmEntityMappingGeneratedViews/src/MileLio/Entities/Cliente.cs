@@ -283,6 +283,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<CuentaCliente> _cuentasSistExterno;
+        [DataMember]
+        public TrackableCollection<CuentaCliente> CuentasSistExterno
+        {
+            get
+            {
+                if (_cuentasSistExterno == null)
+                {
+                    _cuentasSistExterno = new TrackableCollection<CuentaCliente>();
+                    _cuentasSistExterno.CollectionChanged += FixupCuentasSistExterno;
+                }
+                return _cuentasSistExterno;
+            }
+            set
+            {
+                if (!ReferenceEquals(_cuentasSistExterno, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_cuentasSistExterno != null) _cuentasSistExterno.CollectionChanged -= FixupCuentasSistExterno;
+                    _cuentasSistExterno = value;
+                    if (_cuentasSistExterno != null) _cuentasSistExterno.CollectionChanged += FixupCuentasSistExterno;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("CuentasSistExterno");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -345,6 +372,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             CategoriaCliente = null;
+            CuentasSistExterno.Clear();
         }
 
         #endregion
@@ -365,6 +393,27 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("CategoriaCliente", previousValue);
                 if (CategoriaCliente != null && !CategoriaCliente.ChangeTracker.ChangeTrackingEnabled) CategoriaCliente.StartTracking();
             }
+        }
+
+        private void FixupCuentasSistExterno(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (CuentaCliente item in e.NewItems)
+                {
+                    item.Cliente = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("CuentasSistExterno", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (CuentaCliente item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Cliente, this)) item.Cliente = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("CuentasSistExterno", item);
+                }
         }
 
         #endregion

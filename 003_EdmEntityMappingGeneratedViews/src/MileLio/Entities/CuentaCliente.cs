@@ -126,6 +126,7 @@ namespace MileLio.Entities
                 if (_iDCliente != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCliente", _iDCliente);
+                    if (!IsDeserializing && Cliente != null && Cliente.IDCliente != value) Cliente = null;
                     _iDCliente = value;
                     OnPropertyChanged("IDCliente");
                 }
@@ -134,6 +135,23 @@ namespace MileLio.Entities
 
         #endregion
         #region Navigation Properties
+
+        private Cliente _cliente;
+        [DataMember]
+        public Cliente Cliente
+        {
+            get { return _cliente; }
+            set
+            {
+                if (!ReferenceEquals(_cliente, value))
+                {
+                    var previousValue = _cliente;
+                    _cliente = value;
+                    FixupCliente(previousValue);
+                    OnNavigationPropertyChanged("Cliente");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -196,10 +214,34 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Cliente = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCliente(Cliente previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.CuentasSistExterno.Contains(this)) previousValue.CuentasSistExterno.Remove(this);
+            if (Cliente != null)
+            {
+                if (!Cliente.CuentasSistExterno.Contains(this)) Cliente.CuentasSistExterno.Add(this);
+                IDCliente = Cliente.IDCliente;
+            }
+            else
+            {
+                IDCliente = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cliente") && ChangeTracker.OriginalValues["Cliente"] == Cliente)
+                    ChangeTracker.OriginalValues.Remove("Cliente");
+                else
+                    ChangeTracker.RecordOriginalValue("Cliente", previousValue);
+                if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled) Cliente.StartTracking();
+            }
+        }
 
         #endregion
 

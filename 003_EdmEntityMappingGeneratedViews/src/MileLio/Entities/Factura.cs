@@ -9,7 +9,7 @@ using MileLio.Commons.Utils;
 namespace MileLio.Entities
 {
     [DataContract(IsReference = true)]
-    public partial class Factura : Documento, Brilania.PromocionesCommons.Interfaces.IInvoice
+    public partial class Factura : Documento, MileLio.Commons.Interfaces.IFactura, Brilania.PromocionesCommons.Interfaces.IInvoice
     {
         #region Primitive Properties
 
@@ -558,8 +558,10 @@ namespace MileLio.Entities
         private void FixupValeAutoGenerado(Vale previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.FacturasAutoGenerado.Contains(this)) previousValue.FacturasAutoGenerado.Remove(this);
             if (ValeAutoGenerado != null)
             {
+                if (!ValeAutoGenerado.FacturasAutoGenerado.Contains(this)) ValeAutoGenerado.FacturasAutoGenerado.Add(this);
                 IDValeAutoGenerado = ValeAutoGenerado.IDDocumento;
             }
             else
@@ -579,8 +581,10 @@ namespace MileLio.Entities
         private void FixupValeVendido(Vale previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.FacturasVendido.Contains(this)) previousValue.FacturasVendido.Remove(this);
             if (ValeVendido != null)
             {
+                if (!ValeVendido.FacturasVendido.Contains(this)) ValeVendido.FacturasVendido.Add(this);
                 IDValeVendido = ValeVendido.IDDocumento;
             }
             else

@@ -133,6 +133,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long _cantEstimada;
+        [DataMember]
+        public long CantEstimada
+        {
+            get { return _cantEstimada; }
+            set
+            {
+                if (_cantEstimada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantEstimada", _cantEstimada);
+                    _cantEstimada = value;
+                    OnPropertyChanged("CantEstimada");
+                }
+            }
+        }
+
+        private long _iDSKUEmpresa;
+        [DataMember]
+        public long IDSKUEmpresa
+        {
+            get { return _iDSKUEmpresa; }
+            set
+            {
+                if (_iDSKUEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    _iDSKUEmpresa = value;
+                    OnPropertyChanged("IDSKUEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -117,6 +117,86 @@ namespace MileLio.Entities
             }
         }
 
+        private double _cantidadAbastecida;
+        [DataMember]
+        public double CantidadAbastecida
+        {
+            get { return _cantidadAbastecida; }
+            set
+            {
+                if (_cantidadAbastecida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadAbastecida", _cantidadAbastecida);
+                    _cantidadAbastecida = value;
+                    OnPropertyChanged("CantidadAbastecida");
+                }
+            }
+        }
+
+        private double _cantidadNoAbastecer;
+        [DataMember]
+        public double CantidadNoAbastecer
+        {
+            get { return _cantidadNoAbastecer; }
+            set
+            {
+                if (_cantidadNoAbastecer != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadNoAbastecer", _cantidadNoAbastecer);
+                    _cantidadNoAbastecer = value;
+                    OnPropertyChanged("CantidadNoAbastecer");
+                }
+            }
+        }
+
+        private double _cantidadPedida;
+        [DataMember]
+        public double CantidadPedida
+        {
+            get { return _cantidadPedida; }
+            set
+            {
+                if (_cantidadPedida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadPedida", _cantidadPedida);
+                    _cantidadPedida = value;
+                    OnPropertyChanged("CantidadPedida");
+                }
+            }
+        }
+
+        private bool _esSaldo;
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private long _iDSKUEmpresa;
+        [DataMember]
+        public long IDSKUEmpresa
+        {
+            get { return _iDSKUEmpresa; }
+            set
+            {
+                if (_iDSKUEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    _iDSKUEmpresa = value;
+                    OnPropertyChanged("IDSKUEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

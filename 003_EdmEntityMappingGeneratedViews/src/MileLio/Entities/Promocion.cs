@@ -228,6 +228,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _mensajePantalla;
+        [DataMember]
+        public string MensajePantalla
+        {
+            get { return _mensajePantalla; }
+            set
+            {
+                if (_mensajePantalla != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MensajePantalla", _mensajePantalla);
+                    _mensajePantalla = value;
+                    OnPropertyChanged("MensajePantalla");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

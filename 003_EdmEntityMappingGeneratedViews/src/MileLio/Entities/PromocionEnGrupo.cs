@@ -133,6 +133,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDTipoEmpleado;
+        [DataMember]
+        public long? IDTipoEmpleado
+        {
+            get { return _iDTipoEmpleado; }
+            set
+            {
+                if (_iDTipoEmpleado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoEmpleado", _iDTipoEmpleado);
+                    _iDTipoEmpleado = value;
+                    OnPropertyChanged("IDTipoEmpleado");
+                }
+            }
+        }
+
         private long? _iDPromocion;
         [DataMember]
         public long? IDPromocion

@@ -9,7 +9,7 @@ using MileLio.Commons.Utils;
 namespace MileLio.Entities
 {
     [DataContract(IsReference = true)]
-    public partial class Remito : Documento
+    public partial class Remito : Documento, MileLio.Commons.Interfaces.IRemito
     {
         #region Primitive Properties
 

@@ -116,6 +116,38 @@ namespace MileLio.Entities
             }
         }
 
+        private DateTime? _fechaImpresion;
+        [DataMember]
+        public DateTime? FechaImpresion
+        {
+            get { return _fechaImpresion; }
+            set
+            {
+                if (_fechaImpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaImpresion", _fechaImpresion);
+                    _fechaImpresion = value;
+                    OnPropertyChanged("FechaImpresion");
+                }
+            }
+        }
+
+        private string _seriePreImpresa;
+        [DataMember]
+        public string SeriePreImpresa
+        {
+            get { return _seriePreImpresa; }
+            set
+            {
+                if (_seriePreImpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SeriePreImpresa", _seriePreImpresa);
+                    _seriePreImpresa = value;
+                    OnPropertyChanged("SeriePreImpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

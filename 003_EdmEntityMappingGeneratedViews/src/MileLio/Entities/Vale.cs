@@ -9,7 +9,7 @@ using MileLio.Commons.Utils;
 namespace MileLio.Entities
 {
     [DataContract(IsReference = true)]
-    public partial class Vale : Documento
+    public partial class Vale : Documento, MileLio.Commons.Interfaces.IVale
     {
         #region Primitive Properties
 
@@ -132,6 +132,60 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<Factura> _facturasVendido;
+        [DataMember]
+        public TrackableCollection<Factura> FacturasVendido
+        {
+            get
+            {
+                if (_facturasVendido == null)
+                {
+                    _facturasVendido = new TrackableCollection<Factura>();
+                    _facturasVendido.CollectionChanged += FixupFacturasVendido;
+                }
+                return _facturasVendido;
+            }
+            set
+            {
+                if (!ReferenceEquals(_facturasVendido, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_facturasVendido != null) _facturasVendido.CollectionChanged -= FixupFacturasVendido;
+                    _facturasVendido = value;
+                    if (_facturasVendido != null) _facturasVendido.CollectionChanged += FixupFacturasVendido;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("FacturasVendido");
+                }
+            }
+        }
+
+        private TrackableCollection<Factura> _facturasAutoGenerado;
+        [DataMember]
+        public TrackableCollection<Factura> FacturasAutoGenerado
+        {
+            get
+            {
+                if (_facturasAutoGenerado == null)
+                {
+                    _facturasAutoGenerado = new TrackableCollection<Factura>();
+                    _facturasAutoGenerado.CollectionChanged += FixupFacturasAutoGenerado;
+                }
+                return _facturasAutoGenerado;
+            }
+            set
+            {
+                if (!ReferenceEquals(_facturasAutoGenerado, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_facturasAutoGenerado != null) _facturasAutoGenerado.CollectionChanged -= FixupFacturasAutoGenerado;
+                    _facturasAutoGenerado = value;
+                    if (_facturasAutoGenerado != null) _facturasAutoGenerado.CollectionChanged += FixupFacturasAutoGenerado;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("FacturasAutoGenerado");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -140,6 +194,8 @@ namespace MileLio.Entities
             base.ClearNavigationProperties();
             Cliente = null;
             UsuarioCancelacion = null;
+            FacturasVendido.Clear();
+            FacturasAutoGenerado.Clear();
         }
 
         #endregion
@@ -185,6 +241,48 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("UsuarioCancelacion", previousValue);
                 if (UsuarioCancelacion != null && !UsuarioCancelacion.ChangeTracker.ChangeTrackingEnabled) UsuarioCancelacion.StartTracking();
             }
+        }
+
+        private void FixupFacturasVendido(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (Factura item in e.NewItems)
+                {
+                    item.ValeVendido = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("FacturasVendido", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (Factura item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ValeVendido, this)) item.ValeVendido = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("FacturasVendido", item);
+                }
+        }
+
+        private void FixupFacturasAutoGenerado(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (Factura item in e.NewItems)
+                {
+                    item.ValeAutoGenerado = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("FacturasAutoGenerado", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (Factura item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ValeAutoGenerado, this)) item.ValeAutoGenerado = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("FacturasAutoGenerado", item);
+                }
         }
 
         #endregion
