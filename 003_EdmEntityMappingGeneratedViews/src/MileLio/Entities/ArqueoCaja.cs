@@ -230,6 +230,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDUsuarioResponsable;
+        [DataMember]
+        public long? IDUsuarioResponsable
+        {
+            get { return _iDUsuarioResponsable; }
+            set
+            {
+                if (_iDUsuarioResponsable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioResponsable", _iDUsuarioResponsable);
+                    if (!IsDeserializing && Usuario != null && Usuario.IDUsuario != value) Usuario = null;
+                    _iDUsuarioResponsable = value;
+                    OnPropertyChanged("IDUsuarioResponsable");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -263,6 +280,23 @@ namespace MileLio.Entities
                     _caja = value;
                     FixupCaja(previousValue);
                     OnNavigationPropertyChanged("Caja");
+                }
+            }
+        }
+
+        private Usuario _usuario;
+        [DataMember]
+        public Usuario Usuario
+        {
+            get { return _usuario; }
+            set
+            {
+                if (!ReferenceEquals(_usuario, value))
+                {
+                    var previousValue = _usuario;
+                    _usuario = value;
+                    FixupUsuario(previousValue);
+                    OnNavigationPropertyChanged("Usuario");
                 }
             }
         }
@@ -357,6 +391,7 @@ namespace MileLio.Entities
         {
             AperturaCaja = null;
             Caja = null;
+            Usuario = null;
             Valores.Clear();
         }
 
@@ -394,6 +429,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Caja", previousValue);
                 if (Caja != null && !Caja.ChangeTracker.ChangeTrackingEnabled) Caja.StartTracking();
+            }
+        }
+
+        private void FixupUsuario(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Usuario != null)
+            {
+                IDUsuarioResponsable = Usuario.IDUsuario;
+            }
+            else
+            {
+                IDUsuarioResponsable = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Usuario") && ChangeTracker.OriginalValues["Usuario"] == Usuario)
+                    ChangeTracker.OriginalValues.Remove("Usuario");
+                else
+                    ChangeTracker.RecordOriginalValue("Usuario", previousValue);
+                if (Usuario != null && !Usuario.ChangeTracker.ChangeTrackingEnabled) Usuario.StartTracking();
             }
         }
 

@@ -239,8 +239,10 @@ namespace MileLio.Entities
         private void FixupSucursal(Sucursal previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Cajas.Contains(this)) previousValue.Cajas.Remove(this);
             if (Sucursal != null)
             {
+                if (!Sucursal.Cajas.Contains(this)) Sucursal.Cajas.Add(this);
                 IDSucursal = Sucursal.IDSucursal;
             }
             else

@@ -132,8 +132,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCatProdpadre;
+        [DataMember]
+        public long? IDCatProdpadre
+        {
+            get { return _iDCatProdpadre; }
+            set
+            {
+                if (_iDCatProdpadre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCatProdpadre", _iDCatProdpadre);
+                    if (!IsDeserializing && CategoriaPadre != null && CategoriaPadre.IDCategoriaProducto != value) CategoriaPadre = null;
+                    _iDCatProdpadre = value;
+                    OnPropertyChanged("IDCatProdpadre");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private CategoriaProducto _categoriaPadre;
+        [DataMember]
+        public CategoriaProducto CategoriaPadre
+        {
+            get { return _categoriaPadre; }
+            set
+            {
+                if (!ReferenceEquals(_categoriaPadre, value))
+                {
+                    var previousValue = _categoriaPadre;
+                    _categoriaPadre = value;
+                    FixupCategoriaPadre(previousValue);
+                    OnNavigationPropertyChanged("CategoriaPadre");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -196,10 +230,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            CategoriaPadre = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCategoriaPadre(CategoriaProducto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CategoriaPadre != null)
+            {
+                IDCatProdpadre = CategoriaPadre.IDCategoriaProducto;
+            }
+            else
+            {
+                IDCatProdpadre = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CategoriaPadre") && ChangeTracker.OriginalValues["CategoriaPadre"] == CategoriaPadre)
+                    ChangeTracker.OriginalValues.Remove("CategoriaPadre");
+                else
+                    ChangeTracker.RecordOriginalValue("CategoriaPadre", previousValue);
+                if (CategoriaPadre != null && !CategoriaPadre.ChangeTracker.ChangeTrackingEnabled) CategoriaPadre.StartTracking();
+            }
+        }
 
         #endregion
 

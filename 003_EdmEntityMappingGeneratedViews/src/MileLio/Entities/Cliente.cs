@@ -193,6 +193,7 @@ namespace MileLio.Entities
                 if (_iDSucursalCreacion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursalCreacion", _iDSucursalCreacion);
+                    if (!IsDeserializing && SucursalCreacion != null && SucursalCreacion.IDSucursal != value) SucursalCreacion = null;
                     _iDSucursalCreacion = value;
                     OnPropertyChanged("IDSucursalCreacion");
                 }
@@ -225,6 +226,7 @@ namespace MileLio.Entities
                 if (_iDEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing && Empresa != null && Empresa.IDEmpresa != value) Empresa = null;
                     _iDEmpresa = value;
                     OnPropertyChanged("IDEmpresa");
                 }
@@ -279,6 +281,40 @@ namespace MileLio.Entities
                     _categoriaCliente = value;
                     FixupCategoriaCliente(previousValue);
                     OnNavigationPropertyChanged("CategoriaCliente");
+                }
+            }
+        }
+
+        private Empresa _empresa;
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = _empresa;
+                    _empresa = value;
+                    FixupEmpresa(previousValue);
+                    OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
+        private Sucursal _sucursalCreacion;
+        [DataMember]
+        public Sucursal SucursalCreacion
+        {
+            get { return _sucursalCreacion; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalCreacion, value))
+                {
+                    var previousValue = _sucursalCreacion;
+                    _sucursalCreacion = value;
+                    FixupSucursalCreacion(previousValue);
+                    OnNavigationPropertyChanged("SucursalCreacion");
                 }
             }
         }
@@ -372,6 +408,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             CategoriaCliente = null;
+            Empresa = null;
+            SucursalCreacion = null;
             CuentasSistExterno.Clear();
         }
 
@@ -392,6 +430,44 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("CategoriaCliente", previousValue);
                 if (CategoriaCliente != null && !CategoriaCliente.ChangeTracker.ChangeTrackingEnabled) CategoriaCliente.StartTracking();
+            }
+        }
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            else
+            {
+                IDEmpresa = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa") && ChangeTracker.OriginalValues["Empresa"] == Empresa)
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                else
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
+
+        private void FixupSucursalCreacion(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SucursalCreacion != null)
+            {
+                IDSucursalCreacion = SucursalCreacion.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalCreacion") && ChangeTracker.OriginalValues["SucursalCreacion"] == SucursalCreacion)
+                    ChangeTracker.OriginalValues.Remove("SucursalCreacion");
+                else
+                    ChangeTracker.RecordOriginalValue("SucursalCreacion", previousValue);
+                if (SucursalCreacion != null && !SucursalCreacion.ChangeTracker.ChangeTrackingEnabled) SucursalCreacion.StartTracking();
             }
         }
 

@@ -45,8 +45,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDDatosEmpresa;
+        [DataMember]
+        public long? IDDatosEmpresa
+        {
+            get { return _iDDatosEmpresa; }
+            set
+            {
+                if (_iDDatosEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDatosEmpresa", _iDDatosEmpresa);
+                    if (!IsDeserializing && DatosEmpresa != null && DatosEmpresa.IDDatosEmpresa != value) DatosEmpresa = null;
+                    _iDDatosEmpresa = value;
+                    OnPropertyChanged("IDDatosEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private DatosEmpresa _datosEmpresa;
+        [DataMember]
+        public DatosEmpresa DatosEmpresa
+        {
+            get { return _datosEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_datosEmpresa, value))
+                {
+                    var previousValue = _datosEmpresa;
+                    _datosEmpresa = value;
+                    FixupDatosEmpresa(previousValue);
+                    OnNavigationPropertyChanged("DatosEmpresa");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -54,10 +88,32 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            DatosEmpresa = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupDatosEmpresa(DatosEmpresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (DatosEmpresa != null)
+            {
+                IDDatosEmpresa = DatosEmpresa.IDDatosEmpresa;
+            }
+            else
+            {
+                IDDatosEmpresa = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DatosEmpresa") && ChangeTracker.OriginalValues["DatosEmpresa"] == DatosEmpresa)
+                    ChangeTracker.OriginalValues.Remove("DatosEmpresa");
+                else
+                    ChangeTracker.RecordOriginalValue("DatosEmpresa", previousValue);
+                if (DatosEmpresa != null && !DatosEmpresa.ChangeTracker.ChangeTrackingEnabled) DatosEmpresa.StartTracking();
+            }
+        }
 
         #endregion
     }

@@ -63,8 +63,69 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDTipoDocIdentidad;
+        [DataMember]
+        public long? IDTipoDocIdentidad
+        {
+            get { return _iDTipoDocIdentidad; }
+            set
+            {
+                if (_iDTipoDocIdentidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocIdentidad", _iDTipoDocIdentidad);
+                    if (!IsDeserializing && TipoDocIdentidad != null && TipoDocIdentidad.IDTipoDocumentoIdentidad != value) TipoDocIdentidad = null;
+                    _iDTipoDocIdentidad = value;
+                    OnPropertyChanged("IDTipoDocIdentidad");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TipoDocumentoIdentidad _tipoDocIdentidad;
+        [DataMember]
+        public TipoDocumentoIdentidad TipoDocIdentidad
+        {
+            get { return _tipoDocIdentidad; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocIdentidad, value))
+                {
+                    var previousValue = _tipoDocIdentidad;
+                    _tipoDocIdentidad = value;
+                    FixupTipoDocIdentidad(previousValue);
+                    OnNavigationPropertyChanged("TipoDocIdentidad");
+                }
+            }
+        }
+
+        private TrackableCollection<FidelizacionCliente> _fidelizaciones;
+        [DataMember]
+        public TrackableCollection<FidelizacionCliente> Fidelizaciones
+        {
+            get
+            {
+                if (_fidelizaciones == null)
+                {
+                    _fidelizaciones = new TrackableCollection<FidelizacionCliente>();
+                    _fidelizaciones.CollectionChanged += FixupFidelizaciones;
+                }
+                return _fidelizaciones;
+            }
+            set
+            {
+                if (!ReferenceEquals(_fidelizaciones, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_fidelizaciones != null) _fidelizaciones.CollectionChanged -= FixupFidelizaciones;
+                    _fidelizaciones = value;
+                    if (_fidelizaciones != null) _fidelizaciones.CollectionChanged += FixupFidelizaciones;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Fidelizaciones");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -72,10 +133,54 @@ namespace MileLio.Entities
         protected override void ClearNavigationProperties()
         {
             base.ClearNavigationProperties();
+            TipoDocIdentidad = null;
+            Fidelizaciones.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTipoDocIdentidad(TipoDocumentoIdentidad previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoDocIdentidad != null)
+            {
+                IDTipoDocIdentidad = TipoDocIdentidad.IDTipoDocumentoIdentidad;
+            }
+            else
+            {
+                IDTipoDocIdentidad = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocIdentidad") && ChangeTracker.OriginalValues["TipoDocIdentidad"] == TipoDocIdentidad)
+                    ChangeTracker.OriginalValues.Remove("TipoDocIdentidad");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoDocIdentidad", previousValue);
+                if (TipoDocIdentidad != null && !TipoDocIdentidad.ChangeTracker.ChangeTrackingEnabled) TipoDocIdentidad.StartTracking();
+            }
+        }
+
+        private void FixupFidelizaciones(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (FidelizacionCliente item in e.NewItems)
+                {
+                    item.ClienteRetail = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Fidelizaciones", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (FidelizacionCliente item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ClienteRetail, this)) item.ClienteRetail = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Fidelizaciones", item);
+                }
+        }
 
         #endregion
     }

@@ -166,6 +166,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCuentaContable;
+        [DataMember]
+        public long? IDCuentaContable
+        {
+            get { return _iDCuentaContable; }
+            set
+            {
+                if (_iDCuentaContable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCuentaContable", _iDCuentaContable);
+                    if (!IsDeserializing && CuentaContable != null && CuentaContable.IDCuentaContable != value) CuentaContable = null;
+                    _iDCuentaContable = value;
+                    OnPropertyChanged("IDCuentaContable");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -199,6 +216,23 @@ namespace MileLio.Entities
                     _unidadGestion = value;
                     FixupUnidadGestion(previousValue);
                     OnNavigationPropertyChanged("UnidadGestion");
+                }
+            }
+        }
+
+        private CuentaContable _cuentaContable;
+        [DataMember]
+        public CuentaContable CuentaContable
+        {
+            get { return _cuentaContable; }
+            set
+            {
+                if (!ReferenceEquals(_cuentaContable, value))
+                {
+                    var previousValue = _cuentaContable;
+                    _cuentaContable = value;
+                    FixupCuentaContable(previousValue);
+                    OnNavigationPropertyChanged("CuentaContable");
                 }
             }
         }
@@ -266,6 +300,7 @@ namespace MileLio.Entities
         {
             Calidad = null;
             UnidadGestion = null;
+            CuentaContable = null;
         }
 
         #endregion
@@ -310,6 +345,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("UnidadGestion", previousValue);
                 if (UnidadGestion != null && !UnidadGestion.ChangeTracker.ChangeTrackingEnabled) UnidadGestion.StartTracking();
+            }
+        }
+
+        private void FixupCuentaContable(CuentaContable previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CuentaContable != null)
+            {
+                IDCuentaContable = CuentaContable.IDCuentaContable;
+            }
+            else
+            {
+                IDCuentaContable = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CuentaContable") && ChangeTracker.OriginalValues["CuentaContable"] == CuentaContable)
+                    ChangeTracker.OriginalValues.Remove("CuentaContable");
+                else
+                    ChangeTracker.RecordOriginalValue("CuentaContable", previousValue);
+                if (CuentaContable != null && !CuentaContable.ChangeTracker.ChangeTrackingEnabled) CuentaContable.StartTracking();
             }
         }
 

@@ -133,6 +133,40 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCuentaCobro;
+        [DataMember]
+        public long? IDCuentaCobro
+        {
+            get { return _iDCuentaCobro; }
+            set
+            {
+                if (_iDCuentaCobro != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCuentaCobro", _iDCuentaCobro);
+                    if (!IsDeserializing && CuentaCobro != null && CuentaCobro.IDCuentaContable != value) CuentaCobro = null;
+                    _iDCuentaCobro = value;
+                    OnPropertyChanged("IDCuentaCobro");
+                }
+            }
+        }
+
+        private long? _iDCuentaEmision;
+        [DataMember]
+        public long? IDCuentaEmision
+        {
+            get { return _iDCuentaEmision; }
+            set
+            {
+                if (_iDCuentaEmision != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCuentaEmision", _iDCuentaEmision);
+                    if (!IsDeserializing && CuentaEmision != null && CuentaEmision.IDCuentaContable != value) CuentaEmision = null;
+                    _iDCuentaEmision = value;
+                    OnPropertyChanged("IDCuentaEmision");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -149,6 +183,40 @@ namespace MileLio.Entities
                     _tipoDocumento = value;
                     FixupTipoDocumento(previousValue);
                     OnNavigationPropertyChanged("TipoDocumento");
+                }
+            }
+        }
+
+        private CuentaContable _cuentaCobro;
+        [DataMember]
+        public CuentaContable CuentaCobro
+        {
+            get { return _cuentaCobro; }
+            set
+            {
+                if (!ReferenceEquals(_cuentaCobro, value))
+                {
+                    var previousValue = _cuentaCobro;
+                    _cuentaCobro = value;
+                    FixupCuentaCobro(previousValue);
+                    OnNavigationPropertyChanged("CuentaCobro");
+                }
+            }
+        }
+
+        private CuentaContable _cuentaEmision;
+        [DataMember]
+        public CuentaContable CuentaEmision
+        {
+            get { return _cuentaEmision; }
+            set
+            {
+                if (!ReferenceEquals(_cuentaEmision, value))
+                {
+                    var previousValue = _cuentaEmision;
+                    _cuentaEmision = value;
+                    FixupCuentaEmision(previousValue);
+                    OnNavigationPropertyChanged("CuentaEmision");
                 }
             }
         }
@@ -215,6 +283,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             TipoDocumento = null;
+            CuentaCobro = null;
+            CuentaEmision = null;
         }
 
         #endregion
@@ -238,6 +308,48 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("TipoDocumento", previousValue);
                 if (TipoDocumento != null && !TipoDocumento.ChangeTracker.ChangeTrackingEnabled) TipoDocumento.StartTracking();
+            }
+        }
+
+        private void FixupCuentaCobro(CuentaContable previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CuentaCobro != null)
+            {
+                IDCuentaCobro = CuentaCobro.IDCuentaContable;
+            }
+            else
+            {
+                IDCuentaCobro = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CuentaCobro") && ChangeTracker.OriginalValues["CuentaCobro"] == CuentaCobro)
+                    ChangeTracker.OriginalValues.Remove("CuentaCobro");
+                else
+                    ChangeTracker.RecordOriginalValue("CuentaCobro", previousValue);
+                if (CuentaCobro != null && !CuentaCobro.ChangeTracker.ChangeTrackingEnabled) CuentaCobro.StartTracking();
+            }
+        }
+
+        private void FixupCuentaEmision(CuentaContable previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CuentaEmision != null)
+            {
+                IDCuentaEmision = CuentaEmision.IDCuentaContable;
+            }
+            else
+            {
+                IDCuentaEmision = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CuentaEmision") && ChangeTracker.OriginalValues["CuentaEmision"] == CuentaEmision)
+                    ChangeTracker.OriginalValues.Remove("CuentaEmision");
+                else
+                    ChangeTracker.RecordOriginalValue("CuentaEmision", previousValue);
+                if (CuentaEmision != null && !CuentaEmision.ChangeTracker.ChangeTrackingEnabled) CuentaEmision.StartTracking();
             }
         }
 

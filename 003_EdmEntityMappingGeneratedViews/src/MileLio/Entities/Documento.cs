@@ -483,6 +483,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<ReimpresionDocumento> _reimpresionesDocumentos;
+        [DataMember]
+        public TrackableCollection<ReimpresionDocumento> ReimpresionesDocumentos
+        {
+            get
+            {
+                if (_reimpresionesDocumentos == null)
+                {
+                    _reimpresionesDocumentos = new TrackableCollection<ReimpresionDocumento>();
+                    _reimpresionesDocumentos.CollectionChanged += FixupReimpresionesDocumentos;
+                }
+                return _reimpresionesDocumentos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_reimpresionesDocumentos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_reimpresionesDocumentos != null) _reimpresionesDocumentos.CollectionChanged -= FixupReimpresionesDocumentos;
+                    _reimpresionesDocumentos = value;
+                    if (_reimpresionesDocumentos != null) _reimpresionesDocumentos.CollectionChanged += FixupReimpresionesDocumentos;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ReimpresionesDocumentos");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -551,6 +578,7 @@ namespace MileLio.Entities
             Sucursal = null;
             POS = null;
             Formularios.Clear();
+            ReimpresionesDocumentos.Clear();
         }
 
         #endregion
@@ -692,6 +720,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Documento, this)) item.Documento = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Formularios", item);
+                }
+        }
+
+        private void FixupReimpresionesDocumentos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ReimpresionDocumento item in e.NewItems)
+                {
+                    item.Documento = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("ReimpresionesDocumentos", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ReimpresionDocumento item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Documento, this)) item.Documento = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("ReimpresionesDocumentos", item);
                 }
         }
 

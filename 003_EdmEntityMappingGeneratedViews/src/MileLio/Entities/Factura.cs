@@ -517,6 +517,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<PromocionAplicada> _promocionesAplicadas;
+        [DataMember]
+        public TrackableCollection<PromocionAplicada> PromocionesAplicadas
+        {
+            get
+            {
+                if (_promocionesAplicadas == null)
+                {
+                    _promocionesAplicadas = new TrackableCollection<PromocionAplicada>();
+                    _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                }
+                return _promocionesAplicadas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_promocionesAplicadas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_promocionesAplicadas != null) _promocionesAplicadas.CollectionChanged -= FixupPromocionesAplicadas;
+                    _promocionesAplicadas = value;
+                    if (_promocionesAplicadas != null) _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PromocionesAplicadas");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -529,6 +556,7 @@ namespace MileLio.Entities
             Vendedor = null;
             Cajero = null;
             Lineas.Clear();
+            PromocionesAplicadas.Clear();
         }
 
         #endregion
@@ -661,6 +689,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Factura, this)) item.Factura = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Lineas", item);
+                }
+        }
+
+        private void FixupPromocionesAplicadas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (PromocionAplicada item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("PromocionesAplicadas", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (PromocionAplicada item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this)) item.Factura = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesAplicadas", item);
                 }
         }
 

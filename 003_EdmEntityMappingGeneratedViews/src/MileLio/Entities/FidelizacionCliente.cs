@@ -116,8 +116,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDClienteRetail;
+        [DataMember]
+        public long IDClienteRetail
+        {
+            get { return _iDClienteRetail; }
+            set
+            {
+                if (_iDClienteRetail != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDClienteRetail", _iDClienteRetail);
+                    if (!IsDeserializing && ClienteRetail != null && ClienteRetail.IDCliente != value) ClienteRetail = null;
+                    _iDClienteRetail = value;
+                    OnPropertyChanged("IDClienteRetail");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private ClienteRetail _clienteRetail;
+        [DataMember]
+        public ClienteRetail ClienteRetail
+        {
+            get { return _clienteRetail; }
+            set
+            {
+                if (!ReferenceEquals(_clienteRetail, value))
+                {
+                    var previousValue = _clienteRetail;
+                    _clienteRetail = value;
+                    FixupClienteRetail(previousValue);
+                    OnNavigationPropertyChanged("ClienteRetail");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -180,10 +214,30 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ClienteRetail = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupClienteRetail(ClienteRetail previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Fidelizaciones.Contains(this)) previousValue.Fidelizaciones.Remove(this);
+            if (ClienteRetail != null)
+            {
+                if (!ClienteRetail.Fidelizaciones.Contains(this)) ClienteRetail.Fidelizaciones.Add(this);
+                IDClienteRetail = ClienteRetail.IDCliente;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ClienteRetail") && ChangeTracker.OriginalValues["ClienteRetail"] == ClienteRetail)
+                    ChangeTracker.OriginalValues.Remove("ClienteRetail");
+                else
+                    ChangeTracker.RecordOriginalValue("ClienteRetail", previousValue);
+                if (ClienteRetail != null && !ClienteRetail.ChangeTracker.ChangeTrackingEnabled) ClienteRetail.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -269,5 +269,11 @@ namespace MileLio.Entities
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
+
+        public TipoRedondeo TipoRedondeo
+        {
+            get { return (TipoRedondeo)tTipoRedondeo; }
+            set { tTipoRedondeo = (int)value; }
+        }
     }
 }

@@ -214,6 +214,54 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tEntidad;
+        [DataMember]
+        public int tEntidad
+        {
+            get { return _tEntidad; }
+            set
+            {
+                if (_tEntidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEntidad", _tEntidad);
+                    _tEntidad = value;
+                    OnPropertyChanged("tEntidad");
+                }
+            }
+        }
+
+        private int _tEstado;
+        [DataMember]
+        public int tEstado
+        {
+            get { return _tEstado; }
+            set
+            {
+                if (_tEstado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstado", _tEstado);
+                    _tEstado = value;
+                    OnPropertyChanged("tEstado");
+                }
+            }
+        }
+
+        private int _tTipoNotificacion;
+        [DataMember]
+        public int tTipoNotificacion
+        {
+            get { return _tTipoNotificacion; }
+            set
+            {
+                if (_tTipoNotificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoNotificacion", _tTipoNotificacion);
+                    _tTipoNotificacion = value;
+                    OnPropertyChanged("tTipoNotificacion");
+                }
+            }
+        }
+
         private long? _iDArea;
         [DataMember]
         public long? IDArea
@@ -550,5 +598,23 @@ namespace MileLio.Entities
              string linea = mensaje.Split('\n')[0].Trim();
              return linea.Length > 100 ? linea.Substring(0, 97) + "..." : linea;
          }
+
+        public EntidadNotificacion Entidad
+        {
+            get { return (EntidadNotificacion)tEntidad; }
+            set { tEntidad = (int)value; }
+        }
+
+        public EstadoNotificacion EstadoNotificacion
+        {
+            get { return (EstadoNotificacion)tEstado; }
+            set { tEstado = (int)value; }
+        }
+
+        public TipoNotificacion TipoNotificacion
+        {
+            get { return (TipoNotificacion)tTipoNotificacion; }
+            set { tTipoNotificacion = (int)value; }
+        }
     }
 }

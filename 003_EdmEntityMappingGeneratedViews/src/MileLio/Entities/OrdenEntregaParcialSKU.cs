@@ -159,6 +159,7 @@ namespace MileLio.Entities
                 if (_iDSKUEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    if (!IsDeserializing && SKUEmpresa != null && SKUEmpresa.IDSKUEmpresa != value) SKUEmpresa = null;
                     _iDSKUEmpresa = value;
                     OnPropertyChanged("IDSKUEmpresa");
                 }
@@ -181,6 +182,23 @@ namespace MileLio.Entities
                     _ordenEntregaParcial = value;
                     FixupOrdenEntregaParcial(previousValue);
                     OnNavigationPropertyChanged("OrdenEntregaParcial");
+                }
+            }
+        }
+
+        private SKUEmpresa _sKUEmpresa;
+        [DataMember]
+        public SKUEmpresa SKUEmpresa
+        {
+            get { return _sKUEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_sKUEmpresa, value))
+                {
+                    var previousValue = _sKUEmpresa;
+                    _sKUEmpresa = value;
+                    FixupSKUEmpresa(previousValue);
+                    OnNavigationPropertyChanged("SKUEmpresa");
                 }
             }
         }
@@ -247,6 +265,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             OrdenEntregaParcial = null;
+            SKUEmpresa = null;
         }
 
         #endregion
@@ -268,6 +287,23 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("OrdenEntregaParcial", previousValue);
                 if (OrdenEntregaParcial != null && !OrdenEntregaParcial.ChangeTracker.ChangeTrackingEnabled) OrdenEntregaParcial.StartTracking();
+            }
+        }
+
+        private void FixupSKUEmpresa(SKUEmpresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SKUEmpresa != null)
+            {
+                IDSKUEmpresa = SKUEmpresa.IDSKUEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SKUEmpresa") && ChangeTracker.OriginalValues["SKUEmpresa"] == SKUEmpresa)
+                    ChangeTracker.OriginalValues.Remove("SKUEmpresa");
+                else
+                    ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
+                if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled) SKUEmpresa.StartTracking();
             }
         }
 

@@ -143,6 +143,7 @@ namespace MileLio.Entities
                 if (_iDSKUEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    if (!IsDeserializing && SKUEmpresa != null && SKUEmpresa.IDSKUEmpresa != value) SKUEmpresa = null;
                     _iDSKUEmpresa = value;
                     OnPropertyChanged("IDSKUEmpresa");
                 }
@@ -165,6 +166,23 @@ namespace MileLio.Entities
                     _orden = value;
                     FixupOrden(previousValue);
                     OnNavigationPropertyChanged("Orden");
+                }
+            }
+        }
+
+        private SKUEmpresa _sKUEmpresa;
+        [DataMember]
+        public SKUEmpresa SKUEmpresa
+        {
+            get { return _sKUEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_sKUEmpresa, value))
+                {
+                    var previousValue = _sKUEmpresa;
+                    _sKUEmpresa = value;
+                    FixupSKUEmpresa(previousValue);
+                    OnNavigationPropertyChanged("SKUEmpresa");
                 }
             }
         }
@@ -231,6 +249,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Orden = null;
+            SKUEmpresa = null;
         }
 
         #endregion
@@ -252,6 +271,23 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Orden", previousValue);
                 if (Orden != null && !Orden.ChangeTracker.ChangeTrackingEnabled) Orden.StartTracking();
+            }
+        }
+
+        private void FixupSKUEmpresa(SKUEmpresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SKUEmpresa != null)
+            {
+                IDSKUEmpresa = SKUEmpresa.IDSKUEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SKUEmpresa") && ChangeTracker.OriginalValues["SKUEmpresa"] == SKUEmpresa)
+                    ChangeTracker.OriginalValues.Remove("SKUEmpresa");
+                else
+                    ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
+                if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled) SKUEmpresa.StartTracking();
             }
         }
 

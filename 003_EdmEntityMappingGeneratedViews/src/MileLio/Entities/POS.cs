@@ -182,6 +182,40 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDMonedaFacturacionDefault;
+        [DataMember]
+        public long? IDMonedaFacturacionDefault
+        {
+            get { return _iDMonedaFacturacionDefault; }
+            set
+            {
+                if (_iDMonedaFacturacionDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMonedaFacturacionDefault", _iDMonedaFacturacionDefault);
+                    if (!IsDeserializing && MonedaFacturacionDefault != null && MonedaFacturacionDefault.IDMoneda != value) MonedaFacturacionDefault = null;
+                    _iDMonedaFacturacionDefault = value;
+                    OnPropertyChanged("IDMonedaFacturacionDefault");
+                }
+            }
+        }
+
+        private long? _iDTipoDocumentoFacturacionDefault;
+        [DataMember]
+        public long? IDTipoDocumentoFacturacionDefault
+        {
+            get { return _iDTipoDocumentoFacturacionDefault; }
+            set
+            {
+                if (_iDTipoDocumentoFacturacionDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoDocumentoFacturacionDefault", _iDTipoDocumentoFacturacionDefault);
+                    if (!IsDeserializing && TipoDocumentoFacturacionDefault != null && TipoDocumentoFacturacionDefault.IDTipoDocumento != value) TipoDocumentoFacturacionDefault = null;
+                    _iDTipoDocumentoFacturacionDefault = value;
+                    OnPropertyChanged("IDTipoDocumentoFacturacionDefault");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -215,6 +249,40 @@ namespace MileLio.Entities
                     _cajaAcumula = value;
                     FixupCajaAcumula(previousValue);
                     OnNavigationPropertyChanged("CajaAcumula");
+                }
+            }
+        }
+
+        private Moneda _monedaFacturacionDefault;
+        [DataMember]
+        public Moneda MonedaFacturacionDefault
+        {
+            get { return _monedaFacturacionDefault; }
+            set
+            {
+                if (!ReferenceEquals(_monedaFacturacionDefault, value))
+                {
+                    var previousValue = _monedaFacturacionDefault;
+                    _monedaFacturacionDefault = value;
+                    FixupMonedaFacturacionDefault(previousValue);
+                    OnNavigationPropertyChanged("MonedaFacturacionDefault");
+                }
+            }
+        }
+
+        private TipoDocumento _tipoDocumentoFacturacionDefault;
+        [DataMember]
+        public TipoDocumento TipoDocumentoFacturacionDefault
+        {
+            get { return _tipoDocumentoFacturacionDefault; }
+            set
+            {
+                if (!ReferenceEquals(_tipoDocumentoFacturacionDefault, value))
+                {
+                    var previousValue = _tipoDocumentoFacturacionDefault;
+                    _tipoDocumentoFacturacionDefault = value;
+                    FixupTipoDocumentoFacturacionDefault(previousValue);
+                    OnNavigationPropertyChanged("TipoDocumentoFacturacionDefault");
                 }
             }
         }
@@ -282,6 +350,8 @@ namespace MileLio.Entities
         {
             Sucursal = null;
             CajaAcumula = null;
+            MonedaFacturacionDefault = null;
+            TipoDocumentoFacturacionDefault = null;
         }
 
         #endregion
@@ -324,6 +394,48 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("CajaAcumula", previousValue);
                 if (CajaAcumula != null && !CajaAcumula.ChangeTracker.ChangeTrackingEnabled) CajaAcumula.StartTracking();
+            }
+        }
+
+        private void FixupMonedaFacturacionDefault(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (MonedaFacturacionDefault != null)
+            {
+                IDMonedaFacturacionDefault = MonedaFacturacionDefault.IDMoneda;
+            }
+            else
+            {
+                IDMonedaFacturacionDefault = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("MonedaFacturacionDefault") && ChangeTracker.OriginalValues["MonedaFacturacionDefault"] == MonedaFacturacionDefault)
+                    ChangeTracker.OriginalValues.Remove("MonedaFacturacionDefault");
+                else
+                    ChangeTracker.RecordOriginalValue("MonedaFacturacionDefault", previousValue);
+                if (MonedaFacturacionDefault != null && !MonedaFacturacionDefault.ChangeTracker.ChangeTrackingEnabled) MonedaFacturacionDefault.StartTracking();
+            }
+        }
+
+        private void FixupTipoDocumentoFacturacionDefault(TipoDocumento previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoDocumentoFacturacionDefault != null)
+            {
+                IDTipoDocumentoFacturacionDefault = TipoDocumentoFacturacionDefault.IDTipoDocumento;
+            }
+            else
+            {
+                IDTipoDocumentoFacturacionDefault = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoDocumentoFacturacionDefault") && ChangeTracker.OriginalValues["TipoDocumentoFacturacionDefault"] == TipoDocumentoFacturacionDefault)
+                    ChangeTracker.OriginalValues.Remove("TipoDocumentoFacturacionDefault");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoDocumentoFacturacionDefault", previousValue);
+                if (TipoDocumentoFacturacionDefault != null && !TipoDocumentoFacturacionDefault.ChangeTracker.ChangeTrackingEnabled) TipoDocumentoFacturacionDefault.StartTracking();
             }
         }
 

@@ -145,6 +145,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDProveedor;
+        [DataMember]
+        public long? IDProveedor
+        {
+            get { return _iDProveedor; }
+            set
+            {
+                if (_iDProveedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    if (!IsDeserializing && Proveedor != null && Proveedor.IDProveedor != value) Proveedor = null;
+                    _iDProveedor = value;
+                    OnPropertyChanged("IDProveedor");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -216,6 +233,23 @@ namespace MileLio.Entities
             }
         }
 
+        private Proveedor _proveedor;
+        [DataMember]
+        public Proveedor Proveedor
+        {
+            get { return _proveedor; }
+            set
+            {
+                if (!ReferenceEquals(_proveedor, value))
+                {
+                    var previousValue = _proveedor;
+                    _proveedor = value;
+                    FixupProveedor(previousValue);
+                    OnNavigationPropertyChanged("Proveedor");
+                }
+            }
+        }
+
         private TrackableCollection<PedidoSKU> _sKUs;
         [DataMember]
         public TrackableCollection<PedidoSKU> SKUs
@@ -243,6 +277,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<Remito> _remitos;
+        [DataMember]
+        public TrackableCollection<Remito> Remitos
+        {
+            get
+            {
+                if (_remitos == null)
+                {
+                    _remitos = new TrackableCollection<Remito>();
+                    _remitos.CollectionChanged += FixupRemitos;
+                }
+                return _remitos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_remitos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_remitos != null) _remitos.CollectionChanged -= FixupRemitos;
+                    _remitos = value;
+                    if (_remitos != null) _remitos.CollectionChanged += FixupRemitos;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Remitos");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -253,7 +314,9 @@ namespace MileLio.Entities
             SucursalDestino = null;
             SucursalOrigen = null;
             Direccion = null;
+            Proveedor = null;
             SKUs.Clear();
+            Remitos.Clear();
         }
 
         #endregion
@@ -335,6 +398,27 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupProveedor(Proveedor previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Proveedor != null)
+            {
+                IDProveedor = Proveedor.IDProveedor;
+            }
+            else
+            {
+                IDProveedor = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Proveedor") && ChangeTracker.OriginalValues["Proveedor"] == Proveedor)
+                    ChangeTracker.OriginalValues.Remove("Proveedor");
+                else
+                    ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
+                if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled) Proveedor.StartTracking();
+            }
+        }
+
         private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (IsDeserializing) return;
@@ -353,6 +437,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Pedido, this)) item.Pedido = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                }
+        }
+
+        private void FixupRemitos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (Remito item in e.NewItems)
+                {
+                    item.Pedido = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Remitos", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (Remito item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Pedido, this)) item.Pedido = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Remitos", item);
                 }
         }
 

@@ -191,6 +191,7 @@ namespace MileLio.Entities
                 if (_iDSKUEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    if (!IsDeserializing && SKUEmpresa != null && SKUEmpresa.IDSKUEmpresa != value) SKUEmpresa = null;
                     _iDSKUEmpresa = value;
                     OnPropertyChanged("IDSKUEmpresa");
                 }
@@ -213,6 +214,50 @@ namespace MileLio.Entities
                     _pedido = value;
                     FixupPedido(previousValue);
                     OnNavigationPropertyChanged("Pedido");
+                }
+            }
+        }
+
+        private SKUEmpresa _sKUEmpresa;
+        [DataMember]
+        public SKUEmpresa SKUEmpresa
+        {
+            get { return _sKUEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_sKUEmpresa, value))
+                {
+                    var previousValue = _sKUEmpresa;
+                    _sKUEmpresa = value;
+                    FixupSKUEmpresa(previousValue);
+                    OnNavigationPropertyChanged("SKUEmpresa");
+                }
+            }
+        }
+
+        private TrackableCollection<RemitoLinea> _remitoLineasAbastecidas;
+        [DataMember]
+        public TrackableCollection<RemitoLinea> RemitoLineasAbastecidas
+        {
+            get
+            {
+                if (_remitoLineasAbastecidas == null)
+                {
+                    _remitoLineasAbastecidas = new TrackableCollection<RemitoLinea>();
+                    _remitoLineasAbastecidas.CollectionChanged += FixupRemitoLineasAbastecidas;
+                }
+                return _remitoLineasAbastecidas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_remitoLineasAbastecidas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_remitoLineasAbastecidas != null) _remitoLineasAbastecidas.CollectionChanged -= FixupRemitoLineasAbastecidas;
+                    _remitoLineasAbastecidas = value;
+                    if (_remitoLineasAbastecidas != null) _remitoLineasAbastecidas.CollectionChanged += FixupRemitoLineasAbastecidas;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("RemitoLineasAbastecidas");
                 }
             }
         }
@@ -279,6 +324,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Pedido = null;
+            SKUEmpresa = null;
+            RemitoLineasAbastecidas.Clear();
         }
 
         #endregion
@@ -301,6 +348,44 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("Pedido", previousValue);
                 if (Pedido != null && !Pedido.ChangeTracker.ChangeTrackingEnabled) Pedido.StartTracking();
             }
+        }
+
+        private void FixupSKUEmpresa(SKUEmpresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SKUEmpresa != null)
+            {
+                IDSKUEmpresa = SKUEmpresa.IDSKUEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SKUEmpresa") && ChangeTracker.OriginalValues["SKUEmpresa"] == SKUEmpresa)
+                    ChangeTracker.OriginalValues.Remove("SKUEmpresa");
+                else
+                    ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
+                if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled) SKUEmpresa.StartTracking();
+            }
+        }
+
+        private void FixupRemitoLineasAbastecidas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (RemitoLinea item in e.NewItems)
+                {
+                    item.PedidoSKUAbastece = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("RemitoLineasAbastecidas", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (RemitoLinea item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.PedidoSKUAbastece, this)) item.PedidoSKUAbastece = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("RemitoLineasAbastecidas", item);
+                }
         }
 
         #endregion

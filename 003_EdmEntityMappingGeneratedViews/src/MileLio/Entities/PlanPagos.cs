@@ -116,8 +116,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDTarjetaCredito;
+        [DataMember]
+        public long? IDTarjetaCredito
+        {
+            get { return _iDTarjetaCredito; }
+            set
+            {
+                if (_iDTarjetaCredito != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTarjetaCredito", _iDTarjetaCredito);
+                    if (!IsDeserializing && TarjetaCredito != null && TarjetaCredito.IDTarjetaCredito != value) TarjetaCredito = null;
+                    _iDTarjetaCredito = value;
+                    OnPropertyChanged("IDTarjetaCredito");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TarjetaCredito _tarjetaCredito;
+        [DataMember]
+        public TarjetaCredito TarjetaCredito
+        {
+            get { return _tarjetaCredito; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaCredito, value))
+                {
+                    var previousValue = _tarjetaCredito;
+                    _tarjetaCredito = value;
+                    FixupTarjetaCredito(previousValue);
+                    OnNavigationPropertyChanged("TarjetaCredito");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -180,10 +214,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TarjetaCredito = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTarjetaCredito(TarjetaCredito previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TarjetaCredito != null)
+            {
+                IDTarjetaCredito = TarjetaCredito.IDTarjetaCredito;
+            }
+            else
+            {
+                IDTarjetaCredito = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaCredito") && ChangeTracker.OriginalValues["TarjetaCredito"] == TarjetaCredito)
+                    ChangeTracker.OriginalValues.Remove("TarjetaCredito");
+                else
+                    ChangeTracker.RecordOriginalValue("TarjetaCredito", previousValue);
+                if (TarjetaCredito != null && !TarjetaCredito.ChangeTracker.ChangeTrackingEnabled) TarjetaCredito.StartTracking();
+            }
+        }
 
         #endregion
 

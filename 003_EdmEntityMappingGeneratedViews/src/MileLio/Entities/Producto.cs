@@ -477,6 +477,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<ProductoEmpresa> _productosEmpresa;
+        [DataMember]
+        public TrackableCollection<ProductoEmpresa> ProductosEmpresa
+        {
+            get
+            {
+                if (_productosEmpresa == null)
+                {
+                    _productosEmpresa = new TrackableCollection<ProductoEmpresa>();
+                    _productosEmpresa.CollectionChanged += FixupProductosEmpresa;
+                }
+                return _productosEmpresa;
+            }
+            set
+            {
+                if (!ReferenceEquals(_productosEmpresa, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_productosEmpresa != null) _productosEmpresa.CollectionChanged -= FixupProductosEmpresa;
+                    _productosEmpresa = value;
+                    if (_productosEmpresa != null) _productosEmpresa.CollectionChanged += FixupProductosEmpresa;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ProductosEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -548,6 +575,7 @@ namespace MileLio.Entities
             ProductoSustituto = null;
             ValoresCategoria.Clear();
             SKUs.Clear();
+            ProductosEmpresa.Clear();
         }
 
         #endregion
@@ -751,6 +779,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Producto, this)) item.Producto = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                }
+        }
+
+        private void FixupProductosEmpresa(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ProductoEmpresa item in e.NewItems)
+                {
+                    item.Producto = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("ProductosEmpresa", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ProductoEmpresa item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Producto, this)) item.Producto = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("ProductosEmpresa", item);
                 }
         }
 

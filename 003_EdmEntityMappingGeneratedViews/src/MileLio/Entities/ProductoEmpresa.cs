@@ -264,6 +264,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCuentaContableVentas;
+        [DataMember]
+        public long? IDCuentaContableVentas
+        {
+            get { return _iDCuentaContableVentas; }
+            set
+            {
+                if (_iDCuentaContableVentas != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCuentaContableVentas", _iDCuentaContableVentas);
+                    if (!IsDeserializing && CuentaContableVentas != null && CuentaContableVentas.IDCuentaContable != value) CuentaContableVentas = null;
+                    _iDCuentaContableVentas = value;
+                    OnPropertyChanged("IDCuentaContableVentas");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -331,6 +348,23 @@ namespace MileLio.Entities
                     _empresa = value;
                     FixupEmpresa(previousValue);
                     OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
+        private CuentaContable _cuentaContableVentas;
+        [DataMember]
+        public CuentaContable CuentaContableVentas
+        {
+            get { return _cuentaContableVentas; }
+            set
+            {
+                if (!ReferenceEquals(_cuentaContableVentas, value))
+                {
+                    var previousValue = _cuentaContableVentas;
+                    _cuentaContableVentas = value;
+                    FixupCuentaContableVentas(previousValue);
+                    OnNavigationPropertyChanged("CuentaContableVentas");
                 }
             }
         }
@@ -427,6 +461,7 @@ namespace MileLio.Entities
             Producto = null;
             Costo = null;
             Empresa = null;
+            CuentaContableVentas = null;
             SKUsEmpresa.Clear();
         }
 
@@ -457,8 +492,10 @@ namespace MileLio.Entities
         private void FixupProducto(Producto previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.ProductosEmpresa.Contains(this)) previousValue.ProductosEmpresa.Remove(this);
             if (Producto != null)
             {
+                if (!Producto.ProductosEmpresa.Contains(this)) Producto.ProductosEmpresa.Add(this);
                 IDProducto = Producto.IDProducto;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
@@ -510,6 +547,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Empresa", previousValue);
                 if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
+
+        private void FixupCuentaContableVentas(CuentaContable previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CuentaContableVentas != null)
+            {
+                IDCuentaContableVentas = CuentaContableVentas.IDCuentaContable;
+            }
+            else
+            {
+                IDCuentaContableVentas = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CuentaContableVentas") && ChangeTracker.OriginalValues["CuentaContableVentas"] == CuentaContableVentas)
+                    ChangeTracker.OriginalValues.Remove("CuentaContableVentas");
+                else
+                    ChangeTracker.RecordOriginalValue("CuentaContableVentas", previousValue);
+                if (CuentaContableVentas != null && !CuentaContableVentas.ChangeTracker.ChangeTrackingEnabled) CuentaContableVentas.StartTracking();
             }
         }
 

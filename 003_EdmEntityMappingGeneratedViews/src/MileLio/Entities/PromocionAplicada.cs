@@ -180,8 +180,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDFactura;
+        [DataMember]
+        public long? IDFactura
+        {
+            get { return _iDFactura; }
+            set
+            {
+                if (_iDFactura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFactura", _iDFactura);
+                    if (!IsDeserializing && Factura != null && Factura.IDDocumento != value) Factura = null;
+                    _iDFactura = value;
+                    OnPropertyChanged("IDFactura");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Factura _factura;
+        [DataMember]
+        public Factura Factura
+        {
+            get { return _factura; }
+            set
+            {
+                if (!ReferenceEquals(_factura, value))
+                {
+                    var previousValue = _factura;
+                    _factura = value;
+                    FixupFactura(previousValue);
+                    OnNavigationPropertyChanged("Factura");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -244,10 +278,34 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Factura = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupFactura(Factura previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.PromocionesAplicadas.Contains(this)) previousValue.PromocionesAplicadas.Remove(this);
+            if (Factura != null)
+            {
+                if (!Factura.PromocionesAplicadas.Contains(this)) Factura.PromocionesAplicadas.Add(this);
+                IDFactura = Factura.IDDocumento;
+            }
+            else
+            {
+                IDFactura = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Factura") && ChangeTracker.OriginalValues["Factura"] == Factura)
+                    ChangeTracker.OriginalValues.Remove("Factura");
+                else
+                    ChangeTracker.RecordOriginalValue("Factura", previousValue);
+                if (Factura != null && !Factura.ChangeTracker.ChangeTrackingEnabled) Factura.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -149,6 +149,38 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal? _ptajeComision;
+        [DataMember]
+        public decimal? PtajeComision
+        {
+            get { return _ptajeComision; }
+            set
+            {
+                if (_ptajeComision != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PtajeComision", _ptajeComision);
+                    _ptajeComision = value;
+                    OnPropertyChanged("PtajeComision");
+                }
+            }
+        }
+
+        private decimal? _ptajePagaTercero;
+        [DataMember]
+        public decimal? PtajePagaTercero
+        {
+            get { return _ptajePagaTercero; }
+            set
+            {
+                if (_ptajePagaTercero != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PtajePagaTercero", _ptajePagaTercero);
+                    _ptajePagaTercero = value;
+                    OnPropertyChanged("PtajePagaTercero");
+                }
+            }
+        }
+
         private long? _iDPromocion;
         [DataMember]
         public long? IDPromocion

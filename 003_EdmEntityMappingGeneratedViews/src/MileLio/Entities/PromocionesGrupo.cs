@@ -318,5 +318,11 @@ namespace MileLio.Entities
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
+
+        public TipoPromocionComision TipoPromocionComision
+        {
+            get { return (TipoPromocionComision)tTipoPromocionComision; }
+            set { tTipoPromocionComision = (int)value; }
+        }
     }
 }

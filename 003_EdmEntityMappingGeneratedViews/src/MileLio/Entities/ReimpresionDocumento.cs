@@ -100,8 +100,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDDocumento;
+        [DataMember]
+        public long IDDocumento
+        {
+            get { return _iDDocumento; }
+            set
+            {
+                if (_iDDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDocumento", _iDDocumento);
+                    if (!IsDeserializing && Documento != null && Documento.IDDocumento != value) Documento = null;
+                    _iDDocumento = value;
+                    OnPropertyChanged("IDDocumento");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Documento _documento;
+        [DataMember]
+        public Documento Documento
+        {
+            get { return _documento; }
+            set
+            {
+                if (!ReferenceEquals(_documento, value))
+                {
+                    var previousValue = _documento;
+                    _documento = value;
+                    FixupDocumento(previousValue);
+                    OnNavigationPropertyChanged("Documento");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -164,10 +198,30 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Documento = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupDocumento(Documento previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.ReimpresionesDocumentos.Contains(this)) previousValue.ReimpresionesDocumentos.Remove(this);
+            if (Documento != null)
+            {
+                if (!Documento.ReimpresionesDocumentos.Contains(this)) Documento.ReimpresionesDocumentos.Add(this);
+                IDDocumento = Documento.IDDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Documento") && ChangeTracker.OriginalValues["Documento"] == Documento)
+                    ChangeTracker.OriginalValues.Remove("Documento");
+                else
+                    ChangeTracker.RecordOriginalValue("Documento", previousValue);
+                if (Documento != null && !Documento.ChangeTracker.ChangeTrackingEnabled) Documento.StartTracking();
+            }
+        }
 
         #endregion
 

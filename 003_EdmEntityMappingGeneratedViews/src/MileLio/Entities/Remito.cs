@@ -184,6 +184,7 @@ namespace MileLio.Entities
                 if (_iDPedido != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDPedido", _iDPedido);
+                    if (!IsDeserializing && Pedido != null && Pedido.IDDocumento != value) Pedido = null;
                     _iDPedido = value;
                     OnPropertyChanged("IDPedido");
                 }
@@ -237,6 +238,23 @@ namespace MileLio.Entities
                     if (!IsDeserializing && Factura != null && Factura.IDDocumento != value) Factura = null;
                     _iDFactura = value;
                     OnPropertyChanged("IDFactura");
+                }
+            }
+        }
+
+        private long? _iDDireccionDestino;
+        [DataMember]
+        public long? IDDireccionDestino
+        {
+            get { return _iDDireccionDestino; }
+            set
+            {
+                if (_iDDireccionDestino != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDireccionDestino", _iDDireccionDestino);
+                    if (!IsDeserializing && DireccionDestino != null && DireccionDestino.IDDireccion != value) DireccionDestino = null;
+                    _iDDireccionDestino = value;
+                    OnPropertyChanged("IDDireccionDestino");
                 }
             }
         }
@@ -312,6 +330,40 @@ namespace MileLio.Entities
             }
         }
 
+        private Pedido _pedido;
+        [DataMember]
+        public Pedido Pedido
+        {
+            get { return _pedido; }
+            set
+            {
+                if (!ReferenceEquals(_pedido, value))
+                {
+                    var previousValue = _pedido;
+                    _pedido = value;
+                    FixupPedido(previousValue);
+                    OnNavigationPropertyChanged("Pedido");
+                }
+            }
+        }
+
+        private Direccion _direccionDestino;
+        [DataMember]
+        public Direccion DireccionDestino
+        {
+            get { return _direccionDestino; }
+            set
+            {
+                if (!ReferenceEquals(_direccionDestino, value))
+                {
+                    var previousValue = _direccionDestino;
+                    _direccionDestino = value;
+                    FixupDireccionDestino(previousValue);
+                    OnNavigationPropertyChanged("DireccionDestino");
+                }
+            }
+        }
+
         private TrackableCollection<RemitoLinea> _lineas;
         [DataMember]
         public TrackableCollection<RemitoLinea> Lineas
@@ -349,6 +401,8 @@ namespace MileLio.Entities
             DepositoDestino = null;
             DepositoOrigen = null;
             Factura = null;
+            Pedido = null;
+            DireccionDestino = null;
             Lineas.Clear();
         }
 
@@ -436,6 +490,46 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Factura", previousValue);
                 if (Factura != null && !Factura.ChangeTracker.ChangeTrackingEnabled) Factura.StartTracking();
+            }
+        }
+
+        private void FixupPedido(Pedido previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Remitos.Contains(this)) previousValue.Remitos.Remove(this);
+            if (Pedido != null)
+            {
+                if (!Pedido.Remitos.Contains(this)) Pedido.Remitos.Add(this);
+                IDPedido = Pedido.IDDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Pedido") && ChangeTracker.OriginalValues["Pedido"] == Pedido)
+                    ChangeTracker.OriginalValues.Remove("Pedido");
+                else
+                    ChangeTracker.RecordOriginalValue("Pedido", previousValue);
+                if (Pedido != null && !Pedido.ChangeTracker.ChangeTrackingEnabled) Pedido.StartTracking();
+            }
+        }
+
+        private void FixupDireccionDestino(Direccion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (DireccionDestino != null)
+            {
+                IDDireccionDestino = DireccionDestino.IDDireccion;
+            }
+            else
+            {
+                IDDireccionDestino = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("DireccionDestino") && ChangeTracker.OriginalValues["DireccionDestino"] == DireccionDestino)
+                    ChangeTracker.OriginalValues.Remove("DireccionDestino");
+                else
+                    ChangeTracker.RecordOriginalValue("DireccionDestino", previousValue);
+                if (DireccionDestino != null && !DireccionDestino.ChangeTracker.ChangeTrackingEnabled) DireccionDestino.StartTracking();
             }
         }
 

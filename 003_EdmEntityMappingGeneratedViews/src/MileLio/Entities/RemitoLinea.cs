@@ -224,6 +224,7 @@ namespace MileLio.Entities
                 if (_iDPedidoSKUAbastece != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDPedidoSKUAbastece", _iDPedidoSKUAbastece);
+                    if (!IsDeserializing && PedidoSKUAbastece != null && PedidoSKUAbastece.IDPedidoProducto != value) PedidoSKUAbastece = null;
                     _iDPedidoSKUAbastece = value;
                     OnPropertyChanged("IDPedidoSKUAbastece");
                 }
@@ -263,6 +264,23 @@ namespace MileLio.Entities
                     _sKUEmpresa = value;
                     FixupSKUEmpresa(previousValue);
                     OnNavigationPropertyChanged("SKUEmpresa");
+                }
+            }
+        }
+
+        private PedidoSKU _pedidoSKUAbastece;
+        [DataMember]
+        public PedidoSKU PedidoSKUAbastece
+        {
+            get { return _pedidoSKUAbastece; }
+            set
+            {
+                if (!ReferenceEquals(_pedidoSKUAbastece, value))
+                {
+                    var previousValue = _pedidoSKUAbastece;
+                    _pedidoSKUAbastece = value;
+                    FixupPedidoSKUAbastece(previousValue);
+                    OnNavigationPropertyChanged("PedidoSKUAbastece");
                 }
             }
         }
@@ -330,6 +348,7 @@ namespace MileLio.Entities
         {
             Remito = null;
             SKUEmpresa = null;
+            PedidoSKUAbastece = null;
         }
 
         #endregion
@@ -368,6 +387,25 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
                 if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled) SKUEmpresa.StartTracking();
+            }
+        }
+
+        private void FixupPedidoSKUAbastece(PedidoSKU previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.RemitoLineasAbastecidas.Contains(this)) previousValue.RemitoLineasAbastecidas.Remove(this);
+            if (PedidoSKUAbastece != null)
+            {
+                if (!PedidoSKUAbastece.RemitoLineasAbastecidas.Contains(this)) PedidoSKUAbastece.RemitoLineasAbastecidas.Add(this);
+                IDPedidoSKUAbastece = PedidoSKUAbastece.IDPedidoProducto;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("PedidoSKUAbastece") && ChangeTracker.OriginalValues["PedidoSKUAbastece"] == PedidoSKUAbastece)
+                    ChangeTracker.OriginalValues.Remove("PedidoSKUAbastece");
+                else
+                    ChangeTracker.RecordOriginalValue("PedidoSKUAbastece", previousValue);
+                if (PedidoSKUAbastece != null && !PedidoSKUAbastece.ChangeTracker.ChangeTrackingEnabled) PedidoSKUAbastece.StartTracking();
             }
         }
 

@@ -227,6 +227,7 @@ namespace MileLio.Entities
                 if (_iDEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing && Empresa != null && Empresa.IDEmpresa != value) Empresa = null;
                     _iDEmpresa = value;
                     OnPropertyChanged("IDEmpresa");
                 }
@@ -355,6 +356,23 @@ namespace MileLio.Entities
             }
         }
 
+        private Empresa _empresa;
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = _empresa;
+                    _empresa = value;
+                    FixupEmpresa(previousValue);
+                    OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
         private TrackableCollection<CodigoBarra> _codigosBarras;
         [DataMember]
         public TrackableCollection<CodigoBarra> CodigosBarras
@@ -449,6 +467,7 @@ namespace MileLio.Entities
             SKU = null;
             Calidad = null;
             Costo = null;
+            Empresa = null;
             CodigosBarras.Clear();
         }
 
@@ -574,6 +593,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Costo", previousValue);
                 if (Costo != null && !Costo.ChangeTracker.ChangeTrackingEnabled) Costo.StartTracking();
+            }
+        }
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            else
+            {
+                IDEmpresa = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa") && ChangeTracker.OriginalValues["Empresa"] == Empresa)
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                else
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
             }
         }
 

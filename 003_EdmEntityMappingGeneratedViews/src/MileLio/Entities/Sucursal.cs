@@ -398,6 +398,87 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<Caja> _cajas;
+        [DataMember]
+        public TrackableCollection<Caja> Cajas
+        {
+            get
+            {
+                if (_cajas == null)
+                {
+                    _cajas = new TrackableCollection<Caja>();
+                    _cajas.CollectionChanged += FixupCajas;
+                }
+                return _cajas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_cajas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_cajas != null) _cajas.CollectionChanged -= FixupCajas;
+                    _cajas = value;
+                    if (_cajas != null) _cajas.CollectionChanged += FixupCajas;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Cajas");
+                }
+            }
+        }
+
+        private TrackableCollection<SucursalEmpleadosFijos> _empleadosFijos;
+        [DataMember]
+        public TrackableCollection<SucursalEmpleadosFijos> EmpleadosFijos
+        {
+            get
+            {
+                if (_empleadosFijos == null)
+                {
+                    _empleadosFijos = new TrackableCollection<SucursalEmpleadosFijos>();
+                    _empleadosFijos.CollectionChanged += FixupEmpleadosFijos;
+                }
+                return _empleadosFijos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleadosFijos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_empleadosFijos != null) _empleadosFijos.CollectionChanged -= FixupEmpleadosFijos;
+                    _empleadosFijos = value;
+                    if (_empleadosFijos != null) _empleadosFijos.CollectionChanged += FixupEmpleadosFijos;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EmpleadosFijos");
+                }
+            }
+        }
+
+        private TrackableCollection<SucursalEmpleadosVar> _empleadosVar;
+        [DataMember]
+        public TrackableCollection<SucursalEmpleadosVar> EmpleadosVar
+        {
+            get
+            {
+                if (_empleadosVar == null)
+                {
+                    _empleadosVar = new TrackableCollection<SucursalEmpleadosVar>();
+                    _empleadosVar.CollectionChanged += FixupEmpleadosVar;
+                }
+                return _empleadosVar;
+            }
+            set
+            {
+                if (!ReferenceEquals(_empleadosVar, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_empleadosVar != null) _empleadosVar.CollectionChanged -= FixupEmpleadosVar;
+                    _empleadosVar = value;
+                    if (_empleadosVar != null) _empleadosVar.CollectionChanged += FixupEmpleadosVar;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("EmpleadosVar");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -465,6 +546,9 @@ namespace MileLio.Entities
             ListasPrecios.Clear();
             Depositos.Clear();
             POSs.Clear();
+            Cajas.Clear();
+            EmpleadosFijos.Clear();
+            EmpleadosVar.Clear();
         }
 
         #endregion
@@ -591,6 +675,69 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("POSs", item);
+                }
+        }
+
+        private void FixupCajas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (Caja item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Cajas", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (Caja item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Cajas", item);
+                }
+        }
+
+        private void FixupEmpleadosFijos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (SucursalEmpleadosFijos item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("EmpleadosFijos", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (SucursalEmpleadosFijos item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosFijos", item);
+                }
+        }
+
+        private void FixupEmpleadosVar(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (SucursalEmpleadosVar item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("EmpleadosVar", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (SucursalEmpleadosVar item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosVar", item);
                 }
         }
 

@@ -126,6 +126,7 @@ namespace MileLio.Entities
                 if (_iDSucursal != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing && Sucursal != null && Sucursal.IDSucursal != value) Sucursal = null;
                     _iDSucursal = value;
                     OnPropertyChanged("IDSucursal");
                 }
@@ -182,6 +183,23 @@ namespace MileLio.Entities
 
         #endregion
         #region Navigation Properties
+
+        private Sucursal _sucursal;
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = _sucursal;
+                    _sucursal = value;
+                    FixupSucursal(previousValue);
+                    OnNavigationPropertyChanged("Sucursal");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -244,10 +262,34 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Sucursal = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.EmpleadosVar.Contains(this)) previousValue.EmpleadosVar.Remove(this);
+            if (Sucursal != null)
+            {
+                if (!Sucursal.EmpleadosVar.Contains(this)) Sucursal.EmpleadosVar.Add(this);
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            else
+            {
+                IDSucursal = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal") && ChangeTracker.OriginalValues["Sucursal"] == Sucursal)
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                else
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled) Sucursal.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -290,5 +290,10 @@ namespace MileLio.Entities
          /// Los medios de pago base del sistema, por su código (tMedioPago).
          /// </summary>
          public enum TIPO_MEDIO_PAGO : short { EFECTIVO, TARJETA_CREDITO, CHEQUE, VALE, TARJETA_FIDELIZACION, EXTERNO }
+         public MileLio.Commons.Utils.TipoMPago TipoMPago
+         {
+             get { return (MileLio.Commons.Utils.TipoMPago)tMedioPago; }
+             set { tMedioPago = (short)value; }
+         }
     }
 }
