@@ -18,6 +18,8 @@ namespace MileLio.Commons.Utils
         /// </summary>
         public static DateTime? GetDateFloor(DateTime? fecha) { return fecha == null ? (DateTime?)null : fecha.Value.Date; }
 
+        public static DateTime GetDateFloor(DateTime fecha) { return fecha.Date; }
+
         /// <summary>
         /// Comienzo del día de la fecha, o la menor fecha que guarda la base si no hay fecha.
         /// </summary>

@@ -116,9 +116,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDSucursal;
+        private long _iDSucursal;
         [DataMember]
-        public long? IDSucursal
+        public long IDSucursal
         {
             get { return _iDSucursal; }
             set
@@ -244,10 +244,6 @@ namespace MileLio.Entities
             {
                 if (!Sucursal.Cajas.Contains(this)) Sucursal.Cajas.Add(this);
                 IDSucursal = Sucursal.IDSucursal;
-            }
-            else
-            {
-                IDSucursal = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal? _descuento;
+        private double? _descuento;
         [DataMember]
-        public decimal? Descuento
+        public double? Descuento
         {
             get { return _descuento; }
             set

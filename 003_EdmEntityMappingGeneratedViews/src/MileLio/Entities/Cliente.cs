@@ -183,9 +183,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDSucursalCreacion;
+        private long? _iDSucursalCreacion;
         [DataMember]
-        public long IDSucursalCreacion
+        public long? IDSucursalCreacion
         {
             get { return _iDSucursalCreacion; }
             set
@@ -460,6 +460,10 @@ namespace MileLio.Entities
             if (SucursalCreacion != null)
             {
                 IDSucursalCreacion = SucursalCreacion.IDSucursal;
+            }
+            else
+            {
+                IDSucursalCreacion = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

@@ -132,9 +132,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _muevePorAuxSucursal;
+        private bool _muevePorAuxSucursal;
         [DataMember]
-        public string MuevePorAuxSucursal
+        public bool MuevePorAuxSucursal
         {
             get { return _muevePorAuxSucursal; }
             set
@@ -148,9 +148,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _muevePorCCSucursal;
+        private bool _muevePorCCSucursal;
         [DataMember]
-        public string MuevePorCCSucursal
+        public bool MuevePorCCSucursal
         {
             get { return _muevePorCCSucursal; }
             set
@@ -180,9 +180,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _numeroAuxiliar;
+        private string _numeroAuxiliar;
         [DataMember]
-        public long? NumeroAuxiliar
+        public string NumeroAuxiliar
         {
             get { return _numeroAuxiliar; }
             set
@@ -196,9 +196,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _numeroCentroCostos;
+        private string _numeroCentroCostos;
         [DataMember]
-        public long NumeroCentroCostos
+        public string NumeroCentroCostos
         {
             get { return _numeroCentroCostos; }
             set
@@ -228,9 +228,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _netearCuenta;
+        private bool _netearCuenta;
         [DataMember]
-        public string NetearCuenta
+        public bool NetearCuenta
         {
             get { return _netearCuenta; }
             set

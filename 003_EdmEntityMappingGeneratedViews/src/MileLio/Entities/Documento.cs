@@ -235,9 +235,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDEmpresa;
+        private long _iDEmpresa;
         [DataMember]
-        public long? IDEmpresa
+        public long IDEmpresa
         {
             get { return _iDEmpresa; }
             set
@@ -649,10 +649,6 @@ namespace MileLio.Entities
             if (Empresa != null)
             {
                 IDEmpresa = Empresa.IDEmpresa;
-            }
-            else
-            {
-                IDEmpresa = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

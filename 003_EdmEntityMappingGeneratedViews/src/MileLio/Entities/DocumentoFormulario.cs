@@ -165,9 +165,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _nroVia;
+        private int _nroVia;
         [DataMember]
-        public string NroVia
+        public int NroVia
         {
             get { return _nroVia; }
             set

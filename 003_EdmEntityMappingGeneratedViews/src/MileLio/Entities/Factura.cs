@@ -61,9 +61,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _descuentoTotalPorcentaje;
+        private double _descuentoTotalPorcentaje;
         [DataMember]
-        public decimal DescuentoTotalPorcentaje
+        public double DescuentoTotalPorcentaje
         {
             get { return _descuentoTotalPorcentaje; }
             set
@@ -303,9 +303,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal? _totalImpuestos;
+        private decimal _totalImpuestos;
         [DataMember]
-        public decimal? TotalImpuestos
+        public decimal TotalImpuestos
         {
             get { return _totalImpuestos; }
             set

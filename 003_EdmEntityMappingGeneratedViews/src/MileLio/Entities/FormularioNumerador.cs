@@ -132,9 +132,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _ultimoNumeroImpreso;
+        private long? _ultimoNumeroImpreso;
         [DataMember]
-        public string UltimoNumeroImpreso
+        public long? UltimoNumeroImpreso
         {
             get { return _ultimoNumeroImpreso; }
             set

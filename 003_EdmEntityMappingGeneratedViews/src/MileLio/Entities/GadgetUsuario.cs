@@ -148,9 +148,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _pagina;
+        private int _pagina;
         [DataMember]
-        public string Pagina
+        public int Pagina
         {
             get { return _pagina; }
             set

@@ -132,9 +132,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _img;
+        private byte[] _img;
         [DataMember]
-        public string Img
+        public byte[] Img
         {
             get { return _img; }
             set
@@ -164,9 +164,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _thumbnail;
+        private byte[] _thumbnail;
         [DataMember]
-        public string Thumbnail
+        public byte[] Thumbnail
         {
             get { return _thumbnail; }
             set

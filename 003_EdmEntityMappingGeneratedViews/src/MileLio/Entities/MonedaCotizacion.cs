@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _compra;
+        private decimal _compra;
         [DataMember]
-        public string Compra
+        public decimal Compra
         {
             get { return _compra; }
             set
@@ -133,9 +133,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _venta;
+        private decimal _venta;
         [DataMember]
-        public string Venta
+        public decimal Venta
         {
             get { return _venta; }
             set

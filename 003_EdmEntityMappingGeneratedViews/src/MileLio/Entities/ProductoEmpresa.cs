@@ -214,9 +214,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _costoNivelProducto;
+        private bool _costoNivelProducto;
         [DataMember]
-        public decimal CostoNivelProducto
+        public bool CostoNivelProducto
         {
             get { return _costoNivelProducto; }
             set

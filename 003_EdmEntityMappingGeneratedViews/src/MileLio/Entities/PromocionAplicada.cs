@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _descuentoAplicado;
+        private decimal? _descuentoAplicado;
         [DataMember]
-        public decimal DescuentoAplicado
+        public decimal? DescuentoAplicado
         {
             get { return _descuentoAplicado; }
             set
@@ -164,9 +164,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _ptajePagaTercero;
+        private decimal? _ptajePagaTercero;
         [DataMember]
-        public decimal PtajePagaTercero
+        public decimal? PtajePagaTercero
         {
             get { return _ptajePagaTercero; }
             set

@@ -181,9 +181,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDPromocion;
+        private long _iDPromocion;
         [DataMember]
-        public long? IDPromocion
+        public long IDPromocion
         {
             get { return _iDPromocion; }
             set
@@ -309,10 +309,6 @@ namespace MileLio.Entities
             if (Promocion != null)
             {
                 IDPromocion = Promocion.IDPromocion;
-            }
-            else
-            {
-                IDPromocion = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

@@ -148,9 +148,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _numRegImpositivo;
+        private long? _numRegImpositivo;
         [DataMember]
-        public string NumRegImpositivo
+        public long? NumRegImpositivo
         {
             get { return _numRegImpositivo; }
             set

@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _layout;
+        private byte[] _layout;
         [DataMember]
-        public string Layout
+        public byte[] Layout
         {
             get { return _layout; }
             set

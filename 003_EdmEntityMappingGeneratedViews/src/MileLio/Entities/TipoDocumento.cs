@@ -164,9 +164,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _cantViasImprimir;
+        private int _cantViasImprimir;
         [DataMember]
-        public long CantViasImprimir
+        public int CantViasImprimir
         {
             get { return _cantViasImprimir; }
             set

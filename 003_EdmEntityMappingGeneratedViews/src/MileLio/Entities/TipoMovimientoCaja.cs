@@ -148,9 +148,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _internoSistema;
+        private bool _internoSistema;
         [DataMember]
-        public string InternoSistema
+        public bool InternoSistema
         {
             get { return _internoSistema; }
             set

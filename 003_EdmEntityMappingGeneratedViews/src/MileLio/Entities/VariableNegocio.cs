@@ -196,9 +196,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _validoDesde;
+        private DateTime? _validoDesde;
         [DataMember]
-        public string ValidoDesde
+        public DateTime? ValidoDesde
         {
             get { return _validoDesde; }
             set
@@ -212,9 +212,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _validoHasta;
+        private DateTime? _validoHasta;
         [DataMember]
-        public string ValidoHasta
+        public DateTime? ValidoHasta
         {
             get { return _validoHasta; }
             set
