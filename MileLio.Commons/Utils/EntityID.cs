@@ -12,6 +12,19 @@ namespace MileLio.Commons.Utils
             ID = id;
         }
 
+        /// <summary>
+        /// Un EntityID se usa donde se espera el ID y viceversa.
+        /// </summary>
+        public static implicit operator long(EntityID<T> entityID)
+        {
+            return entityID.ID;
+        }
+
+        public static implicit operator EntityID<T>(long id)
+        {
+            return new EntityID<T>(id);
+        }
+
         public override bool Equals(object obj)
         {
             return obj is EntityID<T> && ((EntityID<T>)obj).ID == ID;

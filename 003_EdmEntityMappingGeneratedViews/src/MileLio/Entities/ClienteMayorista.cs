@@ -13,9 +13,9 @@ namespace MileLio.Entities
     {
         #region Primitive Properties
 
-        private long _prioridadEntrega;
+        private int? _prioridadEntrega;
         [DataMember]
-        public long PrioridadEntrega
+        public int? PrioridadEntrega
         {
             get { return _prioridadEntrega; }
             set

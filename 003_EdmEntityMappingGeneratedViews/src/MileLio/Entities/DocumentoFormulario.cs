@@ -133,9 +133,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _numeroPreImp;
+        private long _numeroPreImp;
         [DataMember]
-        public long? NumeroPreImp
+        public long NumeroPreImp
         {
             get { return _numeroPreImp; }
             set

@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _defineSKU;
+        private bool _defineSKU;
         [DataMember]
-        public string DefineSKU
+        public bool DefineSKU
         {
             get { return _defineSKU; }
             set

@@ -327,9 +327,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _descuentoPromoReglas;
+        private double _descuentoPromoReglas;
         [DataMember]
-        public decimal DescuentoPromoReglas
+        public double DescuentoPromoReglas
         {
             get { return _descuentoPromoReglas; }
             set

@@ -148,9 +148,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _manual;
+        private bool _manual;
         [DataMember]
-        public string Manual
+        public bool Manual
         {
             get { return _manual; }
             set

@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _finalizada;
+        private bool _finalizada;
         [DataMember]
-        public string Finalizada
+        public bool Finalizada
         {
             get { return _finalizada; }
             set

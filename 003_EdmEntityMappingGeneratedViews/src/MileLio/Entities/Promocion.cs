@@ -148,9 +148,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDEmpresa;
+        private long _iDEmpresa;
         [DataMember]
-        public long? IDEmpresa
+        public long IDEmpresa
         {
             get { return _iDEmpresa; }
             set

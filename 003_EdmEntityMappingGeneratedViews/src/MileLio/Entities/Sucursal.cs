@@ -197,9 +197,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _prioridadEntrega;
+        private int? _prioridadEntrega;
         [DataMember]
-        public long PrioridadEntrega
+        public int? PrioridadEntrega
         {
             get { return _prioridadEntrega; }
             set

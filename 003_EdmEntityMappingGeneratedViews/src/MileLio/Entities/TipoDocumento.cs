@@ -148,9 +148,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _calculaImpuestos;
+        private bool _calculaImpuestos;
         [DataMember]
-        public string CalculaImpuestos
+        public bool CalculaImpuestos
         {
             get { return _calculaImpuestos; }
             set
