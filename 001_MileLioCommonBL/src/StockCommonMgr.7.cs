@@ -480,22 +480,6 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// Remito con todo lo pendiente del pedido; con validarStock, falla si el depósito origen no tiene el stock de alguna línea.
-        /// </summary>
-        public Remito CrearRemitoDePedido(EntityID<Pedido> pedidoId, EntityID<TipoDocumento> tipoDoc, EntityID<Deposito> depositoOrigen, bool validarStock)
-        {
-            var remito = CrearRemitoDePedido(pedidoId, tipoDoc, depositoOrigen, createLineas: true);
-            if (!validarStock) return remito;
-
-            var stocks = GetConsultaStockSKUEmpresaEnDeposito(remito.Lineas.Select(x => new SKUEmpresaSelectionData { ID = x.IDSKUEmpresa }).ToList(),
-                depositoOrigen.ID, false);
-            foreach (var linea in remito.Lineas)
-                if (stocks.First(x => x.IDSkuEmpresa == linea.IDSKUEmpresa).CantDeposito < linea.CantidadEnviar)
-                    throw new BusinessException("No hay stock suficiente del SKU " + linea.IDSKUEmpresa + " en el depósito origen.");
-            return remito;
-        }
-
-        /// <summary>
         /// Crea y guarda un remito del pedido del item con las cantidades elegidas por talle.
         /// </summary>
         public void CrearRemitoDePedidoPorProductoItem(ServirPedidoPorProductoItem item, EntityID<TipoDocumento> tipodoc, EntityID<Deposito> depositoOrigen)
