@@ -73,7 +73,7 @@ namespace MileLio.Common.BL
                                                         {
                                                             var idMotivoAnulacion = ctx.EmptyMotivoReimpresionDocumentoSet.Select(x => x.IDMotivoReimpDoc).FirstOrDefault();
                                                             //si salta excepcion no importa, ya que lo maneja un supervisor.
-                                                            mgr.AnularFormulario(System.DateTime.Now, lastPrintedFromPrinter.Serie, ultimolImpresoEnSistemaNoAnulado + 1, ultimolImpresoEnSistemaNoAnulado + 1, new EntityID<MotivoReimpresionDocumento>(idMotivoAnulacion), new EntityID<FormularioNumerador>(mapeoImpresora.IDImpresoraVirtual.Value), pos.GetEntityID(), "ANULACION AUTOMATICA", null, false, true);
+                                                            mgr.AnularFormulario(System.DateTime.Now, lastPrintedFromPrinter.Serie, ultimolImpresoEnSistemaNoAnulado + 1, ultimolImpresoEnSistemaNoAnulado + 1, new EntityID<MotivoReimpresionDocumento>(idMotivoAnulacion), new EntityID<FormularioNumerador>(mapeoImpresora.IDImpresoraVirtual), pos.GetEntityID(), "ANULACION AUTOMATICA", null, false, true);
                                                         }
                                                     }
                                                     catch (System.Exception e2)

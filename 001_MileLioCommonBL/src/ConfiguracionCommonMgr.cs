@@ -13,7 +13,7 @@ namespace MileLio.Common.BL
     /// Configuración: parámetros por estructura (sucursal, empresa, grupo comercial), monedas, tablas
     /// maestras, imágenes, gadgets del usuario y extensiones (DLLs) del programa.
     /// </summary>
-    public class ConfiguracionCommonMgr : BLManager
+    public partial class ConfiguracionCommonMgr : BLManager
     {
         public ConfiguracionCommonMgr(MileLioEntities context, Usuario callerUser, Empresa empresa, Sucursal sucursal)
             : base(context, callerUser, empresa, sucursal)

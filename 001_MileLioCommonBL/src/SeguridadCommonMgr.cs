@@ -10,7 +10,7 @@ namespace MileLio.Common.BL
     /// <summary>
     /// Usuarios, autorizaciones, entradas/salidas y puesto de los empleados en las sucursales.
     /// </summary>
-    public class SeguridadCommonMgr : BLManager
+    public partial class SeguridadCommonMgr : BLManager
     {
         public SeguridadCommonMgr(MileLioEntities context, Usuario callerUser, Empresa empresa, Sucursal sucursal)
             : base(context, callerUser, empresa, sucursal)

@@ -8,7 +8,7 @@ namespace MileLio.Common.BL
     /// <summary>
     /// Búsqueda de sucursales.
     /// </summary>
-    public class SucursalCommonMgr : BLManager
+    public partial class SucursalCommonMgr : BLManager
     {
         public SucursalCommonMgr(MileLioEntities context, Usuario callerUser, Empresa empresa, Sucursal sucursal)
             : base(context, callerUser, empresa, sucursal)

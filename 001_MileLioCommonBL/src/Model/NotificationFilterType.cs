@@ -1,0 +1,10 @@
+namespace MileLio.Common
+{
+    /// <summary>
+    /// Qué notificaciones muestra una bandeja.
+    /// </summary>
+    public enum NotificationFilterType
+    {
+        ALL
+    }
+}
