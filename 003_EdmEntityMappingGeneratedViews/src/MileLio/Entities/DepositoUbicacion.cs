@@ -116,6 +116,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigoBarras;
+        [DataMember]
+        public string CodigoBarras
+        {
+            get { return _codigoBarras; }
+            set
+            {
+                if (_codigoBarras != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoBarras", _codigoBarras);
+                    _codigoBarras = value;
+                    OnPropertyChanged("CodigoBarras");
+                }
+            }
+        }
+
         private long? _iDDeposito;
         [DataMember]
         public long? IDDeposito

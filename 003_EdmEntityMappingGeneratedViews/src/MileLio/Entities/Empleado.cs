@@ -30,6 +30,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _empleadoHabilitado;
+        [DataMember]
+        public string EmpleadoHabilitado
+        {
+            get { return _empleadoHabilitado; }
+            set
+            {
+                if (_empleadoHabilitado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EmpleadoHabilitado", _empleadoHabilitado);
+                    _empleadoHabilitado = value;
+                    OnPropertyChanged("EmpleadoHabilitado");
+                }
+            }
+        }
+
+        private long _numeroEmpleado;
+        [DataMember]
+        public long NumeroEmpleado
+        {
+            get { return _numeroEmpleado; }
+            set
+            {
+                if (_numeroEmpleado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroEmpleado", _numeroEmpleado);
+                    _numeroEmpleado = value;
+                    OnPropertyChanged("NumeroEmpleado");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,86 @@ namespace MileLio.Entities
             }
         }
 
+        private DateTime? _fechaFin;
+        [DataMember]
+        public DateTime? FechaFin
+        {
+            get { return _fechaFin; }
+            set
+            {
+                if (_fechaFin != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaFin", _fechaFin);
+                    _fechaFin = value;
+                    OnPropertyChanged("FechaFin");
+                }
+            }
+        }
+
+        private DateTime _fechaInicio;
+        [DataMember]
+        public DateTime FechaInicio
+        {
+            get { return _fechaInicio; }
+            set
+            {
+                if (_fechaInicio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaInicio", _fechaInicio);
+                    _fechaInicio = value;
+                    OnPropertyChanged("FechaInicio");
+                }
+            }
+        }
+
+        private long _iDDeposito;
+        [DataMember]
+        public long IDDeposito
+        {
+            get { return _iDDeposito; }
+            set
+            {
+                if (_iDDeposito != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDeposito", _iDDeposito);
+                    _iDDeposito = value;
+                    OnPropertyChanged("IDDeposito");
+                }
+            }
+        }
+
+        private long? _iDDepositoUbicacion;
+        [DataMember]
+        public long? IDDepositoUbicacion
+        {
+            get { return _iDDepositoUbicacion; }
+            set
+            {
+                if (_iDDepositoUbicacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoUbicacion", _iDDepositoUbicacion);
+                    _iDDepositoUbicacion = value;
+                    OnPropertyChanged("IDDepositoUbicacion");
+                }
+            }
+        }
+
+        private long _iDUsuarioResponsable;
+        [DataMember]
+        public long IDUsuarioResponsable
+        {
+            get { return _iDUsuarioResponsable; }
+            set
+            {
+                if (_iDUsuarioResponsable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioResponsable", _iDUsuarioResponsable);
+                    _iDUsuarioResponsable = value;
+                    OnPropertyChanged("IDUsuarioResponsable");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

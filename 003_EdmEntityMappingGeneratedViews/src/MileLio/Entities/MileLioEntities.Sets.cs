@@ -3115,5 +3115,201 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
+        private ObjectQuery<Rol> _empty_rolSet;
+
+        #region EmptyRolSet
+        public ObjectQuery<Rol> EmptyRolSet
+        {
+            get
+            {
+                if ((_empty_rolSet == null))
+                {
+                    _empty_rolSet = base.CreateObjectSet<Rol>("RolSet");
+                }
+                return _empty_rolSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<Rol> _rolSet;
+
+        #region RolSet
+        public ObjectQuery<Rol> RolSet
+        {
+            get
+            {
+                if ((_rolSet == null))
+                {
+                    _rolSet = base.CreateObjectSet<Rol>("RolSet");
+                }
+                return _rolSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<ObjetivoSucursal> _empty_objetivoSucursalSet;
+
+        #region EmptyObjetivoSucursalSet
+        public ObjectQuery<ObjetivoSucursal> EmptyObjetivoSucursalSet
+        {
+            get
+            {
+                if ((_empty_objetivoSucursalSet == null))
+                {
+                    _empty_objetivoSucursalSet = base.CreateObjectSet<ObjetivoSucursal>("ObjetivoSucursalSet");
+                }
+                return _empty_objetivoSucursalSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<ObjetivoSucursal> _objetivoSucursalSet;
+
+        #region ObjetivoSucursalSet
+        public ObjectQuery<ObjetivoSucursal> ObjetivoSucursalSet
+        {
+            get
+            {
+                if ((_objetivoSucursalSet == null))
+                {
+                    _objetivoSucursalSet = base.CreateObjectSet<ObjetivoSucursal>("ObjetivoSucursalSet");
+                }
+                return _objetivoSucursalSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<VendedorMayorista> _empty_vendedorMayoristaSet;
+
+        #region EmptyVendedorMayoristaSet
+        public ObjectQuery<VendedorMayorista> EmptyVendedorMayoristaSet
+        {
+            get
+            {
+                if ((_empty_vendedorMayoristaSet == null))
+                {
+                    _empty_vendedorMayoristaSet = base.CreateObjectSet<VendedorMayorista>("VendedorMayoristaSet");
+                        _empty_vendedorMayoristaSet = _empty_vendedorMayoristaSet.Where("it.Borrado = false");
+                }
+                return _empty_vendedorMayoristaSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<VendedorMayorista> _vendedorMayoristaSet;
+
+        #region VendedorMayoristaSet
+        public ObjectQuery<VendedorMayorista> VendedorMayoristaSet
+        {
+            get
+            {
+                if ((_vendedorMayoristaSet == null))
+                {
+                    _vendedorMayoristaSet = base.CreateObjectSet<VendedorMayorista>("VendedorMayoristaSet");
+                        _vendedorMayoristaSet = _vendedorMayoristaSet.Where("it.Borrado = false");
+                }
+                return _vendedorMayoristaSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<StockCierre> _empty_stockCierreSet;
+
+        #region EmptyStockCierreSet
+        public ObjectQuery<StockCierre> EmptyStockCierreSet
+        {
+            get
+            {
+                if ((_empty_stockCierreSet == null))
+                {
+                    _empty_stockCierreSet = base.CreateObjectSet<StockCierre>("StockCierreSet");
+                }
+                return _empty_stockCierreSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<StockCierre> _stockCierreSet;
+
+        #region StockCierreSet
+        public ObjectQuery<StockCierre> StockCierreSet
+        {
+            get
+            {
+                if ((_stockCierreSet == null))
+                {
+                    _stockCierreSet = base.CreateObjectSet<StockCierre>("StockCierreSet");
+                }
+                return _stockCierreSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<InventarioSKU> _empty_inventarioSKUSet;
+
+        #region EmptyInventarioSKUSet
+        public ObjectQuery<InventarioSKU> EmptyInventarioSKUSet
+        {
+            get
+            {
+                if ((_empty_inventarioSKUSet == null))
+                {
+                    _empty_inventarioSKUSet = base.CreateObjectSet<InventarioSKU>("InventarioSKUSet");
+                }
+                return _empty_inventarioSKUSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<InventarioSKU> _inventarioSKUSet;
+
+        #region InventarioSKUSet
+        public ObjectQuery<InventarioSKU> InventarioSKUSet
+        {
+            get
+            {
+                if ((_inventarioSKUSet == null))
+                {
+                    _inventarioSKUSet = base.CreateObjectSet<InventarioSKU>("InventarioSKUSet");
+                }
+                return _inventarioSKUSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<FidelizacionCliente> _empty_fidelizacionClienteSet;
+
+        #region EmptyFidelizacionClienteSet
+        public ObjectQuery<FidelizacionCliente> EmptyFidelizacionClienteSet
+        {
+            get
+            {
+                if ((_empty_fidelizacionClienteSet == null))
+                {
+                    _empty_fidelizacionClienteSet = base.CreateObjectSet<FidelizacionCliente>("FidelizacionClienteSet");
+                        _empty_fidelizacionClienteSet = _empty_fidelizacionClienteSet.Where("it.Borrado = false");
+                }
+                return _empty_fidelizacionClienteSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<FidelizacionCliente> _fidelizacionClienteSet;
+
+        #region FidelizacionClienteSet
+        public ObjectQuery<FidelizacionCliente> FidelizacionClienteSet
+        {
+            get
+            {
+                if ((_fidelizacionClienteSet == null))
+                {
+                    _fidelizacionClienteSet = base.CreateObjectSet<FidelizacionCliente>("FidelizacionClienteSet");
+                        _fidelizacionClienteSet = _fidelizacionClienteSet.Where("it.Borrado = false");
+                }
+                return _fidelizacionClienteSet;
+            }
+        }
+        #endregion
+
     }
 }

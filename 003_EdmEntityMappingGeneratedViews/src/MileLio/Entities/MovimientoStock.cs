@@ -164,6 +164,70 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDDocumento;
+        [DataMember]
+        public long? IDDocumento
+        {
+            get { return _iDDocumento; }
+            set
+            {
+                if (_iDDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDocumento", _iDDocumento);
+                    _iDDocumento = value;
+                    OnPropertyChanged("IDDocumento");
+                }
+            }
+        }
+
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _iDUsrResponsable;
+        [DataMember]
+        public long IDUsrResponsable
+        {
+            get { return _iDUsrResponsable; }
+            set
+            {
+                if (_iDUsrResponsable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsrResponsable", _iDUsrResponsable);
+                    _iDUsrResponsable = value;
+                    OnPropertyChanged("IDUsrResponsable");
+                }
+            }
+        }
+
+        private string _observaciones;
+        [DataMember]
+        public string Observaciones
+        {
+            get { return _observaciones; }
+            set
+            {
+                if (_observaciones != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Observaciones", _observaciones);
+                    _observaciones = value;
+                    OnPropertyChanged("Observaciones");
+                }
+            }
+        }
+
         private long? _iDTipoMovimiento;
         [DataMember]
         public long? IDTipoMovimiento

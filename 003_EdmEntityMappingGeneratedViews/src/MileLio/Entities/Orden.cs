@@ -149,6 +149,70 @@ namespace MileLio.Entities
             }
         }
 
+        private string _entregacompletaest;
+        [DataMember]
+        public string Entregacompletaest
+        {
+            get { return _entregacompletaest; }
+            set
+            {
+                if (_entregacompletaest != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Entregacompletaest", _entregacompletaest);
+                    _entregacompletaest = value;
+                    OnPropertyChanged("Entregacompletaest");
+                }
+            }
+        }
+
+        private DateTime _fecha;
+        [DataMember]
+        public DateTime Fecha
+        {
+            get { return _fecha; }
+            set
+            {
+                if (_fecha != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Fecha", _fecha);
+                    _fecha = value;
+                    OnPropertyChanged("Fecha");
+                }
+            }
+        }
+
+        private long _iDSucursalRecepcion;
+        [DataMember]
+        public long IDSucursalRecepcion
+        {
+            get { return _iDSucursalRecepcion; }
+            set
+            {
+                if (_iDSucursalRecepcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalRecepcion", _iDSucursalRecepcion);
+                    _iDSucursalRecepcion = value;
+                    OnPropertyChanged("IDSucursalRecepcion");
+                }
+            }
+        }
+
+        private int _tTipoOrden;
+        [DataMember]
+        public int tTipoOrden
+        {
+            get { return _tTipoOrden; }
+            set
+            {
+                if (_tTipoOrden != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoOrden", _tTipoOrden);
+                    _tTipoOrden = value;
+                    OnPropertyChanged("tTipoOrden");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

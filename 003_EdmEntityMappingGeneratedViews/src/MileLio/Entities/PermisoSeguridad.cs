@@ -116,6 +116,54 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDEntidad;
+        [DataMember]
+        public long? IDEntidad
+        {
+            get { return _iDEntidad; }
+            set
+            {
+                if (_iDEntidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEntidad", _iDEntidad);
+                    _iDEntidad = value;
+                    OnPropertyChanged("IDEntidad");
+                }
+            }
+        }
+
+        private long _iDRol;
+        [DataMember]
+        public long IDRol
+        {
+            get { return _iDRol; }
+            set
+            {
+                if (_iDRol != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDRol", _iDRol);
+                    _iDRol = value;
+                    OnPropertyChanged("IDRol");
+                }
+            }
+        }
+
+        private int? _tEntidad;
+        [DataMember]
+        public int? tEntidad
+        {
+            get { return _tEntidad; }
+            set
+            {
+                if (_tEntidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEntidad", _tEntidad);
+                    _tEntidad = value;
+                    OnPropertyChanged("tEntidad");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -191,6 +191,70 @@ namespace MileLio.Entities
             }
         }
 
+        private string _huboDiferenciasSKU;
+        [DataMember]
+        public string HuboDiferenciasSKU
+        {
+            get { return _huboDiferenciasSKU; }
+            set
+            {
+                if (_huboDiferenciasSKU != value)
+                {
+                    ChangeTracker.RecordOriginalValue("HuboDiferenciasSKU", _huboDiferenciasSKU);
+                    _huboDiferenciasSKU = value;
+                    OnPropertyChanged("HuboDiferenciasSKU");
+                }
+            }
+        }
+
+        private long _iDUsuarioConfirmacion;
+        [DataMember]
+        public long IDUsuarioConfirmacion
+        {
+            get { return _iDUsuarioConfirmacion; }
+            set
+            {
+                if (_iDUsuarioConfirmacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioConfirmacion", _iDUsuarioConfirmacion);
+                    _iDUsuarioConfirmacion = value;
+                    OnPropertyChanged("IDUsuarioConfirmacion");
+                }
+            }
+        }
+
+        private long _iDUsuarioRecepcion;
+        [DataMember]
+        public long IDUsuarioRecepcion
+        {
+            get { return _iDUsuarioRecepcion; }
+            set
+            {
+                if (_iDUsuarioRecepcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioRecepcion", _iDUsuarioRecepcion);
+                    _iDUsuarioRecepcion = value;
+                    OnPropertyChanged("IDUsuarioRecepcion");
+                }
+            }
+        }
+
+        private long _iDUsuarioSalida;
+        [DataMember]
+        public long IDUsuarioSalida
+        {
+            get { return _iDUsuarioSalida; }
+            set
+            {
+                if (_iDUsuarioSalida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioSalida", _iDUsuarioSalida);
+                    _iDUsuarioSalida = value;
+                    OnPropertyChanged("IDUsuarioSalida");
+                }
+            }
+        }
+
         private long? _iDDepositoDestino;
         [DataMember]
         public long? IDDepositoDestino

@@ -231,6 +231,38 @@ namespace MileLio.Entities
             }
         }
 
+        private double _cantidadNoEncontrada;
+        [DataMember]
+        public double CantidadNoEncontrada
+        {
+            get { return _cantidadNoEncontrada; }
+            set
+            {
+                if (_cantidadNoEncontrada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadNoEncontrada", _cantidadNoEncontrada);
+                    _cantidadNoEncontrada = value;
+                    OnPropertyChanged("CantidadNoEncontrada");
+                }
+            }
+        }
+
+        private double _cantidadRecibida;
+        [DataMember]
+        public double CantidadRecibida
+        {
+            get { return _cantidadRecibida; }
+            set
+            {
+                if (_cantidadRecibida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantidadRecibida", _cantidadRecibida);
+                    _cantidadRecibida = value;
+                    OnPropertyChanged("CantidadRecibida");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

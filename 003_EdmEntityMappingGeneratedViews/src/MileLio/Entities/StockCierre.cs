@@ -116,6 +116,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDDeposito;
+        [DataMember]
+        public long IDDeposito
+        {
+            get { return _iDDeposito; }
+            set
+            {
+                if (_iDDeposito != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDeposito", _iDDeposito);
+                    _iDDeposito = value;
+                    OnPropertyChanged("IDDeposito");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -229,6 +229,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _mensajeImpresion;
+        [DataMember]
+        public string MensajeImpresion
+        {
+            get { return _mensajeImpresion; }
+            set
+            {
+                if (_mensajeImpresion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MensajeImpresion", _mensajeImpresion);
+                    _mensajeImpresion = value;
+                    OnPropertyChanged("MensajeImpresion");
+                }
+            }
+        }
+
         private long? _iDImagen;
         [DataMember]
         public long? IDImagen

@@ -244,6 +244,54 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDTipoMovimientoStockEntrada;
+        [DataMember]
+        public long? IDTipoMovimientoStockEntrada
+        {
+            get { return _iDTipoMovimientoStockEntrada; }
+            set
+            {
+                if (_iDTipoMovimientoStockEntrada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMovimientoStockEntrada", _iDTipoMovimientoStockEntrada);
+                    _iDTipoMovimientoStockEntrada = value;
+                    OnPropertyChanged("IDTipoMovimientoStockEntrada");
+                }
+            }
+        }
+
+        private long? _iDTipoMovimientoStockSalida;
+        [DataMember]
+        public long? IDTipoMovimientoStockSalida
+        {
+            get { return _iDTipoMovimientoStockSalida; }
+            set
+            {
+                if (_iDTipoMovimientoStockSalida != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMovimientoStockSalida", _iDTipoMovimientoStockSalida);
+                    _iDTipoMovimientoStockSalida = value;
+                    OnPropertyChanged("IDTipoMovimientoStockSalida");
+                }
+            }
+        }
+
+        private string _mueveStock;
+        [DataMember]
+        public string MueveStock
+        {
+            get { return _mueveStock; }
+            set
+            {
+                if (_mueveStock != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MueveStock", _mueveStock);
+                    _mueveStock = value;
+                    OnPropertyChanged("MueveStock");
+                }
+            }
+        }
+
         private long? _iDTipoMovimientoCaja;
         [DataMember]
         public long? IDTipoMovimientoCaja
