@@ -82,7 +82,9 @@ namespace MileLio.Commons.Utils
     public enum EstadoPedido
     {
         Nuevo,
-        Procesado
+        Confirmado,
+        Procesado,
+        Cancelado
     }
 
     public enum TipoPromocionComision

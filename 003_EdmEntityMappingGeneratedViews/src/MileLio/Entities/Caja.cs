@@ -169,6 +169,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<POS> _pOSs;
+        [DataMember]
+        public TrackableCollection<POS> POSs
+        {
+            get
+            {
+                if (_pOSs == null)
+                {
+                    _pOSs = new TrackableCollection<POS>();
+                    _pOSs.CollectionChanged += FixupPOSs;
+                }
+                return _pOSs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_pOSs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_pOSs != null) _pOSs.CollectionChanged -= FixupPOSs;
+                    _pOSs = value;
+                    if (_pOSs != null) _pOSs.CollectionChanged += FixupPOSs;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("POSs");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -231,6 +258,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Sucursal = null;
+            POSs.Clear();
         }
 
         #endregion
@@ -253,6 +281,27 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
                 if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled) Sucursal.StartTracking();
             }
+        }
+
+        private void FixupPOSs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (POS item in e.NewItems)
+                {
+                    item.CajaAcumula = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("POSs", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (POS item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.CajaAcumula, this)) item.CajaAcumula = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("POSs", item);
+                }
         }
 
         #endregion

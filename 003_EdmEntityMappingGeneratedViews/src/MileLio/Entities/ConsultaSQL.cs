@@ -119,6 +119,33 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private TrackableCollection<ConsultaSQLView> _views;
+        [DataMember]
+        public TrackableCollection<ConsultaSQLView> Views
+        {
+            get
+            {
+                if (_views == null)
+                {
+                    _views = new TrackableCollection<ConsultaSQLView>();
+                    _views.CollectionChanged += FixupViews;
+                }
+                return _views;
+            }
+            set
+            {
+                if (!ReferenceEquals(_views, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_views != null) _views.CollectionChanged -= FixupViews;
+                    _views = value;
+                    if (_views != null) _views.CollectionChanged += FixupViews;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Views");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -180,10 +207,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Views.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupViews(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ConsultaSQLView item in e.NewItems)
+                {
+                    item.ConsultaSQL = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Views", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ConsultaSQLView item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ConsultaSQL, this)) item.ConsultaSQL = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Views", item);
+                }
+        }
 
         #endregion
 

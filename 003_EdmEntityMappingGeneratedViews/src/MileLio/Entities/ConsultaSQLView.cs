@@ -132,8 +132,58 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDConsultaSQL;
+        [DataMember]
+        public long IDConsultaSQL
+        {
+            get { return _iDConsultaSQL; }
+            set
+            {
+                if (_iDConsultaSQL != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDConsultaSQL", _iDConsultaSQL);
+                    if (!IsDeserializing && ConsultaSQL != null && ConsultaSQL.IDConsultaSQL != value) ConsultaSQL = null;
+                    _iDConsultaSQL = value;
+                    OnPropertyChanged("IDConsultaSQL");
+                }
+            }
+        }
+
+        private int _tTipoVista;
+        [DataMember]
+        public int tTipoVista
+        {
+            get { return _tTipoVista; }
+            set
+            {
+                if (_tTipoVista != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoVista", _tTipoVista);
+                    _tTipoVista = value;
+                    OnPropertyChanged("tTipoVista");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private ConsultaSQL _consultaSQL;
+        [DataMember]
+        public ConsultaSQL ConsultaSQL
+        {
+            get { return _consultaSQL; }
+            set
+            {
+                if (!ReferenceEquals(_consultaSQL, value))
+                {
+                    var previousValue = _consultaSQL;
+                    _consultaSQL = value;
+                    FixupConsultaSQL(previousValue);
+                    OnNavigationPropertyChanged("ConsultaSQL");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -196,10 +246,30 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ConsultaSQL = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupConsultaSQL(ConsultaSQL previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Views.Contains(this)) previousValue.Views.Remove(this);
+            if (ConsultaSQL != null)
+            {
+                if (!ConsultaSQL.Views.Contains(this)) ConsultaSQL.Views.Add(this);
+                IDConsultaSQL = ConsultaSQL.IDConsultaSQL;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ConsultaSQL") && ChangeTracker.OriginalValues["ConsultaSQL"] == ConsultaSQL)
+                    ChangeTracker.OriginalValues.Remove("ConsultaSQL");
+                else
+                    ChangeTracker.RecordOriginalValue("ConsultaSQL", previousValue);
+                if (ConsultaSQL != null && !ConsultaSQL.ChangeTracker.ChangeTrackingEnabled) ConsultaSQL.StartTracking();
+            }
+        }
 
         #endregion
 
@@ -220,6 +290,12 @@ namespace MileLio.Entities
         public override int GetHashCode()
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+
+        public TipoViewConsultaSQL TipoView
+        {
+            get { return (TipoViewConsultaSQL)tTipoVista; }
+            set { tTipoVista = (int)value; }
         }
     }
 }

@@ -142,6 +142,7 @@ namespace MileLio.Entities
                 if (_iDDeposito != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDDeposito", _iDDeposito);
+                    if (!IsDeserializing && Deposito != null && Deposito.IDDeposito != value) Deposito = null;
                     _iDDeposito = value;
                     OnPropertyChanged("IDDeposito");
                 }
@@ -174,6 +175,7 @@ namespace MileLio.Entities
                 if (_iDUsuarioResponsable != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUsuarioResponsable", _iDUsuarioResponsable);
+                    if (!IsDeserializing && UsuarioResponsable != null && UsuarioResponsable.IDUsuario != value) UsuarioResponsable = null;
                     _iDUsuarioResponsable = value;
                     OnPropertyChanged("IDUsuarioResponsable");
                 }
@@ -182,6 +184,67 @@ namespace MileLio.Entities
 
         #endregion
         #region Navigation Properties
+
+        private Deposito _deposito;
+        [DataMember]
+        public Deposito Deposito
+        {
+            get { return _deposito; }
+            set
+            {
+                if (!ReferenceEquals(_deposito, value))
+                {
+                    var previousValue = _deposito;
+                    _deposito = value;
+                    FixupDeposito(previousValue);
+                    OnNavigationPropertyChanged("Deposito");
+                }
+            }
+        }
+
+        private Usuario _usuarioResponsable;
+        [DataMember]
+        public Usuario UsuarioResponsable
+        {
+            get { return _usuarioResponsable; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioResponsable, value))
+                {
+                    var previousValue = _usuarioResponsable;
+                    _usuarioResponsable = value;
+                    FixupUsuarioResponsable(previousValue);
+                    OnNavigationPropertyChanged("UsuarioResponsable");
+                }
+            }
+        }
+
+        private TrackableCollection<InventarioSKU> _sKUs;
+        [DataMember]
+        public TrackableCollection<InventarioSKU> SKUs
+        {
+            get
+            {
+                if (_sKUs == null)
+                {
+                    _sKUs = new TrackableCollection<InventarioSKU>();
+                    _sKUs.CollectionChanged += FixupSKUs;
+                }
+                return _sKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sKUs != null) _sKUs.CollectionChanged -= FixupSKUs;
+                    _sKUs = value;
+                    if (_sKUs != null) _sKUs.CollectionChanged += FixupSKUs;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("SKUs");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -244,10 +307,68 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Deposito = null;
+            UsuarioResponsable = null;
+            SKUs.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupDeposito(Deposito previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Deposito != null)
+            {
+                IDDeposito = Deposito.IDDeposito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Deposito") && ChangeTracker.OriginalValues["Deposito"] == Deposito)
+                    ChangeTracker.OriginalValues.Remove("Deposito");
+                else
+                    ChangeTracker.RecordOriginalValue("Deposito", previousValue);
+                if (Deposito != null && !Deposito.ChangeTracker.ChangeTrackingEnabled) Deposito.StartTracking();
+            }
+        }
+
+        private void FixupUsuarioResponsable(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsuarioResponsable != null)
+            {
+                IDUsuarioResponsable = UsuarioResponsable.IDUsuario;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioResponsable") && ChangeTracker.OriginalValues["UsuarioResponsable"] == UsuarioResponsable)
+                    ChangeTracker.OriginalValues.Remove("UsuarioResponsable");
+                else
+                    ChangeTracker.RecordOriginalValue("UsuarioResponsable", previousValue);
+                if (UsuarioResponsable != null && !UsuarioResponsable.ChangeTracker.ChangeTrackingEnabled) UsuarioResponsable.StartTracking();
+            }
+        }
+
+        private void FixupSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (InventarioSKU item in e.NewItems)
+                {
+                    item.Inventario = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("SKUs", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (InventarioSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Inventario, this)) item.Inventario = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUs", item);
+                }
+        }
 
         #endregion
 

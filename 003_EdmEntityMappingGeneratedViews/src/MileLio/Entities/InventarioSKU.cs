@@ -142,6 +142,7 @@ namespace MileLio.Entities
                 if (_iDInventario != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDInventario", _iDInventario);
+                    if (!IsDeserializing && Inventario != null && Inventario.IDInventario != value) Inventario = null;
                     _iDInventario = value;
                     OnPropertyChanged("IDInventario");
                 }
@@ -166,6 +167,23 @@ namespace MileLio.Entities
 
         #endregion
         #region Navigation Properties
+
+        private Inventario _inventario;
+        [DataMember]
+        public Inventario Inventario
+        {
+            get { return _inventario; }
+            set
+            {
+                if (!ReferenceEquals(_inventario, value))
+                {
+                    var previousValue = _inventario;
+                    _inventario = value;
+                    FixupInventario(previousValue);
+                    OnNavigationPropertyChanged("Inventario");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -228,10 +246,30 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Inventario = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupInventario(Inventario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SKUs.Contains(this)) previousValue.SKUs.Remove(this);
+            if (Inventario != null)
+            {
+                if (!Inventario.SKUs.Contains(this)) Inventario.SKUs.Add(this);
+                IDInventario = Inventario.IDInventario;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Inventario") && ChangeTracker.OriginalValues["Inventario"] == Inventario)
+                    ChangeTracker.OriginalValues.Remove("Inventario");
+                else
+                    ChangeTracker.RecordOriginalValue("Inventario", previousValue);
+                if (Inventario != null && !Inventario.ChangeTracker.ChangeTrackingEnabled) Inventario.StartTracking();
+            }
+        }
 
         #endregion
 

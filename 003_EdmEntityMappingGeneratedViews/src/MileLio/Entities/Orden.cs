@@ -191,6 +191,7 @@ namespace MileLio.Entities
                 if (_iDSucursalRecepcion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursalRecepcion", _iDSucursalRecepcion);
+                    if (!IsDeserializing && SucursalRecepcion != null && SucursalRecepcion.IDSucursal != value) SucursalRecepcion = null;
                     _iDSucursalRecepcion = value;
                     OnPropertyChanged("IDSucursalRecepcion");
                 }
@@ -229,6 +230,23 @@ namespace MileLio.Entities
                     _proveedor = value;
                     FixupProveedor(previousValue);
                     OnNavigationPropertyChanged("Proveedor");
+                }
+            }
+        }
+
+        private Sucursal _sucursalRecepcion;
+        [DataMember]
+        public Sucursal SucursalRecepcion
+        {
+            get { return _sucursalRecepcion; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalRecepcion, value))
+                {
+                    var previousValue = _sucursalRecepcion;
+                    _sucursalRecepcion = value;
+                    FixupSucursalRecepcion(previousValue);
+                    OnNavigationPropertyChanged("SucursalRecepcion");
                 }
             }
         }
@@ -349,6 +367,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Proveedor = null;
+            SucursalRecepcion = null;
             EntregasParciales.Clear();
             SKUs.Clear();
         }
@@ -374,6 +393,23 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
                 if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled) Proveedor.StartTracking();
+            }
+        }
+
+        private void FixupSucursalRecepcion(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SucursalRecepcion != null)
+            {
+                IDSucursalRecepcion = SucursalRecepcion.IDSucursal;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalRecepcion") && ChangeTracker.OriginalValues["SucursalRecepcion"] == SucursalRecepcion)
+                    ChangeTracker.OriginalValues.Remove("SucursalRecepcion");
+                else
+                    ChangeTracker.RecordOriginalValue("SucursalRecepcion", previousValue);
+                if (SucursalRecepcion != null && !SucursalRecepcion.ChangeTracker.ChangeTrackingEnabled) SucursalRecepcion.StartTracking();
             }
         }
 

@@ -379,8 +379,10 @@ namespace MileLio.Entities
         private void FixupCajaAcumula(Caja previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.POSs.Contains(this)) previousValue.POSs.Remove(this);
             if (CajaAcumula != null)
             {
+                if (!CajaAcumula.POSs.Contains(this)) CajaAcumula.POSs.Add(this);
                 IDCajaAcumula = CajaAcumula.IDCaja;
             }
             else

@@ -468,5 +468,6 @@ namespace MileLio.Entities
             get { return (EstadoPedido)tEstado; }
             set { tEstado = (int)value; }
         }
+         public int CantLineas { get { return SKUs.Count; } }
     }
 }

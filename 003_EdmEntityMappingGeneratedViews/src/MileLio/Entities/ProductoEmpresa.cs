@@ -396,6 +396,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<PropiedadProducto> _propiedades;
+        [DataMember]
+        public TrackableCollection<PropiedadProducto> Propiedades
+        {
+            get
+            {
+                if (_propiedades == null)
+                {
+                    _propiedades = new TrackableCollection<PropiedadProducto>();
+                    _propiedades.CollectionChanged += FixupPropiedades;
+                }
+                return _propiedades;
+            }
+            set
+            {
+                if (!ReferenceEquals(_propiedades, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_propiedades != null) _propiedades.CollectionChanged -= FixupPropiedades;
+                    _propiedades = value;
+                    if (_propiedades != null) _propiedades.CollectionChanged += FixupPropiedades;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Propiedades");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -463,6 +490,7 @@ namespace MileLio.Entities
             Empresa = null;
             CuentaContableVentas = null;
             SKUsEmpresa.Clear();
+            Propiedades.Clear();
         }
 
         #endregion
@@ -590,6 +618,20 @@ namespace MileLio.Entities
                     if (ReferenceEquals(item.ProductoEmpresa, this)) item.ProductoEmpresa = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("SKUsEmpresa", item);
                 }
+        }
+
+        private void FixupPropiedades(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (PropiedadProducto item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("Propiedades", item);
+                }
+            if (e.OldItems != null)
+                foreach (PropiedadProducto item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("Propiedades", item);
         }
 
         #endregion

@@ -235,6 +235,87 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<PromocionEnGrupo> _promocionesDeshabilita;
+        [DataMember]
+        public TrackableCollection<PromocionEnGrupo> PromocionesDeshabilita
+        {
+            get
+            {
+                if (_promocionesDeshabilita == null)
+                {
+                    _promocionesDeshabilita = new TrackableCollection<PromocionEnGrupo>();
+                    _promocionesDeshabilita.CollectionChanged += FixupPromocionesDeshabilita;
+                }
+                return _promocionesDeshabilita;
+            }
+            set
+            {
+                if (!ReferenceEquals(_promocionesDeshabilita, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_promocionesDeshabilita != null) _promocionesDeshabilita.CollectionChanged -= FixupPromocionesDeshabilita;
+                    _promocionesDeshabilita = value;
+                    if (_promocionesDeshabilita != null) _promocionesDeshabilita.CollectionChanged += FixupPromocionesDeshabilita;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PromocionesDeshabilita");
+                }
+            }
+        }
+
+        private TrackableCollection<PlanPagos> _planesPagosDeshabilita;
+        [DataMember]
+        public TrackableCollection<PlanPagos> PlanesPagosDeshabilita
+        {
+            get
+            {
+                if (_planesPagosDeshabilita == null)
+                {
+                    _planesPagosDeshabilita = new TrackableCollection<PlanPagos>();
+                    _planesPagosDeshabilita.CollectionChanged += FixupPlanesPagosDeshabilita;
+                }
+                return _planesPagosDeshabilita;
+            }
+            set
+            {
+                if (!ReferenceEquals(_planesPagosDeshabilita, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_planesPagosDeshabilita != null) _planesPagosDeshabilita.CollectionChanged -= FixupPlanesPagosDeshabilita;
+                    _planesPagosDeshabilita = value;
+                    if (_planesPagosDeshabilita != null) _planesPagosDeshabilita.CollectionChanged += FixupPlanesPagosDeshabilita;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PlanesPagosDeshabilita");
+                }
+            }
+        }
+
+        private TrackableCollection<PromocionFinanciera> _promocionesFinancieraDeshabilita;
+        [DataMember]
+        public TrackableCollection<PromocionFinanciera> PromocionesFinancieraDeshabilita
+        {
+            get
+            {
+                if (_promocionesFinancieraDeshabilita == null)
+                {
+                    _promocionesFinancieraDeshabilita = new TrackableCollection<PromocionFinanciera>();
+                    _promocionesFinancieraDeshabilita.CollectionChanged += FixupPromocionesFinancieraDeshabilita;
+                }
+                return _promocionesFinancieraDeshabilita;
+            }
+            set
+            {
+                if (!ReferenceEquals(_promocionesFinancieraDeshabilita, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_promocionesFinancieraDeshabilita != null) _promocionesFinancieraDeshabilita.CollectionChanged -= FixupPromocionesFinancieraDeshabilita;
+                    _promocionesFinancieraDeshabilita = value;
+                    if (_promocionesFinancieraDeshabilita != null) _promocionesFinancieraDeshabilita.CollectionChanged += FixupPromocionesFinancieraDeshabilita;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PromocionesFinancieraDeshabilita");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -298,6 +379,9 @@ namespace MileLio.Entities
         {
             Promocion = null;
             PromocionesGrupo = null;
+            PromocionesDeshabilita.Clear();
+            PlanesPagosDeshabilita.Clear();
+            PromocionesFinancieraDeshabilita.Clear();
         }
 
         #endregion
@@ -337,6 +421,48 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("PromocionesGrupo", previousValue);
                 if (PromocionesGrupo != null && !PromocionesGrupo.ChangeTracker.ChangeTrackingEnabled) PromocionesGrupo.StartTracking();
             }
+        }
+
+        private void FixupPromocionesDeshabilita(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (PromocionEnGrupo item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("PromocionesDeshabilita", item);
+                }
+            if (e.OldItems != null)
+                foreach (PromocionEnGrupo item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesDeshabilita", item);
+        }
+
+        private void FixupPlanesPagosDeshabilita(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (PlanPagos item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("PlanesPagosDeshabilita", item);
+                }
+            if (e.OldItems != null)
+                foreach (PlanPagos item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("PlanesPagosDeshabilita", item);
+        }
+
+        private void FixupPromocionesFinancieraDeshabilita(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (PromocionFinanciera item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("PromocionesFinancieraDeshabilita", item);
+                }
+            if (e.OldItems != null)
+                foreach (PromocionFinanciera item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesFinancieraDeshabilita", item);
         }
 
         #endregion

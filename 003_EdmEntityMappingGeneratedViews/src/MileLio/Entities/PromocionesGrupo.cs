@@ -210,6 +210,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<Sucursal> _sucursales;
+        [DataMember]
+        public TrackableCollection<Sucursal> Sucursales
+        {
+            get
+            {
+                if (_sucursales == null)
+                {
+                    _sucursales = new TrackableCollection<Sucursal>();
+                    _sucursales.CollectionChanged += FixupSucursales;
+                }
+                return _sucursales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sucursales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sucursales != null) _sucursales.CollectionChanged -= FixupSucursales;
+                    _sucursales = value;
+                    if (_sucursales != null) _sucursales.CollectionChanged += FixupSucursales;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Sucursales");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -272,6 +299,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             PromocionesEnGrupo.Clear();
+            Sucursales.Clear();
         }
 
         #endregion
@@ -296,6 +324,20 @@ namespace MileLio.Entities
                     if (ReferenceEquals(item.PromocionesGrupo, this)) item.PromocionesGrupo = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesEnGrupo", item);
                 }
+        }
+
+        private void FixupSucursales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (Sucursal item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("Sucursales", item);
+                }
+            if (e.OldItems != null)
+                foreach (Sucursal item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
         }
 
         #endregion

@@ -619,5 +619,6 @@ namespace MileLio.Entities
         }
 
         #endregion
+         public int CantLineas { get { return Lineas.Count; } }
     }
 }

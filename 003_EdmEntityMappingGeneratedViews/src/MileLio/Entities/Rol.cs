@@ -103,6 +103,33 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private TrackableCollection<Funcion> _funciones;
+        [DataMember]
+        public TrackableCollection<Funcion> Funciones
+        {
+            get
+            {
+                if (_funciones == null)
+                {
+                    _funciones = new TrackableCollection<Funcion>();
+                    _funciones.CollectionChanged += FixupFunciones;
+                }
+                return _funciones;
+            }
+            set
+            {
+                if (!ReferenceEquals(_funciones, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_funciones != null) _funciones.CollectionChanged -= FixupFunciones;
+                    _funciones = value;
+                    if (_funciones != null) _funciones.CollectionChanged += FixupFunciones;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Funciones");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -164,10 +191,25 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Funciones.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupFunciones(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (Funcion item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("Funciones", item);
+                }
+            if (e.OldItems != null)
+                foreach (Funcion item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("Funciones", item);
+        }
 
         #endregion
 

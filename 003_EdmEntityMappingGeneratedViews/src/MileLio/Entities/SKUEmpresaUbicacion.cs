@@ -110,6 +110,7 @@ namespace MileLio.Entities
                 if (_iDUbicacion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUbicacion", _iDUbicacion);
+                    if (!IsDeserializing && Ubicacion != null && Ubicacion.IDDepositoUbicacion != value) Ubicacion = null;
                     _iDUbicacion = value;
                     OnPropertyChanged("IDUbicacion");
                 }
@@ -165,6 +166,23 @@ namespace MileLio.Entities
                     _sKUEmpresa = value;
                     FixupSKUEmpresa(previousValue);
                     OnNavigationPropertyChanged("SKUEmpresa");
+                }
+            }
+        }
+
+        private DepositoUbicacion _ubicacion;
+        [DataMember]
+        public DepositoUbicacion Ubicacion
+        {
+            get { return _ubicacion; }
+            set
+            {
+                if (!ReferenceEquals(_ubicacion, value))
+                {
+                    var previousValue = _ubicacion;
+                    _ubicacion = value;
+                    FixupUbicacion(previousValue);
+                    OnNavigationPropertyChanged("Ubicacion");
                 }
             }
         }
@@ -231,6 +249,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             SKUEmpresa = null;
+            Ubicacion = null;
         }
 
         #endregion
@@ -254,6 +273,23 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
                 if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled) SKUEmpresa.StartTracking();
+            }
+        }
+
+        private void FixupUbicacion(DepositoUbicacion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Ubicacion != null)
+            {
+                IDUbicacion = Ubicacion.IDDepositoUbicacion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Ubicacion") && ChangeTracker.OriginalValues["Ubicacion"] == Ubicacion)
+                    ChangeTracker.OriginalValues.Remove("Ubicacion");
+                else
+                    ChangeTracker.RecordOriginalValue("Ubicacion", previousValue);
+                if (Ubicacion != null && !Ubicacion.ChangeTracker.ChangeTrackingEnabled) Ubicacion.StartTracking();
             }
         }
 

@@ -495,6 +495,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<GrupoSucursales> _gruposSucursales;
+        [DataMember]
+        public TrackableCollection<GrupoSucursales> GruposSucursales
+        {
+            get
+            {
+                if (_gruposSucursales == null)
+                {
+                    _gruposSucursales = new TrackableCollection<GrupoSucursales>();
+                    _gruposSucursales.CollectionChanged += FixupGruposSucursales;
+                }
+                return _gruposSucursales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_gruposSucursales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_gruposSucursales != null) _gruposSucursales.CollectionChanged -= FixupGruposSucursales;
+                    _gruposSucursales = value;
+                    if (_gruposSucursales != null) _gruposSucursales.CollectionChanged += FixupGruposSucursales;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("GruposSucursales");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -565,6 +592,7 @@ namespace MileLio.Entities
             Cajas.Clear();
             EmpleadosFijos.Clear();
             EmpleadosVar.Clear();
+            GruposSucursales.Clear();
         }
 
         #endregion
@@ -755,6 +783,20 @@ namespace MileLio.Entities
                     if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("EmpleadosVar", item);
                 }
+        }
+
+        private void FixupGruposSucursales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (GrupoSucursales item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("GruposSucursales", item);
+                }
+            if (e.OldItems != null)
+                foreach (GrupoSucursales item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("GruposSucursales", item);
         }
 
         #endregion

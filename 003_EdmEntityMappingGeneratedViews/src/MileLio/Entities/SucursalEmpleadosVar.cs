@@ -110,6 +110,7 @@ namespace MileLio.Entities
                 if (_iDEmpleado != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDEmpleado", _iDEmpleado);
+                    if (!IsDeserializing && Empleado != null && Empleado.IDCliente != value) Empleado = null;
                     _iDEmpleado = value;
                     OnPropertyChanged("IDEmpleado");
                 }
@@ -143,6 +144,7 @@ namespace MileLio.Entities
                 if (_iDTipoEmpleado != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDTipoEmpleado", _iDTipoEmpleado);
+                    if (!IsDeserializing && TipoEmpleado != null && TipoEmpleado.IDTipoEmpleado != value) TipoEmpleado = null;
                     _iDTipoEmpleado = value;
                     OnPropertyChanged("IDTipoEmpleado");
                 }
@@ -197,6 +199,40 @@ namespace MileLio.Entities
                     _sucursal = value;
                     FixupSucursal(previousValue);
                     OnNavigationPropertyChanged("Sucursal");
+                }
+            }
+        }
+
+        private TipoEmpleado _tipoEmpleado;
+        [DataMember]
+        public TipoEmpleado TipoEmpleado
+        {
+            get { return _tipoEmpleado; }
+            set
+            {
+                if (!ReferenceEquals(_tipoEmpleado, value))
+                {
+                    var previousValue = _tipoEmpleado;
+                    _tipoEmpleado = value;
+                    FixupTipoEmpleado(previousValue);
+                    OnNavigationPropertyChanged("TipoEmpleado");
+                }
+            }
+        }
+
+        private Empleado _empleado;
+        [DataMember]
+        public Empleado Empleado
+        {
+            get { return _empleado; }
+            set
+            {
+                if (!ReferenceEquals(_empleado, value))
+                {
+                    var previousValue = _empleado;
+                    _empleado = value;
+                    FixupEmpleado(previousValue);
+                    OnNavigationPropertyChanged("Empleado");
                 }
             }
         }
@@ -263,6 +299,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Sucursal = null;
+            TipoEmpleado = null;
+            Empleado = null;
         }
 
         #endregion
@@ -288,6 +326,44 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
                 if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled) Sucursal.StartTracking();
+            }
+        }
+
+        private void FixupTipoEmpleado(TipoEmpleado previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoEmpleado != null)
+            {
+                IDTipoEmpleado = TipoEmpleado.IDTipoEmpleado;
+            }
+            else
+            {
+                IDTipoEmpleado = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoEmpleado") && ChangeTracker.OriginalValues["TipoEmpleado"] == TipoEmpleado)
+                    ChangeTracker.OriginalValues.Remove("TipoEmpleado");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoEmpleado", previousValue);
+                if (TipoEmpleado != null && !TipoEmpleado.ChangeTracker.ChangeTrackingEnabled) TipoEmpleado.StartTracking();
+            }
+        }
+
+        private void FixupEmpleado(Empleado previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empleado != null)
+            {
+                IDEmpleado = Empleado.IDCliente;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empleado") && ChangeTracker.OriginalValues["Empleado"] == Empleado)
+                    ChangeTracker.OriginalValues.Remove("Empleado");
+                else
+                    ChangeTracker.RecordOriginalValue("Empleado", previousValue);
+                if (Empleado != null && !Empleado.ChangeTracker.ChangeTrackingEnabled) Empleado.StartTracking();
             }
         }
 

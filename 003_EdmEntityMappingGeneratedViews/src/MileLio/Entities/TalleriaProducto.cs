@@ -119,6 +119,33 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private TrackableCollection<Talle> _talles;
+        [DataMember]
+        public TrackableCollection<Talle> Talles
+        {
+            get
+            {
+                if (_talles == null)
+                {
+                    _talles = new TrackableCollection<Talle>();
+                    _talles.CollectionChanged += FixupTalles;
+                }
+                return _talles;
+            }
+            set
+            {
+                if (!ReferenceEquals(_talles, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_talles != null) _talles.CollectionChanged -= FixupTalles;
+                    _talles = value;
+                    if (_talles != null) _talles.CollectionChanged += FixupTalles;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Talles");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -180,10 +207,25 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Talles.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTalles(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (Talle item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("Talles", item);
+                }
+            if (e.OldItems != null)
+                foreach (Talle item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("Talles", item);
+        }
 
         #endregion
 

@@ -180,8 +180,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDRolAutoriza;
+        [DataMember]
+        public long? IDRolAutoriza
+        {
+            get { return _iDRolAutoriza; }
+            set
+            {
+                if (_iDRolAutoriza != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDRolAutoriza", _iDRolAutoriza);
+                    if (!IsDeserializing && RolAutoriza != null && RolAutoriza.IDRol != value) RolAutoriza = null;
+                    _iDRolAutoriza = value;
+                    OnPropertyChanged("IDRolAutoriza");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Rol _rolAutoriza;
+        [DataMember]
+        public Rol RolAutoriza
+        {
+            get { return _rolAutoriza; }
+            set
+            {
+                if (!ReferenceEquals(_rolAutoriza, value))
+                {
+                    var previousValue = _rolAutoriza;
+                    _rolAutoriza = value;
+                    FixupRolAutoriza(previousValue);
+                    OnNavigationPropertyChanged("RolAutoriza");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -244,10 +278,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            RolAutoriza = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupRolAutoriza(Rol previousValue)
+        {
+            if (IsDeserializing) return;
+            if (RolAutoriza != null)
+            {
+                IDRolAutoriza = RolAutoriza.IDRol;
+            }
+            else
+            {
+                IDRolAutoriza = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("RolAutoriza") && ChangeTracker.OriginalValues["RolAutoriza"] == RolAutoriza)
+                    ChangeTracker.OriginalValues.Remove("RolAutoriza");
+                else
+                    ChangeTracker.RecordOriginalValue("RolAutoriza", previousValue);
+                if (RolAutoriza != null && !RolAutoriza.ChangeTracker.ChangeTrackingEnabled) RolAutoriza.StartTracking();
+            }
+        }
 
         #endregion
 
