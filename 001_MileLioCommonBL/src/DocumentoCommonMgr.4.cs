@@ -243,7 +243,7 @@ namespace MileLio.Common.BL
         public List<AnulacionFormularioSelectionData> GetAnulacionesFormularios(DateTime? fechaDesde, DateTime? fechaHasta, EntityID<Sucursal> sucursalID, EntityID<POS> posID)
         {
             DateTime desde = DateTimeUtil.GetDateFloorOrMinDate(fechaDesde), hasta = DateTimeUtil.GetDateCeilingOrMaxDate(fechaHasta);
-            var q = Context.EmptyAnulacionFormularioSet.Where(x => x.FechaHora >= desde && x.FechaHora <= hasta);
+            IQueryable<AnulacionFormulario> q = Context.EmptyAnulacionFormularioSet.Where(x => x.FechaHora >= desde && x.FechaHora <= hasta);
             if (sucursalID != null) q = q.Where(x => x.POS.IDSucursal == sucursalID.ID);
             if (posID != null) q = q.Where(x => x.IDPOS == posID.ID);
 
@@ -274,7 +274,7 @@ namespace MileLio.Common.BL
         public List<ReimprecionDocumentosSelectionData> GetReimprecionesdocumentos(DateTime? fechaDesde, DateTime? fechaHasta, long? idSucursal, long? idPOS, long? idTipoDoc)
         {
             DateTime desde = DateTimeUtil.GetDateFloorOrMinDate(fechaDesde), hasta = DateTimeUtil.GetDateCeilingOrMaxDate(fechaHasta);
-            var q = Context.EmptyReimpresionDocumentoSet.Where(x => x.FechaHora >= desde && x.FechaHora <= hasta);
+            IQueryable<ReimpresionDocumento> q = Context.EmptyReimpresionDocumentoSet.Where(x => x.FechaHora >= desde && x.FechaHora <= hasta);
             if (idSucursal.HasValue) q = q.Where(x => x.Documento.IDSucursal == idSucursal.Value);
             if (idPOS.HasValue) q = q.Where(x => x.IDPos == idPOS.Value);
             if (idTipoDoc.HasValue) q = q.Where(x => x.Documento.IDTipoDocumento == idTipoDoc.Value);

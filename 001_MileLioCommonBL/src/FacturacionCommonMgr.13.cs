@@ -1,10 +1,7 @@
 using System.Linq;
 using MileLio.Entities;
 using MileLio.Commons.Exceptions;
-using MileLio.Entities.EntityDto;
 using MileLio.Commons.Utils;
-using MileLio.Commons.BL.Query;
-using MileLio.Model.Model;
 
 namespace MileLio.Common.BL {
     public partial class FacturacionCommonMgr: BLManager {

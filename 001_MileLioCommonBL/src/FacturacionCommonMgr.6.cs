@@ -21,13 +21,13 @@ namespace MileLio.Common.BL
                              facturaInicial: null, facturaFinal: null, negocioClasificacionesID: null,
                              inicialComprobanteFiscal: null, numeroDocumento: null, finalComprobanteFiscal: null,
                              posID: pos, sucursalID: IDsHelper.GetEntityID<Sucursal>(Sucursal),
-                             userID: null, cancelada: tipoDocumento.Manual, facturaIDsXml: null, accion: 0,
+                             userID: null, cancelada: tipoDocumento.Manual, caja: null, accion: 0,
                              imagenOriginal: TipoIncluirImagen.NO_INCLUIR, imagenReducida: TipoIncluirImagen.NO_INCLUIR)
                : GetFacturas(tipoFactura: null, facturaID: null, arqueoID: null, reaundacion: true, clientID: null, monedaID: moneda,
                              facturaInicial: null, facturaFinal: null, negocioClasificacionesID: null,
                              inicialComprobanteFiscal: null, numeroDocumento: null, finalComprobanteFiscal: null,
                              posID: pos, sucursalID: IDsHelper.GetEntityID<Sucursal>(Sucursal),
-                             userID: null, cancelada: null, facturaIDsXml: null, accion: 0,
+                             userID: null, cancelada: null, caja: null, accion: 0,
                              imagenOriginal: TipoIncluirImagen.NO_INCLUIR, imagenReducida: TipoIncluirImagen.NO_INCLUIR);
     }
 

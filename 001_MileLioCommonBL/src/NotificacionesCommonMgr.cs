@@ -45,7 +45,7 @@ namespace MileLio.Common.BL
         }
 
         public List<NotificacionSelectionData> GetNotificacionesInbox(MileLio.Common.NotificationFilterType filterType, DateTime? fechaDesde,
-            DateTime? fechaHasta, bool mostrarCerradas, int? lastNNotificaciones)
+            DateTime? fechaHasta, bool mostrarCerradas, int? lastNNotificaciones = null)
         {
             return GetNotificacionesInboxQuery(filterType, fechaDesde, fechaHasta, mostrarCerradas, lastNNotificaciones, false);
         }

@@ -224,7 +224,7 @@ namespace MileLio.Common.BL
                                                                         .FirstOrDefault();
 
                         if (categoriaCliente != null)
-                            listaPrecioActual = this.GetListaPreciosCategoriaCliente(categoriaCliente, sucursalConsultar).ListaPrecio;
+                            listaPrecioActual = new ClienteCommonMgr(Context, CallerUser, Empresa, Sucursal).GetListaPreciosCategoriaCliente(categoriaCliente, sucursalConsultar.GetEntityID());
                     }
 
                     if (listaPrecioActual != null)
