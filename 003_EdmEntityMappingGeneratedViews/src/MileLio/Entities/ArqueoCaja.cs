@@ -230,6 +230,70 @@ namespace MileLio.Entities
             }
         }
 
+        private string _comentariosEntrega;
+        [DataMember]
+        public string ComentariosEntrega
+        {
+            get { return _comentariosEntrega; }
+            set
+            {
+                if (_comentariosEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ComentariosEntrega", _comentariosEntrega);
+                    _comentariosEntrega = value;
+                    OnPropertyChanged("ComentariosEntrega");
+                }
+            }
+        }
+
+        private DateTime? _fechaEntrega;
+        [DataMember]
+        public DateTime? FechaEntrega
+        {
+            get { return _fechaEntrega; }
+            set
+            {
+                if (_fechaEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEntrega", _fechaEntrega);
+                    _fechaEntrega = value;
+                    OnPropertyChanged("FechaEntrega");
+                }
+            }
+        }
+
+        private decimal _montoDiferencia;
+        [DataMember]
+        public decimal MontoDiferencia
+        {
+            get { return _montoDiferencia; }
+            set
+            {
+                if (_montoDiferencia != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoDiferencia", _montoDiferencia);
+                    _montoDiferencia = value;
+                    OnPropertyChanged("MontoDiferencia");
+                }
+            }
+        }
+
+        private decimal _totalVentasML;
+        [DataMember]
+        public decimal TotalVentasML
+        {
+            get { return _totalVentasML; }
+            set
+            {
+                if (_totalVentasML != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TotalVentasML", _totalVentasML);
+                    _totalVentasML = value;
+                    OnPropertyChanged("TotalVentasML");
+                }
+            }
+        }
+
         private long? _iDUsuarioResponsable;
         [DataMember]
         public long? IDUsuarioResponsable

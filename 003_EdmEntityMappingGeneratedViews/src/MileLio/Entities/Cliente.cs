@@ -265,6 +265,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tCondicionIVA;
+        [DataMember]
+        public int tCondicionIVA
+        {
+            get { return _tCondicionIVA; }
+            set
+            {
+                if (_tCondicionIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tCondicionIVA", _tCondicionIVA);
+                    _tCondicionIVA = value;
+                    OnPropertyChanged("tCondicionIVA");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

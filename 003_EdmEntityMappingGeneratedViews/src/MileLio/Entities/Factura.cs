@@ -351,6 +351,134 @@ namespace MileLio.Entities
             }
         }
 
+        private string _direccion;
+        [DataMember]
+        public string Direccion
+        {
+            get { return _direccion; }
+            set
+            {
+                if (_direccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Direccion", _direccion);
+                    _direccion = value;
+                    OnPropertyChanged("Direccion");
+                }
+            }
+        }
+
+        private decimal? _factorPuntosGeneradosPromociones;
+        [DataMember]
+        public decimal? FactorPuntosGeneradosPromociones
+        {
+            get { return _factorPuntosGeneradosPromociones; }
+            set
+            {
+                if (_factorPuntosGeneradosPromociones != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FactorPuntosGeneradosPromociones", _factorPuntosGeneradosPromociones);
+                    _factorPuntosGeneradosPromociones = value;
+                    OnPropertyChanged("FactorPuntosGeneradosPromociones");
+                }
+            }
+        }
+
+        private string _ingresoManual;
+        [DataMember]
+        public string IngresoManual
+        {
+            get { return _ingresoManual; }
+            set
+            {
+                if (_ingresoManual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IngresoManual", _ingresoManual);
+                    _ingresoManual = value;
+                    OnPropertyChanged("IngresoManual");
+                }
+            }
+        }
+
+        private string _mensaje;
+        [DataMember]
+        public string Mensaje
+        {
+            get { return _mensaje; }
+            set
+            {
+                if (_mensaje != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Mensaje", _mensaje);
+                    _mensaje = value;
+                    OnPropertyChanged("Mensaje");
+                }
+            }
+        }
+
+        private string _numRegImpositivo;
+        [DataMember]
+        public string NumRegImpositivo
+        {
+            get { return _numRegImpositivo; }
+            set
+            {
+                if (_numRegImpositivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumRegImpositivo", _numRegImpositivo);
+                    _numRegImpositivo = value;
+                    OnPropertyChanged("NumRegImpositivo");
+                }
+            }
+        }
+
+        private long _numeroFacturaAnulacion;
+        [DataMember]
+        public long NumeroFacturaAnulacion
+        {
+            get { return _numeroFacturaAnulacion; }
+            set
+            {
+                if (_numeroFacturaAnulacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroFacturaAnulacion", _numeroFacturaAnulacion);
+                    _numeroFacturaAnulacion = value;
+                    OnPropertyChanged("NumeroFacturaAnulacion");
+                }
+            }
+        }
+
+        private string _serieFacturaAnulacion;
+        [DataMember]
+        public string SerieFacturaAnulacion
+        {
+            get { return _serieFacturaAnulacion; }
+            set
+            {
+                if (_serieFacturaAnulacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SerieFacturaAnulacion", _serieFacturaAnulacion);
+                    _serieFacturaAnulacion = value;
+                    OnPropertyChanged("SerieFacturaAnulacion");
+                }
+            }
+        }
+
+        private int _tTipo;
+        [DataMember]
+        public int tTipo
+        {
+            get { return _tTipo; }
+            set
+            {
+                if (_tTipo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipo", _tTipo);
+                    _tTipo = value;
+                    OnPropertyChanged("tTipo");
+                }
+            }
+        }
+
         private long? _iDCliente;
         [DataMember]
         public long? IDCliente

@@ -343,6 +343,38 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal? _factorPuntosGeneradosPromociones;
+        [DataMember]
+        public decimal? FactorPuntosGeneradosPromociones
+        {
+            get { return _factorPuntosGeneradosPromociones; }
+            set
+            {
+                if (_factorPuntosGeneradosPromociones != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FactorPuntosGeneradosPromociones", _factorPuntosGeneradosPromociones);
+                    _factorPuntosGeneradosPromociones = value;
+                    OnPropertyChanged("FactorPuntosGeneradosPromociones");
+                }
+            }
+        }
+
+        private long _iDFacturaOrigenVenta;
+        [DataMember]
+        public long IDFacturaOrigenVenta
+        {
+            get { return _iDFacturaOrigenVenta; }
+            set
+            {
+                if (_iDFacturaOrigenVenta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacturaOrigenVenta", _iDFacturaOrigenVenta);
+                    _iDFacturaOrigenVenta = value;
+                    OnPropertyChanged("IDFacturaOrigenVenta");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,102 @@ namespace MileLio.Entities
             }
         }
 
+        private string _descripcion;
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private long? _iDFactura;
+        [DataMember]
+        public long? IDFactura
+        {
+            get { return _iDFactura; }
+            set
+            {
+                if (_iDFactura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFactura", _iDFactura);
+                    _iDFactura = value;
+                    OnPropertyChanged("IDFactura");
+                }
+            }
+        }
+
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private long _iDTerminoPago;
+        [DataMember]
+        public long IDTerminoPago
+        {
+            get { return _iDTerminoPago; }
+            set
+            {
+                if (_iDTerminoPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTerminoPago", _iDTerminoPago);
+                    _iDTerminoPago = value;
+                    OnPropertyChanged("IDTerminoPago");
+                }
+            }
+        }
+
+        private decimal _monto;
+        [DataMember]
+        public decimal Monto
+        {
+            get { return _monto; }
+            set
+            {
+                if (_monto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Monto", _monto);
+                    _monto = value;
+                    OnPropertyChanged("Monto");
+                }
+            }
+        }
+
+        private decimal? _valorCotizacion;
+        [DataMember]
+        public decimal? ValorCotizacion
+        {
+            get { return _valorCotizacion; }
+            set
+            {
+                if (_valorCotizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ValorCotizacion", _valorCotizacion);
+                    _valorCotizacion = value;
+                    OnPropertyChanged("ValorCotizacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -148,6 +148,54 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private string _internoSistema;
+        [DataMember]
+        public string InternoSistema
+        {
+            get { return _internoSistema; }
+            set
+            {
+                if (_internoSistema != value)
+                {
+                    ChangeTracker.RecordOriginalValue("InternoSistema", _internoSistema);
+                    _internoSistema = value;
+                    OnPropertyChanged("InternoSistema");
+                }
+            }
+        }
+
+        private string _nroUnicoEmpresa;
+        [DataMember]
+        public string NroUnicoEmpresa
+        {
+            get { return _nroUnicoEmpresa; }
+            set
+            {
+                if (_nroUnicoEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NroUnicoEmpresa", _nroUnicoEmpresa);
+                    _nroUnicoEmpresa = value;
+                    OnPropertyChanged("NroUnicoEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

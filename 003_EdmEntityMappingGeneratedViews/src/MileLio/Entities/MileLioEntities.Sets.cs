@@ -3311,5 +3311,101 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
+        private ObjectQuery<PedidoSKU> _empty_pedidoSKUSet;
+
+        #region EmptyPedidoSKUSet
+        public ObjectQuery<PedidoSKU> EmptyPedidoSKUSet
+        {
+            get
+            {
+                if ((_empty_pedidoSKUSet == null))
+                {
+                    _empty_pedidoSKUSet = base.CreateObjectSet<PedidoSKU>("PedidoSKUSet");
+                }
+                return _empty_pedidoSKUSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<PedidoSKU> _pedidoSKUSet;
+
+        #region PedidoSKUSet
+        public ObjectQuery<PedidoSKU> PedidoSKUSet
+        {
+            get
+            {
+                if ((_pedidoSKUSet == null))
+                {
+                    _pedidoSKUSet = base.CreateObjectSet<PedidoSKU>("PedidoSKUSet");
+                }
+                return _pedidoSKUSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<ReimpresionDocumento> _empty_reimpresionDocumentoSet;
+
+        #region EmptyReimpresionDocumentoSet
+        public ObjectQuery<ReimpresionDocumento> EmptyReimpresionDocumentoSet
+        {
+            get
+            {
+                if ((_empty_reimpresionDocumentoSet == null))
+                {
+                    _empty_reimpresionDocumentoSet = base.CreateObjectSet<ReimpresionDocumento>("ReimpresionDocumentoSet");
+                }
+                return _empty_reimpresionDocumentoSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<ReimpresionDocumento> _reimpresionDocumentoSet;
+
+        #region ReimpresionDocumentoSet
+        public ObjectQuery<ReimpresionDocumento> ReimpresionDocumentoSet
+        {
+            get
+            {
+                if ((_reimpresionDocumentoSet == null))
+                {
+                    _reimpresionDocumentoSet = base.CreateObjectSet<ReimpresionDocumento>("ReimpresionDocumentoSet");
+                }
+                return _reimpresionDocumentoSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<FacturaMedioPago> _empty_facturaMedioPagoSet;
+
+        #region EmptyFacturaMedioPagoSet
+        public ObjectQuery<FacturaMedioPago> EmptyFacturaMedioPagoSet
+        {
+            get
+            {
+                if ((_empty_facturaMedioPagoSet == null))
+                {
+                    _empty_facturaMedioPagoSet = base.CreateObjectSet<FacturaMedioPago>("FacturaMedioPagoSet");
+                }
+                return _empty_facturaMedioPagoSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<FacturaMedioPago> _facturaMedioPagoSet;
+
+        #region FacturaMedioPagoSet
+        public ObjectQuery<FacturaMedioPago> FacturaMedioPagoSet
+        {
+            get
+            {
+                if ((_facturaMedioPagoSet == null))
+                {
+                    _facturaMedioPagoSet = base.CreateObjectSet<FacturaMedioPago>("FacturaMedioPagoSet");
+                }
+                return _facturaMedioPagoSet;
+            }
+        }
+        #endregion
+
     }
 }

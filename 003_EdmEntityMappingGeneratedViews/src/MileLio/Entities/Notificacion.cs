@@ -262,6 +262,22 @@ namespace MileLio.Entities
             }
         }
 
+        private DateTime _fechaCerrado;
+        [DataMember]
+        public DateTime FechaCerrado
+        {
+            get { return _fechaCerrado; }
+            set
+            {
+                if (_fechaCerrado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCerrado", _fechaCerrado);
+                    _fechaCerrado = value;
+                    OnPropertyChanged("FechaCerrado");
+                }
+            }
+        }
+
         private long? _iDArea;
         [DataMember]
         public long? IDArea

@@ -100,6 +100,54 @@ namespace MileLio.Entities
             }
         }
 
+        private string _cerrarNotificacion;
+        [DataMember]
+        public string CerrarNotificacion
+        {
+            get { return _cerrarNotificacion; }
+            set
+            {
+                if (_cerrarNotificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CerrarNotificacion", _cerrarNotificacion);
+                    _cerrarNotificacion = value;
+                    OnPropertyChanged("CerrarNotificacion");
+                }
+            }
+        }
+
+        private string _comentarios;
+        [DataMember]
+        public string Comentarios
+        {
+            get { return _comentarios; }
+            set
+            {
+                if (_comentarios != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Comentarios", _comentarios);
+                    _comentarios = value;
+                    OnPropertyChanged("Comentarios");
+                }
+            }
+        }
+
+        private long _iDUsuario;
+        [DataMember]
+        public long IDUsuario
+        {
+            get { return _iDUsuario; }
+            set
+            {
+                if (_iDUsuario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuario", _iDUsuario);
+                    _iDUsuario = value;
+                    OnPropertyChanged("IDUsuario");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -198,6 +198,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _vigente;
+        [DataMember]
+        public string Vigente
+        {
+            get { return _vigente; }
+            set
+            {
+                if (_vigente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Vigente", _vigente);
+                    _vigente = value;
+                    OnPropertyChanged("Vigente");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

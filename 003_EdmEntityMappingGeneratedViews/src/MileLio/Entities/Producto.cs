@@ -233,6 +233,70 @@ namespace MileLio.Entities
             }
         }
 
+        private string _cambiarDescripcion;
+        [DataMember]
+        public string CambiarDescripcion
+        {
+            get { return _cambiarDescripcion; }
+            set
+            {
+                if (_cambiarDescripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CambiarDescripcion", _cambiarDescripcion);
+                    _cambiarDescripcion = value;
+                    OnPropertyChanged("CambiarDescripcion");
+                }
+            }
+        }
+
+        private string _cambiarPrecio;
+        [DataMember]
+        public string CambiarPrecio
+        {
+            get { return _cambiarPrecio; }
+            set
+            {
+                if (_cambiarPrecio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CambiarPrecio", _cambiarPrecio);
+                    _cambiarPrecio = value;
+                    OnPropertyChanged("CambiarPrecio");
+                }
+            }
+        }
+
+        private string _descripcion;
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private string _temporadaANivelProducto;
+        [DataMember]
+        public string TemporadaANivelProducto
+        {
+            get { return _temporadaANivelProducto; }
+            set
+            {
+                if (_temporadaANivelProducto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TemporadaANivelProducto", _temporadaANivelProducto);
+                    _temporadaANivelProducto = value;
+                    OnPropertyChanged("TemporadaANivelProducto");
+                }
+            }
+        }
+
         private long? _iDImagenPrincipal;
         [DataMember]
         public long? IDImagenPrincipal

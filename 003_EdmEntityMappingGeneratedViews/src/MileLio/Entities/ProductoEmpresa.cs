@@ -247,6 +247,54 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _activo;
+        [DataMember]
+        public bool Activo
+        {
+            get { return _activo; }
+            set
+            {
+                if (_activo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Activo", _activo);
+                    _activo = value;
+                    OnPropertyChanged("Activo");
+                }
+            }
+        }
+
+        private bool _esSaldo;
+        [DataMember]
+        public bool EsSaldo
+        {
+            get { return _esSaldo; }
+            set
+            {
+                if (_esSaldo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsSaldo", _esSaldo);
+                    _esSaldo = value;
+                    OnPropertyChanged("EsSaldo");
+                }
+            }
+        }
+
+        private bool _habilitadoVenta;
+        [DataMember]
+        public bool HabilitadoVenta
+        {
+            get { return _habilitadoVenta; }
+            set
+            {
+                if (_habilitadoVenta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("HabilitadoVenta", _habilitadoVenta);
+                    _habilitadoVenta = value;
+                    OnPropertyChanged("HabilitadoVenta");
+                }
+            }
+        }
+
         private long? _iDCosto;
         [DataMember]
         public long? IDCosto

@@ -117,6 +117,86 @@ namespace MileLio.Entities
             }
         }
 
+        private DateTime _fechaHora;
+        [DataMember]
+        public DateTime FechaHora
+        {
+            get { return _fechaHora; }
+            set
+            {
+                if (_fechaHora != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaHora", _fechaHora);
+                    _fechaHora = value;
+                    OnPropertyChanged("FechaHora");
+                }
+            }
+        }
+
+        private long _iDPos;
+        [DataMember]
+        public long IDPos
+        {
+            get { return _iDPos; }
+            set
+            {
+                if (_iDPos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPos", _iDPos);
+                    _iDPos = value;
+                    OnPropertyChanged("IDPos");
+                }
+            }
+        }
+
+        private string _comentario;
+        [DataMember]
+        public string Comentario
+        {
+            get { return _comentario; }
+            set
+            {
+                if (_comentario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Comentario", _comentario);
+                    _comentario = value;
+                    OnPropertyChanged("Comentario");
+                }
+            }
+        }
+
+        private long? _numeroPreImpOriginal;
+        [DataMember]
+        public long? NumeroPreImpOriginal
+        {
+            get { return _numeroPreImpOriginal; }
+            set
+            {
+                if (_numeroPreImpOriginal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroPreImpOriginal", _numeroPreImpOriginal);
+                    _numeroPreImpOriginal = value;
+                    OnPropertyChanged("NumeroPreImpOriginal");
+                }
+            }
+        }
+
+        private string _seriePreImpOriginal;
+        [DataMember]
+        public string SeriePreImpOriginal
+        {
+            get { return _seriePreImpOriginal; }
+            set
+            {
+                if (_seriePreImpOriginal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("SeriePreImpOriginal", _seriePreImpOriginal);
+                    _seriePreImpOriginal = value;
+                    OnPropertyChanged("SeriePreImpOriginal");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

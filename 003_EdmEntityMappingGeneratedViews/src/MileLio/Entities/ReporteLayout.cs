@@ -116,6 +116,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _nombre;
+        [DataMember]
+        public string Nombre
+        {
+            get { return _nombre; }
+            set
+            {
+                if (_nombre != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Nombre", _nombre);
+                    _nombre = value;
+                    OnPropertyChanged("Nombre");
+                }
+            }
+        }
+
+        private int _tTipo;
+        [DataMember]
+        public int tTipo
+        {
+            get { return _tTipo; }
+            set
+            {
+                if (_tTipo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipo", _tTipo);
+                    _tTipo = value;
+                    OnPropertyChanged("tTipo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

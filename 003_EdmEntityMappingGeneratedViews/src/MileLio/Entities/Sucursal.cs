@@ -245,6 +245,70 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigoValidacionTC;
+        [DataMember]
+        public string CodigoValidacionTC
+        {
+            get { return _codigoValidacionTC; }
+            set
+            {
+                if (_codigoValidacionTC != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoValidacionTC", _codigoValidacionTC);
+                    _codigoValidacionTC = value;
+                    OnPropertyChanged("CodigoValidacionTC");
+                }
+            }
+        }
+
+        private string _prefijoNumeracion;
+        [DataMember]
+        public string PrefijoNumeracion
+        {
+            get { return _prefijoNumeracion; }
+            set
+            {
+                if (_prefijoNumeracion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PrefijoNumeracion", _prefijoNumeracion);
+                    _prefijoNumeracion = value;
+                    OnPropertyChanged("PrefijoNumeracion");
+                }
+            }
+        }
+
+        private string _telefono1;
+        [DataMember]
+        public string Telefono1
+        {
+            get { return _telefono1; }
+            set
+            {
+                if (_telefono1 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Telefono1", _telefono1);
+                    _telefono1 = value;
+                    OnPropertyChanged("Telefono1");
+                }
+            }
+        }
+
+        private string _telefono2;
+        [DataMember]
+        public string Telefono2
+        {
+            get { return _telefono2; }
+            set
+            {
+                if (_telefono2 != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Telefono2", _telefono2);
+                    _telefono2 = value;
+                    OnPropertyChanged("Telefono2");
+                }
+            }
+        }
+
         private long? _iDImagen;
         [DataMember]
         public long? IDImagen

@@ -292,6 +292,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _prefijo;
+        [DataMember]
+        public string Prefijo
+        {
+            get { return _prefijo; }
+            set
+            {
+                if (_prefijo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Prefijo", _prefijo);
+                    _prefijo = value;
+                    OnPropertyChanged("Prefijo");
+                }
+            }
+        }
+
+        private int _tCondicionIVA;
+        [DataMember]
+        public int tCondicionIVA
+        {
+            get { return _tCondicionIVA; }
+            set
+            {
+                if (_tCondicionIVA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tCondicionIVA", _tCondicionIVA);
+                    _tCondicionIVA = value;
+                    OnPropertyChanged("tCondicionIVA");
+                }
+            }
+        }
+
         private long? _iDTipoMovimientoCaja;
         [DataMember]
         public long? IDTipoMovimientoCaja

@@ -148,6 +148,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
+        private long _numeroVia;
+        [DataMember]
+        public long NumeroVia
+        {
+            get { return _numeroVia; }
+            set
+            {
+                if (_numeroVia != value)
+                {
+                    ChangeTracker.RecordOriginalValue("NumeroVia", _numeroVia);
+                    _numeroVia = value;
+                    OnPropertyChanged("NumeroVia");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

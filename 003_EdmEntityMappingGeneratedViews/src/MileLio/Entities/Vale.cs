@@ -61,6 +61,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _vencimiento;
+        [DataMember]
+        public string Vencimiento
+        {
+            get { return _vencimiento; }
+            set
+            {
+                if (_vencimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Vencimiento", _vencimiento);
+                    _vencimiento = value;
+                    OnPropertyChanged("Vencimiento");
+                }
+            }
+        }
+
         private long? _iDCliente;
         [DataMember]
         public long? IDCliente

@@ -1,0 +1,481 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    [DataContract(IsReference = true)]
+    public partial class FacturaMedioPago : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        public long ID { get { return _iDFacturaMediopago; } }
+        public static string StaticIDPropertyName { get { return "IDFacturaMediopago"; } }
+        public string IDPropertyName { get { return "IDFacturaMediopago"; } }
+        public static bool StaticHasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return true; } }
+
+        private long _iDFacturaMediopago;
+        [DataMember]
+        public long IDFacturaMediopago
+        {
+            get { return _iDFacturaMediopago; }
+            set
+            {
+                if (_iDFacturaMediopago != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                        throw new InvalidOperationException("The property 'IDFacturaMediopago' is part of the object's key and cannot be changed.");
+                    _iDFacturaMediopago = value;
+                    OnPropertyChanged("IDFacturaMediopago");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private DateTime _fechaCreacion;
+        [DataMember]
+        public DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private long? _usrModificacion;
+        [DataMember]
+        public long? UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private DateTime? _fechaModificacion;
+        [DataMember]
+        public DateTime? FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private string _descripcion;
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private long? _iDFactura;
+        [DataMember]
+        public long? IDFactura
+        {
+            get { return _iDFactura; }
+            set
+            {
+                if (_iDFactura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFactura", _iDFactura);
+                    _iDFactura = value;
+                    OnPropertyChanged("IDFactura");
+                }
+            }
+        }
+
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private decimal _monto;
+        [DataMember]
+        public decimal Monto
+        {
+            get { return _monto; }
+            set
+            {
+                if (_monto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Monto", _monto);
+                    _monto = value;
+                    OnPropertyChanged("Monto");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoAutorizacion;
+        [DataMember]
+        public string TarjetaCreditoAutorizacion
+        {
+            get { return _tarjetaCreditoAutorizacion; }
+            set
+            {
+                if (_tarjetaCreditoAutorizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoAutorizacion", _tarjetaCreditoAutorizacion);
+                    _tarjetaCreditoAutorizacion = value;
+                    OnPropertyChanged("TarjetaCreditoAutorizacion");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoAutorizacionExterna;
+        [DataMember]
+        public string TarjetaCreditoAutorizacionExterna
+        {
+            get { return _tarjetaCreditoAutorizacionExterna; }
+            set
+            {
+                if (_tarjetaCreditoAutorizacionExterna != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoAutorizacionExterna", _tarjetaCreditoAutorizacionExterna);
+                    _tarjetaCreditoAutorizacionExterna = value;
+                    OnPropertyChanged("TarjetaCreditoAutorizacionExterna");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoAutorizacionManual;
+        [DataMember]
+        public string TarjetaCreditoAutorizacionManual
+        {
+            get { return _tarjetaCreditoAutorizacionManual; }
+            set
+            {
+                if (_tarjetaCreditoAutorizacionManual != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoAutorizacionManual", _tarjetaCreditoAutorizacionManual);
+                    _tarjetaCreditoAutorizacionManual = value;
+                    OnPropertyChanged("TarjetaCreditoAutorizacionManual");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoCodComercio;
+        [DataMember]
+        public string TarjetaCreditoCodComercio
+        {
+            get { return _tarjetaCreditoCodComercio; }
+            set
+            {
+                if (_tarjetaCreditoCodComercio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoCodComercio", _tarjetaCreditoCodComercio);
+                    _tarjetaCreditoCodComercio = value;
+                    OnPropertyChanged("TarjetaCreditoCodComercio");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoDocIdentidad;
+        [DataMember]
+        public string TarjetaCreditoDocIdentidad
+        {
+            get { return _tarjetaCreditoDocIdentidad; }
+            set
+            {
+                if (_tarjetaCreditoDocIdentidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoDocIdentidad", _tarjetaCreditoDocIdentidad);
+                    _tarjetaCreditoDocIdentidad = value;
+                    OnPropertyChanged("TarjetaCreditoDocIdentidad");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoIDDocDevIVAPromo;
+        [DataMember]
+        public string TarjetaCreditoIDDocDevIVAPromo
+        {
+            get { return _tarjetaCreditoIDDocDevIVAPromo; }
+            set
+            {
+                if (_tarjetaCreditoIDDocDevIVAPromo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoIDDocDevIVAPromo", _tarjetaCreditoIDDocDevIVAPromo);
+                    _tarjetaCreditoIDDocDevIVAPromo = value;
+                    OnPropertyChanged("TarjetaCreditoIDDocDevIVAPromo");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoIDPromocion;
+        [DataMember]
+        public string TarjetaCreditoIDPromocion
+        {
+            get { return _tarjetaCreditoIDPromocion; }
+            set
+            {
+                if (_tarjetaCreditoIDPromocion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoIDPromocion", _tarjetaCreditoIDPromocion);
+                    _tarjetaCreditoIDPromocion = value;
+                    OnPropertyChanged("TarjetaCreditoIDPromocion");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoLote;
+        [DataMember]
+        public string TarjetaCreditoLote
+        {
+            get { return _tarjetaCreditoLote; }
+            set
+            {
+                if (_tarjetaCreditoLote != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoLote", _tarjetaCreditoLote);
+                    _tarjetaCreditoLote = value;
+                    OnPropertyChanged("TarjetaCreditoLote");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoNroTicket;
+        [DataMember]
+        public string TarjetaCreditoNroTicket
+        {
+            get { return _tarjetaCreditoNroTicket; }
+            set
+            {
+                if (_tarjetaCreditoNroTicket != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoNroTicket", _tarjetaCreditoNroTicket);
+                    _tarjetaCreditoNroTicket = value;
+                    OnPropertyChanged("TarjetaCreditoNroTicket");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoNumero;
+        [DataMember]
+        public string TarjetaCreditoNumero
+        {
+            get { return _tarjetaCreditoNumero; }
+            set
+            {
+                if (_tarjetaCreditoNumero != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoNumero", _tarjetaCreditoNumero);
+                    _tarjetaCreditoNumero = value;
+                    OnPropertyChanged("TarjetaCreditoNumero");
+                }
+            }
+        }
+
+        private string _tarjetaCreditoTitular;
+        [DataMember]
+        public string TarjetaCreditoTitular
+        {
+            get { return _tarjetaCreditoTitular; }
+            set
+            {
+                if (_tarjetaCreditoTitular != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoTitular", _tarjetaCreditoTitular);
+                    _tarjetaCreditoTitular = value;
+                    OnPropertyChanged("TarjetaCreditoTitular");
+                }
+            }
+        }
+
+        private string _valeIDDocumento;
+        [DataMember]
+        public string ValeIDDocumento
+        {
+            get { return _valeIDDocumento; }
+            set
+            {
+                if (_valeIDDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ValeIDDocumento", _valeIDDocumento);
+                    _valeIDDocumento = value;
+                    OnPropertyChanged("ValeIDDocumento");
+                }
+            }
+        }
+
+        private decimal? _valorCotizacion;
+        [DataMember]
+        public decimal? ValorCotizacion
+        {
+            get { return _valorCotizacion; }
+            set
+            {
+                if (_valorCotizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ValorCotizacion", _valorCotizacion);
+                    _valorCotizacion = value;
+                    OnPropertyChanged("ValorCotizacion");
+                }
+            }
+        }
+
+        private int _tTarjetaCreditoTipoTarjeta;
+        [DataMember]
+        public int tTarjetaCreditoTipoTarjeta
+        {
+            get { return _tTarjetaCreditoTipoTarjeta; }
+            set
+            {
+                if (_tTarjetaCreditoTipoTarjeta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTarjetaCreditoTipoTarjeta", _tTarjetaCreditoTipoTarjeta);
+                    _tTarjetaCreditoTipoTarjeta = value;
+                    OnPropertyChanged("tTarjetaCreditoTipoTarjeta");
+                }
+            }
+        }
+
+        #endregion
+        #region Navigation Properties
+
+        #endregion
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+                ChangeTracker.State = ObjectState.Modified;
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                _changeTracker = value;
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted) ClearNavigationProperties();
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+        }
+
+        #endregion
+        #region Association Fixup
+
+        #endregion
+
+        public virtual void Validate()
+        {
+        }
+
+        public virtual List<UniqueConstraint> GetUniqueKeyProperties()
+        {
+            return null;
+        }
+
+        public override bool Equals(object o)
+        {
+            return this.IsEntityEqual(o);
+        }
+
+        public override int GetHashCode()
+        {
+            return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+    }
+}
