@@ -13,7 +13,7 @@ namespace MileLio.Common.BL.Model
         public Sucursal Sucursal { get; set; }
         public Deposito Deposito { get; set; }
         public DepositoUbicacion Ubicacion { get; set; }
-        public decimal CantDeposito { get; set; }
+        public double CantDeposito { get; set; }
         /// <summary>Lo disponible contando lo pendiente de ingresar y de entregar.</summary>
         public decimal CantDisponibleTeorica { get; set; }
     }

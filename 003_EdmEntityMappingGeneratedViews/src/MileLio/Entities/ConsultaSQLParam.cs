@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _isNulleable;
+        private bool _isNulleable;
         [DataMember]
-        public string IsNulleable
+        public bool IsNulleable
         {
             get { return _isNulleable; }
             set

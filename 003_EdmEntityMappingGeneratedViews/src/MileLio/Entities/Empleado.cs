@@ -30,9 +30,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _empleadoHabilitado;
+        private bool _empleadoHabilitado;
         [DataMember]
-        public string EmpleadoHabilitado
+        public bool EmpleadoHabilitado
         {
             get { return _empleadoHabilitado; }
             set

@@ -383,9 +383,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _ingresoManual;
+        private bool _ingresoManual;
         [DataMember]
-        public string IngresoManual
+        public bool IngresoManual
         {
             get { return _ingresoManual; }
             set

@@ -164,9 +164,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _internoSistema;
+        private bool _internoSistema;
         [DataMember]
-        public string InternoSistema
+        public bool InternoSistema
         {
             get { return _internoSistema; }
             set
@@ -180,9 +180,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _nroUnicoEmpresa;
+        private int _nroUnicoEmpresa;
         [DataMember]
-        public string NroUnicoEmpresa
+        public int NroUnicoEmpresa
         {
             get { return _nroUnicoEmpresa; }
             set

@@ -132,9 +132,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDEntregaParcial;
+        private long? _iDEntregaParcial;
         [DataMember]
-        public long IDEntregaParcial
+        public long? IDEntregaParcial
         {
             get { return _iDEntregaParcial; }
             set

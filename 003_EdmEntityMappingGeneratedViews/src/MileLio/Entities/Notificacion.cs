@@ -262,9 +262,9 @@ namespace MileLio.Entities
             }
         }
 
-        private DateTime _fechaCerrado;
+        private DateTime? _fechaCerrado;
         [DataMember]
-        public DateTime FechaCerrado
+        public DateTime? FechaCerrado
         {
             get { return _fechaCerrado; }
             set

@@ -148,9 +148,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDSucursal;
+        private long _iDSucursal;
         [DataMember]
-        public long? IDSucursal
+        public long IDSucursal
         {
             get { return _iDSucursal; }
             set
@@ -212,9 +212,9 @@ namespace MileLio.Entities
             }
         }
 
-        private DateTime? _vigenciaHasta;
+        private DateTime _vigenciaHasta;
         [DataMember]
-        public DateTime? VigenciaHasta
+        public DateTime VigenciaHasta
         {
             get { return _vigenciaHasta; }
             set

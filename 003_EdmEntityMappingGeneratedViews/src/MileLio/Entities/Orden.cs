@@ -149,9 +149,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _entregacompletaest;
+        private DateTime? _entregacompletaest;
         [DataMember]
-        public string Entregacompletaest
+        public DateTime? Entregacompletaest
         {
             get { return _entregacompletaest; }
             set

@@ -166,9 +166,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _numeroFiscal;
+        private int? _numeroFiscal;
         [DataMember]
-        public long? NumeroFiscal
+        public int? NumeroFiscal
         {
             get { return _numeroFiscal; }
             set

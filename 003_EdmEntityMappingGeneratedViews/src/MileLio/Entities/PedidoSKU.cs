@@ -198,9 +198,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _vigente;
+        private bool _vigente;
         [DataMember]
-        public string Vigente
+        public bool Vigente
         {
             get { return _vigente; }
             set

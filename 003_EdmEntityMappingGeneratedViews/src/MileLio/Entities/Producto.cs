@@ -233,9 +233,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _cambiarDescripcion;
+        private bool _cambiarDescripcion;
         [DataMember]
-        public string CambiarDescripcion
+        public bool CambiarDescripcion
         {
             get { return _cambiarDescripcion; }
             set
@@ -249,9 +249,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _cambiarPrecio;
+        private bool _cambiarPrecio;
         [DataMember]
-        public string CambiarPrecio
+        public bool CambiarPrecio
         {
             get { return _cambiarPrecio; }
             set

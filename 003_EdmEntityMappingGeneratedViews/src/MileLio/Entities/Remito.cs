@@ -191,9 +191,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _huboDiferenciasSKU;
+        private bool _huboDiferenciasSKU;
         [DataMember]
-        public string HuboDiferenciasSKU
+        public bool HuboDiferenciasSKU
         {
             get { return _huboDiferenciasSKU; }
             set

@@ -276,9 +276,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _mueveStock;
+        private bool _mueveStock;
         [DataMember]
-        public string MueveStock
+        public bool MueveStock
         {
             get { return _mueveStock; }
             set

@@ -61,9 +61,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _vencimiento;
+        private DateTime? _vencimiento;
         [DataMember]
-        public string Vencimiento
+        public DateTime? Vencimiento
         {
             get { return _vencimiento; }
             set

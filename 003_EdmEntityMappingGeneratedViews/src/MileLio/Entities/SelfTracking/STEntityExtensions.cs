@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using System.Runtime.Serialization;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
 
@@ -83,19 +82,6 @@ namespace MileLio.Entities
         {
             var id = entity.ReferenceNulleableID(reference);
             return id == null ? null : new EntityID<TRef>(id.Value);
-        }
-
-        /// <summary>
-        /// Copia sobre target los valores de las propiedades simples (DataMember) de source, como los dejó el guardado.
-        /// </summary>
-        public static void CopyTo<T>(this T source, T target) where T : IObjectWithChangeTracker
-        {
-            bool tracking = target.ChangeTracker.ChangeTrackingEnabled;
-            target.ChangeTracker.ChangeTrackingEnabled = false;
-            foreach (var p in source.GetType().GetProperties().Where(p => p.CanWrite && p.GetCustomAttributes(typeof(DataMemberAttribute), true).Any()
-                && (p.PropertyType.IsValueType || p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]))))
-                p.SetValue(target, p.GetValue(source, null), null);
-            target.ChangeTracker.ChangeTrackingEnabled = tracking;
         }
 
         /// <summary>
