@@ -14,6 +14,7 @@ class E:
         s.name, s.base, s.audit, s.tostring, s.props, s.refs, s.colls, s.ones, s.noident, s.extra = name, None, False, None, [], [], [], [], False, []
         s.abstract = False
         s.implements = []
+        s.settableid = False
 spec = {}
 cur = None
 for line in open(os.path.join(GEN, 'spec.txt')):
@@ -27,6 +28,7 @@ for line in open(os.path.join(GEN, 'spec.txt')):
             elif p == 'audit': cur.audit = True
             elif p == 'noident': cur.noident = True
             elif p == 'abstract': cur.abstract = True
+            elif p == 'settableid': cur.settableid = True
             elif p.startswith('tostring='): cur.tostring = p[9:]
             elif p.startswith('implements='): cur.implements = p[11:].split(',')
         continue
@@ -173,7 +175,7 @@ def gen_cs(e):
     if isroot:
         k = keyprop(e)
         o += ['        #region Primitive Properties', '',
-              '        public long ID { get { return %s; } }' % field(k), '        public static string StaticIDPropertyName { get { return "%s"; } }' % k,
+              ('        public long ID { get { return %s; } set { %s = value; } }' % (k, k)) if e.settableid else '        public long ID { get { return %s; } }' % field(k), '        public static string StaticIDPropertyName { get { return "%s"; } }' % k,
               '        public string IDPropertyName { get { return "%s"; } }' % k, '        public static bool StaticHasOnePropertyID { get { return true; } }',
               '        public bool HasOnePropertyID { get { return true; } }', '']
     else:

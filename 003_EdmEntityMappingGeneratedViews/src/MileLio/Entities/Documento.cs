@@ -252,9 +252,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDSucursal;
+        private long _iDSucursal;
         [DataMember]
-        public long? IDSucursal
+        public long IDSucursal
         {
             get { return _iDSucursal; }
             set
@@ -666,10 +666,6 @@ namespace MileLio.Entities
             if (Sucursal != null)
             {
                 IDSucursal = Sucursal.IDSucursal;
-            }
-            else
-            {
-                IDSucursal = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private double _cantidadDiasVenta;
+        private int _cantidadDiasVenta;
         [DataMember]
-        public double CantidadDiasVenta
+        public int CantidadDiasVenta
         {
             get { return _cantidadDiasVenta; }
             set
@@ -164,9 +164,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _objetivoMonto;
+        private decimal _objetivoMonto;
         [DataMember]
-        public string ObjetivoMonto
+        public decimal ObjetivoMonto
         {
             get { return _objetivoMonto; }
             set
@@ -180,9 +180,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _objetivoUnidades;
+        private decimal _objetivoUnidades;
         [DataMember]
-        public string ObjetivoUnidades
+        public decimal ObjetivoUnidades
         {
             get { return _objetivoUnidades; }
             set

@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _porcentaje;
+        private double _porcentaje;
         [DataMember]
-        public decimal Porcentaje
+        public double Porcentaje
         {
             get { return _porcentaje; }
             set

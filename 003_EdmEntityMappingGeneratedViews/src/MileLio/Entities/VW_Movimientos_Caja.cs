@@ -13,7 +13,7 @@ namespace MileLio.Entities
     {
         #region Primitive Properties
 
-        public long ID { get { return _iD_Movimiento_Caja; } }
+        public long ID { get { return ID_Movimiento_Caja; } set { ID_Movimiento_Caja = value; } }
         public static string StaticIDPropertyName { get { return "ID_Movimiento_Caja"; } }
         public string IDPropertyName { get { return "ID_Movimiento_Caja"; } }
         public static bool StaticHasOnePropertyID { get { return true; } }
