@@ -15,6 +15,7 @@ using MileLio.Commons.Exceptions;
 using MileLio.Common.BL.Utils;
 using MileLio.Entities;
 using System.Data;
+using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Transactions;
 using MileLio.Commons.Interfaces;

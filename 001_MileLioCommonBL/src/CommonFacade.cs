@@ -16,6 +16,7 @@ using MileLio.Common.BL.Utils;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
+using MileLio.Commons.Properties;
 using MileLio.Entities;
 using Facebook;
 

@@ -40,5 +40,29 @@ namespace MileLio.Commons.Utils
         {
             return entity == null ? null : new EntityID<T>(entity.ID);
         }
+
+        public static long IdOrMenos1IfNull(MileLio.Commons.Interfaces.ISTEntity entity)
+        {
+            return entity == null ? -1 : entity.ID;
+        }
+
+        /// <summary>
+        /// El ID de la entidad referida: el de la referencia cargada o, si no está cargada, el de su clave
+        /// foránea ("ID" + nombre de la referencia); null si no hay.
+        /// </summary>
+        public static long? ReferenceNulleableID<T, TRef>(T entity, Expression<Func<T, TRef>> reference) where TRef : class, MileLio.Commons.Interfaces.ISTEntity
+        {
+            var cargada = reference.Compile()(entity);
+            if (cargada != null) return cargada.ID;
+            var fk = typeof(T).GetProperty("ID" + ((MemberExpression)reference.Body).Member.Name);
+            var valor = fk == null ? null : fk.GetValue(entity, null);
+            return valor == null ? (long?)null : Convert.ToInt64(valor);
+        }
+
+        public static EntityID<TRef> GetReferenceEntityID<T, TRef>(T entity, Expression<Func<T, TRef>> reference) where TRef : class, MileLio.Commons.Interfaces.ISTEntity
+        {
+            var id = ReferenceNulleableID(entity, reference);
+            return id == null ? null : new EntityID<TRef>(id.Value);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.SqlClient;
@@ -37,6 +38,17 @@ namespace MileLio.Commons.Utils
             Direction = direction;
         }
 
+        /// <summary>
+        /// Parámetro de tabla con una columna ID, para filtrar una consulta por una lista de IDs (SQL Server).
+        /// </summary>
+        public static StoredProcedureParameter CreateIDsTableParameter(string nombre, IEnumerable<long> ids)
+        {
+            var tabla = new DataTable();
+            tabla.Columns.Add("ID", typeof(long));
+            foreach (var id in ids) tabla.Rows.Add(id);
+            return new StoredProcedureParameter(nombre, tabla, DbType.Object);
+        }
+
         public EntityParameter CreateEntityParameter()
         {
             return new EntityParameter(Nombre, Tipo) { Value = Valor ?? System.DBNull.Value, IsNullable = IsNullable, Direction = Direction };
@@ -44,6 +56,8 @@ namespace MileLio.Commons.Utils
 
         public SqlParameter CreateSqlParameter()
         {
+            if (Valor is DataTable)
+                return new SqlParameter(Nombre, SqlDbType.Structured) { Value = Valor, Direction = Direction };
             return new SqlParameter(Nombre, Valor ?? System.DBNull.Value) { DbType = Tipo, IsNullable = IsNullable, Direction = Direction };
         }
     }

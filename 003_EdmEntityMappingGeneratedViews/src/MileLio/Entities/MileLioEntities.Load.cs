@@ -84,9 +84,25 @@ namespace MileLio.Entities
         /// <summary>
         /// Include con la ruta escrita como expresión: x => x.Valores[0].PlanPagos equivale a Include("Valores.PlanPagos").
         /// </summary>
-        public static ObjectQuery<T> Include<T>(this ObjectQuery<T> query, Expression<Func<T, object>> path)
+        public static ObjectQuery<T> Include<T, TProperty>(this ObjectQuery<T> query, Expression<Func<T, TProperty>> path)
         {
-            return query.Include(new[] { path }.ParamsAsString()[0]);
+            return query.Include(new[] { Expression.Lambda<Func<T, object>>(Expression.Convert(path.Body, typeof(object)), path.Parameters) }.ParamsAsString()[0]);
+        }
+
+        /// <summary>
+        /// Las filas de la empresa (IDEmpresa); sin empresa, todas.
+        /// </summary>
+        public static ObjectQuery<T> FilterEmpresa<T>(this ObjectQuery<T> query, Empresa empresa)
+        {
+            return empresa == null ? query : query.Where("it.IDEmpresa = @idEmpresa", new ObjectParameter("idEmpresa", empresa.IDEmpresa));
+        }
+
+        /// <summary>
+        /// Las filas de la empresa que no están borradas.
+        /// </summary>
+        public static ObjectQuery<T> FilterEmpresaAndBorrados<T>(this ObjectQuery<T> query, Empresa empresa)
+        {
+            return query.FilterEmpresa(empresa).Where("it.Borrado = false");
         }
     }
 }

@@ -64,24 +64,14 @@ namespace MileLio.Entities
             return entity.ChangeTracker.State == ObjectState.Added;
         }
 
-        /// <summary>
-        /// El ID de la entidad referida: el de la referencia cargada o, si no está cargada, el de su clave
-        /// foránea ("ID" + nombre de la referencia); null si no hay.
-        /// </summary>
         public static long? ReferenceNulleableID<T, TRef>(this T entity, Expression<Func<T, TRef>> reference) where TRef : class, ISTEntity
         {
-            var name = ((MemberExpression)reference.Body).Member.Name;
-            var cargada = reference.Compile()(entity);
-            if (cargada != null) return cargada.ID;
-            var fk = typeof(T).GetProperty("ID" + name);
-            var valor = fk == null ? null : fk.GetValue(entity, null);
-            return valor == null ? (long?)null : Convert.ToInt64(valor);
+            return IDsHelper.ReferenceNulleableID(entity, reference);
         }
 
         public static EntityID<TRef> GetReferenceEntityID<T, TRef>(this T entity, Expression<Func<T, TRef>> reference) where TRef : class, ISTEntity
         {
-            var id = entity.ReferenceNulleableID(reference);
-            return id == null ? null : new EntityID<TRef>(id.Value);
+            return IDsHelper.GetReferenceEntityID(entity, reference);
         }
 
         /// <summary>
