@@ -177,7 +177,7 @@ namespace MileLio.Common.BL
                             throw new EntityNotFoundException(typeof(Vale), idVale);
                         }
 
-                        LoadDocumentoPropertiesForImpresion(ctx, valeSel);
+                        LoadDocumentoPropertiesForImpresion<Vale>(ctx, valeSel);
 
                         var tipoDoc = valeSel.TipoDocumento;
 

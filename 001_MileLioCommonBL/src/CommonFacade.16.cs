@@ -142,7 +142,7 @@ namespace MileLio.Common.BL
 
                         if (documento == null) throw new EntityNotFoundException(typeof(Pedido), idPos.ID);
 
-                        this.LoadDocumentoPropertiesForImpresion(entities, documento);
+                        this.LoadDocumentoPropertiesForImpresion<Pedido>(entities, documento);
 
                         TipoDocumento tipoDocumento = documento.TipoDocumento;
 

@@ -12,7 +12,7 @@ namespace MileLio.Common.BL
 {
     public partial class StockCommonMgr : BLManager
     {
-        public List<ConsultaStock> GetStocksRealAFecha(List<SKUEmpresaSelectionData> skusEmpresaSel, EntityID<Deposito> idDeposito, DateTime fecha, bool fromCierreStock, bool ignoreStockZero)
+        public List<ConsultaStock> GetStocksRealAFecha(List<SKUEmpresaSelectionData> skusEmpresaSel, EntityID<Deposito> idDeposito, DateTime fecha, bool fromCierreStock, bool ignoreStockZero = false)
         {
             List<ConsultaStock> retorno = new List<ConsultaStock>();
             if (skusEmpresaSel != null && !skusEmpresaSel.Any())

@@ -15,9 +15,12 @@ namespace MileLio.Common.BL.Model
         public AccionDiferenciaRemito? AccionDiferencia { get; set; }
 
         /// <summary>(línea, ubicación), como los toma StockCommonMgr.</summary>
-        public Tuple<RemitoLinea, EntityID<DepositoUbicacion>> ToTuple()
+        /// <summary>
+        /// (IDSKUEmpresa, IDDepositoUbicacion, cantidad) de la línea en la ubicación elegida, como los recibe StockCommonMgr.EntregarRemito.
+        /// </summary>
+        public Tuple<long, long, double> ToTuple()
         {
-            return Tuple.Create(Linea, Ubicacion);
+            return Tuple.Create(Linea.IDSKUEmpresa, Ubicacion.ID, Linea.CantidadEnviar);
         }
     }
 

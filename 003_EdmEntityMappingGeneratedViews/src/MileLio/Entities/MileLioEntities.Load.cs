@@ -90,6 +90,14 @@ namespace MileLio.Entities
         }
 
         /// <summary>
+        /// Incorpora al contexto del set el grafo de la entidad, con los estados que registró (ver ContextExtensions.ApplyChanges).
+        /// </summary>
+        public static void ApplyChanges<T>(this ObjectQuery<T> set, T entity) where T : IObjectWithChangeTracker
+        {
+            set.Context.ApplyChanges(ContextExtensions.GetEntitySetName((ISTEntity)entity, set.Context), entity);
+        }
+
+        /// <summary>
         /// Las filas de la empresa (IDEmpresa); sin empresa, todas.
         /// </summary>
         public static ObjectQuery<T> FilterEmpresa<T>(this ObjectQuery<T> query, Empresa empresa)
