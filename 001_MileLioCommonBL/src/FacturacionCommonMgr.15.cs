@@ -186,7 +186,7 @@ namespace MileLio.Common.BL
         /// <summary>
         /// Línea de la factura desde su fila (ver FilaFactura).
         /// </summary>
-        private static object maperycho1(dynamic cabezal, dynamic fila)
+        private static FacturaSelectionData.FacturaLineaSelectionData maperycho1(dynamic cabezal, dynamic fila)
         {
             dynamic x = fila.Datos;
             return new FacturaSelectionData.FacturaLineaSelectionData
@@ -216,7 +216,7 @@ namespace MileLio.Common.BL
         /// <summary>
         /// Medio de pago de la factura desde su fila (ver FilaFactura).
         /// </summary>
-        private static object maperycho2(dynamic cabezal, dynamic fila)
+        private static FacturaSelectionData.FacturaMedioPagoSelectionData maperycho2(dynamic cabezal, dynamic fila)
         {
             dynamic x = fila.Datos;
             return new FacturaSelectionData.FacturaMedioPagoSelectionData
@@ -255,7 +255,7 @@ namespace MileLio.Common.BL
         /// <summary>
         /// Término de pago de la factura desde su fila (ver FilaFactura).
         /// </summary>
-        private static object maperycho3(dynamic cabezal, dynamic fila)
+        private static FacturaSelectionData.FacturaTerminoPagoSelectionData maperycho3(dynamic cabezal, dynamic fila)
         {
             dynamic x = fila.Datos;
             return new FacturaSelectionData.FacturaTerminoPagoSelectionData

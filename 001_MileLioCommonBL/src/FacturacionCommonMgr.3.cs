@@ -119,7 +119,7 @@ namespace MileLio.Common.BL
 
                 // First() throws if no payment type of kind Vale exists. The name is read once and
                 // reused for every voucher row.
-                var tipoMPValeNombre = Context.EmptyTipoMedioPagoSet.Where(x => x.tMedioPago == (int)TEMPTipoMedioPago.Vale).Select(x => x.Nombre).First();
+                var tipoMPValeNombre = Context.EmptyTipoMedioPagoSet.Where(x => x.tMedioPago == (int)TipoMPago.Vale).Select(x => x.Nombre).First();
 
                 // Voucher rows get -1 IDs and the voucher's amount and currency symbol. Their
                 // group is preset to "2 - Recaudado", so the final grouping pass leaves them there
@@ -315,7 +315,7 @@ namespace MileLio.Common.BL
                             ID_Moneda = valorArqueo.Moneda.IDMoneda,
                             Monto = valorArqueo.MontoReal,
                             Tipo_Medio_Pago_Nombre = valorArqueo.TipoMedioPago != null ? valorArqueo.TipoMedioPago.Nombre : "Comprobante",
-                            Tipo_Medio_Pago_Medio_Pago = valorArqueo.TipoMedioPago != null ? (int)valorArqueo.TipoMedioPago.TipoMPago : (int)TEMPTipoMedioPago.Comprobante,
+                            Tipo_Medio_Pago_Medio_Pago = valorArqueo.TipoMedioPago != null ? (int)valorArqueo.TipoMedioPago.TipoMPago : (int)TipoMPago.Comprobante,
                             ReportGroup = "1 - Apertura"
                         });
 
@@ -366,7 +366,7 @@ namespace MileLio.Common.BL
                         r.ReportGroup = "5 - Diferencias de Caja";
                     }
                     else
-                        if (r.Tipo_Medio_Pago_Medio_Pago == (int)TEMPTipoMedioPago.Vale)
+                        if (r.Tipo_Medio_Pago_Medio_Pago == (int)TipoMPago.Vale)
                         {
                             r.ReportGroup = "2.1 - Vales Recibidos";
                         }

@@ -93,7 +93,7 @@ namespace MileLio.Common.BL
           {
             // The indexer throws if an image id on an item has no row in the image set.
             var i = imagenes[x.IDImagen.Value];
-            x.Imagen = i.Thumbnail;
+            x.Thumbnail = i.Thumbnail;
           });
       }
 

@@ -209,25 +209,25 @@ namespace MileLio.Common.BL
                                 TAG_ON = Prod.TAG_ON
                             }).Select(Prod => new SKUEmpresaSelectionData()
                             {
-                                ID_SKU = Prod.Key.ID_SKU,
-                                ID_Calidad = Prod.Key.ID_Calidad,
-                                ID_Producto = Prod.Key.ID_Producto,
-                                ID_Producto_Empresa = Prod.Key.ID_Producto_Empresa,
-                                ID_SKU_Empresa = Prod.Key.ID_SKU_Empresa,
-                                Nombre_Producto = Prod.Key.Nombre_Producto,
-                                ID_Unidad_Gestion = Prod.Key.ID_Unidad_Gestion,
-                                Codigo_Interno = Prod.Key.Codigo_Interno,
-                                Calidad_Cod = Prod.Key.Calidad_Cod,
-                                Calidad_Nombre = Prod.Key.Calidad_Nombre,
-                                ID_Talle = Prod.Key.ID_Talle,
-                                Es_Saldo = Prod.Key.Es_Saldo,
-                                A_Liquidar = Prod.Key.A_Liquidar,
-                                Saldo_Nivel_Producto = Prod.Key.Saldo_Nivel_Producto,
-                                Temporada_Nombre = Prod.Key.Temporada_Nombre,
-                                Impuesto_Tasa = Prod.Key.Impuesto_Tasa,
-                                ID_Imagen_Principal = Prod.Key.ID_Imagen_Principal,
+                                IDSKU = Prod.Key.ID_SKU,
+                                IDCalidad = Prod.Key.ID_Calidad,
+                                IDProducto = Prod.Key.ID_Producto,
+                                IDProductoEmpresa = Prod.Key.ID_Producto_Empresa,
+                                ID = Prod.Key.ID_SKU_Empresa,
+                                Producto = Prod.Key.Nombre_Producto,
+                                IDUnidadGestion = Prod.Key.ID_Unidad_Gestion,
+                                ProductoCodigo = Prod.Key.Codigo_Interno,
+                                CalidadCod = Prod.Key.Calidad_Cod,
+                                Calidad = Prod.Key.Calidad_Nombre,
+                                IDTalle = Prod.Key.ID_Talle,
+                                EsSaldo = Prod.Key.Es_Saldo,
+                                ProductoEmpresaALiquedar = Prod.Key.A_Liquidar,
+                                SaldoANivelProducto = Prod.Key.Saldo_Nivel_Producto,
+                                TemporadaNombre = Prod.Key.Temporada_Nombre,
+                                ImpuestoTasa = Prod.Key.Impuesto_Tasa,
+                                IDImagen = Prod.Key.ID_Imagen_Principal,
                                 Importado = Prod.Key.Importado,
-                                TAG_ON = Prod.Key.TAG_ON
+                                TagOn = Prod.Key.TAG_ON
                             }).ToList());
             }
             return resultFinal;

@@ -27,6 +27,10 @@ namespace MileLio.Commons.Utils
     {
     }
 
+    public class TipoArqueoLabelConverter : EnumLabelConverter
+    {
+    }
+
     public class LadoLabelConverter : EnumLabelConverter
     {
     }

@@ -113,7 +113,8 @@ namespace MileLio.Commons.Utils
         TarjetaClienteFiel,
         Financiera,
         Vale,
-        ValeCredito
+        ValeCredito,
+        Comprobante
     }
 
     public enum ModoImpresion
@@ -156,6 +157,15 @@ namespace MileLio.Commons.Utils
         public const string SKUFILTER_CALIDADES = "SKUFILTER_CALIDADES";
         public const string SKUFILTER_UNIDADES_GESTION = "SKUFILTER_UNIDADES_GESTION";
         public const string TXT_LIN_FACTURA = "TXT_LIN_FACTURA";
+    }
+
+    /// <summary>
+    /// Códigos de los valores de lista de los parámetros (ParametroValor.Codigo).
+    /// </summary>
+    public static class ParametrosValues
+    {
+        public const string EXEC_PROG_AFTER_FACTURA_NONE = "NONE";
+        public const string EXEC_PROG_AFTER_CIERRE_NONE = "NONE";
     }
 
     public enum ModoTipoDocumento

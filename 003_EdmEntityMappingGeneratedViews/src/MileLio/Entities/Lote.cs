@@ -29,6 +29,10 @@ namespace MileLio.Entities
 
         public string Calidad { get; set; }
         public IEnumerable<Tuple<string, Boolean, Int64>> CodigosBarra { get; set; }
+        public List<SKUEmpresaSelectionCodigosBarraData> CodigosBarras
+        {
+            set { CodigosBarra = value.Select(x => new Tuple<string, bool, long>(x.Codigo_Barra, x.EsInterno, x.ID_Codigo_Barra)).ToList(); }
+        }
         public string TemporadaNombre { get; set; }
         public double ImpuestoTasa { get; set; }
 
