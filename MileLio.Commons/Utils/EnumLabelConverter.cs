@@ -34,4 +34,8 @@ namespace MileLio.Commons.Utils
     public class LadoLabelConverter : EnumLabelConverter
     {
     }
+
+    public class TipoMPagoLabelConverter : EnumLabelConverter
+    {
+    }
 }

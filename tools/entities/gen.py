@@ -48,7 +48,7 @@ for line in open(os.path.join(GEN, 'spec.txt')):
     elif t[1] == '-': # principal side of 1:0..1: Name - Type InverseRef
         cur.ones.append({'name': t[0], 'type': t[2], 'inv': t[3]})
     else:
-        cur.props.append({'name': t[0], 'type': t[1]})
+        cur.props.append({'name': t[0], 'type': t[1], 'col': t[2][1:] if len(t) > 2 and t[2].startswith('@') else None})
 
 for _e in spec.values():
     for _r in _e.refs:
@@ -243,6 +243,8 @@ def table_of(e):
     best = max(cands, key=lambda c: (len(want & set(p for col, p in c[1]['cols'])), -len(c[1]['oftype'])), default=None)
     if best is None: raise Exception('no table for ' + e.name)
     cols = dict((p, c) for c, p in best[1]['cols'])
+    for p in e.props:
+        if p.get('col'): cols[p['name']] = p['col']
     miss = [p for p in want if p not in cols]
     if miss: raise Exception('%s: props not in table %s: %s' % (e.name, best[0], miss))
     return best[0], cols

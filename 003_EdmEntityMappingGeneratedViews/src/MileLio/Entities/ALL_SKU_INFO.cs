@@ -36,9 +36,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _a_Liquidar;
+        private bool _a_Liquidar;
         [DataMember]
-        public string A_Liquidar
+        public bool A_Liquidar
         {
             get { return _a_Liquidar; }
             set
@@ -68,9 +68,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _cOD_BARRA_ES_INTERNO;
+        private bool _cOD_BARRA_ES_INTERNO;
         [DataMember]
-        public string COD_BARRA_ES_INTERNO
+        public bool COD_BARRA_ES_INTERNO
         {
             get { return _cOD_BARRA_ES_INTERNO; }
             set
@@ -180,9 +180,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iD_Imagen_Principal;
+        private long? _iD_Imagen_Principal;
         [DataMember]
-        public long ID_Imagen_Principal
+        public long? ID_Imagen_Principal
         {
             get { return _iD_Imagen_Principal; }
             set
@@ -340,9 +340,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _tAG_ON;
+        private bool _tAG_ON;
         [DataMember]
-        public string TAG_ON
+        public bool TAG_ON
         {
             get { return _tAG_ON; }
             set

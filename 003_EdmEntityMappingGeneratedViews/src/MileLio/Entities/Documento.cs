@@ -286,9 +286,9 @@ namespace MileLio.Entities
             }
         }
 
-        private DateTime _ultimaReimpresion;
+        private DateTime? _ultimaReimpresion;
         [DataMember]
-        public DateTime UltimaReimpresion
+        public DateTime? UltimaReimpresion
         {
             get { return _ultimaReimpresion; }
             set

@@ -118,5 +118,10 @@ namespace MileLio.Entities
         }
 
         #endregion
+         /// <summary>
+         /// El usuario del empleado. En la base es una asociación independiente (Usuario.ID_Cliente) que el generador
+         /// del modelo todavía no produce: por ahora no se guarda ni se carga con Include.
+         /// </summary>
+         public Usuario User { get; set; }
     }
 }

@@ -29,9 +29,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _descuento;
+        private double _descuento;
         [DataMember]
-        public decimal Descuento
+        public double Descuento
         {
             get { return _descuento; }
             set
@@ -367,9 +367,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal? _factorPuntosGeneradosPromociones;
+        private double _factorPuntosGeneradosPromociones;
         [DataMember]
-        public decimal? FactorPuntosGeneradosPromociones
+        public double FactorPuntosGeneradosPromociones
         {
             get { return _factorPuntosGeneradosPromociones; }
             set

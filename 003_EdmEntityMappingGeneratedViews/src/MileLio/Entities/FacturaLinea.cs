@@ -343,9 +343,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal? _factorPuntosGeneradosPromociones;
+        private double? _factorPuntosGeneradosPromociones;
         [DataMember]
-        public decimal? FactorPuntosGeneradosPromociones
+        public double? FactorPuntosGeneradosPromociones
         {
             get { return _factorPuntosGeneradosPromociones; }
             set
@@ -359,9 +359,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDFacturaOrigenVenta;
+        private long? _iDFacturaOrigenVenta;
         [DataMember]
-        public long IDFacturaOrigenVenta
+        public long? IDFacturaOrigenVenta
         {
             get { return _iDFacturaOrigenVenta; }
             set

@@ -180,9 +180,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _tarjetaCreditoAutorizacionExterna;
+        private bool? _tarjetaCreditoAutorizacionExterna;
         [DataMember]
-        public string TarjetaCreditoAutorizacionExterna
+        public bool? TarjetaCreditoAutorizacionExterna
         {
             get { return _tarjetaCreditoAutorizacionExterna; }
             set
@@ -196,9 +196,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _tarjetaCreditoAutorizacionManual;
+        private bool? _tarjetaCreditoAutorizacionManual;
         [DataMember]
-        public string TarjetaCreditoAutorizacionManual
+        public bool? TarjetaCreditoAutorizacionManual
         {
             get { return _tarjetaCreditoAutorizacionManual; }
             set
@@ -340,9 +340,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _valeIDDocumento;
+        private long? _valeIDDocumento;
         [DataMember]
-        public string ValeIDDocumento
+        public long? ValeIDDocumento
         {
             get { return _valeIDDocumento; }
             set

@@ -180,6 +180,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tFormato;
+        [DataMember]
+        public int tFormato
+        {
+            get { return _tFormato; }
+            set
+            {
+                if (_tFormato != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tFormato", _tFormato);
+                    _tFormato = value;
+                    OnPropertyChanged("tFormato");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -269,5 +285,9 @@ namespace MileLio.Entities
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
+         /// <summary>
+         /// Código del formato de la imagen (columna Formato).
+         /// </summary>
+         public int Formato { get { return tFormato; } set { tFormato = value; } }
     }
 }

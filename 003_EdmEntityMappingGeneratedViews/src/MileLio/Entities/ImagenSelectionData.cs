@@ -7,7 +7,7 @@ namespace MileLio.Entities
         public CategoriaImagen Categoria { get; set; }
         public string Nombre { get; set; }
         public string Descripcion { get; set; }
-        public string Formato { get; set; }
+        public int Formato { get; set; }
         public byte[] Img { get; set; }
         public byte[] Thumbnail { get; set; }
 

@@ -149,6 +149,39 @@ namespace MileLio.Entities
             }
         }
 
+        private string _valorPrimitivo;
+        [DataMember]
+        public string ValorPrimitivo
+        {
+            get { return _valorPrimitivo; }
+            set
+            {
+                if (_valorPrimitivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ValorPrimitivo", _valorPrimitivo);
+                    _valorPrimitivo = value;
+                    OnPropertyChanged("ValorPrimitivo");
+                }
+            }
+        }
+
+        private long? _iDValor;
+        [DataMember]
+        public long? IDValor
+        {
+            get { return _iDValor; }
+            set
+            {
+                if (_iDValor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDValor", _iDValor);
+                    if (!IsDeserializing && Valor != null && Valor.IDParametroValor != value) Valor = null;
+                    _iDValor = value;
+                    OnPropertyChanged("IDValor");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -165,6 +198,23 @@ namespace MileLio.Entities
                     _parametro = value;
                     FixupParametro(previousValue);
                     OnNavigationPropertyChanged("Parametro");
+                }
+            }
+        }
+
+        private ParametroValor _valor;
+        [DataMember]
+        public ParametroValor Valor
+        {
+            get { return _valor; }
+            set
+            {
+                if (!ReferenceEquals(_valor, value))
+                {
+                    var previousValue = _valor;
+                    _valor = value;
+                    FixupValor(previousValue);
+                    OnNavigationPropertyChanged("Valor");
                 }
             }
         }
@@ -231,6 +281,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Parametro = null;
+            Valor = null;
         }
 
         #endregion
@@ -252,6 +303,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Parametro", previousValue);
                 if (Parametro != null && !Parametro.ChangeTracker.ChangeTrackingEnabled) Parametro.StartTracking();
+            }
+        }
+
+        private void FixupValor(ParametroValor previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Valor != null)
+            {
+                IDValor = Valor.IDParametroValor;
+            }
+            else
+            {
+                IDValor = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Valor") && ChangeTracker.OriginalValues["Valor"] == Valor)
+                    ChangeTracker.OriginalValues.Remove("Valor");
+                else
+                    ChangeTracker.RecordOriginalValue("Valor", previousValue);
+                if (Valor != null && !Valor.ChangeTracker.ChangeTrackingEnabled) Valor.StartTracking();
             }
         }
 
