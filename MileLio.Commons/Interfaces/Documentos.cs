@@ -18,6 +18,22 @@ namespace MileLio.Commons.Interfaces
     {
     }
 
+    /// <summary>
+    /// Una línea de factura tal como se suman los totales: un artículo, un vale usado como medio de
+    /// pago o el vale que la factura genera.
+    /// </summary>
+    public interface IFacturaLinea
+    {
+        bool IsValeMedioPago { get; }
+        bool IsValeAutoGenerado { get; }
+        decimal Impuesto { get; }
+        decimal ImporteLinea { get; }
+        decimal PrecioLineaImpuestoInc { get; }
+        double DescuentoPromoReglas { get; }
+        decimal Descuento { get; }
+        decimal? TotalLinea { get; set; }
+    }
+
     public interface IRemitoLinea
     {
         double Cantidad { get; }

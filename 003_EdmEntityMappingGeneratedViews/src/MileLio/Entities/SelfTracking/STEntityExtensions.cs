@@ -78,6 +78,14 @@ namespace MileLio.Entities
             return valor == null ? (long?)null : Convert.ToInt64(valor);
         }
 
+        /// <summary>El ID de la entidad referida (cargada o por su clave foránea); falla si no hay.</summary>
+        public static long ReferenceID<T, TRef>(this T entity, Expression<Func<T, TRef>> reference) where TRef : class, ISTEntity
+        {
+            var id = entity.ReferenceNulleableID(reference);
+            if (id == null) throw new InvalidOperationException("La referencia '" + ((MemberExpression)reference.Body).Member.Name + "' es nula.");
+            return id.Value;
+        }
+
         public static EntityID<TRef> GetReferenceEntityID<T, TRef>(this T entity, Expression<Func<T, TRef>> reference) where TRef : class, ISTEntity
         {
             var id = entity.ReferenceNulleableID(reference);

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace MileLio.Entities
+{
+    public abstract partial class Cliente
+    {
+        /// <summary>Lo que se sabe del cliente en sistemas externos (Facebook, ...); no se guarda.</summary>
+        public List<PropiedadExternaFactura> PropiedadesExternas { get; } = new List<PropiedadExternaFactura>();
+
+        /// <summary>True si el cliente ya tiene esa propiedad del mismo sistema.</summary>
+        public bool ContainsPropiedadExterna(PropiedadExternaFactura prop)
+        {
+            return PropiedadesExternas.Any(x => x.IDSistema == prop.IDSistema && x.Propiedad == prop.Propiedad);
+        }
+
+        public void AddPropiedadExterna(PropiedadExternaFactura prop)
+        {
+            PropiedadesExternas.Add(prop);
+        }
+    }
+}
