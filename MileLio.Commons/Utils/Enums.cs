@@ -121,7 +121,8 @@ namespace MileLio.Commons.Utils
     {
         Disabled,
         Impresora,
-        LocalWindows
+        LocalWindows,
+        Fiscal
     }
 
     public enum TipoRegistroControl

@@ -198,6 +198,38 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _montoTeoricoML;
+        [DataMember]
+        public decimal MontoTeoricoML
+        {
+            get { return _montoTeoricoML; }
+            set
+            {
+                if (_montoTeoricoML != value)
+                {
+                    ChangeTracker.RecordOriginalValue("MontoTeoricoML", _montoTeoricoML);
+                    _montoTeoricoML = value;
+                    OnPropertyChanged("MontoTeoricoML");
+                }
+            }
+        }
+
+        private int _tTipoValorArqueo;
+        [DataMember]
+        public int tTipoValorArqueo
+        {
+            get { return _tTipoValorArqueo; }
+            set
+            {
+                if (_tTipoValorArqueo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoValorArqueo", _tTipoValorArqueo);
+                    _tTipoValorArqueo = value;
+                    OnPropertyChanged("tTipoValorArqueo");
+                }
+            }
+        }
+
         private long? _iDMoneda;
         [DataMember]
         public long? IDMoneda

@@ -47,7 +47,7 @@ namespace MileLio.Entities
         /// <summary>Porcentaje que descuentan juntos el descuento del usuario y el de las promociones por reglas.</summary>
         public decimal DescuentoUsuarioYPromoReglas
         {
-            get { return MultipicarDescuentos((decimal)DescuentoPromoReglas, Descuento); }
+            get { return MultipicarDescuentos((decimal)DescuentoPromoReglas, (decimal)Descuento); }
         }
 
         /// <summary>

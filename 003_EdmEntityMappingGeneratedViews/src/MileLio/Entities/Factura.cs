@@ -672,6 +672,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<FacturaMedioPago> _mediosPago;
+        [DataMember]
+        public TrackableCollection<FacturaMedioPago> MediosPago
+        {
+            get
+            {
+                if (_mediosPago == null)
+                {
+                    _mediosPago = new TrackableCollection<FacturaMedioPago>();
+                    _mediosPago.CollectionChanged += FixupMediosPago;
+                }
+                return _mediosPago;
+            }
+            set
+            {
+                if (!ReferenceEquals(_mediosPago, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_mediosPago != null) _mediosPago.CollectionChanged -= FixupMediosPago;
+                    _mediosPago = value;
+                    if (_mediosPago != null) _mediosPago.CollectionChanged += FixupMediosPago;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("MediosPago");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -685,6 +712,7 @@ namespace MileLio.Entities
             Cajero = null;
             Lineas.Clear();
             PromocionesAplicadas.Clear();
+            MediosPago.Clear();
         }
 
         #endregion
@@ -838,6 +866,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Factura, this)) item.Factura = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesAplicadas", item);
+                }
+        }
+
+        private void FixupMediosPago(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (FacturaMedioPago item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("MediosPago", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (FacturaMedioPago item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this)) item.Factura = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("MediosPago", item);
                 }
         }
 

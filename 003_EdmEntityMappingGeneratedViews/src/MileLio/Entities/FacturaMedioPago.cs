@@ -126,6 +126,7 @@ namespace MileLio.Entities
                 if (_iDFactura != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDFactura", _iDFactura);
+                    if (!IsDeserializing && Factura != null && Factura.IDDocumento != value) Factura = null;
                     _iDFactura = value;
                     OnPropertyChanged("IDFactura");
                 }
@@ -350,6 +351,7 @@ namespace MileLio.Entities
                 if (_valeIDDocumento != value)
                 {
                     ChangeTracker.RecordOriginalValue("ValeIDDocumento", _valeIDDocumento);
+                    if (!IsDeserializing && Vale != null && Vale.IDDocumento != value) Vale = null;
                     _valeIDDocumento = value;
                     OnPropertyChanged("ValeIDDocumento");
                 }
@@ -388,8 +390,76 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDTipoMedioPago;
+        [DataMember]
+        public long? IDTipoMedioPago
+        {
+            get { return _iDTipoMedioPago; }
+            set
+            {
+                if (_iDTipoMedioPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMedioPago", _iDTipoMedioPago);
+                    if (!IsDeserializing && TipoMedioPago != null && TipoMedioPago.IDTipoMedioPago != value) TipoMedioPago = null;
+                    _iDTipoMedioPago = value;
+                    OnPropertyChanged("IDTipoMedioPago");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Factura _factura;
+        [DataMember]
+        public Factura Factura
+        {
+            get { return _factura; }
+            set
+            {
+                if (!ReferenceEquals(_factura, value))
+                {
+                    var previousValue = _factura;
+                    _factura = value;
+                    FixupFactura(previousValue);
+                    OnNavigationPropertyChanged("Factura");
+                }
+            }
+        }
+
+        private Vale _vale;
+        [DataMember]
+        public Vale Vale
+        {
+            get { return _vale; }
+            set
+            {
+                if (!ReferenceEquals(_vale, value))
+                {
+                    var previousValue = _vale;
+                    _vale = value;
+                    FixupVale(previousValue);
+                    OnNavigationPropertyChanged("Vale");
+                }
+            }
+        }
+
+        private TipoMedioPago _tipoMedioPago;
+        [DataMember]
+        public TipoMedioPago TipoMedioPago
+        {
+            get { return _tipoMedioPago; }
+            set
+            {
+                if (!ReferenceEquals(_tipoMedioPago, value))
+                {
+                    var previousValue = _tipoMedioPago;
+                    _tipoMedioPago = value;
+                    FixupTipoMedioPago(previousValue);
+                    OnNavigationPropertyChanged("TipoMedioPago");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -452,10 +522,78 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Factura = null;
+            Vale = null;
+            TipoMedioPago = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupFactura(Factura previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.MediosPago.Contains(this)) previousValue.MediosPago.Remove(this);
+            if (Factura != null)
+            {
+                if (!Factura.MediosPago.Contains(this)) Factura.MediosPago.Add(this);
+                IDFactura = Factura.IDDocumento;
+            }
+            else
+            {
+                IDFactura = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Factura") && ChangeTracker.OriginalValues["Factura"] == Factura)
+                    ChangeTracker.OriginalValues.Remove("Factura");
+                else
+                    ChangeTracker.RecordOriginalValue("Factura", previousValue);
+                if (Factura != null && !Factura.ChangeTracker.ChangeTrackingEnabled) Factura.StartTracking();
+            }
+        }
+
+        private void FixupVale(Vale previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Vale != null)
+            {
+                ValeIDDocumento = Vale.IDDocumento;
+            }
+            else
+            {
+                ValeIDDocumento = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Vale") && ChangeTracker.OriginalValues["Vale"] == Vale)
+                    ChangeTracker.OriginalValues.Remove("Vale");
+                else
+                    ChangeTracker.RecordOriginalValue("Vale", previousValue);
+                if (Vale != null && !Vale.ChangeTracker.ChangeTrackingEnabled) Vale.StartTracking();
+            }
+        }
+
+        private void FixupTipoMedioPago(TipoMedioPago previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoMedioPago != null)
+            {
+                IDTipoMedioPago = TipoMedioPago.IDTipoMedioPago;
+            }
+            else
+            {
+                IDTipoMedioPago = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoMedioPago") && ChangeTracker.OriginalValues["TipoMedioPago"] == TipoMedioPago)
+                    ChangeTracker.OriginalValues.Remove("TipoMedioPago");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoMedioPago", previousValue);
+                if (TipoMedioPago != null && !TipoMedioPago.ChangeTracker.ChangeTrackingEnabled) TipoMedioPago.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -100,6 +100,54 @@ namespace MileLio.Entities
             }
         }
 
+        private int _ordenbusqueda;
+        [DataMember]
+        public int Ordenbusqueda
+        {
+            get { return _ordenbusqueda; }
+            set
+            {
+                if (_ordenbusqueda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Ordenbusqueda", _ordenbusqueda);
+                    _ordenbusqueda = value;
+                    OnPropertyChanged("Ordenbusqueda");
+                }
+            }
+        }
+
+        private DateTime? _vigenciaDesde;
+        [DataMember]
+        public DateTime? VigenciaDesde
+        {
+            get { return _vigenciaDesde; }
+            set
+            {
+                if (_vigenciaDesde != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaDesde", _vigenciaDesde);
+                    _vigenciaDesde = value;
+                    OnPropertyChanged("VigenciaDesde");
+                }
+            }
+        }
+
+        private DateTime? _vigenciaHasta;
+        [DataMember]
+        public DateTime? VigenciaHasta
+        {
+            get { return _vigenciaHasta; }
+            set
+            {
+                if (_vigenciaHasta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaHasta", _vigenciaHasta);
+                    _vigenciaHasta = value;
+                    OnPropertyChanged("VigenciaHasta");
+                }
+            }
+        }
+
         private long? _iDListaPrecio;
         [DataMember]
         public long? IDListaPrecio

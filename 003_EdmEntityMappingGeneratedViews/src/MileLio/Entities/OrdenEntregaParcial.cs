@@ -165,6 +165,22 @@ namespace MileLio.Entities
             }
         }
 
+        private DateTime? _fechaEstimadaEntrega;
+        [DataMember]
+        public DateTime? FechaEstimadaEntrega
+        {
+            get { return _fechaEstimadaEntrega; }
+            set
+            {
+                if (_fechaEstimadaEntrega != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaEstimadaEntrega", _fechaEstimadaEntrega);
+                    _fechaEstimadaEntrega = value;
+                    OnPropertyChanged("FechaEstimadaEntrega");
+                }
+            }
+        }
+
         private long? _iDOrden;
         [DataMember]
         public long? IDOrden

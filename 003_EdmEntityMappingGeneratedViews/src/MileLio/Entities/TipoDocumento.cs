@@ -324,6 +324,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _cantLineasFormulario;
+        [DataMember]
+        public int CantLineasFormulario
+        {
+            get { return _cantLineasFormulario; }
+            set
+            {
+                if (_cantLineasFormulario != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CantLineasFormulario", _cantLineasFormulario);
+                    _cantLineasFormulario = value;
+                    OnPropertyChanged("CantLineasFormulario");
+                }
+            }
+        }
+
         private long? _iDTipoMovimientoCaja;
         [DataMember]
         public long? IDTipoMovimientoCaja
