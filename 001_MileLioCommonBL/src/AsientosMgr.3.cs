@@ -261,7 +261,7 @@ namespace MileLio.Common.BL
                 if (impuesto.IDImpuestoIVA == null)
                     throw new BusinessException("Error: Línea de Factura con IDImpuestoIVA en NULL");
 
-                ImpuestoEmpresa imp = confContImpuesto.FirstOrDefault( imep => imep.ImpuestoID == impuesto.IDImpuestoIVA );
+                ImpuestoEmpresa imp = confContImpuesto.FirstOrDefault( imep => imep.IDImpuesto == impuesto.IDImpuestoIVA );
 
                 if (imp == null)
                     throw new BusinessException(StringUtils.FormatString("No se definió la cuenta contable para el impuesto {0} y la moneda {1}", impuesto.IDImpuestoIVA, Monedas.Single(x => x.ID == impuesto.IDMoneda).Nombre));

@@ -33,8 +33,8 @@ namespace MileLio.Common.BL
             decimal totalDescuentoConSigno = TotalMontoDescuento * (TipoDocumento_EsDevolucion ? -1 : 1);
             linea.EsDebe = totalDescuentoConSigno > 0;
             linea.CC = "";
-            var cuentaIVAVentas = confContImpuesto.FirstOrDefault(x => x.ImpuestoEmpresa.ID == IDImpuestoIVA &&
-                                                                       x.MonedaEmpresa.Moneda.ID == monedaVta.ID);
+            var cuentaIVAVentas = confContImpuesto.FirstOrDefault(x => x.IDImpuesto == IDImpuestoIVA &&
+                                                                       x.IDMoneda == monedaVta.ID);
             if (cuentaIVAVentas == null) throw new BusinessException(StringUtils.FormatString("No se definió la cuenta contable para el impuesto ID: {0} y la moneda {1}",
                                                                         IDImpuestoIVA, monedaVta.Nombre));
             linea.Cta = cuentaIVAVentas.CuentaContable.Codigo;
@@ -98,8 +98,8 @@ namespace MileLio.Common.BL
             var linea = new AsientoContableLN();
             var moneda = monedas.Where(x => x.ID == vale.Moneda.ID).First();
 
-            var confContI = confContImpuesto.FirstOrDefault(x => x.ImpuestoEmpresa.ID == vale.ImpuestoIVA.ID &&
-                                                                 x.MonedaEmpresa.Moneda.ID == vale.Moneda.ID);
+            var confContI = confContImpuesto.FirstOrDefault(x => x.IDImpuesto == vale.ImpuestoIVA.ID &&
+                                                                 x.IDMoneda == vale.Moneda.ID);
 
             if (confContI == null)
                 throw new BusinessException(StringUtils.FormatString("No se definió la cuenta contable para el impuesto {0} y la moneda {1}", vale.ImpuestoIVA.Nombre, monedas.Where(x => x.ID == vale.Moneda.ID).Single().Nombre));
@@ -173,8 +173,8 @@ namespace MileLio.Common.BL
                             throw new BusinessException(StringUtils.FormatString("El valor arqueo [{0}] no tiene IDPlanPagos", valorArqueo.ID));
                          }
                         var confContTarj =
-                            confContTC.Where(x => x.TarjetaCreditoEmpresa.TarjetaCredito.ID == valorArqueo.PlanPagos.TarjetaCredito.ID)
-                                      .Where(x => x.MonedaEmpresa.Moneda.ID == valorArqueo.Moneda.ID)
+                            confContTC.Where(x => x.IDTarjetaCredito == valorArqueo.PlanPagos.TarjetaCredito.ID)
+                                      .Where(x => x.IDMoneda == valorArqueo.Moneda.ID)
                                       .FirstOrDefault();
 
                         if (confContTarj == null || confContTarj.CuentaContable == null) throw new BusinessException(StringUtils.FormatString("No se definió la cuenta contable para la Tarjeta de Crédito {0} en Moneda {1}", valorArqueo.PlanPagos.TarjetaCredito.Nombre, valorArqueo.Moneda));
@@ -191,8 +191,8 @@ namespace MileLio.Common.BL
                         SetCuentaToAsientoLinea(linea, cierreCaja.Caja.Sucursal, confContV.CuentaCobro, confContEmpresa.NombreAuxiliarSucursales);
 
                         var confContI = confContImpuesto.Where
-                            (x => x.ImpuestoEmpresa.ID == ImpuestoIvaLocal.ID
-                                && x.MonedaEmpresa.Moneda.ID == valorArqueo.Moneda.ID)
+                            (x => x.IDImpuesto == ImpuestoIvaLocal.ID
+                                && x.IDMoneda == valorArqueo.Moneda.ID)
                             .FirstOrDefault();
 
                         linea.ImporteMO = linea.ImporteMO / ((decimal)(1 + ((decimal)ImpuestoIvaLocal.Tasa / 100)));
@@ -213,8 +213,8 @@ namespace MileLio.Common.BL
                     }
                     else
                     {
-                        var confContMP = confContTipoMedioPago.Where(x => x.TipoMedioPagoEmpresa.ID == valorArqueo.TipoMedioPago.ID)
-                                                               .Where(x => x.MonedaEmpresa.Moneda.ID == valorArqueo.Moneda.ID)
+                        var confContMP = confContTipoMedioPago.Where(x => x.IDTipoMedioPago == valorArqueo.TipoMedioPago.ID)
+                                                               .Where(x => x.IDMoneda == valorArqueo.Moneda.ID)
                                                                .FirstOrDefault();
 
                         if (confContMP == null || confContMP.CuentaContable == null) throw new BusinessException(StringUtils.FormatString("No se definió  la cuenta contable para el Medio de Pago {0} en Moneda {1}", valorArqueo.TipoMedioPago, valorArqueo.Moneda));
@@ -229,7 +229,7 @@ namespace MileLio.Common.BL
                         throw new BusinessException("Error en los datos: El valor arqueo ID [" + valorArqueo.ID + "] " + valorArqueo.Nombre +
                             " no tiene seteado el tipo de movimiento de caja");
                     }
-                    var confContMCaja = confContMovCaja.Where(x => x.TipoMovimientoCajaEmpresa.ID == valorArqueo.TipoMovCajaManual.ID)
+                    var confContMCaja = confContMovCaja.Where(x => x.IDTipoMovimientoCaja == valorArqueo.TipoMovCajaManual.ID)
                                                                         .FirstOrDefault();
                     if (confContMCaja == null || confContMCaja.CuentaContable == null)
                         throw new BusinessException("No se encontró la cuenta contable para el Tipo de Movimiento de Caja " + valorArqueo.TipoMovCajaManual +

@@ -351,7 +351,7 @@ namespace MileLio.Common.BL
             if (!incluirVales) { int vale = (int)TipoMPago.Vale; q = q.Where(x => x.TipoMedioPago.tMedioPago != vale); }
             if (tarjeta != null) q = q.Where(x => x.TarjetaCreditoPlanPagos.IDTarjetaCredito == tarjeta.ID);
             if (selectedPromocionesFinancieras != null && selectedPromocionesFinancieras.Any())
-                q = q.Where(x => selectedPromocionesFinancieras.Contains(x.TarjetaCreditoPromocion.Nombre));
+                q = q.Where(x => selectedPromocionesFinancieras.Contains(x.TarjetaCredtioPromocionFinanciera.Nombre));
             if (soloPromociones) q = q.Where(x => x.TarjetaCreditoIDPromocion != null);
             if (soloPendientesDevolverIVA) q = q.Where(x => x.TarjetaCreditoIDDocDevIVAPromo == null);
 
@@ -362,10 +362,10 @@ namespace MileLio.Common.BL
                 TarjetaCredito = x.TarjetaCreditoPlanPagos.TarjetaCredito.Nombre, IDTarjetaCredito = (long?)x.TarjetaCreditoPlanPagos.IDTarjetaCredito,
                 Cuotas = (int?)x.TarjetaCreditoPlanPagos.Cuotas, Cliente = x.Factura.Cliente.Nombre,
                 EsMayorista = x.Factura.Cliente is ClienteMayorista, x.Factura.FechaDocumento, x.ValorCotizacion, x.Monto,
-                x.IDFactura, x.Factura.NumeroInterno, x.Factura.SerieInterna, PromocionFinanciera = x.TarjetaCreditoPromocion.Nombre,
-                Banco = x.TarjetaCreditoBanco.Nombre, DescuentoEstadoCuenta = (double?)x.TarjetaCreditoPromocion.DescuentoEstadoCuenta,
-                DescuentoEnFactura = (double?)x.TarjetaCreditoPromocion.DescuentoEnFactura,
-                PorcentajeAbosrcionPromo = (double?)x.TarjetaCreditoPromocion.PorcentajeAbosrcionPromo,
+                x.IDFactura, x.Factura.NumeroInterno, x.Factura.SerieInterna, PromocionFinanciera = x.TarjetaCredtioPromocionFinanciera.Nombre,
+                Banco = x.TarjetaCreditoBanco.Nombre, DescuentoEstadoCuenta = (double?)x.TarjetaCredtioPromocionFinanciera.DescuentoEstadoCuenta,
+                DescuentoEnFactura = (double?)x.TarjetaCredtioPromocionFinanciera.DescuentoEnFactura,
+                PorcentajeAbosrcionPromo = (double?)x.TarjetaCredtioPromocionFinanciera.PorcentajeAbosrcionPromo,
                 x.TarjetaCreditoMontoInteres, x.TarjetaCreditoMontoAbsInteresBanco, x.TarjetaCreditoMontoAbsInteresEmpresa,
                 x.TarjetaCreditoIDDocDevIVAPromo, x.IDFacturaMediopago
             }).ToList()

@@ -89,7 +89,7 @@ namespace MileLio.Common.BL
                                       string.IsNullOrEmpty(x.MotivoReimpresionDocumento.ExtMotivoAnulacion)
                                         ? string.Empty
                                         : string.Format("{0} ", x.MotivoReimpresionDocumento.ExtMotivoAnulacion),
-                                      x.Comentarios.DefaultIfNullOrEmpty(x.MotivoReimpresionDocumento.Nombre),
+                                      x.Comentarios.DefaultIfNullOrEmpty(x.MotivoReimpresionDocumento.Motivo),
                                       x.IDAnulacionFormulario, x.IDTipoDocumentoAnulado).Trim(),
                         Manual = x.IDAnulacionFormulario == -1 && x.IDTipoDocumentoAnulado == -1,
                         Fecha_Hora = x.FechaHora,
@@ -165,7 +165,7 @@ namespace MileLio.Common.BL
                 // silently.
                 foreach (var form in formulariosControlSetAux.GroupBy(x => x.IDFormulario))
                 {
-                    FormularioNumerador fn = formularios.Where(x => x.IDFormulario == form.Key).FirstOrDefault();
+                    FormularioNumerador fn = formularios.Where(x => x.IDImpresora == form.Key).FirstOrDefault();
                     if (fn == null)
                         continue;
 

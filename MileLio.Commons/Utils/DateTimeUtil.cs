@@ -23,12 +23,12 @@ namespace MileLio.Commons.Utils
         /// <summary>
         /// Comienzo del día de la fecha, o la menor fecha que guarda la base si no hay fecha.
         /// </summary>
-        public static DateTime GetDateFloorOrMinDate(DateTime? fecha) { return fecha == null ? GetMinDate() : fecha.Value.Date; }
+        public static DateTime GetDateFloorOrMinDate(this DateTime? fecha) { return fecha == null ? GetMinDate() : fecha.Value.Date; }
 
         /// <summary>
         /// Último segundo del día de la fecha, o la mayor fecha si no hay fecha.
         /// </summary>
-        public static DateTime GetDateCeilingOrMaxDate(DateTime? fecha) { return fecha == null ? GetMaxDate() : LastSecondOfDate(fecha.Value); }
+        public static DateTime GetDateCeilingOrMaxDate(this DateTime? fecha) { return fecha == null ? GetMaxDate() : LastSecondOfDate(fecha.Value); }
 
         /// <summary>
         /// Lee una fecha escrita día/mes/año (año de 2 o 4 cifras); null si el texto está vacío o no es una fecha.

@@ -41,6 +41,14 @@ namespace MileLio.Commons.Utils
             return entity == null ? null : new EntityID<T>(entity.ID);
         }
 
+        /// <summary>
+        /// El ID; -1 si no hay EntityID (sin filtro).
+        /// </summary>
+        public static long GetIDOrMenos1IfNull<T>(this EntityID<T> id)
+        {
+            return id == null ? -1 : id.ID;
+        }
+
         public static long IdOrMenos1IfNull(MileLio.Commons.Interfaces.ISTEntity entity)
         {
             return entity == null ? -1 : entity.ID;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -50,6 +51,30 @@ namespace MileLio.Commons.Utils
         public static string QuitSpaces_Dots_Dash(this string s)
         {
             return new string(s.Where(c => c != ' ' && c != '.' && c != '-').ToArray());
+        }
+
+        /// <summary>
+        /// El texto del valor; vacío si no hay valor.
+        /// </summary>
+        public static string ToStringOrEmpty(object o)
+        {
+            return o == null ? "" : o.ToString();
+        }
+
+        /// <summary>
+        /// El texto, o el valor por defecto si el texto es null o vacío.
+        /// </summary>
+        public static string DefaultIfNullOrEmpty(this string s, string valorDefecto)
+        {
+            return string.IsNullOrEmpty(s) ? valorDefecto : s;
+        }
+
+        /// <summary>
+        /// Los elementos en un solo texto, separados por el separador: {1, 2, 3} con "," da "1,2,3".
+        /// </summary>
+        public static string Flatten<T>(this IEnumerable<T> items, string separador)
+        {
+            return string.Join(separador, items);
         }
     }
 }

@@ -13,5 +13,17 @@ namespace MileLio.Entities
         double IFacturaLinea.DescuentoPromoReglas { get { return 0; } }
         decimal IFacturaLinea.Descuento { get { return 0; } }
         decimal? IFacturaLinea.TotalLinea { get { return Monto; } set { } }
+
+        /// <summary>Promoción financiera elegida en la factura que se está armando, antes de guardarla.</summary>
+        public PromocionFinanciera PromocionFinancieraTemp { get; set; }
+
+        /// <summary>Plan de pagos elegido en la factura que se está armando, antes de guardarlo.</summary>
+        public PlanPagos PlanPagosTemp { get; set; }
+
+        /// <summary>Parte del interés de la tarjeta que paga el cliente: lo que no absorben el banco ni la empresa.</summary>
+        public decimal TarjetaCreditoMontoAbsInteresCliente
+        {
+            get { return (TarjetaCreditoMontoInteres ?? 0) - (TarjetaCreditoMontoAbsInteresBanco ?? 0) - (TarjetaCreditoMontoAbsInteresEmpresa ?? 0); }
+        }
     }
 }
