@@ -30,7 +30,7 @@ for key, t in views.items():
         for a in [x.strip() for x in args.split(',')]:
             a2 = re.sub(r'^T\d+\.', '', a).strip('[]')
             col = alias.get('[' + a2 + ']', alias.get(a2, '?')).strip('[]')
-            pn = a2.split('.')[-1] if '.' in a2 else re.sub(r'^[A-Za-z0-9]+[._]', '', a2)
+            pn = (a2.split('.')[-1] if '.' in a2 else re.sub(r'^[A-Za-z0-9]+[._]', '', a2)).strip('[]')
             props.append((pn, col))
         ents[typ] = {'set': setname, 'tables': tables, 'props': props}
 json.dump({'ents': ents, 'assocs': assocs}, open(os.path.join(GEN, 'ents.json'), 'w'), indent=1)
@@ -45,6 +45,6 @@ for key, t in views.items():
     alias = dict((a.strip('[]'), c) for c, a in re.findall(r'(?:T\d*|TREAT\(T AS \[MileLioModel\.[A-Za-z_0-9]+\]\))\.((?:\[[^\]]+\]|[A-Za-z_0-9]+)(?:\.[A-Za-z_0-9]+)*) AS (\[[^\]]+\]|[A-Za-z_0-9]+)', t))
     src = re.findall(r'FROM MileLioEntities\.([A-Za-z_0-9]+) AS', t)
     oftype = re.findall(r'IS OF \((?:ONLY )?\[MileLioModel\.([A-Za-z_0-9]+)\]\)', t)
-    tables[tname] = {'cols': [(c.split('.', 1)[1] if '.' in c else (c[len(tname)+1:] if c.startswith(tname + '_') else c), alias.get(c, '?')) for c in cols], 'from': src, 'oftype': oftype}
+    tables[tname] = {'cols': [(c.split('.', 1)[1] if '.' in c else (c[len(tname)+1:] if c.startswith(tname + '_') else c), alias.get(c, '?').strip('[]')) for c in cols], 'from': src, 'oftype': oftype}
 json.dump({'ents': ents, 'tables': tables}, open(os.path.join(GEN, 'ents.json'), 'w'), indent=1)
 print(len(tables))

@@ -176,6 +176,7 @@ namespace MileLio.Entities
                 if (_iDUsuarioAuditoria != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUsuarioAuditoria", _iDUsuarioAuditoria);
+                    if (!IsDeserializing && UsuarioAuditoria != null && UsuarioAuditoria.IDUsuario != value) UsuarioAuditoria = null;
                     _iDUsuarioAuditoria = value;
                     OnPropertyChanged("IDUsuarioAuditoria");
                 }
@@ -294,6 +295,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _comentariosAuditoría;
+        [DataMember]
+        public string ComentariosAuditoría
+        {
+            get { return _comentariosAuditoría; }
+            set
+            {
+                if (_comentariosAuditoría != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ComentariosAuditoría", _comentariosAuditoría);
+                    _comentariosAuditoría = value;
+                    OnPropertyChanged("ComentariosAuditoría");
+                }
+            }
+        }
+
         private long? _iDUsuarioResponsable;
         [DataMember]
         public long? IDUsuarioResponsable
@@ -361,6 +378,23 @@ namespace MileLio.Entities
                     _usuario = value;
                     FixupUsuario(previousValue);
                     OnNavigationPropertyChanged("Usuario");
+                }
+            }
+        }
+
+        private Usuario _usuarioAuditoria;
+        [DataMember]
+        public Usuario UsuarioAuditoria
+        {
+            get { return _usuarioAuditoria; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioAuditoria, value))
+                {
+                    var previousValue = _usuarioAuditoria;
+                    _usuarioAuditoria = value;
+                    FixupUsuarioAuditoria(previousValue);
+                    OnNavigationPropertyChanged("UsuarioAuditoria");
                 }
             }
         }
@@ -456,6 +490,7 @@ namespace MileLio.Entities
             AperturaCaja = null;
             Caja = null;
             Usuario = null;
+            UsuarioAuditoria = null;
             Valores.Clear();
         }
 
@@ -514,6 +549,23 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Usuario", previousValue);
                 if (Usuario != null && !Usuario.ChangeTracker.ChangeTrackingEnabled) Usuario.StartTracking();
+            }
+        }
+
+        private void FixupUsuarioAuditoria(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsuarioAuditoria != null)
+            {
+                IDUsuarioAuditoria = UsuarioAuditoria.IDUsuario;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioAuditoria") && ChangeTracker.OriginalValues["UsuarioAuditoria"] == UsuarioAuditoria)
+                    ChangeTracker.OriginalValues.Remove("UsuarioAuditoria");
+                else
+                    ChangeTracker.RecordOriginalValue("UsuarioAuditoria", previousValue);
+                if (UsuarioAuditoria != null && !UsuarioAuditoria.ChangeTracker.ChangeTrackingEnabled) UsuarioAuditoria.StartTracking();
             }
         }
 

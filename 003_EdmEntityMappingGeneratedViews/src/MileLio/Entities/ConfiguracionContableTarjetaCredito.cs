@@ -116,8 +116,74 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDTarjetaCredito;
+        [DataMember]
+        public long IDTarjetaCredito
+        {
+            get { return _iDTarjetaCredito; }
+            set
+            {
+                if (_iDTarjetaCredito != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTarjetaCredito", _iDTarjetaCredito);
+                    _iDTarjetaCredito = value;
+                    OnPropertyChanged("IDTarjetaCredito");
+                }
+            }
+        }
+
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private long? _iDCuentaContable;
+        [DataMember]
+        public long? IDCuentaContable
+        {
+            get { return _iDCuentaContable; }
+            set
+            {
+                if (_iDCuentaContable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCuentaContable", _iDCuentaContable);
+                    if (!IsDeserializing && CuentaContable != null && CuentaContable.IDCuentaContable != value) CuentaContable = null;
+                    _iDCuentaContable = value;
+                    OnPropertyChanged("IDCuentaContable");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private CuentaContable _cuentaContable;
+        [DataMember]
+        public CuentaContable CuentaContable
+        {
+            get { return _cuentaContable; }
+            set
+            {
+                if (!ReferenceEquals(_cuentaContable, value))
+                {
+                    var previousValue = _cuentaContable;
+                    _cuentaContable = value;
+                    FixupCuentaContable(previousValue);
+                    OnNavigationPropertyChanged("CuentaContable");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -180,10 +246,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            CuentaContable = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupCuentaContable(CuentaContable previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CuentaContable != null)
+            {
+                IDCuentaContable = CuentaContable.IDCuentaContable;
+            }
+            else
+            {
+                IDCuentaContable = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CuentaContable") && ChangeTracker.OriginalValues["CuentaContable"] == CuentaContable)
+                    ChangeTracker.OriginalValues.Remove("CuentaContable");
+                else
+                    ChangeTracker.RecordOriginalValue("CuentaContable", previousValue);
+                if (CuentaContable != null && !CuentaContable.ChangeTracker.ChangeTrackingEnabled) CuentaContable.StartTracking();
+            }
+        }
 
         #endregion
 

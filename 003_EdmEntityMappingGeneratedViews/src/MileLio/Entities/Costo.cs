@@ -116,8 +116,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Moneda _moneda;
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = _moneda;
+                    _moneda = value;
+                    FixupMoneda(previousValue);
+                    OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -180,10 +214,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Moneda = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMoneda = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda") && ChangeTracker.OriginalValues["Moneda"] == Moneda)
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                else
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
 
         #endregion
 

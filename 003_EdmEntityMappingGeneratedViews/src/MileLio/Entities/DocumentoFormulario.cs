@@ -159,6 +159,7 @@ namespace MileLio.Entities
                 if (_iDFormulario != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDFormulario", _iDFormulario);
+                    if (!IsDeserializing && Formulario != null && Formulario.IDImpresora != value) Formulario = null;
                     _iDFormulario = value;
                     OnPropertyChanged("IDFormulario");
                 }
@@ -213,6 +214,23 @@ namespace MileLio.Entities
                     _documento = value;
                     FixupDocumento(previousValue);
                     OnNavigationPropertyChanged("Documento");
+                }
+            }
+        }
+
+        private FormularioNumerador _formulario;
+        [DataMember]
+        public FormularioNumerador Formulario
+        {
+            get { return _formulario; }
+            set
+            {
+                if (!ReferenceEquals(_formulario, value))
+                {
+                    var previousValue = _formulario;
+                    _formulario = value;
+                    FixupFormulario(previousValue);
+                    OnNavigationPropertyChanged("Formulario");
                 }
             }
         }
@@ -279,6 +297,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Documento = null;
+            Formulario = null;
         }
 
         #endregion
@@ -300,6 +319,23 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Documento", previousValue);
                 if (Documento != null && !Documento.ChangeTracker.ChangeTrackingEnabled) Documento.StartTracking();
+            }
+        }
+
+        private void FixupFormulario(FormularioNumerador previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Formulario != null)
+            {
+                IDFormulario = Formulario.IDImpresora;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Formulario") && ChangeTracker.OriginalValues["Formulario"] == Formulario)
+                    ChangeTracker.OriginalValues.Remove("Formulario");
+                else
+                    ChangeTracker.RecordOriginalValue("Formulario", previousValue);
+                if (Formulario != null && !Formulario.ChangeTracker.ChangeTrackingEnabled) Formulario.StartTracking();
             }
         }
 

@@ -151,6 +151,7 @@ namespace MileLio.Entities
                 if (_iDArqueoApertura != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    if (!IsDeserializing && ArqueoApertura != null && ArqueoApertura.IDArqueoCaja != value) ArqueoApertura = null;
                     _iDArqueoApertura = value;
                     OnPropertyChanged("IDArqueoApertura");
                 }
@@ -530,6 +531,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDFidelizacionCliente;
+        [DataMember]
+        public long? IDFidelizacionCliente
+        {
+            get { return _iDFidelizacionCliente; }
+            set
+            {
+                if (_iDFidelizacionCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFidelizacionCliente", _iDFidelizacionCliente);
+                    if (!IsDeserializing && FidelizacionCliente != null && FidelizacionCliente.IDFidelizacionCliente != value) FidelizacionCliente = null;
+                    _iDFidelizacionCliente = value;
+                    OnPropertyChanged("IDFidelizacionCliente");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -614,6 +632,40 @@ namespace MileLio.Entities
                     _cajero = value;
                     FixupCajero(previousValue);
                     OnNavigationPropertyChanged("Cajero");
+                }
+            }
+        }
+
+        private ArqueoCaja _arqueoApertura;
+        [DataMember]
+        public ArqueoCaja ArqueoApertura
+        {
+            get { return _arqueoApertura; }
+            set
+            {
+                if (!ReferenceEquals(_arqueoApertura, value))
+                {
+                    var previousValue = _arqueoApertura;
+                    _arqueoApertura = value;
+                    FixupArqueoApertura(previousValue);
+                    OnNavigationPropertyChanged("ArqueoApertura");
+                }
+            }
+        }
+
+        private FidelizacionCliente _fidelizacionCliente;
+        [DataMember]
+        public FidelizacionCliente FidelizacionCliente
+        {
+            get { return _fidelizacionCliente; }
+            set
+            {
+                if (!ReferenceEquals(_fidelizacionCliente, value))
+                {
+                    var previousValue = _fidelizacionCliente;
+                    _fidelizacionCliente = value;
+                    FixupFidelizacionCliente(previousValue);
+                    OnNavigationPropertyChanged("FidelizacionCliente");
                 }
             }
         }
@@ -710,6 +762,8 @@ namespace MileLio.Entities
             ValeVendido = null;
             Vendedor = null;
             Cajero = null;
+            ArqueoApertura = null;
+            FidelizacionCliente = null;
             Lineas.Clear();
             PromocionesAplicadas.Clear();
             MediosPago.Clear();
@@ -824,6 +878,48 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Cajero", previousValue);
                 if (Cajero != null && !Cajero.ChangeTracker.ChangeTrackingEnabled) Cajero.StartTracking();
+            }
+        }
+
+        private void FixupArqueoApertura(ArqueoCaja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ArqueoApertura != null)
+            {
+                IDArqueoApertura = ArqueoApertura.IDArqueoCaja;
+            }
+            else
+            {
+                IDArqueoApertura = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ArqueoApertura") && ChangeTracker.OriginalValues["ArqueoApertura"] == ArqueoApertura)
+                    ChangeTracker.OriginalValues.Remove("ArqueoApertura");
+                else
+                    ChangeTracker.RecordOriginalValue("ArqueoApertura", previousValue);
+                if (ArqueoApertura != null && !ArqueoApertura.ChangeTracker.ChangeTrackingEnabled) ArqueoApertura.StartTracking();
+            }
+        }
+
+        private void FixupFidelizacionCliente(FidelizacionCliente previousValue)
+        {
+            if (IsDeserializing) return;
+            if (FidelizacionCliente != null)
+            {
+                IDFidelizacionCliente = FidelizacionCliente.IDFidelizacionCliente;
+            }
+            else
+            {
+                IDFidelizacionCliente = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("FidelizacionCliente") && ChangeTracker.OriginalValues["FidelizacionCliente"] == FidelizacionCliente)
+                    ChangeTracker.OriginalValues.Remove("FidelizacionCliente");
+                else
+                    ChangeTracker.RecordOriginalValue("FidelizacionCliente", previousValue);
+                if (FidelizacionCliente != null && !FidelizacionCliente.ChangeTracker.ChangeTrackingEnabled) FidelizacionCliente.StartTracking();
             }
         }
 

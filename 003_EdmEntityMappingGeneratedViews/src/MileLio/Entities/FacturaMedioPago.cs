@@ -143,6 +143,7 @@ namespace MileLio.Entities
                 if (_iDMoneda != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
                     _iDMoneda = value;
                     OnPropertyChanged("IDMoneda");
                 }
@@ -261,9 +262,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _tarjetaCreditoIDPromocion;
+        private long? _tarjetaCreditoIDPromocion;
         [DataMember]
-        public string TarjetaCreditoIDPromocion
+        public long? TarjetaCreditoIDPromocion
         {
             get { return _tarjetaCreditoIDPromocion; }
             set
@@ -271,6 +272,7 @@ namespace MileLio.Entities
                 if (_tarjetaCreditoIDPromocion != value)
                 {
                     ChangeTracker.RecordOriginalValue("TarjetaCreditoIDPromocion", _tarjetaCreditoIDPromocion);
+                    if (!IsDeserializing && TarjetaCredtioPromocionFinanciera != null && TarjetaCredtioPromocionFinanciera.IDPromocionFinanciera != value) TarjetaCredtioPromocionFinanciera = null;
                     _tarjetaCreditoIDPromocion = value;
                     OnPropertyChanged("TarjetaCreditoIDPromocion");
                 }
@@ -390,6 +392,104 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal? _tarjetaCreditoMontoAbsInteresBanco;
+        [DataMember]
+        public decimal? TarjetaCreditoMontoAbsInteresBanco
+        {
+            get { return _tarjetaCreditoMontoAbsInteresBanco; }
+            set
+            {
+                if (_tarjetaCreditoMontoAbsInteresBanco != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoMontoAbsInteresBanco", _tarjetaCreditoMontoAbsInteresBanco);
+                    _tarjetaCreditoMontoAbsInteresBanco = value;
+                    OnPropertyChanged("TarjetaCreditoMontoAbsInteresBanco");
+                }
+            }
+        }
+
+        private decimal? _tarjetaCreditoMontoAbsInteresEmpresa;
+        [DataMember]
+        public decimal? TarjetaCreditoMontoAbsInteresEmpresa
+        {
+            get { return _tarjetaCreditoMontoAbsInteresEmpresa; }
+            set
+            {
+                if (_tarjetaCreditoMontoAbsInteresEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoMontoAbsInteresEmpresa", _tarjetaCreditoMontoAbsInteresEmpresa);
+                    _tarjetaCreditoMontoAbsInteresEmpresa = value;
+                    OnPropertyChanged("TarjetaCreditoMontoAbsInteresEmpresa");
+                }
+            }
+        }
+
+        private decimal? _tarjetaCreditoMontoDtoFactura;
+        [DataMember]
+        public decimal? TarjetaCreditoMontoDtoFactura
+        {
+            get { return _tarjetaCreditoMontoDtoFactura; }
+            set
+            {
+                if (_tarjetaCreditoMontoDtoFactura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoMontoDtoFactura", _tarjetaCreditoMontoDtoFactura);
+                    _tarjetaCreditoMontoDtoFactura = value;
+                    OnPropertyChanged("TarjetaCreditoMontoDtoFactura");
+                }
+            }
+        }
+
+        private decimal? _tarjetaCreditoMontoInteres;
+        [DataMember]
+        public decimal? TarjetaCreditoMontoInteres
+        {
+            get { return _tarjetaCreditoMontoInteres; }
+            set
+            {
+                if (_tarjetaCreditoMontoInteres != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoMontoInteres", _tarjetaCreditoMontoInteres);
+                    _tarjetaCreditoMontoInteres = value;
+                    OnPropertyChanged("TarjetaCreditoMontoInteres");
+                }
+            }
+        }
+
+        private long? _tarjetaCreditoIDPlanPagos;
+        [DataMember]
+        public long? TarjetaCreditoIDPlanPagos
+        {
+            get { return _tarjetaCreditoIDPlanPagos; }
+            set
+            {
+                if (_tarjetaCreditoIDPlanPagos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoIDPlanPagos", _tarjetaCreditoIDPlanPagos);
+                    if (!IsDeserializing && TarjetaCreditoPlanPagos != null && TarjetaCreditoPlanPagos.IDPlanPagos != value) TarjetaCreditoPlanPagos = null;
+                    _tarjetaCreditoIDPlanPagos = value;
+                    OnPropertyChanged("TarjetaCreditoIDPlanPagos");
+                }
+            }
+        }
+
+        private long? _tarjetaCreditoIDBanco;
+        [DataMember]
+        public long? TarjetaCreditoIDBanco
+        {
+            get { return _tarjetaCreditoIDBanco; }
+            set
+            {
+                if (_tarjetaCreditoIDBanco != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoIDBanco", _tarjetaCreditoIDBanco);
+                    if (!IsDeserializing && TarjetaCreditoBanco != null && TarjetaCreditoBanco.IDBanco != value) TarjetaCreditoBanco = null;
+                    _tarjetaCreditoIDBanco = value;
+                    OnPropertyChanged("TarjetaCreditoIDBanco");
+                }
+            }
+        }
+
         private long? _iDTipoMedioPago;
         [DataMember]
         public long? IDTipoMedioPago
@@ -461,6 +561,74 @@ namespace MileLio.Entities
             }
         }
 
+        private Moneda _moneda;
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = _moneda;
+                    _moneda = value;
+                    FixupMoneda(previousValue);
+                    OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
+
+        private PlanPagos _tarjetaCreditoPlanPagos;
+        [DataMember]
+        public PlanPagos TarjetaCreditoPlanPagos
+        {
+            get { return _tarjetaCreditoPlanPagos; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaCreditoPlanPagos, value))
+                {
+                    var previousValue = _tarjetaCreditoPlanPagos;
+                    _tarjetaCreditoPlanPagos = value;
+                    FixupTarjetaCreditoPlanPagos(previousValue);
+                    OnNavigationPropertyChanged("TarjetaCreditoPlanPagos");
+                }
+            }
+        }
+
+        private PromocionFinanciera _tarjetaCredtioPromocionFinanciera;
+        [DataMember]
+        public PromocionFinanciera TarjetaCredtioPromocionFinanciera
+        {
+            get { return _tarjetaCredtioPromocionFinanciera; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaCredtioPromocionFinanciera, value))
+                {
+                    var previousValue = _tarjetaCredtioPromocionFinanciera;
+                    _tarjetaCredtioPromocionFinanciera = value;
+                    FixupTarjetaCredtioPromocionFinanciera(previousValue);
+                    OnNavigationPropertyChanged("TarjetaCredtioPromocionFinanciera");
+                }
+            }
+        }
+
+        private Banco _tarjetaCreditoBanco;
+        [DataMember]
+        public Banco TarjetaCreditoBanco
+        {
+            get { return _tarjetaCreditoBanco; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaCreditoBanco, value))
+                {
+                    var previousValue = _tarjetaCreditoBanco;
+                    _tarjetaCreditoBanco = value;
+                    FixupTarjetaCreditoBanco(previousValue);
+                    OnNavigationPropertyChanged("TarjetaCreditoBanco");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -525,6 +693,10 @@ namespace MileLio.Entities
             Factura = null;
             Vale = null;
             TipoMedioPago = null;
+            Moneda = null;
+            TarjetaCreditoPlanPagos = null;
+            TarjetaCredtioPromocionFinanciera = null;
+            TarjetaCreditoBanco = null;
         }
 
         #endregion
@@ -592,6 +764,90 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("TipoMedioPago", previousValue);
                 if (TipoMedioPago != null && !TipoMedioPago.ChangeTracker.ChangeTrackingEnabled) TipoMedioPago.StartTracking();
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMoneda = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda") && ChangeTracker.OriginalValues["Moneda"] == Moneda)
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                else
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
+
+        private void FixupTarjetaCreditoPlanPagos(PlanPagos previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TarjetaCreditoPlanPagos != null)
+            {
+                TarjetaCreditoIDPlanPagos = TarjetaCreditoPlanPagos.IDPlanPagos;
+            }
+            else
+            {
+                TarjetaCreditoIDPlanPagos = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaCreditoPlanPagos") && ChangeTracker.OriginalValues["TarjetaCreditoPlanPagos"] == TarjetaCreditoPlanPagos)
+                    ChangeTracker.OriginalValues.Remove("TarjetaCreditoPlanPagos");
+                else
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoPlanPagos", previousValue);
+                if (TarjetaCreditoPlanPagos != null && !TarjetaCreditoPlanPagos.ChangeTracker.ChangeTrackingEnabled) TarjetaCreditoPlanPagos.StartTracking();
+            }
+        }
+
+        private void FixupTarjetaCredtioPromocionFinanciera(PromocionFinanciera previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TarjetaCredtioPromocionFinanciera != null)
+            {
+                TarjetaCreditoIDPromocion = TarjetaCredtioPromocionFinanciera.IDPromocionFinanciera;
+            }
+            else
+            {
+                TarjetaCreditoIDPromocion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaCredtioPromocionFinanciera") && ChangeTracker.OriginalValues["TarjetaCredtioPromocionFinanciera"] == TarjetaCredtioPromocionFinanciera)
+                    ChangeTracker.OriginalValues.Remove("TarjetaCredtioPromocionFinanciera");
+                else
+                    ChangeTracker.RecordOriginalValue("TarjetaCredtioPromocionFinanciera", previousValue);
+                if (TarjetaCredtioPromocionFinanciera != null && !TarjetaCredtioPromocionFinanciera.ChangeTracker.ChangeTrackingEnabled) TarjetaCredtioPromocionFinanciera.StartTracking();
+            }
+        }
+
+        private void FixupTarjetaCreditoBanco(Banco previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TarjetaCreditoBanco != null)
+            {
+                TarjetaCreditoIDBanco = TarjetaCreditoBanco.IDBanco;
+            }
+            else
+            {
+                TarjetaCreditoIDBanco = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaCreditoBanco") && ChangeTracker.OriginalValues["TarjetaCreditoBanco"] == TarjetaCreditoBanco)
+                    ChangeTracker.OriginalValues.Remove("TarjetaCreditoBanco");
+                else
+                    ChangeTracker.RecordOriginalValue("TarjetaCreditoBanco", previousValue);
+                if (TarjetaCreditoBanco != null && !TarjetaCreditoBanco.ChangeTracker.ChangeTrackingEnabled) TarjetaCreditoBanco.StartTracking();
             }
         }
 

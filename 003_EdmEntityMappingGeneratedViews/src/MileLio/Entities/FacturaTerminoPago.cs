@@ -142,6 +142,7 @@ namespace MileLio.Entities
                 if (_iDMoneda != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
                     _iDMoneda = value;
                     OnPropertyChanged("IDMoneda");
                 }
@@ -158,6 +159,7 @@ namespace MileLio.Entities
                 if (_iDTerminoPago != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDTerminoPago", _iDTerminoPago);
+                    if (!IsDeserializing && TerminoPago != null && TerminoPago.IDTerminoPago != value) TerminoPago = null;
                     _iDTerminoPago = value;
                     OnPropertyChanged("IDTerminoPago");
                 }
@@ -198,6 +200,40 @@ namespace MileLio.Entities
 
         #endregion
         #region Navigation Properties
+
+        private TerminoPago _terminoPago;
+        [DataMember]
+        public TerminoPago TerminoPago
+        {
+            get { return _terminoPago; }
+            set
+            {
+                if (!ReferenceEquals(_terminoPago, value))
+                {
+                    var previousValue = _terminoPago;
+                    _terminoPago = value;
+                    FixupTerminoPago(previousValue);
+                    OnNavigationPropertyChanged("TerminoPago");
+                }
+            }
+        }
+
+        private Moneda _moneda;
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = _moneda;
+                    _moneda = value;
+                    FixupMoneda(previousValue);
+                    OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -260,10 +296,50 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TerminoPago = null;
+            Moneda = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTerminoPago(TerminoPago previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TerminoPago != null)
+            {
+                IDTerminoPago = TerminoPago.IDTerminoPago;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TerminoPago") && ChangeTracker.OriginalValues["TerminoPago"] == TerminoPago)
+                    ChangeTracker.OriginalValues.Remove("TerminoPago");
+                else
+                    ChangeTracker.RecordOriginalValue("TerminoPago", previousValue);
+                if (TerminoPago != null && !TerminoPago.ChangeTracker.ChangeTrackingEnabled) TerminoPago.StartTracking();
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMoneda = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda") && ChangeTracker.OriginalValues["Moneda"] == Moneda)
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                else
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -133,6 +133,22 @@ namespace MileLio.Entities
             }
         }
 
+        private decimal _puntos;
+        [DataMember]
+        public decimal Puntos
+        {
+            get { return _puntos; }
+            set
+            {
+                if (_puntos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Puntos", _puntos);
+                    _puntos = value;
+                    OnPropertyChanged("Puntos");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

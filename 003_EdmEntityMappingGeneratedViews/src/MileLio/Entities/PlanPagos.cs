@@ -116,6 +116,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _cuotas;
+        [DataMember]
+        public int Cuotas
+        {
+            get { return _cuotas; }
+            set
+            {
+                if (_cuotas != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cuotas", _cuotas);
+                    _cuotas = value;
+                    OnPropertyChanged("Cuotas");
+                }
+            }
+        }
+
         private long? _iDTarjetaCredito;
         [DataMember]
         public long? IDTarjetaCredito
@@ -129,6 +145,23 @@ namespace MileLio.Entities
                     if (!IsDeserializing && TarjetaCredito != null && TarjetaCredito.IDTarjetaCredito != value) TarjetaCredito = null;
                     _iDTarjetaCredito = value;
                     OnPropertyChanged("IDTarjetaCredito");
+                }
+            }
+        }
+
+        private long? _iDImpuestoIvaInteres;
+        [DataMember]
+        public long? IDImpuestoIvaInteres
+        {
+            get { return _iDImpuestoIvaInteres; }
+            set
+            {
+                if (_iDImpuestoIvaInteres != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImpuestoIvaInteres", _iDImpuestoIvaInteres);
+                    if (!IsDeserializing && ImpuestoIvaInteres != null && ImpuestoIvaInteres.IDImpuesto != value) ImpuestoIvaInteres = null;
+                    _iDImpuestoIvaInteres = value;
+                    OnPropertyChanged("IDImpuestoIvaInteres");
                 }
             }
         }
@@ -149,6 +182,23 @@ namespace MileLio.Entities
                     _tarjetaCredito = value;
                     FixupTarjetaCredito(previousValue);
                     OnNavigationPropertyChanged("TarjetaCredito");
+                }
+            }
+        }
+
+        private Impuesto _impuestoIvaInteres;
+        [DataMember]
+        public Impuesto ImpuestoIvaInteres
+        {
+            get { return _impuestoIvaInteres; }
+            set
+            {
+                if (!ReferenceEquals(_impuestoIvaInteres, value))
+                {
+                    var previousValue = _impuestoIvaInteres;
+                    _impuestoIvaInteres = value;
+                    FixupImpuestoIvaInteres(previousValue);
+                    OnNavigationPropertyChanged("ImpuestoIvaInteres");
                 }
             }
         }
@@ -215,6 +265,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             TarjetaCredito = null;
+            ImpuestoIvaInteres = null;
         }
 
         #endregion
@@ -238,6 +289,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("TarjetaCredito", previousValue);
                 if (TarjetaCredito != null && !TarjetaCredito.ChangeTracker.ChangeTrackingEnabled) TarjetaCredito.StartTracking();
+            }
+        }
+
+        private void FixupImpuestoIvaInteres(Impuesto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ImpuestoIvaInteres != null)
+            {
+                IDImpuestoIvaInteres = ImpuestoIvaInteres.IDImpuesto;
+            }
+            else
+            {
+                IDImpuestoIvaInteres = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImpuestoIvaInteres") && ChangeTracker.OriginalValues["ImpuestoIvaInteres"] == ImpuestoIvaInteres)
+                    ChangeTracker.OriginalValues.Remove("ImpuestoIvaInteres");
+                else
+                    ChangeTracker.RecordOriginalValue("ImpuestoIvaInteres", previousValue);
+                if (ImpuestoIvaInteres != null && !ImpuestoIvaInteres.ChangeTracker.ChangeTrackingEnabled) ImpuestoIvaInteres.StartTracking();
             }
         }
 

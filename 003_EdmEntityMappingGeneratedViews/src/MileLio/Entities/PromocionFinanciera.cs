@@ -132,6 +132,54 @@ namespace MileLio.Entities
             }
         }
 
+        private double? _descuentoEnFactura;
+        [DataMember]
+        public double? DescuentoEnFactura
+        {
+            get { return _descuentoEnFactura; }
+            set
+            {
+                if (_descuentoEnFactura != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoEnFactura", _descuentoEnFactura);
+                    _descuentoEnFactura = value;
+                    OnPropertyChanged("DescuentoEnFactura");
+                }
+            }
+        }
+
+        private double? _descuentoEstadoCuenta;
+        [DataMember]
+        public double? DescuentoEstadoCuenta
+        {
+            get { return _descuentoEstadoCuenta; }
+            set
+            {
+                if (_descuentoEstadoCuenta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DescuentoEstadoCuenta", _descuentoEstadoCuenta);
+                    _descuentoEstadoCuenta = value;
+                    OnPropertyChanged("DescuentoEstadoCuenta");
+                }
+            }
+        }
+
+        private double? _porcentajeAbosrcionPromo;
+        [DataMember]
+        public double? PorcentajeAbosrcionPromo
+        {
+            get { return _porcentajeAbosrcionPromo; }
+            set
+            {
+                if (_porcentajeAbosrcionPromo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PorcentajeAbosrcionPromo", _porcentajeAbosrcionPromo);
+                    _porcentajeAbosrcionPromo = value;
+                    OnPropertyChanged("PorcentajeAbosrcionPromo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

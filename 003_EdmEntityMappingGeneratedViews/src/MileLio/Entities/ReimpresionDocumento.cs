@@ -143,6 +143,7 @@ namespace MileLio.Entities
                 if (_iDPos != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDPos", _iDPos);
+                    if (!IsDeserializing && POS != null && POS.IDPOS != value) POS = null;
                     _iDPos = value;
                     OnPropertyChanged("IDPos");
                 }
@@ -197,6 +198,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDMotivo;
+        [DataMember]
+        public long? IDMotivo
+        {
+            get { return _iDMotivo; }
+            set
+            {
+                if (_iDMotivo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMotivo", _iDMotivo);
+                    if (!IsDeserializing && Motivo != null && Motivo.IDMotivoReimpDoc != value) Motivo = null;
+                    _iDMotivo = value;
+                    OnPropertyChanged("IDMotivo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -213,6 +231,40 @@ namespace MileLio.Entities
                     _documento = value;
                     FixupDocumento(previousValue);
                     OnNavigationPropertyChanged("Documento");
+                }
+            }
+        }
+
+        private MotivoReimpresionDocumento _motivo;
+        [DataMember]
+        public MotivoReimpresionDocumento Motivo
+        {
+            get { return _motivo; }
+            set
+            {
+                if (!ReferenceEquals(_motivo, value))
+                {
+                    var previousValue = _motivo;
+                    _motivo = value;
+                    FixupMotivo(previousValue);
+                    OnNavigationPropertyChanged("Motivo");
+                }
+            }
+        }
+
+        private POS _pOS;
+        [DataMember]
+        public POS POS
+        {
+            get { return _pOS; }
+            set
+            {
+                if (!ReferenceEquals(_pOS, value))
+                {
+                    var previousValue = _pOS;
+                    _pOS = value;
+                    FixupPOS(previousValue);
+                    OnNavigationPropertyChanged("POS");
                 }
             }
         }
@@ -279,6 +331,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Documento = null;
+            Motivo = null;
+            POS = null;
         }
 
         #endregion
@@ -300,6 +354,44 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Documento", previousValue);
                 if (Documento != null && !Documento.ChangeTracker.ChangeTrackingEnabled) Documento.StartTracking();
+            }
+        }
+
+        private void FixupMotivo(MotivoReimpresionDocumento previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Motivo != null)
+            {
+                IDMotivo = Motivo.IDMotivoReimpDoc;
+            }
+            else
+            {
+                IDMotivo = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Motivo") && ChangeTracker.OriginalValues["Motivo"] == Motivo)
+                    ChangeTracker.OriginalValues.Remove("Motivo");
+                else
+                    ChangeTracker.RecordOriginalValue("Motivo", previousValue);
+                if (Motivo != null && !Motivo.ChangeTracker.ChangeTrackingEnabled) Motivo.StartTracking();
+            }
+        }
+
+        private void FixupPOS(POS previousValue)
+        {
+            if (IsDeserializing) return;
+            if (POS != null)
+            {
+                IDPos = POS.IDPOS;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("POS") && ChangeTracker.OriginalValues["POS"] == POS)
+                    ChangeTracker.OriginalValues.Remove("POS");
+                else
+                    ChangeTracker.RecordOriginalValue("POS", previousValue);
+                if (POS != null && !POS.ChangeTracker.ChangeTrackingEnabled) POS.StartTracking();
             }
         }
 

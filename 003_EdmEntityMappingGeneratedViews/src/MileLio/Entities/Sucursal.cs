@@ -586,6 +586,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<TipoMedioPago> _tiposMediosPagoHabilitados;
+        [DataMember]
+        public TrackableCollection<TipoMedioPago> TiposMediosPagoHabilitados
+        {
+            get
+            {
+                if (_tiposMediosPagoHabilitados == null)
+                {
+                    _tiposMediosPagoHabilitados = new TrackableCollection<TipoMedioPago>();
+                    _tiposMediosPagoHabilitados.CollectionChanged += FixupTiposMediosPagoHabilitados;
+                }
+                return _tiposMediosPagoHabilitados;
+            }
+            set
+            {
+                if (!ReferenceEquals(_tiposMediosPagoHabilitados, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_tiposMediosPagoHabilitados != null) _tiposMediosPagoHabilitados.CollectionChanged -= FixupTiposMediosPagoHabilitados;
+                    _tiposMediosPagoHabilitados = value;
+                    if (_tiposMediosPagoHabilitados != null) _tiposMediosPagoHabilitados.CollectionChanged += FixupTiposMediosPagoHabilitados;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("TiposMediosPagoHabilitados");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -657,6 +684,7 @@ namespace MileLio.Entities
             EmpleadosFijos.Clear();
             EmpleadosVar.Clear();
             GruposSucursales.Clear();
+            TiposMediosPagoHabilitados.Clear();
         }
 
         #endregion
@@ -861,6 +889,20 @@ namespace MileLio.Entities
             if (e.OldItems != null)
                 foreach (GrupoSucursales item in e.OldItems)
                     ChangeTracker.RecordRemovalFromCollectionProperties("GruposSucursales", item);
+        }
+
+        private void FixupTiposMediosPagoHabilitados(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (TipoMedioPago item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("TiposMediosPagoHabilitados", item);
+                }
+            if (e.OldItems != null)
+                foreach (TipoMedioPago item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("TiposMediosPagoHabilitados", item);
         }
 
         #endregion

@@ -110,6 +110,7 @@ namespace MileLio.Entities
                 if (_iDEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing && Empresa != null && Empresa.IDEmpresa != value) Empresa = null;
                     _iDEmpresa = value;
                     OnPropertyChanged("IDEmpresa");
                 }
@@ -133,6 +134,40 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private long? _iDCuentaContable;
+        [DataMember]
+        public long? IDCuentaContable
+        {
+            get { return _iDCuentaContable; }
+            set
+            {
+                if (_iDCuentaContable != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCuentaContable", _iDCuentaContable);
+                    if (!IsDeserializing && CuentaContable != null && CuentaContable.IDCuentaContable != value) CuentaContable = null;
+                    _iDCuentaContable = value;
+                    OnPropertyChanged("IDCuentaContable");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -149,6 +184,57 @@ namespace MileLio.Entities
                     _tipoMedioPago = value;
                     FixupTipoMedioPago(previousValue);
                     OnNavigationPropertyChanged("TipoMedioPago");
+                }
+            }
+        }
+
+        private Empresa _empresa;
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = _empresa;
+                    _empresa = value;
+                    FixupEmpresa(previousValue);
+                    OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
+        private Moneda _moneda;
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = _moneda;
+                    _moneda = value;
+                    FixupMoneda(previousValue);
+                    OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
+
+        private CuentaContable _cuentaContable;
+        [DataMember]
+        public CuentaContable CuentaContable
+        {
+            get { return _cuentaContable; }
+            set
+            {
+                if (!ReferenceEquals(_cuentaContable, value))
+                {
+                    var previousValue = _cuentaContable;
+                    _cuentaContable = value;
+                    FixupCuentaContable(previousValue);
+                    OnNavigationPropertyChanged("CuentaContable");
                 }
             }
         }
@@ -215,6 +301,9 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             TipoMedioPago = null;
+            Empresa = null;
+            Moneda = null;
+            CuentaContable = null;
         }
 
         #endregion
@@ -236,6 +325,69 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("TipoMedioPago", previousValue);
                 if (TipoMedioPago != null && !TipoMedioPago.ChangeTracker.ChangeTrackingEnabled) TipoMedioPago.StartTracking();
+            }
+        }
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            else
+            {
+                IDEmpresa = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa") && ChangeTracker.OriginalValues["Empresa"] == Empresa)
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                else
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMoneda = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda") && ChangeTracker.OriginalValues["Moneda"] == Moneda)
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                else
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
+
+        private void FixupCuentaContable(CuentaContable previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CuentaContable != null)
+            {
+                IDCuentaContable = CuentaContable.IDCuentaContable;
+            }
+            else
+            {
+                IDCuentaContable = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CuentaContable") && ChangeTracker.OriginalValues["CuentaContable"] == CuentaContable)
+                    ChangeTracker.OriginalValues.Remove("CuentaContable");
+                else
+                    ChangeTracker.RecordOriginalValue("CuentaContable", previousValue);
+                if (CuentaContable != null && !CuentaContable.ChangeTracker.ChangeTrackingEnabled) CuentaContable.StartTracking();
             }
         }
 

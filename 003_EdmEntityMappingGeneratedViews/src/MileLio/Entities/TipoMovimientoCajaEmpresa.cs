@@ -116,6 +116,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
         private long? _iDCuentaContable;
         [DataMember]
         public long? IDCuentaContable

@@ -212,9 +212,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _tipo_Medio_Pago_Medio_Pago;
+        private int _tipo_Medio_Pago_Medio_Pago;
         [DataMember]
-        public string Tipo_Medio_Pago_Medio_Pago
+        public int Tipo_Medio_Pago_Medio_Pago
         {
             get { return _tipo_Medio_Pago_Medio_Pago; }
             set
