@@ -301,8 +301,8 @@ namespace MileLio.Common.BL
             {
                 using (MileLioEntities entities = CreateNewContext())
                 {
-                    (new FacturacionCommonMgr(entities, this.CallerUser, this.Empresa, this.Sucursal)
-                        .CalculateFacturaTotals(factura, calculateMedioPagoVale));
+                    new FacturacionCommonMgr(entities, this.CallerUser, this.Empresa, this.Sucursal)
+                        .CalculateFacturaTotals(factura, calculateMedioPagoVale);
                 }
             }
             catch (Exception ex)

@@ -541,7 +541,7 @@ namespace MileLio.Common.BL
                 {
                     if(qHelper == null)
                     {
-                        data = GetSKUsEmpresaSelectionByIDSinCategorias(MileLio.Entities.IDsHelper.GetEntityID(skuEmpresa));
+                        data = GetSKUsEmpresaSelectionByIDSinCategorias(IDsHelper.GetEntityID(skuEmpresa));
                     }
                     else
                         data = new ProductoCommonMgr(milelioEntities, this.CallerUser, this.Empresa, this.Sucursal).CreateSKUEmpresaSelectionDataFromEntity(skuEmpresa);

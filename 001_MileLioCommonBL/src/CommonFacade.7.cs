@@ -75,9 +75,9 @@ namespace MileLio.Common.BL
                         var deletedAndInsertedLines = remitoUI.CopyTo(remitoToSave);
                         deletedAndInsertedLines.Item1.ForEach((line) =>
                         {
-                            if (!ctx.Lineas.Remitos().Any(x => x.IDArticuloItem == line.IDArticuloItem && x.IDDocumento == line.IDDocumento && x.IDLinea == line.IDLinea))
+                            if (!ctx.RemitoLineaSet.Any(x => x.IDSKUEmpresa == line.IDSKUEmpresa && x.IDRemito == line.IDRemito && x.IDRemitoLinea == line.IDRemitoLinea))
                             {
-                                ctx.Lineas.Remitos().AddObject(line);
+                                ctx.AddObject("RemitoLineaSet", line);
                             }
                         });
                         // Removed lines are only marked for deletion here; the delete reaches the
@@ -268,8 +268,8 @@ namespace MileLio.Common.BL
                         var deletedAndInsertedLines = remitoUI.CopyTo(remitoToSave);
                         deletedAndInsertedLines.Item1.ForEach((line) =>
                         {
-                            if (!ctx.Lineas.Remitos().Any(x => x.IDArticuloItem == line.IDArticuloItem && x.IDDocumento == line.IDDocumento && x.IDLinea == line.IDLinea))
-                                ctx.Lineas.Remitos().AddObject(line);
+                            if (!ctx.RemitoLineaSet.Any(x => x.IDSKUEmpresa == line.IDSKUEmpresa && x.IDRemito == line.IDRemito && x.IDRemitoLinea == line.IDRemitoLinea))
+                                ctx.AddObject("RemitoLineaSet", line);
                         });
                         deletedAndInsertedLines.Item2.ForEach(ctx.DeleteObject);
                         if (deletedAndInsertedLines.Item3 != null) ctx.ApplyChanges(deletedAndInsertedLines.Item3);

@@ -46,12 +46,12 @@ namespace MileLio.Common.BL
 
 
             //Cargo todos los SKUsEmpresa con su codigo de barras, temporada y linea de negocio
-            context.SKUsEmpresaSet.Include(x => x.SKU.Producto.Temporada)
+            context.SKUEmpresaSet.Include(x => x.SKU.Producto.Temporada)
                 .Include(y => y.SKU.Producto.LineaNegocio).Include(z => z.CodigosBarras)
                 .Where(p => p.IDProductoEmpresa == prodempresa.IDProductoEmpresa).Load();
 
             //Cargo los precios de cada SKUEmpresa con sus listas 
-            context.SKUsEmpresaSet.Include(x => x.Precios.Select(list => list.ListaPrecio))
+            context.SKUEmpresaSet.Include(x => x.Precios.Select(list => list.ListaPrecio))
                 .Where(p => p.IDProductoEmpresa == prodempresa.IDProductoEmpresa).Load();
 
             //Cargo los costos de ProductoEmpresa con su lista de costo

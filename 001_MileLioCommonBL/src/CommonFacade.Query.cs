@@ -10,6 +10,7 @@ using System.Linq;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using MileLio.Common.BL.Utils;
+using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using MileLio.Commons;
 using System.Transactions;

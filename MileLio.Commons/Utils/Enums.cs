@@ -178,4 +178,8 @@ namespace MileLio.Commons.Utils
     public enum CondicionIVA
     {
     }
+
+    public enum TemporalidadProducto
+    {
+    }
 }

@@ -16,6 +16,8 @@ namespace MileLio.Commons.Utils
 
     public enum DataImportType
     {
+        RemitoCompleto,
+        RemitoLineas
     }
 
     public enum TipoDestinatarioMensaje

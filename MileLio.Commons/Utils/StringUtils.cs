@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -45,6 +46,30 @@ namespace MileLio.Commons.Utils
         public static string RemoveEscapeCharacters(this string s)
         {
             return new string(s.Where(c => !char.IsControl(c)).ToArray());
+        }
+
+        /// <summary>
+        /// Si los dos textos son iguales sin contar mayúsculas ni espacios alrededor (null cuenta como vacío).
+        /// </summary>
+        public static bool EqualsIgnoreCaseTrimmed(string a, string b)
+        {
+            return string.Equals(TrimOrEmpty(a), TrimOrEmpty(b), System.StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Los elementos como texto, unidos por el separador ({1, 2, 3} con "," da "1,2,3").
+        /// </summary>
+        public static string Flatten<T>(this IEnumerable<T> items, string separator)
+        {
+            return string.Join(separator, items);
+        }
+
+        /// <summary>
+        /// Los textos separados por coma, para los mensajes de diagnóstico.
+        /// </summary>
+        public static string ParamsToString(this string[] items)
+        {
+            return items == null ? "" : string.Join(", ", items);
         }
 
         public static string QuitSpaces_Dots_Dash(this string s)
