@@ -45,21 +45,21 @@ namespace MileLio.Common.BL
                 .Single(x => x.IDProductoEmpresa == idProdEmpresa.ID);
 
 
-            //Cargo todos los SKUsEmpresa con su codigo de barras, temporada y linea de negocio
+            //Cargo todos los SKUsEmpresa con su codigo de barras, temporada y unidad de gestion
             context.SKUEmpresaSet.Include(x => x.SKU.Producto.Temporada)
-                .Include(y => y.SKU.Producto.LineaNegocio).Include(z => z.CodigosBarras)
+                .Include(y => y.SKU.Producto.UnidadGestion).Include(z => z.CodigosBarras)
                 .Where(p => p.IDProductoEmpresa == prodempresa.IDProductoEmpresa).Load();
 
             //Cargo los precios de cada SKUEmpresa con sus listas 
             context.SKUEmpresaSet.Include(x => x.Precios.Select(list => list.ListaPrecio))
                 .Where(p => p.IDProductoEmpresa == prodempresa.IDProductoEmpresa).Load();
 
-            //Cargo los costos de ProductoEmpresa con su lista de costo
-            context.ProductoEmpresaSet.Include(x => x.Costo.Select(list => list.ListaConCosto))
+            //Cargo el costo de ProductoEmpresa
+            context.ProductoEmpresaSet.Include(x => x.Costo)
                  .Where(p => p.IDProductoEmpresa == prodempresa.IDProductoEmpresa).Load();
 
-            //Cargo en ProductoEmpresa los PreciosCompetencia junto a sus tipos de competencias y competidor
-            context.ProductoEmpresaSet.Include(y => y.PreciosCompetencia.Select(t => t.TipoPreciosCompetencia.Competidor))
+            //Cargo en ProductoEmpresa los PreciosCompetencia (el competidor es su columna Empresa)
+            context.ProductoEmpresaSet.Include(y => y.PreciosCompetencia)
                 .Where(p => p.IDProductoEmpresa == prodempresa.IDProductoEmpresa).Load();
 
             //Cargo los ProveedorSKUEmpresa
@@ -69,8 +69,8 @@ namespace MileLio.Common.BL
             //Cargo las monedas
             context.MonedaSet.Load();
 
-            //Cargo valorPropEmpresa en ProductoEmpresa con los tipos de propiedad 
-            context.ProductoEmpresaSet.Include(p => p.Propiedades.Select(x => x.TipoPropiedad))
+            //Cargo valorPropEmpresa en ProductoEmpresa
+            context.ProductoEmpresaSet.Include(p => p.Propiedades)
                .Where(p => p.IDProductoEmpresa == prodempresa.IDProductoEmpresa).Load();
 
             // The product's main image is loaded whether or not complete is set, while all

@@ -71,8 +71,7 @@ namespace MileLio.Common.BL
                 p => p.CurvaTalles.Items,
                 
 
-                p => p.ImagenPrincipal,
-                p => p.ProveedorHabitual.Contacto
+                p => p.ImagenPrincipal
 
                 );
 
