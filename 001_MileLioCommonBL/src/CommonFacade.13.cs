@@ -213,7 +213,7 @@ namespace MileLio.Common.BL
             var milelioEntities = this.GetContext(qHelper);
             try
             {
-                var tdIDnull = milelioEntities.EmptyDocumentoSet.Where(x => x.IDDocumento == doc.ID).Select(x => x.IDTipoDocumento).FirstOrDefault();
+                var tdIDnull = milelioEntities.EmptyDocumentoSet.Where(x => x.IDDocumento == doc.ID).Select(x => (long?)x.IDTipoDocumento).FirstOrDefault();
                 if (tdIDnull.HasValue)
                     return new EntityID<TipoDocumento>(tdIDnull.Value);
                 else

@@ -92,13 +92,5 @@ namespace MileLio.Commons.Utils
         {
             return string.IsNullOrEmpty(s) ? valorDefecto : s;
         }
-
-        /// <summary>
-        /// Los elementos en un solo texto, separados por el separador: {1, 2, 3} con "," da "1,2,3".
-        /// </summary>
-        public static string Flatten<T>(this IEnumerable<T> items, string separador)
-        {
-            return string.Join(separador, items);
-        }
     }
 }

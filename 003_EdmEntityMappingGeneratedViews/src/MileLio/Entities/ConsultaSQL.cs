@@ -146,6 +146,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<Rol> _rolesAutorizados;
+        [DataMember]
+        public TrackableCollection<Rol> RolesAutorizados
+        {
+            get
+            {
+                if (_rolesAutorizados == null)
+                {
+                    _rolesAutorizados = new TrackableCollection<Rol>();
+                    _rolesAutorizados.CollectionChanged += FixupRolesAutorizados;
+                }
+                return _rolesAutorizados;
+            }
+            set
+            {
+                if (!ReferenceEquals(_rolesAutorizados, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_rolesAutorizados != null) _rolesAutorizados.CollectionChanged -= FixupRolesAutorizados;
+                    _rolesAutorizados = value;
+                    if (_rolesAutorizados != null) _rolesAutorizados.CollectionChanged += FixupRolesAutorizados;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("RolesAutorizados");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -208,6 +235,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Views.Clear();
+            RolesAutorizados.Clear();
         }
 
         #endregion
@@ -232,6 +260,20 @@ namespace MileLio.Entities
                     if (ReferenceEquals(item.ConsultaSQL, this)) item.ConsultaSQL = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Views", item);
                 }
+        }
+
+        private void FixupRolesAutorizados(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (Rol item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("RolesAutorizados", item);
+                }
+            if (e.OldItems != null)
+                foreach (Rol item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("RolesAutorizados", item);
         }
 
         #endregion

@@ -132,6 +132,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tTipo;
+        [DataMember]
+        public int tTipo
+        {
+            get { return _tTipo; }
+            set
+            {
+                if (_tTipo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipo", _tTipo);
+                    _tTipo = value;
+                    OnPropertyChanged("tTipo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -220,6 +236,12 @@ namespace MileLio.Entities
         public override int GetHashCode()
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+
+        public TipoParametroConsultaSQL Tipo
+        {
+            get { return (TipoParametroConsultaSQL)tTipo; }
+            set { tTipo = (int)value; }
         }
     }
 }

@@ -82,6 +82,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<Area> _areas;
+        [DataMember]
+        public TrackableCollection<Area> Areas
+        {
+            get
+            {
+                if (_areas == null)
+                {
+                    _areas = new TrackableCollection<Area>();
+                    _areas.CollectionChanged += FixupAreas;
+                }
+                return _areas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_areas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_areas != null) _areas.CollectionChanged -= FixupAreas;
+                    _areas = value;
+                    if (_areas != null) _areas.CollectionChanged += FixupAreas;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Areas");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -89,6 +116,7 @@ namespace MileLio.Entities
         {
             base.ClearNavigationProperties();
             TipoEmpleado = null;
+            Areas.Clear();
         }
 
         #endregion
@@ -115,6 +143,20 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("TipoEmpleado", previousValue);
                 if (TipoEmpleado != null && !TipoEmpleado.ChangeTracker.ChangeTrackingEnabled) TipoEmpleado.StartTracking();
             }
+        }
+
+        private void FixupAreas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (Area item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("Areas", item);
+                }
+            if (e.OldItems != null)
+                foreach (Area item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("Areas", item);
         }
 
         #endregion

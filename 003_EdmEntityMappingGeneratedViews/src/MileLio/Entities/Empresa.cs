@@ -215,6 +215,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDImagen;
+        [DataMember]
+        public long? IDImagen
+        {
+            get { return _iDImagen; }
+            set
+            {
+                if (_iDImagen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagen", _iDImagen);
+                    if (!IsDeserializing && Imagen != null && Imagen.IDImagen != value) Imagen = null;
+                    _iDImagen = value;
+                    OnPropertyChanged("IDImagen");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -265,6 +282,23 @@ namespace MileLio.Entities
                     _moneda = value;
                     FixupMoneda(previousValue);
                     OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
+
+        private Imagen _imagen;
+        [DataMember]
+        public Imagen Imagen
+        {
+            get { return _imagen; }
+            set
+            {
+                if (!ReferenceEquals(_imagen, value))
+                {
+                    var previousValue = _imagen;
+                    _imagen = value;
+                    FixupImagen(previousValue);
+                    OnNavigationPropertyChanged("Imagen");
                 }
             }
         }
@@ -377,6 +411,7 @@ namespace MileLio.Entities
             GrupoComercial = null;
             ImpuestoIVA = null;
             Moneda = null;
+            Imagen = null;
             ConfiguracionContable = null;
             Sucursales.Clear();
         }
@@ -446,6 +481,29 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Moneda", previousValue);
                 if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
+
+        private void FixupImagen(Imagen previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Empresas.Contains(this)) previousValue.Empresas.Remove(this);
+            if (Imagen != null)
+            {
+                if (!Imagen.Empresas.Contains(this)) Imagen.Empresas.Add(this);
+                IDImagen = Imagen.IDImagen;
+            }
+            else
+            {
+                IDImagen = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Imagen") && ChangeTracker.OriginalValues["Imagen"] == Imagen)
+                    ChangeTracker.OriginalValues.Remove("Imagen");
+                else
+                    ChangeTracker.RecordOriginalValue("Imagen", previousValue);
+                if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled) Imagen.StartTracking();
             }
         }
 

@@ -148,8 +148,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDImagenMenu;
+        [DataMember]
+        public long? IDImagenMenu
+        {
+            get { return _iDImagenMenu; }
+            set
+            {
+                if (_iDImagenMenu != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagenMenu", _iDImagenMenu);
+                    if (!IsDeserializing && ImagenMenu != null && ImagenMenu.IDImagen != value) ImagenMenu = null;
+                    _iDImagenMenu = value;
+                    OnPropertyChanged("IDImagenMenu");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Imagen _imagenMenu;
+        [DataMember]
+        public Imagen ImagenMenu
+        {
+            get { return _imagenMenu; }
+            set
+            {
+                if (!ReferenceEquals(_imagenMenu, value))
+                {
+                    var previousValue = _imagenMenu;
+                    _imagenMenu = value;
+                    FixupImagenMenu(previousValue);
+                    OnNavigationPropertyChanged("ImagenMenu");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -212,10 +246,34 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ImagenMenu = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupImagenMenu(Imagen previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.GadgetWindowsUsuarios.Contains(this)) previousValue.GadgetWindowsUsuarios.Remove(this);
+            if (ImagenMenu != null)
+            {
+                if (!ImagenMenu.GadgetWindowsUsuarios.Contains(this)) ImagenMenu.GadgetWindowsUsuarios.Add(this);
+                IDImagenMenu = ImagenMenu.IDImagen;
+            }
+            else
+            {
+                IDImagenMenu = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenMenu") && ChangeTracker.OriginalValues["ImagenMenu"] == ImagenMenu)
+                    ChangeTracker.OriginalValues.Remove("ImagenMenu");
+                else
+                    ChangeTracker.RecordOriginalValue("ImagenMenu", previousValue);
+                if (ImagenMenu != null && !ImagenMenu.ChangeTracker.ChangeTrackingEnabled) ImagenMenu.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -216,6 +216,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDImagenFondo;
+        [DataMember]
+        public long? IDImagenFondo
+        {
+            get { return _iDImagenFondo; }
+            set
+            {
+                if (_iDImagenFondo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagenFondo", _iDImagenFondo);
+                    if (!IsDeserializing && ImagenFondo != null && ImagenFondo.IDImagen != value) ImagenFondo = null;
+                    _iDImagenFondo = value;
+                    OnPropertyChanged("IDImagenFondo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -287,6 +304,23 @@ namespace MileLio.Entities
             }
         }
 
+        private Imagen _imagenFondo;
+        [DataMember]
+        public Imagen ImagenFondo
+        {
+            get { return _imagenFondo; }
+            set
+            {
+                if (!ReferenceEquals(_imagenFondo, value))
+                {
+                    var previousValue = _imagenFondo;
+                    _imagenFondo = value;
+                    FixupImagenFondo(previousValue);
+                    OnNavigationPropertyChanged("ImagenFondo");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -352,6 +386,7 @@ namespace MileLio.Entities
             CajaAcumula = null;
             MonedaFacturacionDefault = null;
             TipoDocumentoFacturacionDefault = null;
+            ImagenFondo = null;
         }
 
         #endregion
@@ -438,6 +473,29 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("TipoDocumentoFacturacionDefault", previousValue);
                 if (TipoDocumentoFacturacionDefault != null && !TipoDocumentoFacturacionDefault.ChangeTracker.ChangeTrackingEnabled) TipoDocumentoFacturacionDefault.StartTracking();
+            }
+        }
+
+        private void FixupImagenFondo(Imagen previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.POSsImgFondo.Contains(this)) previousValue.POSsImgFondo.Remove(this);
+            if (ImagenFondo != null)
+            {
+                if (!ImagenFondo.POSsImgFondo.Contains(this)) ImagenFondo.POSsImgFondo.Add(this);
+                IDImagenFondo = ImagenFondo.IDImagen;
+            }
+            else
+            {
+                IDImagenFondo = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenFondo") && ChangeTracker.OriginalValues["ImagenFondo"] == ImagenFondo)
+                    ChangeTracker.OriginalValues.Remove("ImagenFondo");
+                else
+                    ChangeTracker.RecordOriginalValue("ImagenFondo", previousValue);
+                if (ImagenFondo != null && !ImagenFondo.ChangeTracker.ChangeTrackingEnabled) ImagenFondo.StartTracking();
             }
         }
 

@@ -128,6 +128,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDVendedorMayorista;
+        [DataMember]
+        public long? IDVendedorMayorista
+        {
+            get { return _iDVendedorMayorista; }
+            set
+            {
+                if (_iDVendedorMayorista != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDVendedorMayorista", _iDVendedorMayorista);
+                    if (!IsDeserializing && VendedorMayorista != null && VendedorMayorista.IDVendedorMayorista != value) VendedorMayorista = null;
+                    _iDVendedorMayorista = value;
+                    OnPropertyChanged("IDVendedorMayorista");
+                }
+            }
+        }
+
         private long? _iDDireccion;
         [DataMember]
         public long? IDDireccion
@@ -250,6 +267,23 @@ namespace MileLio.Entities
             }
         }
 
+        private VendedorMayorista _vendedorMayorista;
+        [DataMember]
+        public VendedorMayorista VendedorMayorista
+        {
+            get { return _vendedorMayorista; }
+            set
+            {
+                if (!ReferenceEquals(_vendedorMayorista, value))
+                {
+                    var previousValue = _vendedorMayorista;
+                    _vendedorMayorista = value;
+                    FixupVendedorMayorista(previousValue);
+                    OnNavigationPropertyChanged("VendedorMayorista");
+                }
+            }
+        }
+
         private TrackableCollection<PedidoSKU> _sKUs;
         [DataMember]
         public TrackableCollection<PedidoSKU> SKUs
@@ -315,6 +349,7 @@ namespace MileLio.Entities
             SucursalOrigen = null;
             Direccion = null;
             Proveedor = null;
+            VendedorMayorista = null;
             SKUs.Clear();
             Remitos.Clear();
         }
@@ -416,6 +451,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
                 if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled) Proveedor.StartTracking();
+            }
+        }
+
+        private void FixupVendedorMayorista(VendedorMayorista previousValue)
+        {
+            if (IsDeserializing) return;
+            if (VendedorMayorista != null)
+            {
+                IDVendedorMayorista = VendedorMayorista.IDVendedorMayorista;
+            }
+            else
+            {
+                IDVendedorMayorista = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("VendedorMayorista") && ChangeTracker.OriginalValues["VendedorMayorista"] == VendedorMayorista)
+                    ChangeTracker.OriginalValues.Remove("VendedorMayorista");
+                else
+                    ChangeTracker.RecordOriginalValue("VendedorMayorista", previousValue);
+                if (VendedorMayorista != null && !VendedorMayorista.ChangeTracker.ChangeTrackingEnabled) VendedorMayorista.StartTracking();
             }
         }
 

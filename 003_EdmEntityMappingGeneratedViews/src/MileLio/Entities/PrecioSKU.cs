@@ -142,6 +142,7 @@ namespace MileLio.Entities
                 if (_iDListaPrecio != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    if (!IsDeserializing && ListaPrecio != null && ListaPrecio.IDListaPrecio != value) ListaPrecio = null;
                     _iDListaPrecio = value;
                     OnPropertyChanged("IDListaPrecio");
                 }
@@ -158,6 +159,7 @@ namespace MileLio.Entities
                 if (_iDSKUEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    if (!IsDeserializing && SKUEmpresa != null && SKUEmpresa.IDSKUEmpresa != value) SKUEmpresa = null;
                     _iDSKUEmpresa = value;
                     OnPropertyChanged("IDSKUEmpresa");
                 }
@@ -166,6 +168,40 @@ namespace MileLio.Entities
 
         #endregion
         #region Navigation Properties
+
+        private SKUEmpresa _sKUEmpresa;
+        [DataMember]
+        public SKUEmpresa SKUEmpresa
+        {
+            get { return _sKUEmpresa; }
+            set
+            {
+                if (!ReferenceEquals(_sKUEmpresa, value))
+                {
+                    var previousValue = _sKUEmpresa;
+                    _sKUEmpresa = value;
+                    FixupSKUEmpresa(previousValue);
+                    OnNavigationPropertyChanged("SKUEmpresa");
+                }
+            }
+        }
+
+        private ListaPrecio _listaPrecio;
+        [DataMember]
+        public ListaPrecio ListaPrecio
+        {
+            get { return _listaPrecio; }
+            set
+            {
+                if (!ReferenceEquals(_listaPrecio, value))
+                {
+                    var previousValue = _listaPrecio;
+                    _listaPrecio = value;
+                    FixupListaPrecio(previousValue);
+                    OnNavigationPropertyChanged("ListaPrecio");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -228,10 +264,48 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            SKUEmpresa = null;
+            ListaPrecio = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupSKUEmpresa(SKUEmpresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Precios.Contains(this)) previousValue.Precios.Remove(this);
+            if (SKUEmpresa != null)
+            {
+                if (!SKUEmpresa.Precios.Contains(this)) SKUEmpresa.Precios.Add(this);
+                IDSKUEmpresa = SKUEmpresa.IDSKUEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SKUEmpresa") && ChangeTracker.OriginalValues["SKUEmpresa"] == SKUEmpresa)
+                    ChangeTracker.OriginalValues.Remove("SKUEmpresa");
+                else
+                    ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
+                if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled) SKUEmpresa.StartTracking();
+            }
+        }
+
+        private void FixupListaPrecio(ListaPrecio previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ListaPrecio != null)
+            {
+                IDListaPrecio = ListaPrecio.IDListaPrecio;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio") && ChangeTracker.OriginalValues["ListaPrecio"] == ListaPrecio)
+                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
+                else
+                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
+                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled) ListaPrecio.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -297,6 +297,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _tTemporalidad;
+        [DataMember]
+        public int tTemporalidad
+        {
+            get { return _tTemporalidad; }
+            set
+            {
+                if (_tTemporalidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTemporalidad", _tTemporalidad);
+                    _tTemporalidad = value;
+                    OnPropertyChanged("tTemporalidad");
+                }
+            }
+        }
+
         private long? _iDImagenPrincipal;
         [DataMember]
         public long? IDImagenPrincipal
@@ -888,5 +904,11 @@ namespace MileLio.Entities
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
          public string TemporadaString { get { return Temporada != null ? Temporada.Nombre : ""; } }
+
+        public TemporalidadProducto Temporalidad
+        {
+            get { return (TemporalidadProducto)tTemporalidad; }
+            set { tTemporalidad = (int)value; }
+        }
     }
 }

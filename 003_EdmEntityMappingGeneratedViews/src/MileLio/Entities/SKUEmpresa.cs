@@ -400,6 +400,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<PrecioSKU> _precios;
+        [DataMember]
+        public TrackableCollection<PrecioSKU> Precios
+        {
+            get
+            {
+                if (_precios == null)
+                {
+                    _precios = new TrackableCollection<PrecioSKU>();
+                    _precios.CollectionChanged += FixupPrecios;
+                }
+                return _precios;
+            }
+            set
+            {
+                if (!ReferenceEquals(_precios, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_precios != null) _precios.CollectionChanged -= FixupPrecios;
+                    _precios = value;
+                    if (_precios != null) _precios.CollectionChanged += FixupPrecios;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Precios");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -469,6 +496,7 @@ namespace MileLio.Entities
             Costo = null;
             Empresa = null;
             CodigosBarras.Clear();
+            Precios.Clear();
         }
 
         #endregion
@@ -635,6 +663,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.SKUEmpresa, this)) item.SKUEmpresa = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("CodigosBarras", item);
+                }
+        }
+
+        private void FixupPrecios(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (PrecioSKU item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Precios", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (PrecioSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this)) item.SKUEmpresa = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Precios", item);
                 }
         }
 

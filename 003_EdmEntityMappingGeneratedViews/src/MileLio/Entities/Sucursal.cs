@@ -613,6 +613,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<Sucursal> _autorizaVales2;
+        [DataMember]
+        public TrackableCollection<Sucursal> AutorizaVales2
+        {
+            get
+            {
+                if (_autorizaVales2 == null)
+                {
+                    _autorizaVales2 = new TrackableCollection<Sucursal>();
+                    _autorizaVales2.CollectionChanged += FixupAutorizaVales2;
+                }
+                return _autorizaVales2;
+            }
+            set
+            {
+                if (!ReferenceEquals(_autorizaVales2, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_autorizaVales2 != null) _autorizaVales2.CollectionChanged -= FixupAutorizaVales2;
+                    _autorizaVales2 = value;
+                    if (_autorizaVales2 != null) _autorizaVales2.CollectionChanged += FixupAutorizaVales2;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("AutorizaVales2");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -685,6 +712,7 @@ namespace MileLio.Entities
             EmpleadosVar.Clear();
             GruposSucursales.Clear();
             TiposMediosPagoHabilitados.Clear();
+            AutorizaVales2.Clear();
         }
 
         #endregion
@@ -903,6 +931,20 @@ namespace MileLio.Entities
             if (e.OldItems != null)
                 foreach (TipoMedioPago item in e.OldItems)
                     ChangeTracker.RecordRemovalFromCollectionProperties("TiposMediosPagoHabilitados", item);
+        }
+
+        private void FixupAutorizaVales2(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (Sucursal item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("AutorizaVales2", item);
+                }
+            if (e.OldItems != null)
+                foreach (Sucursal item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("AutorizaVales2", item);
         }
 
         #endregion

@@ -148,8 +148,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDImagen;
+        [DataMember]
+        public long? IDImagen
+        {
+            get { return _iDImagen; }
+            set
+            {
+                if (_iDImagen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagen", _iDImagen);
+                    if (!IsDeserializing && Imagen != null && Imagen.IDImagen != value) Imagen = null;
+                    _iDImagen = value;
+                    OnPropertyChanged("IDImagen");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Imagen _imagen;
+        [DataMember]
+        public Imagen Imagen
+        {
+            get { return _imagen; }
+            set
+            {
+                if (!ReferenceEquals(_imagen, value))
+                {
+                    var previousValue = _imagen;
+                    _imagen = value;
+                    FixupImagen(previousValue);
+                    OnNavigationPropertyChanged("Imagen");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -212,10 +246,34 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Imagen = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupImagen(Imagen previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.TarjetasCredito.Contains(this)) previousValue.TarjetasCredito.Remove(this);
+            if (Imagen != null)
+            {
+                if (!Imagen.TarjetasCredito.Contains(this)) Imagen.TarjetasCredito.Add(this);
+                IDImagen = Imagen.IDImagen;
+            }
+            else
+            {
+                IDImagen = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Imagen") && ChangeTracker.OriginalValues["Imagen"] == Imagen)
+                    ChangeTracker.OriginalValues.Remove("Imagen");
+                else
+                    ChangeTracker.RecordOriginalValue("Imagen", previousValue);
+                if (Imagen != null && !Imagen.ChangeTracker.ChangeTrackingEnabled) Imagen.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -357,6 +357,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDImagenMenu;
+        [DataMember]
+        public long? IDImagenMenu
+        {
+            get { return _iDImagenMenu; }
+            set
+            {
+                if (_iDImagenMenu != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDImagenMenu", _iDImagenMenu);
+                    if (!IsDeserializing && ImagenMenu != null && ImagenMenu.IDImagen != value) ImagenMenu = null;
+                    _iDImagenMenu = value;
+                    OnPropertyChanged("IDImagenMenu");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -373,6 +390,23 @@ namespace MileLio.Entities
                     _tipoMovimientoCaja = value;
                     FixupTipoMovimientoCaja(previousValue);
                     OnNavigationPropertyChanged("TipoMovimientoCaja");
+                }
+            }
+        }
+
+        private Imagen _imagenMenu;
+        [DataMember]
+        public Imagen ImagenMenu
+        {
+            get { return _imagenMenu; }
+            set
+            {
+                if (!ReferenceEquals(_imagenMenu, value))
+                {
+                    var previousValue = _imagenMenu;
+                    _imagenMenu = value;
+                    FixupImagenMenu(previousValue);
+                    OnNavigationPropertyChanged("ImagenMenu");
                 }
             }
         }
@@ -439,6 +473,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             TipoMovimientoCaja = null;
+            ImagenMenu = null;
         }
 
         #endregion
@@ -462,6 +497,29 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("TipoMovimientoCaja", previousValue);
                 if (TipoMovimientoCaja != null && !TipoMovimientoCaja.ChangeTracker.ChangeTrackingEnabled) TipoMovimientoCaja.StartTracking();
+            }
+        }
+
+        private void FixupImagenMenu(Imagen previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.TiposDocumento.Contains(this)) previousValue.TiposDocumento.Remove(this);
+            if (ImagenMenu != null)
+            {
+                if (!ImagenMenu.TiposDocumento.Contains(this)) ImagenMenu.TiposDocumento.Add(this);
+                IDImagenMenu = ImagenMenu.IDImagen;
+            }
+            else
+            {
+                IDImagenMenu = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ImagenMenu") && ChangeTracker.OriginalValues["ImagenMenu"] == ImagenMenu)
+                    ChangeTracker.OriginalValues.Remove("ImagenMenu");
+                else
+                    ChangeTracker.RecordOriginalValue("ImagenMenu", previousValue);
+                if (ImagenMenu != null && !ImagenMenu.ChangeTracker.ChangeTrackingEnabled) ImagenMenu.StartTracking();
             }
         }
 
