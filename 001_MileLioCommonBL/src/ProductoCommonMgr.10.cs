@@ -157,7 +157,7 @@ namespace MileLio.Common.BL
             {
                 ID = x.IDProductoEmpresa,
                 IDProducto = x.IDProducto,
-                IDEmpresa = x.IDEmpresa,
+                IDEmpresa = x.IDEmpresa.GetValueOrDefault(),
                 Empresa = x.Empresa,
                 UnidadGestion = unidadesGestion[x.IDUnidadGestion],
                 CodigoInterno = x.CodigoInterno,

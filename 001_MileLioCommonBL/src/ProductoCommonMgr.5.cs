@@ -5,6 +5,7 @@ using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Exceptions;
+using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using System.Data.Entity.Core.Objects;
@@ -30,7 +31,7 @@ namespace MileLio.Common.BL
             bool ciNIsNUllOrEmpty = String.IsNullOrEmpty(filter.CodigoInternoProducto);
             bool cbIsNUllOrEmpty = String.IsNullOrEmpty(filter.CodigoBarraSKU);
             List<long> idValoresFilters = (from x in filter.Filters select x.IDValorCategoria).ToList();
-            long[] idsUnidadesGestion = this.GetDescendingIDsUnidadGestionArray(filter.UnidadGestion, allUnidadesGestionFiltradas);
+            long[] idsUnidadesGestion = GetDescendingIDsUnidadGestionArray(filter.UnidadGestion, allUnidadesGestionFiltradas).ToArray();
             var idsCalidadesFiltrar = (from y in calidadesFiltrar select y.ID).ToList();
             bool isTalleNUll = filter.Talle == null;
             bool isCalidadNUll = filter.Calidad == null;
@@ -224,7 +225,7 @@ namespace MileLio.Common.BL
                                 ProductoEmpresaALiquedar = Prod.Key.A_Liquidar,
                                 SaldoANivelProducto = Prod.Key.Saldo_Nivel_Producto,
                                 TemporadaNombre = Prod.Key.Temporada_Nombre,
-                                ImpuestoTasa = Prod.Key.Impuesto_Tasa,
+                                ImpuestoTasa = (double)Prod.Key.Impuesto_Tasa,
                                 IDImagen = Prod.Key.ID_Imagen_Principal,
                                 Importado = Prod.Key.Importado,
                                 TagOn = Prod.Key.TAG_ON

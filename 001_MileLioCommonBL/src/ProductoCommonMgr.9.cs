@@ -196,7 +196,7 @@ namespace MileLio.Common.BL
 
             // Each item gets its Image from the dictionary, with the item's current Image passed
             // as the default.
-            itemsConStockYConImagen.Where(x => x.IDImagen != null).ToList().ForEach(x => x.Thumbnail = imagenes.GetValueOrDefault(x.IDImagen ?? idImagenNotFound, x.Thumbnail));
+            itemsConStockYConImagen.Where(x => x.IDImagen != null).ToList().ForEach(x => x.Image = imagenes.GetValueOrDefault(x.IDImagen ?? idImagenNotFound, x.Image));
 
             return itemsConStockYConImagen;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Entities;
+using MileLio.Commons.Properties;
 using MileLio.Commons.Utils;
 using System.Data;
 using System.Data.Entity.Core.Objects;

@@ -34,7 +34,7 @@ namespace MileLio.Common.BL
                 IDSKUEmpresa = x.IDSKUEmpresa,
                 IDPedidoSKU = x.IDPedidoProducto,
                 CantidadPendienteSinReservada = (x.CantidadPedida - x.CantidadNoAbastecer) - x.CantidadAbastecida,
-                CantidadEnRemitosNuevos = x.RemitoLineasAbastecidas.Where(rSku => rSku.Remito.tEstado == (int)EstadosDocumento.Nuevo).Sum(rSku => rSku.CantidadEnviar) ?? 0D
+                CantidadEnRemitosNuevos = x.RemitoLineasAbastecidas.Where(rSku => rSku.Remito.tEstado == (int)EstadosDocumento.Nuevo).Sum(rSku => (double?)rSku.CantidadEnviar) ?? 0D
             })
             })
             .ToList();
@@ -89,7 +89,7 @@ namespace MileLio.Common.BL
 
                 item.Item += " (" + item.SKUEmpresa.CalidadCod + ")";
 
-                item.Stock = stockSKU.Single(x => x.SKUEmpresa.ID == item.SKUEmpresa.ID).CantDisponibleTeorica;
+                item.Stock = stockSKU.Single(x => x.SKUEmpresaData.ID == item.SKUEmpresa.ID).CantDisponibleTeorica;
             }
 
             var rs = new List<ServirPedidoPorProductoItem>();

@@ -234,7 +234,7 @@ namespace MileLio.Common.BL
 
         private double GetCantidadReservada(long idSKUEmpresa, long idSucursal)
         {
-            var aceptado = (int)EstadoPedido.Procesado;
+            var aceptado = (int)EstadosValidacionPedido.Aceptado;
             return Context.EmptyPedidoSet.Where(p => p.IDSucursalOrigen == idSucursal && p.tEstado == aceptado)
                 .SelectMany(p => p.SKUs).Where(s => s.IDSKUEmpresa == idSKUEmpresa)
                 .Sum(s => (double?)(s.CantidadPedida - s.CantidadNoAbastecer - s.CantidadAbastecida)) ?? 0;
@@ -259,8 +259,8 @@ namespace MileLio.Common.BL
 
             return stocks.GroupBy(x => x.IDSkuEmpresa).ToDictionary(g => g.Key, g => new StockSKUSucursales
             {
-                IDSKUEmpresa = g.Key,
-                StockPorSucursal = g.ToDictionary(x => x.IDSucursal, x => x.CantDeposito)
+                IDSkuEmpresa = g.Key,
+                CantidadPorSucursal = g.ToDictionary(x => x.IDSucursal, x => (decimal)x.CantDeposito)
             });
         }
 

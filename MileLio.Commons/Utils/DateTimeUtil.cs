@@ -20,6 +20,9 @@ namespace MileLio.Commons.Utils
 
         public static DateTime GetDateFloor(DateTime fecha) { return fecha.Date; }
 
+        /// <summary>El último segundo del día de la fecha.</summary>
+        public static DateTime GetDateCeiling(this DateTime fecha) { return LastSecondOfDate(fecha); }
+
         /// <summary>
         /// Comienzo del día de la fecha, o la menor fecha que guarda la base si no hay fecha.
         /// </summary>

@@ -38,4 +38,8 @@ namespace MileLio.Commons.Utils
     public class TipoMPagoLabelConverter : EnumLabelConverter
     {
     }
+
+    public class TemporalidadProductoLabelConverter : EnumLabelConverter
+    {
+    }
 }

@@ -61,18 +61,28 @@ namespace MileLio.Commons.Utils
 
     public enum TipoNotificacion
     {
+        Mensaje
     }
 
     public enum EstadoNotificacion
     {
+        Nueva,
+        Tomada,
+        Cerrada,
+        Reabierta
     }
 
     public enum EntidadNotificacion
     {
+        ArqueoCaja
     }
 
     public enum TipoAccionNotificacion
     {
+        Tomar,
+        Cerrar,
+        Reabrir,
+        CambioUsuarioAsignado
     }
 
     public enum TipoOrden
@@ -85,6 +95,37 @@ namespace MileLio.Commons.Utils
         Confirmado,
         Procesado,
         Cancelado
+    }
+
+    /// <summary>
+    /// Estados de Pedido.tEstado como los nombra la validación de pedidos: uno aceptado es uno confirmado.
+    /// </summary>
+    public enum EstadosValidacionPedido
+    {
+        Aceptado = (int)EstadoPedido.Confirmado
+    }
+
+    /// <summary>
+    /// Estados de documento (Remito.tEstado) por su nombre genérico: uno nuevo es uno pendiente de envío.
+    /// </summary>
+    public enum EstadosDocumento
+    {
+        Nuevo = (int)EstadoRemito.Pendiente
+    }
+
+    /// <summary>
+    /// Tipo de las estructuras de unidad de gestión (EstructuraUnidadGestion.TipoUnidad).
+    /// </summary>
+    public enum TiposUnidadGestion
+    {
+        CategoriaFacturacion
+    }
+
+    /// <summary>
+    /// Producto.tTemporalidad.
+    /// </summary>
+    public enum TemporalidadProducto
+    {
     }
 
     public enum TipoPromocionComision

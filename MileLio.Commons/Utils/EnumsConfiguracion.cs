@@ -20,6 +20,9 @@ namespace MileLio.Commons.Utils
 
     public enum TipoDestinatarioMensaje
     {
+        Sucursal,
+        Usuario,
+        Area
     }
 
     public enum TipoIncluirImagen

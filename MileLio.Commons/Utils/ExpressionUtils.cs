@@ -8,6 +8,42 @@ namespace MileLio.Commons.Utils
     public static class ExpressionUtils
     {
         /// <summary>
+        /// Filtra por una condición sobre una lista de valores grande, aplicándola por bloques de 1000
+        /// valores y uniendo los resultados (un IN por bloque).
+        /// </summary>
+        public static IQueryable<T> GetMultipleWhere<T, K>(this IQueryable<T> query, IEnumerable<K> valores, Expression<Func<T, IEnumerable<K>, bool>> condicion)
+        {
+            const int tamanioBloque = 1000;
+            var lista = valores.ToList();
+            IQueryable<T> ret = null;
+            for (int i = 0; i < lista.Count; i += tamanioBloque)
+            {
+                var bloque = Expression.Constant(lista.Skip(i).Take(tamanioBloque).ToList(), typeof(IEnumerable<K>));
+                var cuerpo = new ParameterReplacer(condicion.Parameters[1], bloque).Visit(condicion.Body);
+                var q = query.Where(Expression.Lambda<Func<T, bool>>(cuerpo, condicion.Parameters[0]));
+                ret = ret == null ? q : ret.Concat(q);
+            }
+            return ret ?? query.Where(x => false);
+        }
+
+        private class ParameterReplacer : ExpressionVisitor
+        {
+            private readonly ParameterExpression _parametro;
+            private readonly Expression _reemplazo;
+
+            public ParameterReplacer(ParameterExpression parametro, Expression reemplazo)
+            {
+                _parametro = parametro;
+                _reemplazo = reemplazo;
+            }
+
+            protected override Expression VisitParameter(ParameterExpression node)
+            {
+                return node == _parametro ? _reemplazo : base.VisitParameter(node);
+            }
+        }
+
+        /// <summary>
         /// Las rutas de propiedades de las expresiones, como las usa Include: x => x.SKU.Talle da "SKU.Talle"
         /// y x => x.Sucursales[0].Sucursal da "Sucursales.Sucursal".
         /// </summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -17,6 +18,38 @@ namespace MileLio.Commons.Utils
         public static string TrimOrEmpty(string s)
         {
             return s == null ? "" : s.Trim();
+        }
+
+        /// <summary>
+        /// True si la lista es null o no tiene elementos.
+        /// </summary>
+        public static bool IsEmpty<T>(this IEnumerable<T> list)
+        {
+            return list == null || !list.Any();
+        }
+
+        /// <summary>
+        /// Los elementos como texto, unidos por el separador ("a,b,c").
+        /// </summary>
+        public static string Flatten<T>(this IEnumerable<T> list, string separador)
+        {
+            return list == null ? "" : string.Join(separador, list.Select(x => ToStringOrEmpty(x)));
+        }
+
+        /// <summary>
+        /// ToString del valor, o "" si es null.
+        /// </summary>
+        public static string ToStringOrEmpty(object o)
+        {
+            return o == null ? "" : o.ToString();
+        }
+
+        /// <summary>
+        /// Compara los textos sin distinguir mayúsculas ni los espacios de los extremos; null vale como "".
+        /// </summary>
+        public static bool EqualsIgnoreCaseTrimmed(string s1, string s2)
+        {
+            return string.Equals(TrimOrEmpty(s1), TrimOrEmpty(s2), System.StringComparison.OrdinalIgnoreCase);
         }
 
         public static bool IsNullOrEmpty(this string s)

@@ -29,5 +29,6 @@ namespace MileLio.Common.BL.Model
     /// </summary>
     public enum AccionDiferenciaRemito
     {
+        DevolverAOrigen
     }
 }

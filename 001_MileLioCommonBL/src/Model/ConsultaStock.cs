@@ -14,7 +14,11 @@ namespace MileLio.Common.BL.Model
         public Deposito Deposito { get; set; }
         public DepositoUbicacion Ubicacion { get; set; }
         public double CantDeposito { get; set; }
+        /// <summary>Lo que piden los pedidos aceptados y aún no se entregó.</summary>
+        public double CantReservada { get; set; }
+        /// <summary>Lo que viene en remitos enviados hacia la sucursal.</summary>
+        public double CantPendienteIngresar { get; set; }
         /// <summary>Lo disponible contando lo pendiente de ingresar y de entregar.</summary>
-        public decimal CantDisponibleTeorica { get; set; }
+        public double CantDisponibleTeorica { get; set; }
     }
 }

@@ -5,6 +5,8 @@ namespace MileLio.Common
     /// </summary>
     public enum NotificationFilterType
     {
-        ALL
+        ALL,
+        ASIGNADAS_A_MI,
+        SIN_ASIGNAR
     }
 }

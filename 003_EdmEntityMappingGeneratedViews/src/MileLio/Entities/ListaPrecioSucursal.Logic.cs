@@ -12,5 +12,11 @@ namespace MileLio.Entities
         {
             get { return (VigenciaDesde == null || VigenciaDesde <= DateTime.Now) && (VigenciaHasta == null || VigenciaHasta >= DateTime.Now); }
         }
+
+        /// <summary>El nombre de la sucursal (o su ID si no está cargada), para los mensajes.</summary>
+        public override string ToString()
+        {
+            return Sucursal != null ? Sucursal.Nombre : Convert.ToString(IDSucursal);
+        }
     }
 }

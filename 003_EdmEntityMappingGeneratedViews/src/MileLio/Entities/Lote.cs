@@ -75,8 +75,8 @@ namespace MileLio.Entities
         public IEnumerable<string> ValoresSKU { get { return ValoresSKUTupla.Where(x => x.IDValor != null).Distinct(new TuplaCategoriaComparer()).Select(x => x.Valor); } }
         public IEnumerable<string> ValoresProdcuto { get { return ValoresProdcutoTupla.Where(x => x.IDValor != null).Distinct(new TuplaCategoriaComparer()).Select(x => x.Valor); } }
 
-        public IEnumerable<TuplaCategoriaValor> ValoresSKUTupla { get; set; }
-        public IEnumerable<TuplaCategoriaValor> ValoresProdcutoTupla { get; set; }
+        public List<TuplaCategoriaValor> ValoresSKUTupla { get; set; }
+        public List<TuplaCategoriaValor> ValoresProdcutoTupla { get; set; }
 
         public string Nombre { get { return SKUEmpresa.GetNombre(Calidad, ValoresSKU, Talle != null ? Talle.Nombre : "", EsSaldo); } }
         public string FullNombre { get { return SKUEmpresa.GetFullNombre(Calidad, ValoresSKU, ValoresProdcuto, Talle != null ? Talle.Nombre : "", EsSaldo); } }
@@ -122,14 +122,14 @@ namespace MileLio.Entities
                     IDValor = p.IDValorCategoria,
                     Valor = p.Valor,
                     IDCategoria = p.IDCategoria
-                }),
+                }).ToList(),
                 ValoresProdcutoTupla = entity.SKU.Producto.ValoresCategoria.Select(p => new TuplaCategoriaValor()
                 {
                     IDValor = p.IDValorCategoria,
                     Valor = p.Valor,
                     IDCategoria = p.IDCategoria
 
-                })
+                }).ToList()
             };
             return selectionData;
         }
@@ -146,6 +146,8 @@ namespace MileLio.Entities
         public Int64 IDProductoEmpresa { get; set; }
         public Boolean SaldoANivelProducto { get; set; }
         public byte[] Thumbnail { get; set; }
+        /// <summary>La imagen principal del producto, cuando se la pide con las demás.</summary>
+        public Imagen Image { get; set; }
 
         public long? IDImagen { get; set; }
 

@@ -14,6 +14,14 @@ namespace MileLio.Entities
     /// </summary>
     public partial class MileLioEntities
     {
+        /// <summary>
+        /// Los precios con su SKU de la empresa y su lista de precios.
+        /// </summary>
+        public ObjectQuery<PrecioSKU> EmptyPrecioSKUSetWithLoadedSKUEmpresaAndLoadedListaPrecio
+        {
+            get { return EmptyPrecioSKUSet.Include("SKUEmpresa").Include("ListaPrecio"); }
+        }
+
         public void LoadPropertiesIfNull<T>(T entity, params Expression<Func<T, object>>[] properties) where T : class
         {
             LoadPropertiesIfNull(entity, properties.ParamsAsString());
@@ -24,7 +32,7 @@ namespace MileLio.Entities
             LoadPropertiesForced(entity, properties.ParamsAsString());
         }
 
-        public void LoadCollectionPropertiesIfNull<T>(IEnumerable entities, params Expression<Func<T, object>>[] properties) where T : class
+        public void LoadCollectionPropertiesIfNull<T>(System.Collections.Generic.IEnumerable<T> entities, params Expression<Func<T, object>>[] properties) where T : class
         {
             LoadCollectionPropertiesIfNull(entities, properties.ParamsAsString());
         }
@@ -82,6 +90,14 @@ namespace MileLio.Entities
     public static class ObjectQueryExtensions
     {
         /// <summary>
+        /// context.LoadPropertiesIfNull(entity, ...) escrito desde la entidad.
+        /// </summary>
+        public static void LoadPropertiesIfNull<T>(this T entity, MileLioEntities context, params Expression<Func<T, object>>[] properties) where T : class, ISTEntity
+        {
+            context.LoadPropertiesIfNull(entity, properties);
+        }
+
+        /// <summary>
         /// Include con la ruta escrita como expresión: x => x.Valores[0].PlanPagos equivale a Include("Valores.PlanPagos").
         /// </summary>
         public static ObjectQuery<T> Include<T, TProperty>(this ObjectQuery<T> query, Expression<Func<T, TProperty>> path)
@@ -111,6 +127,16 @@ namespace MileLio.Entities
         public static ObjectQuery<T> FilterEmpresaAndBorrados<T>(this ObjectQuery<T> query, Empresa empresa)
         {
             return query.FilterEmpresa(empresa).Where("it.Borrado = false");
+        }
+
+        /// <summary>
+        /// Las filas cuya propiedad empieza con el valor (LIKE 'valor%'), sin distinguir mayúsculas; sin valor, todas.
+        /// </summary>
+        public static ObjectQuery<T> PropertyStartsWithUsingLikeIgnoreCase<T>(this ObjectQuery<T> query, string propertyName, string value)
+        {
+            if (string.IsNullOrEmpty(value)) return query;
+            string like = value.ToUpper() + "%";
+            return query.Where("ToUpper(it." + propertyName + ") LIKE @like" + propertyName, new ObjectParameter("like" + propertyName, like));
         }
     }
 }

@@ -1,11 +1,13 @@
+using System.Linq;
+
 namespace MileLio.Entities
 {
     public partial class SKUEmpresa
     {
-        /// <summary>El código interno del producto del SKU.</summary>
-        public string CodigoInterno
+        /// <summary>El código de barras interno del SKU (el de EsInterno), entre los cargados.</summary>
+        public CodigoBarra CodigoInterno
         {
-            get { return ProductoEmpresa == null || ProductoEmpresa.Producto == null ? null : ProductoEmpresa.Producto.CodigoInterno; }
+            get { return CodigosBarras == null ? null : CodigosBarras.FirstOrDefault(x => x.EsInterno); }
         }
     }
 }
