@@ -20,6 +20,38 @@ namespace MileLio.Commons.Utils
             return s == null ? "" : s.Trim();
         }
 
+        /// <summary>
+        /// True si la lista es null o no tiene elementos.
+        /// </summary>
+        public static bool IsEmpty<T>(this IEnumerable<T> list)
+        {
+            return list == null || !list.Any();
+        }
+
+        /// <summary>
+        /// Los elementos como texto, unidos por el separador ("a,b,c").
+        /// </summary>
+        public static string Flatten<T>(this IEnumerable<T> list, string separador)
+        {
+            return list == null ? "" : string.Join(separador, list.Select(x => ToStringOrEmpty(x)));
+        }
+
+        /// <summary>
+        /// ToString del valor, o "" si es null.
+        /// </summary>
+        public static string ToStringOrEmpty(object o)
+        {
+            return o == null ? "" : o.ToString();
+        }
+
+        /// <summary>
+        /// Compara los textos sin distinguir mayúsculas ni los espacios de los extremos; null vale como "".
+        /// </summary>
+        public static bool EqualsIgnoreCaseTrimmed(string s1, string s2)
+        {
+            return string.Equals(TrimOrEmpty(s1), TrimOrEmpty(s2), System.StringComparison.OrdinalIgnoreCase);
+        }
+
         public static bool IsNullOrEmpty(this string s)
         {
             return string.IsNullOrEmpty(s);
@@ -48,21 +80,7 @@ namespace MileLio.Commons.Utils
             return new string(s.Where(c => !char.IsControl(c)).ToArray());
         }
 
-        /// <summary>
-        /// Si los dos textos son iguales sin contar mayúsculas ni espacios alrededor (null cuenta como vacío).
-        /// </summary>
-        public static bool EqualsIgnoreCaseTrimmed(string a, string b)
-        {
-            return string.Equals(TrimOrEmpty(a), TrimOrEmpty(b), System.StringComparison.OrdinalIgnoreCase);
-        }
 
-        /// <summary>
-        /// Los elementos como texto, unidos por el separador ({1, 2, 3} con "," da "1,2,3").
-        /// </summary>
-        public static string Flatten<T>(this IEnumerable<T> items, string separator)
-        {
-            return string.Join(separator, items);
-        }
 
         /// <summary>
         /// Los textos separados por coma, para los mensajes de diagnóstico.
@@ -77,13 +95,6 @@ namespace MileLio.Commons.Utils
             return new string(s.Where(c => c != ' ' && c != '.' && c != '-').ToArray());
         }
 
-        /// <summary>
-        /// El texto del valor; vacío si no hay valor.
-        /// </summary>
-        public static string ToStringOrEmpty(object o)
-        {
-            return o == null ? "" : o.ToString();
-        }
 
         /// <summary>
         /// El texto, o el valor por defecto si el texto es null o vacío.

@@ -324,9 +324,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _saldo_Nivel_Producto;
+        private bool _saldo_Nivel_Producto;
         [DataMember]
-        public decimal Saldo_Nivel_Producto
+        public bool Saldo_Nivel_Producto
         {
             get { return _saldo_Nivel_Producto; }
             set
@@ -368,6 +368,86 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("TEMPORADA_NOMBRE", _tEMPORADA_NOMBRE);
                     _tEMPORADA_NOMBRE = value;
                     OnPropertyChanged("TEMPORADA_NOMBRE");
+                }
+            }
+        }
+
+        private long _iD_Empresa;
+        [DataMember]
+        public long ID_Empresa
+        {
+            get { return _iD_Empresa; }
+            set
+            {
+                if (_iD_Empresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ID_Empresa", _iD_Empresa);
+                    _iD_Empresa = value;
+                    OnPropertyChanged("ID_Empresa");
+                }
+            }
+        }
+
+        private bool _borrado_Producto;
+        [DataMember]
+        public bool Borrado_Producto
+        {
+            get { return _borrado_Producto; }
+            set
+            {
+                if (_borrado_Producto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado_Producto", _borrado_Producto);
+                    _borrado_Producto = value;
+                    OnPropertyChanged("Borrado_Producto");
+                }
+            }
+        }
+
+        private bool _borrado_SKU_EMPRESA;
+        [DataMember]
+        public bool Borrado_SKU_EMPRESA
+        {
+            get { return _borrado_SKU_EMPRESA; }
+            set
+            {
+                if (_borrado_SKU_EMPRESA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Borrado_SKU_EMPRESA", _borrado_SKU_EMPRESA);
+                    _borrado_SKU_EMPRESA = value;
+                    OnPropertyChanged("Borrado_SKU_EMPRESA");
+                }
+            }
+        }
+
+        private long? _iD_Temporada;
+        [DataMember]
+        public long? ID_Temporada
+        {
+            get { return _iD_Temporada; }
+            set
+            {
+                if (_iD_Temporada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ID_Temporada", _iD_Temporada);
+                    _iD_Temporada = value;
+                    OnPropertyChanged("ID_Temporada");
+                }
+            }
+        }
+
+        private bool _activo;
+        [DataMember]
+        public bool Activo
+        {
+            get { return _activo; }
+            set
+            {
+                if (_activo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Activo", _activo);
+                    _activo = value;
+                    OnPropertyChanged("Activo");
                 }
             }
         }

@@ -169,6 +169,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<ValorCategoria> _valores;
+        [DataMember]
+        public TrackableCollection<ValorCategoria> Valores
+        {
+            get
+            {
+                if (_valores == null)
+                {
+                    _valores = new TrackableCollection<ValorCategoria>();
+                    _valores.CollectionChanged += FixupValores;
+                }
+                return _valores;
+            }
+            set
+            {
+                if (!ReferenceEquals(_valores, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_valores != null) _valores.CollectionChanged -= FixupValores;
+                    _valores = value;
+                    if (_valores != null) _valores.CollectionChanged += FixupValores;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Valores");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -231,6 +258,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             CategoriaPadre = null;
+            Valores.Clear();
         }
 
         #endregion
@@ -255,6 +283,27 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("CategoriaPadre", previousValue);
                 if (CategoriaPadre != null && !CategoriaPadre.ChangeTracker.ChangeTrackingEnabled) CategoriaPadre.StartTracking();
             }
+        }
+
+        private void FixupValores(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ValorCategoria item in e.NewItems)
+                {
+                    item.Categoria = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Valores", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ValorCategoria item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Categoria, this)) item.Categoria = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Valores", item);
+                }
         }
 
         #endregion

@@ -132,6 +132,57 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDPasillo;
+        [DataMember]
+        public long? IDPasillo
+        {
+            get { return _iDPasillo; }
+            set
+            {
+                if (_iDPasillo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPasillo", _iDPasillo);
+                    if (!IsDeserializing && Pasillo != null && Pasillo.IDDepositoPasillo != value) Pasillo = null;
+                    _iDPasillo = value;
+                    OnPropertyChanged("IDPasillo");
+                }
+            }
+        }
+
+        private long? _iDEstanteria;
+        [DataMember]
+        public long? IDEstanteria
+        {
+            get { return _iDEstanteria; }
+            set
+            {
+                if (_iDEstanteria != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEstanteria", _iDEstanteria);
+                    if (!IsDeserializing && Estanteria != null && Estanteria.IDDepositoEstanteria != value) Estanteria = null;
+                    _iDEstanteria = value;
+                    OnPropertyChanged("IDEstanteria");
+                }
+            }
+        }
+
+        private long? _iDEstante;
+        [DataMember]
+        public long? IDEstante
+        {
+            get { return _iDEstante; }
+            set
+            {
+                if (_iDEstante != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEstante", _iDEstante);
+                    if (!IsDeserializing && Estante != null && Estante.IDDepositoEstante != value) Estante = null;
+                    _iDEstante = value;
+                    OnPropertyChanged("IDEstante");
+                }
+            }
+        }
+
         private long? _iDDeposito;
         [DataMember]
         public long? IDDeposito
@@ -165,6 +216,57 @@ namespace MileLio.Entities
                     _deposito = value;
                     FixupDeposito(previousValue);
                     OnNavigationPropertyChanged("Deposito");
+                }
+            }
+        }
+
+        private DepositoPasillo _pasillo;
+        [DataMember]
+        public DepositoPasillo Pasillo
+        {
+            get { return _pasillo; }
+            set
+            {
+                if (!ReferenceEquals(_pasillo, value))
+                {
+                    var previousValue = _pasillo;
+                    _pasillo = value;
+                    FixupPasillo(previousValue);
+                    OnNavigationPropertyChanged("Pasillo");
+                }
+            }
+        }
+
+        private DepositoEstanteria _estanteria;
+        [DataMember]
+        public DepositoEstanteria Estanteria
+        {
+            get { return _estanteria; }
+            set
+            {
+                if (!ReferenceEquals(_estanteria, value))
+                {
+                    var previousValue = _estanteria;
+                    _estanteria = value;
+                    FixupEstanteria(previousValue);
+                    OnNavigationPropertyChanged("Estanteria");
+                }
+            }
+        }
+
+        private DepositoEstante _estante;
+        [DataMember]
+        public DepositoEstante Estante
+        {
+            get { return _estante; }
+            set
+            {
+                if (!ReferenceEquals(_estante, value))
+                {
+                    var previousValue = _estante;
+                    _estante = value;
+                    FixupEstante(previousValue);
+                    OnNavigationPropertyChanged("Estante");
                 }
             }
         }
@@ -231,6 +333,9 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Deposito = null;
+            Pasillo = null;
+            Estanteria = null;
+            Estante = null;
         }
 
         #endregion
@@ -254,6 +359,69 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Deposito", previousValue);
                 if (Deposito != null && !Deposito.ChangeTracker.ChangeTrackingEnabled) Deposito.StartTracking();
+            }
+        }
+
+        private void FixupPasillo(DepositoPasillo previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Pasillo != null)
+            {
+                IDPasillo = Pasillo.IDDepositoPasillo;
+            }
+            else
+            {
+                IDPasillo = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Pasillo") && ChangeTracker.OriginalValues["Pasillo"] == Pasillo)
+                    ChangeTracker.OriginalValues.Remove("Pasillo");
+                else
+                    ChangeTracker.RecordOriginalValue("Pasillo", previousValue);
+                if (Pasillo != null && !Pasillo.ChangeTracker.ChangeTrackingEnabled) Pasillo.StartTracking();
+            }
+        }
+
+        private void FixupEstanteria(DepositoEstanteria previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Estanteria != null)
+            {
+                IDEstanteria = Estanteria.IDDepositoEstanteria;
+            }
+            else
+            {
+                IDEstanteria = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Estanteria") && ChangeTracker.OriginalValues["Estanteria"] == Estanteria)
+                    ChangeTracker.OriginalValues.Remove("Estanteria");
+                else
+                    ChangeTracker.RecordOriginalValue("Estanteria", previousValue);
+                if (Estanteria != null && !Estanteria.ChangeTracker.ChangeTrackingEnabled) Estanteria.StartTracking();
+            }
+        }
+
+        private void FixupEstante(DepositoEstante previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Estante != null)
+            {
+                IDEstante = Estante.IDDepositoEstante;
+            }
+            else
+            {
+                IDEstante = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Estante") && ChangeTracker.OriginalValues["Estante"] == Estante)
+                    ChangeTracker.OriginalValues.Remove("Estante");
+                else
+                    ChangeTracker.RecordOriginalValue("Estante", previousValue);
+                if (Estante != null && !Estante.ChangeTracker.ChangeTrackingEnabled) Estante.StartTracking();
             }
         }
 

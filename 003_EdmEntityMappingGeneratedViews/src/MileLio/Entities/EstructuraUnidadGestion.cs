@@ -149,9 +149,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDCategoria;
+        private long _iDCategoria;
         [DataMember]
-        public long? IDCategoria
+        public long IDCategoria
         {
             get { return _iDCategoria; }
             set
@@ -199,6 +199,33 @@ namespace MileLio.Entities
                     _unidadGestion = value;
                     FixupUnidadGestion(previousValue);
                     OnNavigationPropertyChanged("UnidadGestion");
+                }
+            }
+        }
+
+        private TrackableCollection<ValorCategoria> _valores;
+        [DataMember]
+        public TrackableCollection<ValorCategoria> Valores
+        {
+            get
+            {
+                if (_valores == null)
+                {
+                    _valores = new TrackableCollection<ValorCategoria>();
+                    _valores.CollectionChanged += FixupValores;
+                }
+                return _valores;
+            }
+            set
+            {
+                if (!ReferenceEquals(_valores, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_valores != null) _valores.CollectionChanged -= FixupValores;
+                    _valores = value;
+                    if (_valores != null) _valores.CollectionChanged += FixupValores;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Valores");
                 }
             }
         }
@@ -266,6 +293,7 @@ namespace MileLio.Entities
         {
             Categoria = null;
             UnidadGestion = null;
+            Valores.Clear();
         }
 
         #endregion
@@ -277,10 +305,6 @@ namespace MileLio.Entities
             if (Categoria != null)
             {
                 IDCategoria = Categoria.IDCategoriaProducto;
-            }
-            else
-            {
-                IDCategoria = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
@@ -313,6 +337,20 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("UnidadGestion", previousValue);
                 if (UnidadGestion != null && !UnidadGestion.ChangeTracker.ChangeTrackingEnabled) UnidadGestion.StartTracking();
             }
+        }
+
+        private void FixupValores(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (ValorCategoria item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("Valores", item);
+                }
+            if (e.OldItems != null)
+                foreach (ValorCategoria item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("Valores", item);
         }
 
         #endregion

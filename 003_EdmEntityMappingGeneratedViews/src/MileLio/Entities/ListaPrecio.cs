@@ -376,6 +376,60 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<ListaPrecioBase> _listasBasadas;
+        [DataMember]
+        public TrackableCollection<ListaPrecioBase> ListasBasadas
+        {
+            get
+            {
+                if (_listasBasadas == null)
+                {
+                    _listasBasadas = new TrackableCollection<ListaPrecioBase>();
+                    _listasBasadas.CollectionChanged += FixupListasBasadas;
+                }
+                return _listasBasadas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_listasBasadas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_listasBasadas != null) _listasBasadas.CollectionChanged -= FixupListasBasadas;
+                    _listasBasadas = value;
+                    if (_listasBasadas != null) _listasBasadas.CollectionChanged += FixupListasBasadas;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ListasBasadas");
+                }
+            }
+        }
+
+        private TrackableCollection<PrecioSKU> _preciosSKUs;
+        [DataMember]
+        public TrackableCollection<PrecioSKU> PreciosSKUs
+        {
+            get
+            {
+                if (_preciosSKUs == null)
+                {
+                    _preciosSKUs = new TrackableCollection<PrecioSKU>();
+                    _preciosSKUs.CollectionChanged += FixupPreciosSKUs;
+                }
+                return _preciosSKUs;
+            }
+            set
+            {
+                if (!ReferenceEquals(_preciosSKUs, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_preciosSKUs != null) _preciosSKUs.CollectionChanged -= FixupPreciosSKUs;
+                    _preciosSKUs = value;
+                    if (_preciosSKUs != null) _preciosSKUs.CollectionChanged += FixupPreciosSKUs;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PreciosSKUs");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -441,6 +495,8 @@ namespace MileLio.Entities
             Moneda = null;
             Temporada = null;
             Sucursales.Clear();
+            ListasBasadas.Clear();
+            PreciosSKUs.Clear();
         }
 
         #endregion
@@ -527,6 +583,48 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.ListaPrecio, this)) item.ListaPrecio = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
+                }
+        }
+
+        private void FixupListasBasadas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ListaPrecioBase item in e.NewItems)
+                {
+                    item.ListaPrecio = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("ListasBasadas", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ListaPrecioBase item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ListaPrecio, this)) item.ListaPrecio = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("ListasBasadas", item);
+                }
+        }
+
+        private void FixupPreciosSKUs(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (PrecioSKU item in e.NewItems)
+                {
+                    item.ListaPrecio = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("PreciosSKUs", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (PrecioSKU item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ListaPrecio, this)) item.ListaPrecio = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("PreciosSKUs", item);
                 }
         }
 

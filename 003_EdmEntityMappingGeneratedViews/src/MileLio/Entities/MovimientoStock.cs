@@ -142,6 +142,7 @@ namespace MileLio.Entities
                 if (_iDEntregaParcial != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDEntregaParcial", _iDEntregaParcial);
+                    if (!IsDeserializing && EntregaParcial != null && EntregaParcial.IDOrdenEntregaParcial != value) EntregaParcial = null;
                     _iDEntregaParcial = value;
                     OnPropertyChanged("IDEntregaParcial");
                 }
@@ -174,6 +175,7 @@ namespace MileLio.Entities
                 if (_iDDocumento != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDDocumento", _iDDocumento);
+                    if (!IsDeserializing && Documento != null && Documento.IDDocumento != value) Documento = null;
                     _iDDocumento = value;
                     OnPropertyChanged("IDDocumento");
                 }
@@ -206,6 +208,7 @@ namespace MileLio.Entities
                 if (_iDUsrResponsable != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUsrResponsable", _iDUsrResponsable);
+                    if (!IsDeserializing && UsrResponsable != null && UsrResponsable.IDUsuario != value) UsrResponsable = null;
                     _iDUsrResponsable = value;
                     OnPropertyChanged("IDUsrResponsable");
                 }
@@ -299,6 +302,57 @@ namespace MileLio.Entities
             }
         }
 
+        private OrdenEntregaParcial _entregaParcial;
+        [DataMember]
+        public OrdenEntregaParcial EntregaParcial
+        {
+            get { return _entregaParcial; }
+            set
+            {
+                if (!ReferenceEquals(_entregaParcial, value))
+                {
+                    var previousValue = _entregaParcial;
+                    _entregaParcial = value;
+                    FixupEntregaParcial(previousValue);
+                    OnNavigationPropertyChanged("EntregaParcial");
+                }
+            }
+        }
+
+        private Usuario _usrResponsable;
+        [DataMember]
+        public Usuario UsrResponsable
+        {
+            get { return _usrResponsable; }
+            set
+            {
+                if (!ReferenceEquals(_usrResponsable, value))
+                {
+                    var previousValue = _usrResponsable;
+                    _usrResponsable = value;
+                    FixupUsrResponsable(previousValue);
+                    OnNavigationPropertyChanged("UsrResponsable");
+                }
+            }
+        }
+
+        private Documento _documento;
+        [DataMember]
+        public Documento Documento
+        {
+            get { return _documento; }
+            set
+            {
+                if (!ReferenceEquals(_documento, value))
+                {
+                    var previousValue = _documento;
+                    _documento = value;
+                    FixupDocumento(previousValue);
+                    OnNavigationPropertyChanged("Documento");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -362,6 +416,9 @@ namespace MileLio.Entities
         {
             TipoMovimiento = null;
             Ubicacion = null;
+            EntregaParcial = null;
+            UsrResponsable = null;
+            Documento = null;
         }
 
         #endregion
@@ -406,6 +463,65 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Ubicacion", previousValue);
                 if (Ubicacion != null && !Ubicacion.ChangeTracker.ChangeTrackingEnabled) Ubicacion.StartTracking();
+            }
+        }
+
+        private void FixupEntregaParcial(OrdenEntregaParcial previousValue)
+        {
+            if (IsDeserializing) return;
+            if (EntregaParcial != null)
+            {
+                IDEntregaParcial = EntregaParcial.IDOrdenEntregaParcial;
+            }
+            else
+            {
+                IDEntregaParcial = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("EntregaParcial") && ChangeTracker.OriginalValues["EntregaParcial"] == EntregaParcial)
+                    ChangeTracker.OriginalValues.Remove("EntregaParcial");
+                else
+                    ChangeTracker.RecordOriginalValue("EntregaParcial", previousValue);
+                if (EntregaParcial != null && !EntregaParcial.ChangeTracker.ChangeTrackingEnabled) EntregaParcial.StartTracking();
+            }
+        }
+
+        private void FixupUsrResponsable(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsrResponsable != null)
+            {
+                IDUsrResponsable = UsrResponsable.IDUsuario;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsrResponsable") && ChangeTracker.OriginalValues["UsrResponsable"] == UsrResponsable)
+                    ChangeTracker.OriginalValues.Remove("UsrResponsable");
+                else
+                    ChangeTracker.RecordOriginalValue("UsrResponsable", previousValue);
+                if (UsrResponsable != null && !UsrResponsable.ChangeTracker.ChangeTrackingEnabled) UsrResponsable.StartTracking();
+            }
+        }
+
+        private void FixupDocumento(Documento previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Documento != null)
+            {
+                IDDocumento = Documento.IDDocumento;
+            }
+            else
+            {
+                IDDocumento = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Documento") && ChangeTracker.OriginalValues["Documento"] == Documento)
+                    ChangeTracker.OriginalValues.Remove("Documento");
+                else
+                    ChangeTracker.RecordOriginalValue("Documento", previousValue);
+                if (Documento != null && !Documento.ChangeTracker.ChangeTrackingEnabled) Documento.StartTracking();
             }
         }
 

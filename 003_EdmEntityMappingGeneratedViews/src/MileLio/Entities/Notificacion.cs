@@ -417,6 +417,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<NotificacionAccion> _acciones;
+        [DataMember]
+        public TrackableCollection<NotificacionAccion> Acciones
+        {
+            get
+            {
+                if (_acciones == null)
+                {
+                    _acciones = new TrackableCollection<NotificacionAccion>();
+                    _acciones.CollectionChanged += FixupAcciones;
+                }
+                return _acciones;
+            }
+            set
+            {
+                if (!ReferenceEquals(_acciones, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_acciones != null) _acciones.CollectionChanged -= FixupAcciones;
+                    _acciones = value;
+                    if (_acciones != null) _acciones.CollectionChanged += FixupAcciones;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Acciones");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -483,6 +510,7 @@ namespace MileLio.Entities
             SucursalDestino = null;
             SucursalOrigen = null;
             UsuarioAsignado = null;
+            Acciones.Clear();
         }
 
         #endregion
@@ -583,6 +611,27 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("UsuarioAsignado", previousValue);
                 if (UsuarioAsignado != null && !UsuarioAsignado.ChangeTracker.ChangeTrackingEnabled) UsuarioAsignado.StartTracking();
             }
+        }
+
+        private void FixupAcciones(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (NotificacionAccion item in e.NewItems)
+                {
+                    item.Notificacion = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Acciones", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (NotificacionAccion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Notificacion, this)) item.Notificacion = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Acciones", item);
+                }
         }
 
         #endregion

@@ -100,9 +100,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _cerrarNotificacion;
+        private bool _cerrarNotificacion;
         [DataMember]
-        public string CerrarNotificacion
+        public bool CerrarNotificacion
         {
             get { return _cerrarNotificacion; }
             set
@@ -142,14 +142,82 @@ namespace MileLio.Entities
                 if (_iDUsuario != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUsuario", _iDUsuario);
+                    if (!IsDeserializing && Usuario != null && Usuario.IDUsuario != value) Usuario = null;
                     _iDUsuario = value;
                     OnPropertyChanged("IDUsuario");
                 }
             }
         }
 
+        private int _tTipoAccion;
+        [DataMember]
+        public int tTipoAccion
+        {
+            get { return _tTipoAccion; }
+            set
+            {
+                if (_tTipoAccion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tTipoAccion", _tTipoAccion);
+                    _tTipoAccion = value;
+                    OnPropertyChanged("tTipoAccion");
+                }
+            }
+        }
+
+        private long _iDNotificacion;
+        [DataMember]
+        public long IDNotificacion
+        {
+            get { return _iDNotificacion; }
+            set
+            {
+                if (_iDNotificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDNotificacion", _iDNotificacion);
+                    if (!IsDeserializing && Notificacion != null && Notificacion.IDNotificacion != value) Notificacion = null;
+                    _iDNotificacion = value;
+                    OnPropertyChanged("IDNotificacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Notificacion _notificacion;
+        [DataMember]
+        public Notificacion Notificacion
+        {
+            get { return _notificacion; }
+            set
+            {
+                if (!ReferenceEquals(_notificacion, value))
+                {
+                    var previousValue = _notificacion;
+                    _notificacion = value;
+                    FixupNotificacion(previousValue);
+                    OnNavigationPropertyChanged("Notificacion");
+                }
+            }
+        }
+
+        private Usuario _usuario;
+        [DataMember]
+        public Usuario Usuario
+        {
+            get { return _usuario; }
+            set
+            {
+                if (!ReferenceEquals(_usuario, value))
+                {
+                    var previousValue = _usuario;
+                    _usuario = value;
+                    FixupUsuario(previousValue);
+                    OnNavigationPropertyChanged("Usuario");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -212,10 +280,48 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Notificacion = null;
+            Usuario = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupNotificacion(Notificacion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Acciones.Contains(this)) previousValue.Acciones.Remove(this);
+            if (Notificacion != null)
+            {
+                if (!Notificacion.Acciones.Contains(this)) Notificacion.Acciones.Add(this);
+                IDNotificacion = Notificacion.IDNotificacion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Notificacion") && ChangeTracker.OriginalValues["Notificacion"] == Notificacion)
+                    ChangeTracker.OriginalValues.Remove("Notificacion");
+                else
+                    ChangeTracker.RecordOriginalValue("Notificacion", previousValue);
+                if (Notificacion != null && !Notificacion.ChangeTracker.ChangeTrackingEnabled) Notificacion.StartTracking();
+            }
+        }
+
+        private void FixupUsuario(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Usuario != null)
+            {
+                IDUsuario = Usuario.IDUsuario;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Usuario") && ChangeTracker.OriginalValues["Usuario"] == Usuario)
+                    ChangeTracker.OriginalValues.Remove("Usuario");
+                else
+                    ChangeTracker.RecordOriginalValue("Usuario", previousValue);
+                if (Usuario != null && !Usuario.ChangeTracker.ChangeTrackingEnabled) Usuario.StartTracking();
+            }
+        }
 
         #endregion
 
@@ -236,6 +342,12 @@ namespace MileLio.Entities
         public override int GetHashCode()
         {
             return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+
+        public TipoAccionNotificacion TipoAccion
+        {
+            get { return (TipoAccionNotificacion)tTipoAccion; }
+            set { tTipoAccion = (int)value; }
         }
     }
 }

@@ -281,9 +281,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _temporadaANivelProducto;
+        private bool _temporadaANivelProducto;
         [DataMember]
-        public string TemporadaANivelProducto
+        public bool TemporadaANivelProducto
         {
             get { return _temporadaANivelProducto; }
             set
@@ -309,6 +309,23 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("tTemporalidad", _tTemporalidad);
                     _tTemporalidad = value;
                     OnPropertyChanged("tTemporalidad");
+                }
+            }
+        }
+
+        private long? _iDTipoProducto;
+        [DataMember]
+        public long? IDTipoProducto
+        {
+            get { return _iDTipoProducto; }
+            set
+            {
+                if (_iDTipoProducto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoProducto", _iDTipoProducto);
+                    if (!IsDeserializing && TipoProducto != null && TipoProducto.IDTipoProducto != value) TipoProducto = null;
+                    _iDTipoProducto = value;
+                    OnPropertyChanged("IDTipoProducto");
                 }
             }
         }
@@ -503,6 +520,23 @@ namespace MileLio.Entities
             }
         }
 
+        private TipoProducto _tipoProducto;
+        [DataMember]
+        public TipoProducto TipoProducto
+        {
+            get { return _tipoProducto; }
+            set
+            {
+                if (!ReferenceEquals(_tipoProducto, value))
+                {
+                    var previousValue = _tipoProducto;
+                    _tipoProducto = value;
+                    FixupTipoProducto(previousValue);
+                    OnNavigationPropertyChanged("TipoProducto");
+                }
+            }
+        }
+
         private TrackableCollection<ValorCategoria> _valoresCategoria;
         [DataMember]
         public TrackableCollection<ValorCategoria> ValoresCategoria
@@ -653,6 +687,7 @@ namespace MileLio.Entities
             ImagenPrincipal = null;
             Talleria = null;
             ProductoSustituto = null;
+            TipoProducto = null;
             ValoresCategoria.Clear();
             SKUs.Clear();
             ProductosEmpresa.Clear();
@@ -824,6 +859,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("ProductoSustituto", previousValue);
                 if (ProductoSustituto != null && !ProductoSustituto.ChangeTracker.ChangeTrackingEnabled) ProductoSustituto.StartTracking();
+            }
+        }
+
+        private void FixupTipoProducto(TipoProducto previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoProducto != null)
+            {
+                IDTipoProducto = TipoProducto.IDTipoProducto;
+            }
+            else
+            {
+                IDTipoProducto = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoProducto") && ChangeTracker.OriginalValues["TipoProducto"] == TipoProducto)
+                    ChangeTracker.OriginalValues.Remove("TipoProducto");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoProducto", previousValue);
+                if (TipoProducto != null && !TipoProducto.ChangeTracker.ChangeTrackingEnabled) TipoProducto.StartTracking();
             }
         }
 

@@ -427,6 +427,60 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<PropiedadProducto> _propiedades;
+        [DataMember]
+        public TrackableCollection<PropiedadProducto> Propiedades
+        {
+            get
+            {
+                if (_propiedades == null)
+                {
+                    _propiedades = new TrackableCollection<PropiedadProducto>();
+                    _propiedades.CollectionChanged += FixupPropiedades;
+                }
+                return _propiedades;
+            }
+            set
+            {
+                if (!ReferenceEquals(_propiedades, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_propiedades != null) _propiedades.CollectionChanged -= FixupPropiedades;
+                    _propiedades = value;
+                    if (_propiedades != null) _propiedades.CollectionChanged += FixupPropiedades;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Propiedades");
+                }
+            }
+        }
+
+        private TrackableCollection<SKUSucursal> _sucursales;
+        [DataMember]
+        public TrackableCollection<SKUSucursal> Sucursales
+        {
+            get
+            {
+                if (_sucursales == null)
+                {
+                    _sucursales = new TrackableCollection<SKUSucursal>();
+                    _sucursales.CollectionChanged += FixupSucursales;
+                }
+                return _sucursales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sucursales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sucursales != null) _sucursales.CollectionChanged -= FixupSucursales;
+                    _sucursales = value;
+                    if (_sucursales != null) _sucursales.CollectionChanged += FixupSucursales;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Sucursales");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -497,6 +551,8 @@ namespace MileLio.Entities
             Empresa = null;
             CodigosBarras.Clear();
             Precios.Clear();
+            Propiedades.Clear();
+            Sucursales.Clear();
         }
 
         #endregion
@@ -684,6 +740,41 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.SKUEmpresa, this)) item.SKUEmpresa = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Precios", item);
+                }
+        }
+
+        private void FixupPropiedades(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (PropiedadProducto item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("Propiedades", item);
+                }
+            if (e.OldItems != null)
+                foreach (PropiedadProducto item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("Propiedades", item);
+        }
+
+        private void FixupSucursales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (SKUSucursal item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Sucursales", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (SKUSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this)) item.SKUEmpresa = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
                 }
         }
 
