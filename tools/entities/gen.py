@@ -15,6 +15,7 @@ class E:
         s.abstract = False
         s.implements = []
         s.settableid = False
+        s.key2 = False
 spec = {}
 cur = None
 for line in open(os.path.join(GEN, 'spec.txt')):
@@ -29,6 +30,7 @@ for line in open(os.path.join(GEN, 'spec.txt')):
             elif p == 'noident': cur.noident = True
             elif p == 'abstract': cur.abstract = True
             elif p == 'settableid': cur.settableid = True
+            elif p == 'key2': cur.key2 = True
             elif p.startswith('tostring='): cur.tostring = p[9:]
             elif p.startswith('implements='): cur.implements = p[11:].split(',')
         continue
@@ -64,6 +66,7 @@ def root(e):
     while e.base: e = spec[e.base]
     return e
 def keyprop(e): return root(e).props[0]['name']
+def keyprops(e): return [p['name'] for p in root(e).props[:2 if root(e).key2 else 1]]
 def allprops(e):
     return (allprops(spec[e.base]) if e.base else []) + e.props
 def prop_type(e, name):
@@ -76,7 +79,7 @@ def derived(e): return [x for x in spec.values() if x.base == e.name]
 def cs_prop(e, p):
     n, t, f = p['name'], p['type'], field(p['name'])
     out = ['        private %s %s;' % (t, f), '        [DataMember]', '        public %s %s' % (t, n), '        {', '            get { return %s; }' % f, '            set', '            {', '                if (%s != value)' % f, '                {']
-    if not e.base and n == keyprop(e):
+    if not e.base and n in keyprops(e):
         out += ['                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)',
                 '                        throw new InvalidOperationException("The property \'%s\' is part of the object\'s key and cannot be changed.");' % n]
     else:
@@ -177,7 +180,7 @@ def gen_cs(e):
         o += ['        #region Primitive Properties', '',
               ('        public long ID { get { return %s; } set { %s = value; } }' % (k, k)) if e.settableid else '        public long ID { get { return %s; } }' % field(k), '        public static string StaticIDPropertyName { get { return "%s"; } }' % k,
               '        public string IDPropertyName { get { return "%s"; } }' % k, '        public static bool StaticHasOnePropertyID { get { return true; } }',
-              '        public bool HasOnePropertyID { get { return true; } }', '']
+              '        public bool HasOnePropertyID { get { return %s; } }' % ('false' if e.key2 else 'true'), '']
     else:
         o += ['        #region Primitive Properties', '']
     for p in e.props: o += cs_prop(e, p)
@@ -274,10 +277,10 @@ def gen_model():
     for e in spec.values():
         line = '    <EntityType Name="%s"%s%s>' % (e.name, ' BaseType="MileLioModel.%s"' % e.base if e.base else '', ' Abstract="true"' if e.abstract else '')
         csdl.append(line)
-        if not e.base: csdl.append('      <Key><PropertyRef Name="%s" /></Key>' % keyprop(e))
+        if not e.base: csdl.append('      <Key>%s</Key>' % ''.join('<PropertyRef Name="%s" />' % k for k in keyprops(e)))
         for p in e.props:
             et, nul = edm(p['type'])
-            ident = ' annotation:StoreGeneratedPattern="Identity"' if (not e.base and p['name'] == keyprop(e) and not e.noident) else ''
+            ident = ' annotation:StoreGeneratedPattern="Identity"' if (not e.base and p['name'] == keyprop(e) and not e.noident and not e.key2) else ''
             csdl.append('      <Property Name="%s" Type="%s" Nullable="%s"%s%s />' % (p['name'], et, 'true' if nul else 'false', facets(et), ident))
         for (nn, an, fr, to) in navs.get(e.name, []):
             csdl.append('      <NavigationProperty Name="%s" Relationship="MileLioModel.%s" FromRole="%s" ToRole="%s" />' % (nn, an, fr, to))
@@ -288,13 +291,14 @@ def gen_model():
         tn, cols = table_of(e)
         ssdl.append('    <EntityType Name="%s">' % tn)
         k = keyprop(e)
-        ssdl.append('      <Key><PropertyRef Name="%s" /></Key>' % (cols[k] if not e.base else cols.get(k) or table_of(root(e))[1][k]))
+        if e.key2: ssdl.append('      <Key>%s</Key>' % ''.join('<PropertyRef Name="%s" />' % cols[x] for x in keyprops(e)))
+        else: ssdl.append('      <Key><PropertyRef Name="%s" /></Key>' % (cols[k] if not e.base else cols.get(k) or table_of(root(e))[1][k]))
         if e.base:
             et, nul = edm(prop_type(e, k))
             ssdl.append('      <Property Name="%s" Type="%s" Nullable="false" />' % (cols.get(k) or table_of(root(e))[1][k], STORE[et]))
         for p in e.props:
             et, nul = edm(p['type'])
-            ident = ' StoreGeneratedPattern="Identity"' if (not e.base and p['name'] == k and not e.noident) else ''
+            ident = ' StoreGeneratedPattern="Identity"' if (not e.base and p['name'] == k and not e.noident and not e.key2) else ''
             ssdl.append('      <Property Name="%s" Type="%s" Nullable="%s"%s%s />' % (cols[p['name']], STORE[et], 'true' if nul else 'false', facets(et), ident))
         ssdl.append('    </EntityType>')
         scont.append('    <EntitySet Name="%s" EntityType="Self.%s" store:Type="Tables" Schema="dbo" />' % (tn, tn))

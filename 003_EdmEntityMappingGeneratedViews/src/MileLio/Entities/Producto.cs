@@ -330,6 +330,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCurvaTalles;
+        [DataMember]
+        public long? IDCurvaTalles
+        {
+            get { return _iDCurvaTalles; }
+            set
+            {
+                if (_iDCurvaTalles != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCurvaTalles", _iDCurvaTalles);
+                    if (!IsDeserializing && CurvaTalles != null && CurvaTalles.IDCurvaTalles != value) CurvaTalles = null;
+                    _iDCurvaTalles = value;
+                    OnPropertyChanged("IDCurvaTalles");
+                }
+            }
+        }
+
         private long? _iDImagenPrincipal;
         [DataMember]
         public long? IDImagenPrincipal
@@ -537,6 +554,23 @@ namespace MileLio.Entities
             }
         }
 
+        private CurvaTalles _curvaTalles;
+        [DataMember]
+        public CurvaTalles CurvaTalles
+        {
+            get { return _curvaTalles; }
+            set
+            {
+                if (!ReferenceEquals(_curvaTalles, value))
+                {
+                    var previousValue = _curvaTalles;
+                    _curvaTalles = value;
+                    FixupCurvaTalles(previousValue);
+                    OnNavigationPropertyChanged("CurvaTalles");
+                }
+            }
+        }
+
         private TrackableCollection<ValorCategoria> _valoresCategoria;
         [DataMember]
         public TrackableCollection<ValorCategoria> ValoresCategoria
@@ -618,6 +652,87 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<ProductoRelacionado> _productosRelacionadosOrigen;
+        [DataMember]
+        public TrackableCollection<ProductoRelacionado> ProductosRelacionadosOrigen
+        {
+            get
+            {
+                if (_productosRelacionadosOrigen == null)
+                {
+                    _productosRelacionadosOrigen = new TrackableCollection<ProductoRelacionado>();
+                    _productosRelacionadosOrigen.CollectionChanged += FixupProductosRelacionadosOrigen;
+                }
+                return _productosRelacionadosOrigen;
+            }
+            set
+            {
+                if (!ReferenceEquals(_productosRelacionadosOrigen, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_productosRelacionadosOrigen != null) _productosRelacionadosOrigen.CollectionChanged -= FixupProductosRelacionadosOrigen;
+                    _productosRelacionadosOrigen = value;
+                    if (_productosRelacionadosOrigen != null) _productosRelacionadosOrigen.CollectionChanged += FixupProductosRelacionadosOrigen;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ProductosRelacionadosOrigen");
+                }
+            }
+        }
+
+        private TrackableCollection<ProductoRelacionado> _productosRelacionadosDestino;
+        [DataMember]
+        public TrackableCollection<ProductoRelacionado> ProductosRelacionadosDestino
+        {
+            get
+            {
+                if (_productosRelacionadosDestino == null)
+                {
+                    _productosRelacionadosDestino = new TrackableCollection<ProductoRelacionado>();
+                    _productosRelacionadosDestino.CollectionChanged += FixupProductosRelacionadosDestino;
+                }
+                return _productosRelacionadosDestino;
+            }
+            set
+            {
+                if (!ReferenceEquals(_productosRelacionadosDestino, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_productosRelacionadosDestino != null) _productosRelacionadosDestino.CollectionChanged -= FixupProductosRelacionadosDestino;
+                    _productosRelacionadosDestino = value;
+                    if (_productosRelacionadosDestino != null) _productosRelacionadosDestino.CollectionChanged += FixupProductosRelacionadosDestino;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ProductosRelacionadosDestino");
+                }
+            }
+        }
+
+        private TrackableCollection<ProductoRestriccion> _restricciones;
+        [DataMember]
+        public TrackableCollection<ProductoRestriccion> Restricciones
+        {
+            get
+            {
+                if (_restricciones == null)
+                {
+                    _restricciones = new TrackableCollection<ProductoRestriccion>();
+                    _restricciones.CollectionChanged += FixupRestricciones;
+                }
+                return _restricciones;
+            }
+            set
+            {
+                if (!ReferenceEquals(_restricciones, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_restricciones != null) _restricciones.CollectionChanged -= FixupRestricciones;
+                    _restricciones = value;
+                    if (_restricciones != null) _restricciones.CollectionChanged += FixupRestricciones;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Restricciones");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -688,9 +803,13 @@ namespace MileLio.Entities
             Talleria = null;
             ProductoSustituto = null;
             TipoProducto = null;
+            CurvaTalles = null;
             ValoresCategoria.Clear();
             SKUs.Clear();
             ProductosEmpresa.Clear();
+            ProductosRelacionadosOrigen.Clear();
+            ProductosRelacionadosDestino.Clear();
+            Restricciones.Clear();
         }
 
         #endregion
@@ -883,6 +1002,27 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupCurvaTalles(CurvaTalles previousValue)
+        {
+            if (IsDeserializing) return;
+            if (CurvaTalles != null)
+            {
+                IDCurvaTalles = CurvaTalles.IDCurvaTalles;
+            }
+            else
+            {
+                IDCurvaTalles = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CurvaTalles") && ChangeTracker.OriginalValues["CurvaTalles"] == CurvaTalles)
+                    ChangeTracker.OriginalValues.Remove("CurvaTalles");
+                else
+                    ChangeTracker.RecordOriginalValue("CurvaTalles", previousValue);
+                if (CurvaTalles != null && !CurvaTalles.ChangeTracker.ChangeTrackingEnabled) CurvaTalles.StartTracking();
+            }
+        }
+
         private void FixupValoresCategoria(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
@@ -936,6 +1076,69 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Producto, this)) item.Producto = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("ProductosEmpresa", item);
+                }
+        }
+
+        private void FixupProductosRelacionadosOrigen(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ProductoRelacionado item in e.NewItems)
+                {
+                    item.ProductoOrigen = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("ProductosRelacionadosOrigen", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ProductoRelacionado item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ProductoOrigen, this)) item.ProductoOrigen = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("ProductosRelacionadosOrigen", item);
+                }
+        }
+
+        private void FixupProductosRelacionadosDestino(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ProductoRelacionado item in e.NewItems)
+                {
+                    item.ProductoDestino = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("ProductosRelacionadosDestino", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ProductoRelacionado item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ProductoDestino, this)) item.ProductoDestino = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("ProductosRelacionadosDestino", item);
+                }
+        }
+
+        private void FixupRestricciones(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ProductoRestriccion item in e.NewItems)
+                {
+                    item.Producto = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Restricciones", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ProductoRestriccion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Producto, this)) item.Producto = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Restricciones", item);
                 }
         }
 

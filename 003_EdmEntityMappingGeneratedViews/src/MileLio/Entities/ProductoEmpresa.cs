@@ -471,6 +471,60 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<PrecioCompetencia> _preciosCompetencia;
+        [DataMember]
+        public TrackableCollection<PrecioCompetencia> PreciosCompetencia
+        {
+            get
+            {
+                if (_preciosCompetencia == null)
+                {
+                    _preciosCompetencia = new TrackableCollection<PrecioCompetencia>();
+                    _preciosCompetencia.CollectionChanged += FixupPreciosCompetencia;
+                }
+                return _preciosCompetencia;
+            }
+            set
+            {
+                if (!ReferenceEquals(_preciosCompetencia, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_preciosCompetencia != null) _preciosCompetencia.CollectionChanged -= FixupPreciosCompetencia;
+                    _preciosCompetencia = value;
+                    if (_preciosCompetencia != null) _preciosCompetencia.CollectionChanged += FixupPreciosCompetencia;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PreciosCompetencia");
+                }
+            }
+        }
+
+        private TrackableCollection<PrecioProveedor> _preciosProveedores;
+        [DataMember]
+        public TrackableCollection<PrecioProveedor> PreciosProveedores
+        {
+            get
+            {
+                if (_preciosProveedores == null)
+                {
+                    _preciosProveedores = new TrackableCollection<PrecioProveedor>();
+                    _preciosProveedores.CollectionChanged += FixupPreciosProveedores;
+                }
+                return _preciosProveedores;
+            }
+            set
+            {
+                if (!ReferenceEquals(_preciosProveedores, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_preciosProveedores != null) _preciosProveedores.CollectionChanged -= FixupPreciosProveedores;
+                    _preciosProveedores = value;
+                    if (_preciosProveedores != null) _preciosProveedores.CollectionChanged += FixupPreciosProveedores;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PreciosProveedores");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -539,6 +593,8 @@ namespace MileLio.Entities
             CuentaContableVentas = null;
             SKUsEmpresa.Clear();
             Propiedades.Clear();
+            PreciosCompetencia.Clear();
+            PreciosProveedores.Clear();
         }
 
         #endregion
@@ -680,6 +736,48 @@ namespace MileLio.Entities
             if (e.OldItems != null)
                 foreach (PropiedadProducto item in e.OldItems)
                     ChangeTracker.RecordRemovalFromCollectionProperties("Propiedades", item);
+        }
+
+        private void FixupPreciosCompetencia(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (PrecioCompetencia item in e.NewItems)
+                {
+                    item.ProductoEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("PreciosCompetencia", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (PrecioCompetencia item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ProductoEmpresa, this)) item.ProductoEmpresa = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("PreciosCompetencia", item);
+                }
+        }
+
+        private void FixupPreciosProveedores(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (PrecioProveedor item in e.NewItems)
+                {
+                    item.ProductoEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("PreciosProveedores", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (PrecioProveedor item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ProductoEmpresa, this)) item.ProductoEmpresa = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("PreciosProveedores", item);
+                }
         }
 
         #endregion

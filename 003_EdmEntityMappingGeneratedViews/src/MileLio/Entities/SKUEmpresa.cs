@@ -481,6 +481,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<SKUEmpresaFalla> _fallas;
+        [DataMember]
+        public TrackableCollection<SKUEmpresaFalla> Fallas
+        {
+            get
+            {
+                if (_fallas == null)
+                {
+                    _fallas = new TrackableCollection<SKUEmpresaFalla>();
+                    _fallas.CollectionChanged += FixupFallas;
+                }
+                return _fallas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_fallas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_fallas != null) _fallas.CollectionChanged -= FixupFallas;
+                    _fallas = value;
+                    if (_fallas != null) _fallas.CollectionChanged += FixupFallas;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Fallas");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -553,6 +580,7 @@ namespace MileLio.Entities
             Precios.Clear();
             Propiedades.Clear();
             Sucursales.Clear();
+            Fallas.Clear();
         }
 
         #endregion
@@ -775,6 +803,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.SKUEmpresa, this)) item.SKUEmpresa = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
+                }
+        }
+
+        private void FixupFallas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (SKUEmpresaFalla item in e.NewItems)
+                {
+                    item.SKUEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Fallas", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (SKUEmpresaFalla item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.SKUEmpresa, this)) item.SKUEmpresa = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Fallas", item);
                 }
         }
 
