@@ -16,6 +16,7 @@ class E:
         s.implements = []
         s.settableid = False
         s.key2 = False
+        s.indeps = []
 spec = {}
 cur = None
 for line in open(os.path.join(GEN, 'spec.txt')):
@@ -47,6 +48,8 @@ for line in open(os.path.join(GEN, 'spec.txt')):
         cur.colls.append({'name': t[0], 'type': t[2], 'inv': None, 'join': t[3], 'cols': (t[4], t[5])})
     elif t[1] == '*': # collection: Name * Type InverseRef
         cur.colls.append({'name': t[0], 'type': t[2], 'inv': t[3]})
+    elif t[1] == '>>': # independent association: Name >> Type StoreColumn [InverseOne]
+        cur.indeps.append({'name': t[0], 'type': t[2], 'col': t[3], 'inv': t[4] if len(t) > 4 else None})
     elif t[1] == '-': # principal side of 1:0..1: Name - Type InverseRef
         cur.ones.append({'name': t[0], 'type': t[2], 'inv': t[3]})
     else:
@@ -185,7 +188,7 @@ def gen_cs(e):
         o += ['        #region Primitive Properties', '']
     for p in e.props: o += cs_prop(e, p)
     o += ['        #endregion', '        #region Navigation Properties', '']
-    for r in e.refs: o += cs_ref(e, r)
+    for r in e.refs + [dict(x, fk='-') for x in e.indeps]: o += cs_ref(e, r)
     for c in e.ones: o += cs_ref(e, c)
     for c in e.colls: o += cs_coll(e, c)
     o += ['        #endregion', '        #region ChangeTracking', '']
@@ -210,9 +213,9 @@ def gen_cs(e):
               '            if (e.NewState == ObjectState.Deleted) ClearNavigationProperties();', '        }', '']
     o += ['        protected %s void ClearNavigationProperties()' % ('virtual' if isroot else 'override'), '        {']
     if not isroot: o += ['            base.ClearNavigationProperties();']
-    o += ['            %s = null;' % r['name'] for r in e.refs + e.ones] + ['            %s.Clear();' % c['name'] for c in e.colls] + ['        }', '']
+    o += ['            %s = null;' % r['name'] for r in e.refs + e.indeps + e.ones] + ['            %s.Clear();' % c['name'] for c in e.colls] + ['        }', '']
     o += ['        #endregion', '        #region Association Fixup', '']
-    for r in e.refs: o += fix_ref(e, r)
+    for r in e.refs + [dict(x, fk='-') for x in e.indeps]: o += fix_ref(e, r)
     for c in e.ones: o += fix_one(e, c)
     for c in e.colls: o += fix_coll(e, c)
     o += ['        #endregion']
@@ -271,6 +274,11 @@ def gen_model():
         for c in e.colls:
             if c.get('join'): navs_mn.setdefault(e.name, []).append((c['name'], '%s_%s' % (e.name, c['name'])))
     navs = {}  # type -> list of (navname, assoc, from, to)
+    for e in spec.values():
+        for x in e.indeps:
+            an = assoc_name(e, x)
+            navs.setdefault(e.name, []).append((x['name'], an, 'Dependent', 'Principal'))
+            if x['inv']: navs.setdefault(x['type'], []).append((x['inv'], an, 'Principal', 'Dependent'))
     for (an, pt, d, pm, fk, r) in assocs:
         navs.setdefault(d.name, []).append((r['name'], an, 'Dependent', 'Principal'))
         if r['inv']: navs.setdefault(pt, []).append((r['inv'], an, 'Principal', 'Dependent'))
@@ -300,6 +308,8 @@ def gen_model():
             et, nul = edm(p['type'])
             ident = ' StoreGeneratedPattern="Identity"' if (not e.base and p['name'] == k and not e.noident and not e.key2) else ''
             ssdl.append('      <Property Name="%s" Type="%s" Nullable="%s"%s%s />' % (cols[p['name']], STORE[et], 'true' if nul else 'false', facets(et), ident))
+        for x in e.indeps:
+            ssdl.append('      <Property Name="%s" Type="int64" Nullable="true" />' % x['col'])
         ssdl.append('    </EntityType>')
         scont.append('    <EntitySet Name="%s" EntityType="Self.%s" store:Type="Tables" Schema="dbo" />' % (tn, tn))
     for (an, pt, d, pm, fk, r) in assocs:
@@ -322,6 +332,25 @@ def gen_model():
                     % (an, an, setname(root(spec[pt])), setname(root(d))))
         scont.append('    <AssociationSet Name="%s" Association="Self.%s"><End Role="Principal" EntitySet="%s" /><End Role="Dependent" EntitySet="%s" /></AssociationSet>' % (an, an, ptab, dtab))
     for e in spec.values():
+        for x in e.indeps:
+            an = assoc_name(e, x); pt = spec[x['type']]
+            csdl += ['    <Association Name="%s">' % an, '      <End Role="Principal" Type="MileLioModel.%s" Multiplicity="0..1" />' % pt.name,
+                     '      <End Role="Dependent" Type="MileLioModel.%s" Multiplicity="%s" />' % (e.name, '0..1' if x['inv'] else '*'), '    </Association>']
+            cont.append('    <AssociationSet Name="%s" Association="MileLioModel.%s"><End Role="Principal" EntitySet="%s" /><End Role="Dependent" EntitySet="%s" /></AssociationSet>'
+                        % (an, an, setname(root(pt)), setname(root(e))))
+            dtab, dcols = table_of(e); ptab, pcols = table_of(pt)
+            pk = keyprop(pt); pkcol = pcols.get(pk) or table_of(root(pt))[1][pk]
+            ssdl += ['    <Association Name="%s">' % an, '      <End Role="Principal" Type="Self.%s" Multiplicity="0..1" />' % ptab,
+                     '      <End Role="Dependent" Type="Self.%s" Multiplicity="*" />' % dtab,
+                     '      <ReferentialConstraint><Principal Role="Principal"><PropertyRef Name="%s" /></Principal><Dependent Role="Dependent"><PropertyRef Name="%s" /></Dependent></ReferentialConstraint>' % (pkcol, x['col']),
+                     '    </Association>']
+            scont.append('    <AssociationSet Name="%s" Association="Self.%s"><End Role="Principal" EntitySet="%s" /><End Role="Dependent" EntitySet="%s" /></AssociationSet>' % (an, an, ptab, dtab))
+            dk = keyprop(e)
+            mcont += ['    <AssociationSetMapping Name="%s" TypeName="MileLioModel.%s" StoreEntitySet="%s">' % (an, an, dtab),
+                      '      <EndProperty Name="Principal"><ScalarProperty Name="%s" ColumnName="%s" /></EndProperty>' % (pk, x['col']),
+                      '      <EndProperty Name="Dependent"><ScalarProperty Name="%s" ColumnName="%s" /></EndProperty>' % (dk, dcols[dk]),
+                      '      <Condition ColumnName="%s" IsNull="false" />' % x['col'],
+                      '    </AssociationSetMapping>']
         for c in e.colls:
             if not c.get('join'): continue
             an = '%s_%s' % (e.name, c['name'])

@@ -82,6 +82,23 @@ namespace MileLio.Entities
             }
         }
 
+        private Usuario _user;
+        [DataMember]
+        public Usuario User
+        {
+            get { return _user; }
+            set
+            {
+                if (!ReferenceEquals(_user, value))
+                {
+                    var previousValue = _user;
+                    _user = value;
+                    FixupUser(previousValue);
+                    OnNavigationPropertyChanged("User");
+                }
+            }
+        }
+
         private TrackableCollection<Area> _areas;
         [DataMember]
         public TrackableCollection<Area> Areas
@@ -116,6 +133,7 @@ namespace MileLio.Entities
         {
             base.ClearNavigationProperties();
             TipoEmpleado = null;
+            User = null;
             Areas.Clear();
         }
 
@@ -145,6 +163,21 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupUser(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && ReferenceEquals(previousValue.Empleado, this)) previousValue.Empleado = null;
+            if (User != null) User.Empleado = this;
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("User") && ChangeTracker.OriginalValues["User"] == User)
+                    ChangeTracker.OriginalValues.Remove("User");
+                else
+                    ChangeTracker.RecordOriginalValue("User", previousValue);
+                if (User != null && !User.ChangeTracker.ChangeTrackingEnabled) User.StartTracking();
+            }
+        }
+
         private void FixupAreas(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
@@ -160,10 +193,5 @@ namespace MileLio.Entities
         }
 
         #endregion
-         /// <summary>
-         /// El usuario del empleado. En la base es una asociación independiente (Usuario.ID_Cliente) que el generador
-         /// del modelo todavía no produce: por ahora no se guarda ni se carga con Include.
-         /// </summary>
-         public Usuario User { get; set; }
     }
 }

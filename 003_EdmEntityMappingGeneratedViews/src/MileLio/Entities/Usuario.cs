@@ -201,6 +201,23 @@ namespace MileLio.Entities
             }
         }
 
+        private Empleado _empleado;
+        [DataMember]
+        public Empleado Empleado
+        {
+            get { return _empleado; }
+            set
+            {
+                if (!ReferenceEquals(_empleado, value))
+                {
+                    var previousValue = _empleado;
+                    _empleado = value;
+                    FixupEmpleado(previousValue);
+                    OnNavigationPropertyChanged("Empleado");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -263,6 +280,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Foto = null;
+            Empleado = null;
         }
 
         #endregion
@@ -286,6 +304,24 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Foto", previousValue);
                 if (Foto != null && !Foto.ChangeTracker.ChangeTrackingEnabled) Foto.StartTracking();
+            }
+        }
+
+        private void FixupEmpleado(Empleado previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && ReferenceEquals(previousValue.User, this)) previousValue.User = null;
+            if (Empleado != null)
+            {
+                Empleado.User = this;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empleado") && ChangeTracker.OriginalValues["Empleado"] == Empleado)
+                    ChangeTracker.OriginalValues.Remove("Empleado");
+                else
+                    ChangeTracker.RecordOriginalValue("Empleado", previousValue);
+                if (Empleado != null && !Empleado.ChangeTracker.ChangeTrackingEnabled) Empleado.StartTracking();
             }
         }
 
