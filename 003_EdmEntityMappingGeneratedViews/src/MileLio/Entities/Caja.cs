@@ -196,6 +196,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<CajaFondoFijo> _fondosFijos;
+        [DataMember]
+        public TrackableCollection<CajaFondoFijo> FondosFijos
+        {
+            get
+            {
+                if (_fondosFijos == null)
+                {
+                    _fondosFijos = new TrackableCollection<CajaFondoFijo>();
+                    _fondosFijos.CollectionChanged += FixupFondosFijos;
+                }
+                return _fondosFijos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_fondosFijos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_fondosFijos != null) _fondosFijos.CollectionChanged -= FixupFondosFijos;
+                    _fondosFijos = value;
+                    if (_fondosFijos != null) _fondosFijos.CollectionChanged += FixupFondosFijos;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("FondosFijos");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -259,6 +286,7 @@ namespace MileLio.Entities
         {
             Sucursal = null;
             POSs.Clear();
+            FondosFijos.Clear();
         }
 
         #endregion
@@ -301,6 +329,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.CajaAcumula, this)) item.CajaAcumula = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("POSs", item);
+                }
+        }
+
+        private void FixupFondosFijos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (CajaFondoFijo item in e.NewItems)
+                {
+                    item.Caja = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("FondosFijos", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (CajaFondoFijo item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Caja, this)) item.Caja = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("FondosFijos", item);
                 }
         }
 

@@ -127,6 +127,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<Direccion> _direcciones;
+        [DataMember]
+        public TrackableCollection<Direccion> Direcciones
+        {
+            get
+            {
+                if (_direcciones == null)
+                {
+                    _direcciones = new TrackableCollection<Direccion>();
+                    _direcciones.CollectionChanged += FixupDirecciones;
+                }
+                return _direcciones;
+            }
+            set
+            {
+                if (!ReferenceEquals(_direcciones, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_direcciones != null) _direcciones.CollectionChanged -= FixupDirecciones;
+                    _direcciones = value;
+                    if (_direcciones != null) _direcciones.CollectionChanged += FixupDirecciones;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Direcciones");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -135,6 +162,7 @@ namespace MileLio.Entities
             base.ClearNavigationProperties();
             TipoDocIdentidad = null;
             Fidelizaciones.Clear();
+            Direcciones.Clear();
         }
 
         #endregion
@@ -180,6 +208,20 @@ namespace MileLio.Entities
                     if (ReferenceEquals(item.ClienteRetail, this)) item.ClienteRetail = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Fidelizaciones", item);
                 }
+        }
+
+        private void FixupDirecciones(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing || !ChangeTracker.ChangeTrackingEnabled) return;
+            if (e.NewItems != null)
+                foreach (Direccion item in e.NewItems)
+                {
+                    if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                    ChangeTracker.RecordAdditionToCollectionProperties("Direcciones", item);
+                }
+            if (e.OldItems != null)
+                foreach (Direccion item in e.OldItems)
+                    ChangeTracker.RecordRemovalFromCollectionProperties("Direcciones", item);
         }
 
         #endregion

@@ -103,6 +103,33 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private TrackableCollection<CurvaTallesItem> _items;
+        [DataMember]
+        public TrackableCollection<CurvaTallesItem> Items
+        {
+            get
+            {
+                if (_items == null)
+                {
+                    _items = new TrackableCollection<CurvaTallesItem>();
+                    _items.CollectionChanged += FixupItems;
+                }
+                return _items;
+            }
+            set
+            {
+                if (!ReferenceEquals(_items, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_items != null) _items.CollectionChanged -= FixupItems;
+                    _items = value;
+                    if (_items != null) _items.CollectionChanged += FixupItems;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Items");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -164,10 +191,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Items.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupItems(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (CurvaTallesItem item in e.NewItems)
+                {
+                    item.CurvaTalles = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Items", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (CurvaTallesItem item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.CurvaTalles, this)) item.CurvaTalles = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Items", item);
+                }
+        }
 
         #endregion
 

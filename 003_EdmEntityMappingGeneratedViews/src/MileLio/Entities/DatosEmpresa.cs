@@ -103,6 +103,33 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private TrackableCollection<DatosEmpresaDireccion> _direcciones;
+        [DataMember]
+        public TrackableCollection<DatosEmpresaDireccion> Direcciones
+        {
+            get
+            {
+                if (_direcciones == null)
+                {
+                    _direcciones = new TrackableCollection<DatosEmpresaDireccion>();
+                    _direcciones.CollectionChanged += FixupDirecciones;
+                }
+                return _direcciones;
+            }
+            set
+            {
+                if (!ReferenceEquals(_direcciones, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_direcciones != null) _direcciones.CollectionChanged -= FixupDirecciones;
+                    _direcciones = value;
+                    if (_direcciones != null) _direcciones.CollectionChanged += FixupDirecciones;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Direcciones");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -164,10 +191,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Direcciones.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupDirecciones(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (DatosEmpresaDireccion item in e.NewItems)
+                {
+                    item.DatosEmpresa = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Direcciones", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (DatosEmpresaDireccion item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.DatosEmpresa, this)) item.DatosEmpresa = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Direcciones", item);
+                }
+        }
 
         #endregion
 

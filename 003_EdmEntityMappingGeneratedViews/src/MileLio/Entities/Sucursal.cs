@@ -640,6 +640,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<SucursalDatos> _datos;
+        [DataMember]
+        public TrackableCollection<SucursalDatos> Datos
+        {
+            get
+            {
+                if (_datos == null)
+                {
+                    _datos = new TrackableCollection<SucursalDatos>();
+                    _datos.CollectionChanged += FixupDatos;
+                }
+                return _datos;
+            }
+            set
+            {
+                if (!ReferenceEquals(_datos, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_datos != null) _datos.CollectionChanged -= FixupDatos;
+                    _datos = value;
+                    if (_datos != null) _datos.CollectionChanged += FixupDatos;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Datos");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -713,6 +740,7 @@ namespace MileLio.Entities
             GruposSucursales.Clear();
             TiposMediosPagoHabilitados.Clear();
             AutorizaVales2.Clear();
+            Datos.Clear();
         }
 
         #endregion
@@ -945,6 +973,27 @@ namespace MileLio.Entities
             if (e.OldItems != null)
                 foreach (Sucursal item in e.OldItems)
                     ChangeTracker.RecordRemovalFromCollectionProperties("AutorizaVales2", item);
+        }
+
+        private void FixupDatos(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (SucursalDatos item in e.NewItems)
+                {
+                    item.Sucursal = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Datos", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (SucursalDatos item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Sucursal, this)) item.Sucursal = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Datos", item);
+                }
         }
 
         #endregion

@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    [DataContract(IsReference = true)]
+    public partial class CajaFondoFijo : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        public long ID { get { return _iDCajaFondoFijo; } }
+        public static string StaticIDPropertyName { get { return "IDCajaFondoFijo"; } }
+        public string IDPropertyName { get { return "IDCajaFondoFijo"; } }
+        public static bool StaticHasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return true; } }
+
+        private long _iDCajaFondoFijo;
+        [DataMember]
+        public long IDCajaFondoFijo
+        {
+            get { return _iDCajaFondoFijo; }
+            set
+            {
+                if (_iDCajaFondoFijo != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                        throw new InvalidOperationException("The property 'IDCajaFondoFijo' is part of the object's key and cannot be changed.");
+                    _iDCajaFondoFijo = value;
+                    OnPropertyChanged("IDCajaFondoFijo");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private DateTime _fechaCreacion;
+        [DataMember]
+        public DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private long? _usrModificacion;
+        [DataMember]
+        public long? UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private DateTime? _fechaModificacion;
+        [DataMember]
+        public DateTime? FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private long? _iDCaja;
+        [DataMember]
+        public long? IDCaja
+        {
+            get { return _iDCaja; }
+            set
+            {
+                if (_iDCaja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCaja", _iDCaja);
+                    if (!IsDeserializing && Caja != null && Caja.IDCaja != value) Caja = null;
+                    _iDCaja = value;
+                    OnPropertyChanged("IDCaja");
+                }
+            }
+        }
+
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        #endregion
+        #region Navigation Properties
+
+        private Caja _caja;
+        [DataMember]
+        public Caja Caja
+        {
+            get { return _caja; }
+            set
+            {
+                if (!ReferenceEquals(_caja, value))
+                {
+                    var previousValue = _caja;
+                    _caja = value;
+                    FixupCaja(previousValue);
+                    OnNavigationPropertyChanged("Caja");
+                }
+            }
+        }
+
+        private Moneda _moneda;
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = _moneda;
+                    _moneda = value;
+                    FixupMoneda(previousValue);
+                    OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
+
+        #endregion
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+                ChangeTracker.State = ObjectState.Modified;
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                _changeTracker = value;
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted) ClearNavigationProperties();
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            Caja = null;
+            Moneda = null;
+        }
+
+        #endregion
+        #region Association Fixup
+
+        private void FixupCaja(Caja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.FondosFijos.Contains(this)) previousValue.FondosFijos.Remove(this);
+            if (Caja != null)
+            {
+                if (!Caja.FondosFijos.Contains(this)) Caja.FondosFijos.Add(this);
+                IDCaja = Caja.IDCaja;
+            }
+            else
+            {
+                IDCaja = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Caja") && ChangeTracker.OriginalValues["Caja"] == Caja)
+                    ChangeTracker.OriginalValues.Remove("Caja");
+                else
+                    ChangeTracker.RecordOriginalValue("Caja", previousValue);
+                if (Caja != null && !Caja.ChangeTracker.ChangeTrackingEnabled) Caja.StartTracking();
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMoneda = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda") && ChangeTracker.OriginalValues["Moneda"] == Moneda)
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                else
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
+
+        #endregion
+
+        public virtual void Validate()
+        {
+        }
+
+        public virtual List<UniqueConstraint> GetUniqueKeyProperties()
+        {
+            return null;
+        }
+
+        public override bool Equals(object o)
+        {
+            return this.IsEntityEqual(o);
+        }
+
+        public override int GetHashCode()
+        {
+            return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
+
+namespace MileLio.Entities
+{
+    [DataContract(IsReference = true)]
+    public partial class SucursalCostoFijo : ISTEntity, IObjectWithChangeTracker, INotifyPropertyChanged, ISTAuditableEntity
+    {
+        #region Primitive Properties
+
+        public long ID { get { return _iDCostoFijo; } }
+        public static string StaticIDPropertyName { get { return "IDCostoFijo"; } }
+        public string IDPropertyName { get { return "IDCostoFijo"; } }
+        public static bool StaticHasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return true; } }
+
+        private long _iDCostoFijo;
+        [DataMember]
+        public long IDCostoFijo
+        {
+            get { return _iDCostoFijo; }
+            set
+            {
+                if (_iDCostoFijo != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                        throw new InvalidOperationException("The property 'IDCostoFijo' is part of the object's key and cannot be changed.");
+                    _iDCostoFijo = value;
+                    OnPropertyChanged("IDCostoFijo");
+                }
+            }
+        }
+
+        private long _usrCreacion;
+        [DataMember]
+        public long UsrCreacion
+        {
+            get { return _usrCreacion; }
+            set
+            {
+                if (_usrCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrCreacion", _usrCreacion);
+                    _usrCreacion = value;
+                    OnPropertyChanged("UsrCreacion");
+                }
+            }
+        }
+
+        private DateTime _fechaCreacion;
+        [DataMember]
+        public DateTime FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                if (_fechaCreacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaCreacion", _fechaCreacion);
+                    _fechaCreacion = value;
+                    OnPropertyChanged("FechaCreacion");
+                }
+            }
+        }
+
+        private long? _usrModificacion;
+        [DataMember]
+        public long? UsrModificacion
+        {
+            get { return _usrModificacion; }
+            set
+            {
+                if (_usrModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsrModificacion", _usrModificacion);
+                    _usrModificacion = value;
+                    OnPropertyChanged("UsrModificacion");
+                }
+            }
+        }
+
+        private DateTime? _fechaModificacion;
+        [DataMember]
+        public DateTime? FechaModificacion
+        {
+            get { return _fechaModificacion; }
+            set
+            {
+                if (_fechaModificacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaModificacion", _fechaModificacion);
+                    _fechaModificacion = value;
+                    OnPropertyChanged("FechaModificacion");
+                }
+            }
+        }
+
+        private long? _iDSucursalDatos;
+        [DataMember]
+        public long? IDSucursalDatos
+        {
+            get { return _iDSucursalDatos; }
+            set
+            {
+                if (_iDSucursalDatos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursalDatos", _iDSucursalDatos);
+                    if (!IsDeserializing && SucursalDatos != null && SucursalDatos.IDSucursalDatos != value) SucursalDatos = null;
+                    _iDSucursalDatos = value;
+                    OnPropertyChanged("IDSucursalDatos");
+                }
+            }
+        }
+
+        #endregion
+        #region Navigation Properties
+
+        private SucursalDatos _sucursalDatos;
+        [DataMember]
+        public SucursalDatos SucursalDatos
+        {
+            get { return _sucursalDatos; }
+            set
+            {
+                if (!ReferenceEquals(_sucursalDatos, value))
+                {
+                    var previousValue = _sucursalDatos;
+                    _sucursalDatos = value;
+                    FixupSucursalDatos(previousValue);
+                    OnNavigationPropertyChanged("SucursalDatos");
+                }
+            }
+        }
+
+        #endregion
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(String propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+                ChangeTracker.State = ObjectState.Modified;
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected virtual void OnNavigationPropertyChanged(String propertyName)
+        {
+            if (_propertyChanged != null) _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged { add { _propertyChanged += value; } remove { _propertyChanged -= value; } }
+        private event PropertyChangedEventHandler _propertyChanged;
+        private ObjectChangeTracker _changeTracker;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                _changeTracker = value;
+                if (_changeTracker != null) _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted) ClearNavigationProperties();
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            SucursalDatos = null;
+        }
+
+        #endregion
+        #region Association Fixup
+
+        private void FixupSucursalDatos(SucursalDatos previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.CostosFijos.Contains(this)) previousValue.CostosFijos.Remove(this);
+            if (SucursalDatos != null)
+            {
+                if (!SucursalDatos.CostosFijos.Contains(this)) SucursalDatos.CostosFijos.Add(this);
+                IDSucursalDatos = SucursalDatos.IDSucursalDatos;
+            }
+            else
+            {
+                IDSucursalDatos = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SucursalDatos") && ChangeTracker.OriginalValues["SucursalDatos"] == SucursalDatos)
+                    ChangeTracker.OriginalValues.Remove("SucursalDatos");
+                else
+                    ChangeTracker.RecordOriginalValue("SucursalDatos", previousValue);
+                if (SucursalDatos != null && !SucursalDatos.ChangeTracker.ChangeTrackingEnabled) SucursalDatos.StartTracking();
+            }
+        }
+
+        #endregion
+
+        public virtual void Validate()
+        {
+        }
+
+        public virtual List<UniqueConstraint> GetUniqueKeyProperties()
+        {
+            return null;
+        }
+
+        public override bool Equals(object o)
+        {
+            return this.IsEntityEqual(o);
+        }
+
+        public override int GetHashCode()
+        {
+            return ID > 0 ? (int)ID : base.GetHashCode();
+        }
+    }
+}
