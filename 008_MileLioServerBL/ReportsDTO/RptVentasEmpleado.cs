@@ -5,7 +5,7 @@ namespace MileLio.Server.BL.Model.ReportsDTO
     {
         public string NombreApellidoEmpleado { get; set; }
         public string NombreUsuarioEmpleado { get; set; }
-        public string NumeroEmpleado { get; set; }
+        public long NumeroEmpleado { get; set; }
         public decimal VentaMonto { get; set; }
         public decimal VentaMontoSinIVA { get; set; }
         public long VentaUnidades { get; set; }

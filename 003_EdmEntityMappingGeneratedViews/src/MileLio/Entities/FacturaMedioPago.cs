@@ -116,9 +116,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDFactura;
+        private long _iDFactura;
         [DataMember]
-        public long? IDFactura
+        public long IDFactura
         {
             get { return _iDFactura; }
             set
@@ -246,9 +246,9 @@ namespace MileLio.Entities
             }
         }
 
-        private string _tarjetaCreditoIDDocDevIVAPromo;
+        private long? _tarjetaCreditoIDDocDevIVAPromo;
         [DataMember]
-        public string TarjetaCreditoIDDocDevIVAPromo
+        public long? TarjetaCreditoIDDocDevIVAPromo
         {
             get { return _tarjetaCreditoIDDocDevIVAPromo; }
             set
@@ -710,10 +710,6 @@ namespace MileLio.Entities
             {
                 if (!Factura.MediosPago.Contains(this)) Factura.MediosPago.Add(this);
                 IDFactura = Factura.IDDocumento;
-            }
-            else
-            {
-                IDFactura = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

@@ -116,9 +116,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDFactura;
+        private long _iDFactura;
         [DataMember]
-        public long? IDFactura
+        public long IDFactura
         {
             get { return _iDFactura; }
             set
@@ -132,9 +132,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _iDMoneda;
+        private long _iDMoneda;
         [DataMember]
-        public long? IDMoneda
+        public long IDMoneda
         {
             get { return _iDMoneda; }
             set
@@ -182,9 +182,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal? _valorCotizacion;
+        private decimal _valorCotizacion;
         [DataMember]
-        public decimal? ValorCotizacion
+        public decimal ValorCotizacion
         {
             get { return _valorCotizacion; }
             set
@@ -326,10 +326,6 @@ namespace MileLio.Entities
             if (Moneda != null)
             {
                 IDMoneda = Moneda.IDMoneda;
-            }
-            else
-            {
-                IDMoneda = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

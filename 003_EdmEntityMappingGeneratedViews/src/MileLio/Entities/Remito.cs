@@ -255,6 +255,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDDepositoOrigen;
+        [DataMember]
+        public long IDDepositoOrigen
+        {
+            get { return _iDDepositoOrigen; }
+            set
+            {
+                if (_iDDepositoOrigen != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDepositoOrigen", _iDDepositoOrigen);
+                    if (!IsDeserializing && DepositoOrigen != null && DepositoOrigen.IDDeposito != value) DepositoOrigen = null;
+                    _iDDepositoOrigen = value;
+                    OnPropertyChanged("IDDepositoOrigen");
+                }
+            }
+        }
+
         private long? _iDDepositoDestino;
         [DataMember]
         public long? IDDepositoDestino
@@ -268,23 +285,6 @@ namespace MileLio.Entities
                     if (!IsDeserializing && DepositoDestino != null && DepositoDestino.IDDeposito != value) DepositoDestino = null;
                     _iDDepositoDestino = value;
                     OnPropertyChanged("IDDepositoDestino");
-                }
-            }
-        }
-
-        private long? _iDDepositoOrigen;
-        [DataMember]
-        public long? IDDepositoOrigen
-        {
-            get { return _iDDepositoOrigen; }
-            set
-            {
-                if (_iDDepositoOrigen != value)
-                {
-                    ChangeTracker.RecordOriginalValue("IDDepositoOrigen", _iDDepositoOrigen);
-                    if (!IsDeserializing && DepositoOrigen != null && DepositoOrigen.IDDeposito != value) DepositoOrigen = null;
-                    _iDDepositoOrigen = value;
-                    OnPropertyChanged("IDDepositoOrigen");
                 }
             }
         }
@@ -521,10 +521,6 @@ namespace MileLio.Entities
             if (DepositoOrigen != null)
             {
                 IDDepositoOrigen = DepositoOrigen.IDDeposito;
-            }
-            else
-            {
-                IDDepositoOrigen = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

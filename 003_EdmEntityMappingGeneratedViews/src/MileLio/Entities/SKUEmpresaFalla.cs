@@ -117,6 +117,22 @@ namespace MileLio.Entities
             }
         }
 
+        private double? _cantidad;
+        [DataMember]
+        public double? Cantidad
+        {
+            get { return _cantidad; }
+            set
+            {
+                if (_cantidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cantidad", _cantidad);
+                    _cantidad = value;
+                    OnPropertyChanged("Cantidad");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

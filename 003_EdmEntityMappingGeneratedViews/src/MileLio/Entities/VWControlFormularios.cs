@@ -196,9 +196,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _numeroInterno;
+        private long _numeroInterno;
         [DataMember]
-        public long? NumeroInterno
+        public long NumeroInterno
         {
             get { return _numeroInterno; }
             set
