@@ -340,7 +340,7 @@ namespace MileLio.Common.BL
             var tipoDoc = Context.EmptyTipoDocumentoSet.Single(x => x.IDTipoDocumento == remito.IDTipoDocumento);
             if (tipoDoc.MueveStock)
             {
-                var ubicacion = GetUbicacionDefault(remito.IDDepositoOrigen.Value);
+                var ubicacion = GetUbicacionDefault(remito.IDDepositoOrigen);
                 foreach (var linea in remito.Lineas)
                     CreateMovimientosStock(new EntityID<SKUEmpresa>(linea.IDSKUEmpresa), new EntityID<TipoMovimientoStock>(tipoDoc.IDTipoMovimientoStockSalida.Value),
                         ubicacion, (decimal)linea.CantidadEnviar, remito, DateTime.Now, remito.Descripcion);
@@ -427,7 +427,7 @@ namespace MileLio.Common.BL
                 var diferencia = linea.CantidadEnviar - linea.CantidadRecibida;
                 if (accion.AccionDiferencia == AccionDiferenciaRemito.DevolverAOrigen && tipoDoc.MueveStock)
                     CreateMovimientosStock(new EntityID<SKUEmpresa>(linea.IDSKUEmpresa), new EntityID<TipoMovimientoStock>(tipoDoc.IDTipoMovimientoStockEntrada.Value),
-                        GetUbicacionDefault(remito.IDDepositoOrigen.Value), (decimal)diferencia, remito, DateTime.Now, remito.Descripcion);
+                        GetUbicacionDefault(remito.IDDepositoOrigen), (decimal)diferencia, remito, DateTime.Now, remito.Descripcion);
                 else
                     linea.CantidadNoEncontrada = diferencia;
             }

@@ -36,6 +36,7 @@ namespace MileLio.Commons.Interfaces
 
     public interface IRemitoLinea
     {
+        long IDSKUEmpresa { get; }
         double Cantidad { get; }
         decimal? ImporteLinea { get; }
         decimal? TotalImpuestos { get; }

@@ -17,6 +17,10 @@ namespace MileLio.Commons.Interfaces
 
         void ReportarCierreCaja(IArqueoCaja cierre, string parametros,
             List<IMapeoCodigosSistema> mapeos, DbConnection conexion);
+
+        /// <summary>Informa la anulación de un formulario (los datos de AnulacionFormularioSelectionData).</summary>
+        string ReportarAnulacionFormulario(object anulacion, string parametros,
+            List<IMapeoCodigosSistema> mapeos, DbConnection conexion);
     }
 
     /// <summary>Correspondencia de un código propio con el de un sistema externo.</summary>

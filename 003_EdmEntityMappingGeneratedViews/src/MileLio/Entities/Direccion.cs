@@ -180,9 +180,9 @@ namespace MileLio.Entities
             }
         }
 
-        private bool _estado;
+        private string _estado;
         [DataMember]
-        public bool Estado
+        public string Estado
         {
             get { return _estado; }
             set
@@ -212,9 +212,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _numero;
+        private string _numero;
         [DataMember]
-        public long Numero
+        public string Numero
         {
             get { return _numero; }
             set

@@ -149,9 +149,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDFormulario;
+        private long? _iDFormulario;
         [DataMember]
-        public long IDFormulario
+        public long? IDFormulario
         {
             get { return _iDFormulario; }
             set
@@ -328,6 +328,10 @@ namespace MileLio.Entities
             if (Formulario != null)
             {
                 IDFormulario = Formulario.IDImpresora;
+            }
+            else
+            {
+                IDFormulario = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
