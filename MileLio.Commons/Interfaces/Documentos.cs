@@ -31,7 +31,7 @@ namespace MileLio.Commons.Interfaces
         decimal PrecioLineaImpuestoInc { get; }
         double DescuentoPromoReglas { get; }
         decimal Descuento { get; }
-        decimal? TotalLinea { get; set; }
+        decimal TotalLinea { get; set; }
     }
 
     public interface IRemitoLinea

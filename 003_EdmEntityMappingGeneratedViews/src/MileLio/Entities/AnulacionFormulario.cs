@@ -132,9 +132,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDFormulario;
+        private long? _iDFormulario;
         [DataMember]
-        public long IDFormulario
+        public long? IDFormulario
         {
             get { return _iDFormulario; }
             set
@@ -377,6 +377,10 @@ namespace MileLio.Entities
             if (Formulario != null)
             {
                 IDFormulario = Formulario.IDImpresora;
+            }
+            else
+            {
+                IDFormulario = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

@@ -311,9 +311,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal? _totalLinea;
+        private decimal _totalLinea;
         [DataMember]
-        public decimal? TotalLinea
+        public decimal TotalLinea
         {
             get { return _totalLinea; }
             set

@@ -12,7 +12,7 @@ namespace MileLio.Entities
         decimal IFacturaLinea.PrecioLineaImpuestoInc { get { return Vale != null ? Vale.MontoIVAInc : 0; } }
         double IFacturaLinea.DescuentoPromoReglas { get { return 0; } }
         decimal IFacturaLinea.Descuento { get { return 0; } }
-        decimal? IFacturaLinea.TotalLinea { get { return Monto; } set { } }
+        decimal IFacturaLinea.TotalLinea { get { return (decimal)(Monto as decimal? ?? 0); } set { } }
 
         /// <summary>Promoción financiera elegida en la factura que se está armando, antes de guardarla.</summary>
         public PromocionFinanciera PromocionFinancieraTemp { get; set; }

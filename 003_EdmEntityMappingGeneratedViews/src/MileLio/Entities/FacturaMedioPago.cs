@@ -133,9 +133,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDMoneda;
+        private long? _iDMoneda;
         [DataMember]
-        public long IDMoneda
+        public long? IDMoneda
         {
             get { return _iDMoneda; }
             set
@@ -360,9 +360,9 @@ namespace MileLio.Entities
             }
         }
 
-        private decimal _valorCotizacion;
+        private decimal? _valorCotizacion;
         [DataMember]
-        public decimal ValorCotizacion
+        public decimal? ValorCotizacion
         {
             get { return _valorCotizacion; }
             set
@@ -769,6 +769,10 @@ namespace MileLio.Entities
             if (Moneda != null)
             {
                 IDMoneda = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMoneda = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

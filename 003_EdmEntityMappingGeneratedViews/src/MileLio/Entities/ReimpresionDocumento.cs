@@ -166,9 +166,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long? _numeroPreImpOriginal;
+        private long _numeroPreImpOriginal;
         [DataMember]
-        public long? NumeroPreImpOriginal
+        public long NumeroPreImpOriginal
         {
             get { return _numeroPreImpOriginal; }
             set

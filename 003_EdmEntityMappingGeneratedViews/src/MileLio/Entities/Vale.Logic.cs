@@ -23,6 +23,6 @@ namespace MileLio.Entities
         decimal IFacturaLinea.PrecioLineaImpuestoInc { get { return MontoIVAInc; } }
         double IFacturaLinea.DescuentoPromoReglas { get { return 0; } }
         decimal IFacturaLinea.Descuento { get { return 0; } }
-        decimal? IFacturaLinea.TotalLinea { get { return _totalLinea ?? MontoIVAInc; } set { _totalLinea = value; } }
+        decimal IFacturaLinea.TotalLinea { get { return (decimal)(_totalLinea ?? (MontoIVAInc as decimal? ?? 0)); } set { _totalLinea = value; } }
     }
 }
