@@ -43,7 +43,7 @@ for key, t in views.items():
     if not m: tables[tname] = {'raw': t[:300]}; continue
     cols = [re.sub(r'^T\d+\.', '', x.strip()).strip('[]') for x in m.group(1).split(',')]
     alias = dict((a.strip('[]'), c) for c, a in re.findall(r'(?:T\d*|TREAT\(T AS \[MileLioModel\.[A-Za-z_0-9]+\]\))\.((?:\[[^\]]+\]|[A-Za-z_0-9]+)(?:\.[A-Za-z_0-9]+)*) AS (\[[^\]]+\]|[A-Za-z_0-9]+)', t))
-    src = re.findall(r'FROM MileLioEntities\.([A-Za-z_0-9]+) AS', t)
+    src = re.findall(r'FROM \w+Entities\.([A-Za-z_0-9]+) AS', t)
     oftype = re.findall(r'IS OF \((?:ONLY )?\[MileLioModel\.([A-Za-z_0-9]+)\]\)', t)
     tables[tname] = {'cols': [(c.split('.', 1)[1] if '.' in c else (c[len(tname)+1:] if c.startswith(tname + '_') else c), alias.get(c, '?').strip('[]')) for c in cols], 'from': src, 'oftype': oftype}
 json.dump({'ents': ents, 'tables': tables}, open(os.path.join(GEN, 'ents.json'), 'w'), indent=1)

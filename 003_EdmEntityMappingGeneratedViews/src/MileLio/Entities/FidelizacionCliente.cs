@@ -149,6 +149,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDTarjetaFidelizacion;
+        [DataMember]
+        public long? IDTarjetaFidelizacion
+        {
+            get { return _iDTarjetaFidelizacion; }
+            set
+            {
+                if (_iDTarjetaFidelizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTarjetaFidelizacion", _iDTarjetaFidelizacion);
+                    if (!IsDeserializing && TarjetaFidelizacion != null && TarjetaFidelizacion.IDTarjetaFidelizacion != value) TarjetaFidelizacion = null;
+                    _iDTarjetaFidelizacion = value;
+                    OnPropertyChanged("IDTarjetaFidelizacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -165,6 +182,23 @@ namespace MileLio.Entities
                     _clienteRetail = value;
                     FixupClienteRetail(previousValue);
                     OnNavigationPropertyChanged("ClienteRetail");
+                }
+            }
+        }
+
+        private TarjetaFidelizacion _tarjetaFidelizacion;
+        [DataMember]
+        public TarjetaFidelizacion TarjetaFidelizacion
+        {
+            get { return _tarjetaFidelizacion; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaFidelizacion, value))
+                {
+                    var previousValue = _tarjetaFidelizacion;
+                    _tarjetaFidelizacion = value;
+                    FixupTarjetaFidelizacion(previousValue);
+                    OnNavigationPropertyChanged("TarjetaFidelizacion");
                 }
             }
         }
@@ -231,6 +265,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             ClienteRetail = null;
+            TarjetaFidelizacion = null;
         }
 
         #endregion
@@ -252,6 +287,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("ClienteRetail", previousValue);
                 if (ClienteRetail != null && !ClienteRetail.ChangeTracker.ChangeTrackingEnabled) ClienteRetail.StartTracking();
+            }
+        }
+
+        private void FixupTarjetaFidelizacion(TarjetaFidelizacion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TarjetaFidelizacion != null)
+            {
+                IDTarjetaFidelizacion = TarjetaFidelizacion.IDTarjetaFidelizacion;
+            }
+            else
+            {
+                IDTarjetaFidelizacion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaFidelizacion") && ChangeTracker.OriginalValues["TarjetaFidelizacion"] == TarjetaFidelizacion)
+                    ChangeTracker.OriginalValues.Remove("TarjetaFidelizacion");
+                else
+                    ChangeTracker.RecordOriginalValue("TarjetaFidelizacion", previousValue);
+                if (TarjetaFidelizacion != null && !TarjetaFidelizacion.ChangeTracker.ChangeTrackingEnabled) TarjetaFidelizacion.StartTracking();
             }
         }
 
