@@ -8,7 +8,6 @@
  */
 using System;
 using System.Linq;
-using MileLio.Reports.PrintDocuments;
 using MileLio.Entities;
 using MileLio.Common.BL.Model;
 using MileLio.Reports;

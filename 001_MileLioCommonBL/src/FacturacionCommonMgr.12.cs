@@ -7,7 +7,6 @@ using MileLio.Commons.Utils;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Properties;
-using MileLio.Reports.ListadosOperativos.ReportData;
 using System.Data.Entity.SqlServer;
 using MileLio.AsientosCommon;
 using System.Data.Entity;

@@ -5,7 +5,6 @@ using System.Text;
 using MileLio.Entities;
 using MileLio.Reports.ListadosOperativos.Adapters;
 using MileLio.Commons.Utils;
-using MileLio.Reports.DevExpress;
 using System.Transactions;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons;

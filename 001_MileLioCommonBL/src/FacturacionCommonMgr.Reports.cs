@@ -9,7 +9,6 @@ using System.Linq;
 using MileLio.Entities;
 using MileLio.Reports.ListadosOperativos;
 using MileLio.Commons.Utils;
-using MileLio.Reports.Legal;
 
 namespace MileLio.Common.BL
 {

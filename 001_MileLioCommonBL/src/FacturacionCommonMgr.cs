@@ -14,7 +14,6 @@ using MileLio.Entities;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using System.Data.Entity.Core.Objects;
-using MileLio.Reports.Adapters;
 using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity.Core.Objects.DataClasses;
 using MileLio.Server.BL.Model.ReportsDTO;
