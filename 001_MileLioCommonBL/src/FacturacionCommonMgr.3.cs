@@ -63,7 +63,7 @@ namespace MileLio.Common.BL
                 // A void qualifies if it is tied to this opening or falls between the opening time
                 // and the count time, and in both cases it must come from one of the register's
                 // terminals.
-                var anulaciones = Context.EmptyAnulacionFormularioSet.Include(x => x.MotivoReimpresionDocumento)
+                var anulaciones = Context.EmptyAnulacionFormularioSet.Include(x => x.MotivoReimpresionDocumento).Include(x => x.POS.Sucursal)
                     .Where(x => x.IDArqueoApertura == arqueo.AperturaCaja.ID || (x.FechaHora >= arqueo.AperturaCaja.Fecha && x.FechaHora <= arqueo.Fecha))
                     .Where(x => idsPosCaja.Contains(x.IDPOS));
 
@@ -71,11 +71,21 @@ namespace MileLio.Common.BL
                 // joins the form serial/number, an optional reason extension, the comments (or the
                 // reason name when the comments are empty) and the two IDs. For example, form "F1"
                 // with no extension, comment "Roto", ID 45 and type 7 gives "F1 Roto (45-7)".
-                // Manual is true only when both IDs are -1.
-                anulaciones.ToList().ForEach(x =>
+                // Manual is true only when both IDs are -1. The type is that of the document
+                // printed on the voided form (same form, series and number), or -1 if none was.
+                var anulacionesList = anulaciones.ToList();
+                var idsFormAnulados = anulacionesList.Select(x => x.IDFormulario).Distinct().ToList();
+                var nrosAnulados = anulacionesList.Select(x => x.NumeroPreImpOriginal).Distinct().ToList();
+                var docsAnulados = Context.EmptyDocumentoFormularioSet
+                    .Where(d => idsFormAnulados.Contains(d.IDFormulario) && nrosAnulados.Contains(d.NumeroPreImp))
+                    .Select(d => new { d.IDFormulario, d.SeriePreImp, d.NumeroPreImp, d.Documento.IDTipoDocumento }).ToList();
+                Func<AnulacionFormulario, long> tipoDocAnulado = a => docsAnulados
+                    .Where(d => d.IDFormulario == a.IDFormulario && d.SeriePreImp == a.SeriePreImpOriginal && d.NumeroPreImp == a.NumeroPreImpOriginal)
+                    .Select(d => d.IDTipoDocumento).DefaultIfEmpty(-1).First();
+                anulacionesList.ForEach(x =>
                     movimientosCaja.Add(new VW_Movimientos_Caja
                     {
-                        IDEmpresa = x.IDEmpresa,
+                        IDEmpresa = x.POS.Sucursal.IDEmpresa,
                         ID = x.IDAnulacionFormulario,
                         ID_Documento = x.IDAnulacionFormulario,
                         Nombre_Ticket = x.NombreTicket,
@@ -90,8 +100,8 @@ namespace MileLio.Common.BL
                                         ? string.Empty
                                         : string.Format("{0} ", x.MotivoReimpresionDocumento.ExtMotivoAnulacion),
                                       x.Comentarios.DefaultIfNullOrEmpty(x.MotivoReimpresionDocumento.Motivo),
-                                      x.IDAnulacionFormulario, x.IDTipoDocumentoAnulado).Trim(),
-                        Manual = x.IDAnulacionFormulario == -1 && x.IDTipoDocumentoAnulado == -1,
+                                      x.IDAnulacionFormulario, tipoDocAnulado(x)).Trim(),
+                        Manual = x.IDAnulacionFormulario == -1 && tipoDocAnulado(x) == -1,
                         Fecha_Hora = x.FechaHora,
                         ReportGroup = "3 - Otros Movimientos"
                     }));
@@ -290,9 +300,9 @@ namespace MileLio.Common.BL
             {
                 foreach (var valorArqueo in arqueo.AperturaCaja.Valores)
                 {
-                    var cotizacion = data.Cotizaciones.Where(x => x.IDMoneda == valorArqueo.IDMoneda && x.IDEmpresa == valorArqueo.IDEmpresa).FirstOrDefault();
+                    var cotizacion = data.Cotizaciones.Where(x => x.IDMoneda == valorArqueo.IDMoneda).FirstOrDefault();
 
-                    // When no rate exists for the currency and company, a rate of 1 is added to
+                    // The rates are all of the count's branch. When none exists for the currency, a rate of 1 is added to
                     // the shared list, so the opening amount is shown unconverted and later
                     // lookups find the same rate.
                     if (cotizacion == null)

@@ -4,7 +4,7 @@
  * RptVentasPorArticulo. SKU filtering happens in SQL through a table parameter when the list is
  * short enough, and otherwise by an in-memory join afterwards. The history method also reads cost,
  * tax, unit price and last sale date, then replaces each Importe with the result of
- * CommonBL.CambiarMoneda.
+ * ProductoCommonMgr.ConvertPrecio.
  */
 using System;
 using System.Collections.Generic;
@@ -94,7 +94,7 @@ namespace MileLio.Common.BL
 															new StoredProcedureParameter("hasta", fechaHasta, DbType.DateTime),
 															isContains ? StoredProcedureParameter.CreateIDsTableParameter("param_SKU", idsSku) : null);
 
-				// Keyed by IDMoneda; serves both the base-currency lookup and the conversion call.
+				// Keyed by IDMoneda; gives the base currency each Importe is converted to.
 				var allMonedas = Context._EmptyMonedaSet.ToDictionary(x => x.IDMoneda);
 
 				List<RptVentasPorArticulo> ret = new List<RptVentasPorArticulo>(table.Rows.Count);
@@ -121,8 +121,8 @@ namespace MileLio.Common.BL
                 ret.ToList().ForEach(x =>
                 {
                    // A missing MonedaPorMonedaBase key throws KeyNotFoundException; the conversion
-                   // uses DateTime.Now, not each row's sale date.
-                   x.Importe =  CommonBL.CambiarMoneda(x.Importe,x.MonedaID,allMonedas[ReportServicios.MonedaPorMonedaBase], DateTime.Now, Context.EmptyTasaCambioSet, allMonedas);
+                   // uses the row's branch rates as of today, not each row's sale date.
+                   x.Importe =  new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal).ConvertPrecio(x.Importe, new EntityID<Moneda>(x.MonedaID), allMonedas[ReportServicios.MonedaPorMonedaBase].GetEntityID(), false, new EntityID<Sucursal>(x.IDSucursal));
                 });
                
 				return ret;

@@ -73,21 +73,10 @@ namespace MileLio.Common.BL {
             if (!idMonedaLocal.HasValue)
                 throw new ErrorDeProgramacionException("Se pasó un id de sucursal que no existe");
             
+            // Por cada moneda extranjera, la última cotización de la sucursal a la fecha.
             var retorno = new List<MonedaCotizacion>();
             Context.MonedaSet.Where(x => x.IDMoneda != (long)idMonedaLocal).ToList().ForEach(foreignMoneda =>
-              {
-                  retorno.Add(
-                      new MonedaCotizacion()
-                      {
-                          IDMonedaVariable = idSucursal,
-                          IDMonedaFija = foreignMoneda.IDMoneda,
-                          //Con esto tiene q alcanzar xq nosotros siempre trabajamos con la sucursal actual
-                          IDMonedaVariableRealizacion = idSucursal,
-                          MonedaFija = foreignMoneda,
-                          MonedaVariable = this.Context.SucursalSet.Where(x => x.IDSucursal == idSucursal).Select(x => x.Empresa.Moneda).First(),
-                          TasaCambio = this.Context.MonedaCotizacionSet.Where(x => x.FechaHasta >= fecha && x.FechaDesde <= fecha && x.MonedaFija == foreignMoneda && x.IDMonedaVariable == idSucursal).Max(x => x.TasaCambio)
-                      });
-              });
+                retorno.Add(GetCotizacionMoneda(new EntityID<Sucursal>(idSucursal), foreignMoneda.GetEntityID(), fecha)));
             return retorno;
         }
     }
