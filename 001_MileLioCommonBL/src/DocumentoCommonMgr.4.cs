@@ -121,7 +121,7 @@ namespace MileLio.Common.BL
                 .Concat(Context.EmptyAnulacionFormularioSet
                     .Where(x => x.IDFormulario == idFormulario && x.SeriePreImpOriginal == seriePreImpresa
                         && x.NumeroPreImpOriginal >= numeroPreImpresoDesde && x.NumeroPreImpOriginal <= numeroPreImpresoHasta)
-                    .Select(x => (long?)x.NumeroPreImpOriginal))
+                    .Select(x => x.NumeroPreImpOriginal))
                 .ToList();
             if (usados.Any())
                 throw new BusinessException(StringUtils.FormatString("El formulario {0} {1} ya está usado o anulado", seriePreImpresa, usados.Min()));

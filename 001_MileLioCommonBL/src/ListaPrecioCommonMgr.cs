@@ -31,7 +31,7 @@ namespace MileLio.Common.BL
             {
                 lista = lista.ListaBase.ListaPrecio;
             }
-            Context.LoadPropertiesIfNull(lista, x => x.CombosHijos);
+            Context.LoadPropertiesIfNull(lista, x => x.ListasBasadas[0].ListasHijas);
             if (lista.ListaBase != null)
                 Context.LoadPropertiesIfNull(lista, x => x.ListaBase.ListaPrecio);
             return lista;

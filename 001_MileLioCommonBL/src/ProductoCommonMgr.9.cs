@@ -208,7 +208,7 @@ namespace MileLio.Common.BL
 
             // Child lists and stores are included so both dependency checks below can be made on
             // this one entity.
-            ListaPrecio lpToDelete = Context.ListaPrecioSet.Include(x => x.ListasHijas).Include(x => x.Sucursales).FirstOrDefault(x => x.IDListaPrecio == idListaPrecio.ID);
+            ListaPrecio lpToDelete = Context.ListaPrecioSet.Include(x => x.ListasBasadas[0].ListasHijas).Include(x => x.Sucursales).FirstOrDefault(x => x.IDListaPrecio == idListaPrecio.ID);
 
             if (lpToDelete == null)
                 throw new EntityNotFoundException(typeof(ListaPrecio), idListaPrecio.ID);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace MileLio.Entities
 {
@@ -15,5 +16,14 @@ namespace MileLio.Entities
                 return ret;
             }
         }
+
+        /// <summary>Las listas cuya base es esta lista (por sus ListaPrecioBase), entre las cargadas.</summary>
+        public List<ListaPrecio> ListasHijas
+        {
+            get { return ListasBasadas.SelectMany(b => b.ListasHijas).ToList(); }
+        }
+
+        /// <summary>Las listas que se combinan sobre esta: las que la tienen como base.</summary>
+        public List<ListaPrecio> CombosHijos { get { return ListasHijas; } }
     }
 }

@@ -1,0 +1,11 @@
+namespace MileLio.Entities
+{
+    public partial class PromocionFinanciera
+    {
+        /// <summary>Porcentaje del interés que paga el cliente: lo que no absorben el banco ni la empresa.</summary>
+        public double InteresPagaCliente
+        {
+            get { return 100 - (PorcentajeInteresAbsorcionBanco ?? 0) - (PorcentajeInteresAbsorcionEmpresa ?? 0); }
+        }
+    }
+}
