@@ -25,5 +25,17 @@ namespace MileLio.Entities
 
         /// <summary>Las listas que se combinan sobre esta: las que la tienen como base.</summary>
         public List<ListaPrecio> CombosHijos { get { return ListasHijas; } }
+
+        private bool _canRead = true;
+
+        /// <summary>
+        /// Si el usuario que consulta puede ver la lista. No se guarda: la lista no conoce al usuario, así que
+        /// es legible salvo que quien la filtra por usuario (ListaPrecioUsrsAut) la marque en false.
+        /// </summary>
+        public bool CanRead
+        {
+            get { return _canRead; }
+            set { _canRead = value; }
+        }
     }
 }

@@ -505,8 +505,10 @@ namespace MileLio.Entities
         private void FixupListaBase(ListaPrecioBase previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.ListasHijas.Contains(this)) previousValue.ListasHijas.Remove(this);
             if (ListaBase != null)
             {
+                if (!ListaBase.ListasHijas.Contains(this)) ListaBase.ListasHijas.Add(this);
                 IDListaBase = ListaBase.IDListaPrecioBase;
             }
             else

@@ -137,6 +137,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<ListaPrecio> _listasHijas;
+        [DataMember]
+        public TrackableCollection<ListaPrecio> ListasHijas
+        {
+            get
+            {
+                if (_listasHijas == null)
+                {
+                    _listasHijas = new TrackableCollection<ListaPrecio>();
+                    _listasHijas.CollectionChanged += FixupListasHijas;
+                }
+                return _listasHijas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_listasHijas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_listasHijas != null) _listasHijas.CollectionChanged -= FixupListasHijas;
+                    _listasHijas = value;
+                    if (_listasHijas != null) _listasHijas.CollectionChanged += FixupListasHijas;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("ListasHijas");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -199,6 +226,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             ListaPrecio = null;
+            ListasHijas.Clear();
         }
 
         #endregion
@@ -219,6 +247,27 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
                 if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled) ListaPrecio.StartTracking();
             }
+        }
+
+        private void FixupListasHijas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (ListaPrecio item in e.NewItems)
+                {
+                    item.ListaBase = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("ListasHijas", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (ListaPrecio item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ListaBase, this)) item.ListaBase = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("ListasHijas", item);
+                }
         }
 
         #endregion

@@ -180,6 +180,38 @@ namespace MileLio.Entities
             }
         }
 
+        private double? _porcentajeInteresAbsorcionBanco;
+        [DataMember]
+        public double? PorcentajeInteresAbsorcionBanco
+        {
+            get { return _porcentajeInteresAbsorcionBanco; }
+            set
+            {
+                if (_porcentajeInteresAbsorcionBanco != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PorcentajeInteresAbsorcionBanco", _porcentajeInteresAbsorcionBanco);
+                    _porcentajeInteresAbsorcionBanco = value;
+                    OnPropertyChanged("PorcentajeInteresAbsorcionBanco");
+                }
+            }
+        }
+
+        private double? _porcentajeInteresAbsorcionEmpresa;
+        [DataMember]
+        public double? PorcentajeInteresAbsorcionEmpresa
+        {
+            get { return _porcentajeInteresAbsorcionEmpresa; }
+            set
+            {
+                if (_porcentajeInteresAbsorcionEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PorcentajeInteresAbsorcionEmpresa", _porcentajeInteresAbsorcionEmpresa);
+                    _porcentajeInteresAbsorcionEmpresa = value;
+                    OnPropertyChanged("PorcentajeInteresAbsorcionEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
