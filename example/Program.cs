@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using MileLio.Common.BL;
 using MileLio.Commons.Properties;
 using MileLio.Entities;
 
@@ -46,6 +47,13 @@ namespace MileLio.Example
                 Console.WriteLine("Empresa {0}: {1}, grupo {2}", empresa.IDEmpresa, empresa, empresa.GrupoComercial);
                 Console.WriteLine("Sucursal {0}: {1} de {2}", sucursal.IDSucursal, sucursal, sucursal.Empresa);
             }
+
+            // The library's main entry point, opened for the stored user, company and branch.
+            string mensaje;
+            Console.WriteLine("Conexión: {0}", CommonFacade.TryConnectionString(PropertiesManager.GetConnectionString(), out mensaje));
+            var facade = new CommonFacade(idUsuario, idEmpresa, idSucursal);
+            Console.WriteLine("CommonFacade de {0} en {1} / {2}", facade.CallerUser, facade.Empresa, facade.Sucursal);
+            Console.WriteLine("Empresas: {0}", string.Join(", ", CommonFacade.GetAllEmpresas()));
             return 0;
         }
     }
