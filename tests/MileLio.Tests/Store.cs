@@ -27,6 +27,25 @@ namespace MileLio.Tests
             }
         }
 
+        /// <summary>
+        /// A user, a company with its branch and their business group, stored as an installation stores them;
+        /// returns their ids.
+        /// </summary>
+        public static Tuple<long, long, long> Instalacion(string password = "clave")
+        {
+            var usuario = new Usuario { NombreUsuario = Unique("u"), Password = password };
+            var empresa = new Empresa { Codigo = Unique("E"), Nombre = "Empresa", GrupoComercial = new GrupoComercial { Nombre = "Grupo" } };
+            var sucursal = new Sucursal { Codigo = "S1", Nombre = "Sucursal" };
+            empresa.Sucursales.Add(sucursal);
+            using (var ctx = NewContext())
+            {
+                ctx.ApplyChanges(usuario);
+                ctx.ApplyChanges(empresa);
+                ctx.SaveChanges();
+            }
+            return Tuple.Create(usuario.IDUsuario, empresa.IDEmpresa, sucursal.IDSucursal);
+        }
+
         public static string Unique(string prefix)
         {
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -132,8 +132,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDPais;
+        [DataMember]
+        public long? IDPais
+        {
+            get { return _iDPais; }
+            set
+            {
+                if (_iDPais != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPais", _iDPais);
+                    if (!IsDeserializing && Pais != null && Pais.IDPais != value) Pais = null;
+                    _iDPais = value;
+                    OnPropertyChanged("IDPais");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Pais _pais;
+        [DataMember]
+        public Pais Pais
+        {
+            get { return _pais; }
+            set
+            {
+                if (!ReferenceEquals(_pais, value))
+                {
+                    var previousValue = _pais;
+                    _pais = value;
+                    FixupPais(previousValue);
+                    OnNavigationPropertyChanged("Pais");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -196,10 +230,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Pais = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupPais(Pais previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Pais != null)
+            {
+                IDPais = Pais.IDPais;
+            }
+            else
+            {
+                IDPais = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Pais") && ChangeTracker.OriginalValues["Pais"] == Pais)
+                    ChangeTracker.OriginalValues.Remove("Pais");
+                else
+                    ChangeTracker.RecordOriginalValue("Pais", previousValue);
+                if (Pais != null && !Pais.ChangeTracker.ChangeTrackingEnabled) Pais.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -1,0 +1,56 @@
+using System.Linq;
+using MileLio.Common.BL;
+using MileLio.Commons.Exceptions;
+using MileLio.Commons.Properties;
+using MileLio.Entities;
+using Xunit;
+
+namespace MileLio.Tests
+{
+    public class FacadeTests
+    {
+        [Fact]
+        public void SessionHoldsTheCallerCompanyAndBranch()
+        {
+            var ids = Store.Instalacion();
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            Assert.Equal(ids.Item1, facade.CallerUser.IDUsuario);
+            Assert.Equal(ids.Item2, facade.Empresa.IDEmpresa);
+            Assert.Equal(ids.Item3, facade.Sucursal.IDSucursal);
+            Assert.Contains(facade.Empresa.Sucursales, s => s.IDSucursal == ids.Item3);
+            string mensaje;
+            Assert.True(CommonFacade.TryConnectionString(PropertiesManager.GetConnectionString(), out mensaje));
+            Assert.Contains(CommonFacade.GetAllEmpresas(), e => e.IDEmpresa == ids.Item2);
+        }
+
+        [Fact]
+        public void LoginChecksThePasswordAndTheUserCanChangeIt()
+        {
+            var ids = Store.Instalacion("vieja");
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            var usuario = facade.CallerUser.NombreUsuario;
+
+            CommonFacade.CheckUser(usuario, "vieja");
+            Assert.Throws<BusinessException>(() => CommonFacade.CheckUser(usuario, "otra"));
+
+            Assert.Throws<BusinessException>(() => facade.CambiarClaveUsr("otra", "nueva"));
+            facade.CambiarClaveUsr("vieja", "nueva");
+            CommonFacade.CheckUser(usuario, "nueva");
+            Assert.Throws<BusinessException>(() => CommonFacade.CheckUser(usuario, "vieja"));
+        }
+
+        [Fact]
+        public void SavedBankIsListedAndReadByID()
+        {
+            var ids = Store.Instalacion();
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            var banco = new Banco { Nombre = Store.Unique("Banco") };
+
+            facade.SaveBanco(banco);
+
+            Assert.Contains(facade.GetBancos(), b => b.Nombre == banco.Nombre);
+            Assert.Equal(banco.Nombre, facade.GetObjectByID<Banco>(banco.IDBanco).Nombre);
+        }
+    }
+}
