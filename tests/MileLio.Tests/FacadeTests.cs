@@ -2,6 +2,7 @@ using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Properties;
+using MileLio.Commons.Utils;
 using MileLio.Entities;
 using Xunit;
 
@@ -51,6 +52,37 @@ namespace MileLio.Tests
 
             Assert.Contains(facade.GetBancos(), b => b.Nombre == banco.Nombre);
             Assert.Equal(banco.Nombre, facade.GetObjectByID<Banco>(banco.IDBanco).Nombre);
+        }
+
+        [Fact]
+        public void WholesaleCustomerIsSavedFoundAndDeleted()
+        {
+            var ids = Store.Instalacion();
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            var cliente = new ClienteMayorista { Codigo = Store.Unique("C"), Nombre = Store.Unique("Mayorista"), IDEmpresa = ids.Item2 };
+
+            facade.SaveClienteMayorista(cliente);
+
+            Assert.Equal(ids.Item3, cliente.IDSucursalCreacion);
+            var encontrado = facade.GetClientesMayoristasByFilters(cliente.Codigo, null, null, null, null);
+            Assert.Equal(cliente.IDCliente, Assert.Single(encontrado).ID);
+            facade.DeleteClienteMayorista(new EntityID<Cliente>(cliente.IDCliente));
+            Assert.Empty(facade.GetClientesMayoristasByFilters(cliente.Codigo, null, null, null, null));
+        }
+
+        [Fact]
+        public void PromotionIsCompiledBeforeItIsSaved()
+        {
+            var ids = Store.Instalacion();
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            var nombre = Store.Unique("Promo");
+            var promo = new Promocion { Nombre = nombre, IDEmpresa = ids.Item2, TextoCondicion = "Factura.Monto >= 100", TextoAccion = "APPLYINVOICEDISCOUNT(10)" };
+
+            facade.SaveReglaPromocion(promo);
+            Assert.Contains(facade.GetPromocionesByFilters(nombre, TipoPromocionComision.Promocion), p => p.ID == promo.IDPromocion);
+
+            var mala = new Promocion { Nombre = Store.Unique("Mala"), IDEmpresa = ids.Item2, TextoCondicion = "Factura.Monto >", TextoAccion = "APPLYINVOICEDISCOUNT(10)" };
+            Assert.Throws<BusinessException>(() => facade.SaveReglaPromocion(mala));
         }
     }
 }

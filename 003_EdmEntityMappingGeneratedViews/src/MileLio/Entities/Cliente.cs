@@ -118,9 +118,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDCategoriaCliente;
+        private long? _iDCategoriaCliente;
         [DataMember]
-        public long IDCategoriaCliente
+        public long? IDCategoriaCliente
         {
             get { return _iDCategoriaCliente; }
             set
@@ -438,6 +438,10 @@ namespace MileLio.Entities
             if (CategoriaCliente != null)
             {
                 IDCategoriaCliente = CategoriaCliente.IDCategoriaClienteRetail;
+            }
+            else
+            {
+                IDCategoriaCliente = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
