@@ -84,5 +84,29 @@ namespace MileLio.Tests
             var mala = new Promocion { Nombre = Store.Unique("Mala"), IDEmpresa = ids.Item2, TextoCondicion = "Factura.Monto >", TextoAccion = "APPLYINVOICEDISCOUNT(10)" };
             Assert.Throws<BusinessException>(() => facade.SaveReglaPromocion(mala));
         }
+
+        [Fact]
+        public void PricesConvertThroughTheLocalCurrencyAtTheBranchRates()
+        {
+            var ids = Store.Instalacion();
+            var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
+            var dolares = new Moneda { Codigo = "USD", Nombre = "Dólares", Simbolo = "U$S" };
+            var euros = new Moneda { Codigo = "EUR", Nombre = "Euros", Simbolo = "€" };
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(pesos); ctx.ApplyChanges(dolares); ctx.ApplyChanges(euros);
+                ctx.SaveChanges();
+                var empresa = ctx.EmpresaSet.Single(e => e.IDEmpresa == ids.Item2);
+                empresa.IDMonedaLocal = pesos.IDMoneda;
+                ctx.ApplyChanges(new MonedaCotizacion { IDMoneda = dolares.IDMoneda, IDSucursal = ids.Item3, Fecha = System.DateTime.Today.AddDays(-1), Compra = 40, Venta = 42 });
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            Assert.Equal(4000m, facade.ConvertPrecio(100, dolares, pesos));
+            Assert.Equal(100m, facade.ConvertPrecio(4200, pesos, dolares));
+            Assert.Equal(4200m, facade.ConvertPrecio(100, dolares, pesos, true));
+            Assert.Throws<CotizacionMonedaNotFoundException>(() => facade.ConvertPrecio(100, euros, pesos));
+        }
     }
 }
