@@ -9,6 +9,8 @@ namespace MileLio.Branch.BL
 {
     public partial class FacturacionMgr : BranchBLManager
     {
+        public FacturacionMgr(MileLioEntities context, Usuario usuario, Sucursal sucursal, POS pos) : base(context, usuario, sucursal, pos) { }
+
         /// <summary>
         /// A partir del ID de factura trae todos los datos necesarios de la misma
         /// para que se pueda refacturar.

@@ -14,6 +14,15 @@ namespace MileLio.Entities
             return PropiedadesExternas.Any(x => x.IDSistema == prop.IDSistema && x.Propiedad == prop.Propiedad);
         }
 
+        /// <summary>La categoría asignada al cliente.</summary>
+        public CategoriaClienteRetail CategoriaClienteReal { get { return CategoriaCliente; } }
+
+        /// <summary>Descuento de la categoría en la sucursal en que se factura; lo calcula ClienteCommonMgr, no se guarda.</summary>
+        public double CategoriaClienteRetailDescuento { get; set; }
+
+        /// <summary>Lista de precios de la categoría en la sucursal en que se factura; la calcula ClienteCommonMgr, no se guarda.</summary>
+        public ListaPrecio CategoriaClienteRetailListaPrecios { get; set; }
+
         public void AddPropiedadExterna(PropiedadExternaFactura prop)
         {
             PropiedadesExternas.Add(prop);

@@ -11,6 +11,9 @@ namespace MileLio.Entities
         /// <summary>Descuento de las promociones financieras sin IVA; se calcula con los totales, no se guarda.</summary>
         public decimal DescuentoTotalPromoFinancierasSinIVA { get; set; }
 
+        /// <summary>El cliente de la factura si es un cliente de venta minorista; si no, null.</summary>
+        public ClienteRetail ClienteRetail { get { return Cliente as ClienteRetail; } }
+
         /// <summary>
         /// Las líneas que suman en los totales: los artículos con cantidad, los vales usados como
         /// medio de pago y el vale que genera la factura.

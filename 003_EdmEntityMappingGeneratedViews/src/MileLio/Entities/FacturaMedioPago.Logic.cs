@@ -1,4 +1,5 @@
 using MileLio.Commons.Interfaces;
+using MileLio.Commons.Utils;
 
 namespace MileLio.Entities
 {
@@ -19,6 +20,12 @@ namespace MileLio.Entities
 
         /// <summary>Plan de pagos elegido en la factura que se está armando, antes de guardarlo.</summary>
         public PlanPagos PlanPagosTemp { get; set; }
+
+        /// <summary>Vale de crédito usado para pagar en la factura que se está armando, antes de guardarla.</summary>
+        public Vale ValeTemp { get; set; }
+
+        /// <summary>El tipo (efectivo, cheque, tarjeta, vale...) del tipo de medio de pago.</summary>
+        public TipoMPago TipoMPago { get { return TipoMedioPago.TipoMPago; } }
 
         /// <summary>Parte del interés de la tarjeta que paga el cliente: lo que no absorben el banco ni la empresa.</summary>
         public decimal TarjetaCreditoMontoAbsInteresCliente
