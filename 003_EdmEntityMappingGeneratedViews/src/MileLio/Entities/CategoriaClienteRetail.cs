@@ -158,6 +158,7 @@ namespace MileLio.Entities
                 if (_iDListaPrecio != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    if (!IsDeserializing && ListaPrecio != null && ListaPrecio.IDListaPrecio != value) ListaPrecio = null;
                     _iDListaPrecio = value;
                     OnPropertyChanged("IDListaPrecio");
                 }
@@ -166,6 +167,50 @@ namespace MileLio.Entities
 
         #endregion
         #region Navigation Properties
+
+        private ListaPrecio _listaPrecio;
+        [DataMember]
+        public ListaPrecio ListaPrecio
+        {
+            get { return _listaPrecio; }
+            set
+            {
+                if (!ReferenceEquals(_listaPrecio, value))
+                {
+                    var previousValue = _listaPrecio;
+                    _listaPrecio = value;
+                    FixupListaPrecio(previousValue);
+                    OnNavigationPropertyChanged("ListaPrecio");
+                }
+            }
+        }
+
+        private TrackableCollection<CategoriaClienteRetailSucursal> _sucursales;
+        [DataMember]
+        public TrackableCollection<CategoriaClienteRetailSucursal> Sucursales
+        {
+            get
+            {
+                if (_sucursales == null)
+                {
+                    _sucursales = new TrackableCollection<CategoriaClienteRetailSucursal>();
+                    _sucursales.CollectionChanged += FixupSucursales;
+                }
+                return _sucursales;
+            }
+            set
+            {
+                if (!ReferenceEquals(_sucursales, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_sucursales != null) _sucursales.CollectionChanged -= FixupSucursales;
+                    _sucursales = value;
+                    if (_sucursales != null) _sucursales.CollectionChanged += FixupSucursales;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("Sucursales");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -228,10 +273,50 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            ListaPrecio = null;
+            Sucursales.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupListaPrecio(ListaPrecio previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ListaPrecio != null)
+            {
+                IDListaPrecio = ListaPrecio.IDListaPrecio;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio") && ChangeTracker.OriginalValues["ListaPrecio"] == ListaPrecio)
+                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
+                else
+                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
+                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled) ListaPrecio.StartTracking();
+            }
+        }
+
+        private void FixupSucursales(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (CategoriaClienteRetailSucursal item in e.NewItems)
+                {
+                    item.CategoriaClienteRetail = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("Sucursales", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (CategoriaClienteRetailSucursal item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.CategoriaClienteRetail, this)) item.CategoriaClienteRetail = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("Sucursales", item);
+                }
+        }
 
         #endregion
 

@@ -126,6 +126,7 @@ namespace MileLio.Entities
                 if (_iDCategoriaClienteRetail != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDCategoriaClienteRetail", _iDCategoriaClienteRetail);
+                    if (!IsDeserializing && CategoriaClienteRetail != null && CategoriaClienteRetail.IDCategoriaClienteRetail != value) CategoriaClienteRetail = null;
                     _iDCategoriaClienteRetail = value;
                     OnPropertyChanged("IDCategoriaClienteRetail");
                 }
@@ -181,6 +182,23 @@ namespace MileLio.Entities
                     _listaPrecio = value;
                     FixupListaPrecio(previousValue);
                     OnNavigationPropertyChanged("ListaPrecio");
+                }
+            }
+        }
+
+        private CategoriaClienteRetail _categoriaClienteRetail;
+        [DataMember]
+        public CategoriaClienteRetail CategoriaClienteRetail
+        {
+            get { return _categoriaClienteRetail; }
+            set
+            {
+                if (!ReferenceEquals(_categoriaClienteRetail, value))
+                {
+                    var previousValue = _categoriaClienteRetail;
+                    _categoriaClienteRetail = value;
+                    FixupCategoriaClienteRetail(previousValue);
+                    OnNavigationPropertyChanged("CategoriaClienteRetail");
                 }
             }
         }
@@ -247,6 +265,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             ListaPrecio = null;
+            CategoriaClienteRetail = null;
         }
 
         #endregion
@@ -270,6 +289,25 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
                 if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled) ListaPrecio.StartTracking();
+            }
+        }
+
+        private void FixupCategoriaClienteRetail(CategoriaClienteRetail previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Sucursales.Contains(this)) previousValue.Sucursales.Remove(this);
+            if (CategoriaClienteRetail != null)
+            {
+                if (!CategoriaClienteRetail.Sucursales.Contains(this)) CategoriaClienteRetail.Sucursales.Add(this);
+                IDCategoriaClienteRetail = CategoriaClienteRetail.IDCategoriaClienteRetail;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("CategoriaClienteRetail") && ChangeTracker.OriginalValues["CategoriaClienteRetail"] == CategoriaClienteRetail)
+                    ChangeTracker.OriginalValues.Remove("CategoriaClienteRetail");
+                else
+                    ChangeTracker.RecordOriginalValue("CategoriaClienteRetail", previousValue);
+                if (CategoriaClienteRetail != null && !CategoriaClienteRetail.ChangeTracker.ChangeTrackingEnabled) CategoriaClienteRetail.StartTracking();
             }
         }
 

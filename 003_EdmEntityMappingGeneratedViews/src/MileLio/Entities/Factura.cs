@@ -548,6 +548,40 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDListaPrecio;
+        [DataMember]
+        public long? IDListaPrecio
+        {
+            get { return _iDListaPrecio; }
+            set
+            {
+                if (_iDListaPrecio != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDListaPrecio", _iDListaPrecio);
+                    if (!IsDeserializing && ListaPrecio != null && ListaPrecio.IDListaPrecio != value) ListaPrecio = null;
+                    _iDListaPrecio = value;
+                    OnPropertyChanged("IDListaPrecio");
+                }
+            }
+        }
+
+        private long? _iDEnvioVenta;
+        [DataMember]
+        public long? IDEnvioVenta
+        {
+            get { return _iDEnvioVenta; }
+            set
+            {
+                if (_iDEnvioVenta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEnvioVenta", _iDEnvioVenta);
+                    if (!IsDeserializing && EnvioVenta != null && EnvioVenta.IDEnvio != value) EnvioVenta = null;
+                    _iDEnvioVenta = value;
+                    OnPropertyChanged("IDEnvioVenta");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -670,6 +704,40 @@ namespace MileLio.Entities
             }
         }
 
+        private ListaPrecio _listaPrecio;
+        [DataMember]
+        public ListaPrecio ListaPrecio
+        {
+            get { return _listaPrecio; }
+            set
+            {
+                if (!ReferenceEquals(_listaPrecio, value))
+                {
+                    var previousValue = _listaPrecio;
+                    _listaPrecio = value;
+                    FixupListaPrecio(previousValue);
+                    OnNavigationPropertyChanged("ListaPrecio");
+                }
+            }
+        }
+
+        private EnvioVenta _envioVenta;
+        [DataMember]
+        public EnvioVenta EnvioVenta
+        {
+            get { return _envioVenta; }
+            set
+            {
+                if (!ReferenceEquals(_envioVenta, value))
+                {
+                    var previousValue = _envioVenta;
+                    _envioVenta = value;
+                    FixupEnvioVenta(previousValue);
+                    OnNavigationPropertyChanged("EnvioVenta");
+                }
+            }
+        }
+
         private TrackableCollection<FacturaLinea> _lineas;
         [DataMember]
         public TrackableCollection<FacturaLinea> Lineas
@@ -751,6 +819,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<FacturaTerminoPago> _terminosPago;
+        [DataMember]
+        public TrackableCollection<FacturaTerminoPago> TerminosPago
+        {
+            get
+            {
+                if (_terminosPago == null)
+                {
+                    _terminosPago = new TrackableCollection<FacturaTerminoPago>();
+                    _terminosPago.CollectionChanged += FixupTerminosPago;
+                }
+                return _terminosPago;
+            }
+            set
+            {
+                if (!ReferenceEquals(_terminosPago, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_terminosPago != null) _terminosPago.CollectionChanged -= FixupTerminosPago;
+                    _terminosPago = value;
+                    if (_terminosPago != null) _terminosPago.CollectionChanged += FixupTerminosPago;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("TerminosPago");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -764,9 +859,12 @@ namespace MileLio.Entities
             Cajero = null;
             ArqueoApertura = null;
             FidelizacionCliente = null;
+            ListaPrecio = null;
+            EnvioVenta = null;
             Lineas.Clear();
             PromocionesAplicadas.Clear();
             MediosPago.Clear();
+            TerminosPago.Clear();
         }
 
         #endregion
@@ -923,6 +1021,48 @@ namespace MileLio.Entities
             }
         }
 
+        private void FixupListaPrecio(ListaPrecio previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ListaPrecio != null)
+            {
+                IDListaPrecio = ListaPrecio.IDListaPrecio;
+            }
+            else
+            {
+                IDListaPrecio = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ListaPrecio") && ChangeTracker.OriginalValues["ListaPrecio"] == ListaPrecio)
+                    ChangeTracker.OriginalValues.Remove("ListaPrecio");
+                else
+                    ChangeTracker.RecordOriginalValue("ListaPrecio", previousValue);
+                if (ListaPrecio != null && !ListaPrecio.ChangeTracker.ChangeTrackingEnabled) ListaPrecio.StartTracking();
+            }
+        }
+
+        private void FixupEnvioVenta(EnvioVenta previousValue)
+        {
+            if (IsDeserializing) return;
+            if (EnvioVenta != null)
+            {
+                IDEnvioVenta = EnvioVenta.IDEnvio;
+            }
+            else
+            {
+                IDEnvioVenta = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("EnvioVenta") && ChangeTracker.OriginalValues["EnvioVenta"] == EnvioVenta)
+                    ChangeTracker.OriginalValues.Remove("EnvioVenta");
+                else
+                    ChangeTracker.RecordOriginalValue("EnvioVenta", previousValue);
+                if (EnvioVenta != null && !EnvioVenta.ChangeTracker.ChangeTrackingEnabled) EnvioVenta.StartTracking();
+            }
+        }
+
         private void FixupLineas(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (IsDeserializing) return;
@@ -983,6 +1123,27 @@ namespace MileLio.Entities
                 {
                     if (ReferenceEquals(item.Factura, this)) item.Factura = null;
                     if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("MediosPago", item);
+                }
+        }
+
+        private void FixupTerminosPago(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (FacturaTerminoPago item in e.NewItems)
+                {
+                    item.Factura = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("TerminosPago", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (FacturaTerminoPago item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Factura, this)) item.Factura = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("TerminosPago", item);
                 }
         }
 

@@ -429,6 +429,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<PromocionAplicada> _promocionesAplicadas;
+        [DataMember]
+        public TrackableCollection<PromocionAplicada> PromocionesAplicadas
+        {
+            get
+            {
+                if (_promocionesAplicadas == null)
+                {
+                    _promocionesAplicadas = new TrackableCollection<PromocionAplicada>();
+                    _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                }
+                return _promocionesAplicadas;
+            }
+            set
+            {
+                if (!ReferenceEquals(_promocionesAplicadas, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_promocionesAplicadas != null) _promocionesAplicadas.CollectionChanged -= FixupPromocionesAplicadas;
+                    _promocionesAplicadas = value;
+                    if (_promocionesAplicadas != null) _promocionesAplicadas.CollectionChanged += FixupPromocionesAplicadas;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("PromocionesAplicadas");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -493,6 +520,7 @@ namespace MileLio.Entities
             UnidadVenta = null;
             Factura = null;
             SKUEmpresa = null;
+            PromocionesAplicadas.Clear();
         }
 
         #endregion
@@ -555,6 +583,27 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("SKUEmpresa", previousValue);
                 if (SKUEmpresa != null && !SKUEmpresa.ChangeTracker.ChangeTrackingEnabled) SKUEmpresa.StartTracking();
             }
+        }
+
+        private void FixupPromocionesAplicadas(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (PromocionAplicada item in e.NewItems)
+                {
+                    item.FacturaLinea = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("PromocionesAplicadas", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (PromocionAplicada item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.FacturaLinea, this)) item.FacturaLinea = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("PromocionesAplicadas", item);
+                }
         }
 
         #endregion

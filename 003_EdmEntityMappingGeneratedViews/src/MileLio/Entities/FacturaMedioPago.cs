@@ -507,6 +507,57 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDCotizacion;
+        [DataMember]
+        public long? IDCotizacion
+        {
+            get { return _iDCotizacion; }
+            set
+            {
+                if (_iDCotizacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDCotizacion", _iDCotizacion);
+                    if (!IsDeserializing && Cotizacion != null && Cotizacion.IDMonedaCotizacion != value) Cotizacion = null;
+                    _iDCotizacion = value;
+                    OnPropertyChanged("IDCotizacion");
+                }
+            }
+        }
+
+        private long? _chequeIDBanco;
+        [DataMember]
+        public long? ChequeIDBanco
+        {
+            get { return _chequeIDBanco; }
+            set
+            {
+                if (_chequeIDBanco != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ChequeIDBanco", _chequeIDBanco);
+                    if (!IsDeserializing && ChequeBanco != null && ChequeBanco.IDBanco != value) ChequeBanco = null;
+                    _chequeIDBanco = value;
+                    OnPropertyChanged("ChequeIDBanco");
+                }
+            }
+        }
+
+        private long? _tarjetaFidIDFidelizacionCliente;
+        [DataMember]
+        public long? TarjetaFidIDFidelizacionCliente
+        {
+            get { return _tarjetaFidIDFidelizacionCliente; }
+            set
+            {
+                if (_tarjetaFidIDFidelizacionCliente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("TarjetaFidIDFidelizacionCliente", _tarjetaFidIDFidelizacionCliente);
+                    if (!IsDeserializing && TarjetaFidFidelizacionCliente != null && TarjetaFidFidelizacionCliente.IDFidelizacionCliente != value) TarjetaFidFidelizacionCliente = null;
+                    _tarjetaFidIDFidelizacionCliente = value;
+                    OnPropertyChanged("TarjetaFidIDFidelizacionCliente");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -629,6 +680,57 @@ namespace MileLio.Entities
             }
         }
 
+        private MonedaCotizacion _cotizacion;
+        [DataMember]
+        public MonedaCotizacion Cotizacion
+        {
+            get { return _cotizacion; }
+            set
+            {
+                if (!ReferenceEquals(_cotizacion, value))
+                {
+                    var previousValue = _cotizacion;
+                    _cotizacion = value;
+                    FixupCotizacion(previousValue);
+                    OnNavigationPropertyChanged("Cotizacion");
+                }
+            }
+        }
+
+        private Banco _chequeBanco;
+        [DataMember]
+        public Banco ChequeBanco
+        {
+            get { return _chequeBanco; }
+            set
+            {
+                if (!ReferenceEquals(_chequeBanco, value))
+                {
+                    var previousValue = _chequeBanco;
+                    _chequeBanco = value;
+                    FixupChequeBanco(previousValue);
+                    OnNavigationPropertyChanged("ChequeBanco");
+                }
+            }
+        }
+
+        private FidelizacionCliente _tarjetaFidFidelizacionCliente;
+        [DataMember]
+        public FidelizacionCliente TarjetaFidFidelizacionCliente
+        {
+            get { return _tarjetaFidFidelizacionCliente; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaFidFidelizacionCliente, value))
+                {
+                    var previousValue = _tarjetaFidFidelizacionCliente;
+                    _tarjetaFidFidelizacionCliente = value;
+                    FixupTarjetaFidFidelizacionCliente(previousValue);
+                    OnNavigationPropertyChanged("TarjetaFidFidelizacionCliente");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -697,6 +799,9 @@ namespace MileLio.Entities
             TarjetaCreditoPlanPagos = null;
             TarjetaCredtioPromocionFinanciera = null;
             TarjetaCreditoBanco = null;
+            Cotizacion = null;
+            ChequeBanco = null;
+            TarjetaFidFidelizacionCliente = null;
         }
 
         #endregion
@@ -844,6 +949,69 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("TarjetaCreditoBanco", previousValue);
                 if (TarjetaCreditoBanco != null && !TarjetaCreditoBanco.ChangeTracker.ChangeTrackingEnabled) TarjetaCreditoBanco.StartTracking();
+            }
+        }
+
+        private void FixupCotizacion(MonedaCotizacion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Cotizacion != null)
+            {
+                IDCotizacion = Cotizacion.IDMonedaCotizacion;
+            }
+            else
+            {
+                IDCotizacion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Cotizacion") && ChangeTracker.OriginalValues["Cotizacion"] == Cotizacion)
+                    ChangeTracker.OriginalValues.Remove("Cotizacion");
+                else
+                    ChangeTracker.RecordOriginalValue("Cotizacion", previousValue);
+                if (Cotizacion != null && !Cotizacion.ChangeTracker.ChangeTrackingEnabled) Cotizacion.StartTracking();
+            }
+        }
+
+        private void FixupChequeBanco(Banco previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ChequeBanco != null)
+            {
+                ChequeIDBanco = ChequeBanco.IDBanco;
+            }
+            else
+            {
+                ChequeIDBanco = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ChequeBanco") && ChangeTracker.OriginalValues["ChequeBanco"] == ChequeBanco)
+                    ChangeTracker.OriginalValues.Remove("ChequeBanco");
+                else
+                    ChangeTracker.RecordOriginalValue("ChequeBanco", previousValue);
+                if (ChequeBanco != null && !ChequeBanco.ChangeTracker.ChangeTrackingEnabled) ChequeBanco.StartTracking();
+            }
+        }
+
+        private void FixupTarjetaFidFidelizacionCliente(FidelizacionCliente previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TarjetaFidFidelizacionCliente != null)
+            {
+                TarjetaFidIDFidelizacionCliente = TarjetaFidFidelizacionCliente.IDFidelizacionCliente;
+            }
+            else
+            {
+                TarjetaFidIDFidelizacionCliente = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaFidFidelizacionCliente") && ChangeTracker.OriginalValues["TarjetaFidFidelizacionCliente"] == TarjetaFidFidelizacionCliente)
+                    ChangeTracker.OriginalValues.Remove("TarjetaFidFidelizacionCliente");
+                else
+                    ChangeTracker.RecordOriginalValue("TarjetaFidFidelizacionCliente", previousValue);
+                if (TarjetaFidFidelizacionCliente != null && !TarjetaFidFidelizacionCliente.ChangeTracker.ChangeTrackingEnabled) TarjetaFidFidelizacionCliente.StartTracking();
             }
         }
 

@@ -126,6 +126,7 @@ namespace MileLio.Entities
                 if (_iDFactura != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDFactura", _iDFactura);
+                    if (!IsDeserializing && Factura != null && Factura.IDDocumento != value) Factura = null;
                     _iDFactura = value;
                     OnPropertyChanged("IDFactura");
                 }
@@ -235,6 +236,23 @@ namespace MileLio.Entities
             }
         }
 
+        private Factura _factura;
+        [DataMember]
+        public Factura Factura
+        {
+            get { return _factura; }
+            set
+            {
+                if (!ReferenceEquals(_factura, value))
+                {
+                    var previousValue = _factura;
+                    _factura = value;
+                    FixupFactura(previousValue);
+                    OnNavigationPropertyChanged("Factura");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -298,6 +316,7 @@ namespace MileLio.Entities
         {
             TerminoPago = null;
             Moneda = null;
+            Factura = null;
         }
 
         #endregion
@@ -334,6 +353,25 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Moneda", previousValue);
                 if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
+
+        private void FixupFactura(Factura previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.TerminosPago.Contains(this)) previousValue.TerminosPago.Remove(this);
+            if (Factura != null)
+            {
+                if (!Factura.TerminosPago.Contains(this)) Factura.TerminosPago.Add(this);
+                IDFactura = Factura.IDDocumento;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Factura") && ChangeTracker.OriginalValues["Factura"] == Factura)
+                    ChangeTracker.OriginalValues.Remove("Factura");
+                else
+                    ChangeTracker.RecordOriginalValue("Factura", previousValue);
+                if (Factura != null && !Factura.ChangeTracker.ChangeTrackingEnabled) Factura.StartTracking();
             }
         }
 

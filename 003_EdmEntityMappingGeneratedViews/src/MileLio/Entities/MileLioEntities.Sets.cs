@@ -3407,5 +3407,39 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
+        private ObjectQuery<Impuesto> _empty_impuestoSet;
+
+        #region EmptyImpuestoSet
+        public ObjectQuery<Impuesto> EmptyImpuestoSet
+        {
+            get
+            {
+                if ((_empty_impuestoSet == null))
+                {
+                    _empty_impuestoSet = base.CreateObjectSet<Impuesto>("ImpuestoSet");
+                        _empty_impuestoSet = _empty_impuestoSet.Where("it.Borrado = false");
+                }
+                return _empty_impuestoSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<Impuesto> _impuestoSet;
+
+        #region ImpuestoSet
+        public ObjectQuery<Impuesto> ImpuestoSet
+        {
+            get
+            {
+                if ((_impuestoSet == null))
+                {
+                    _impuestoSet = base.CreateObjectSet<Impuesto>("ImpuestoSet");
+                        _impuestoSet = _impuestoSet.Where("it.Borrado = false");
+                }
+                return _impuestoSet;
+            }
+        }
+        #endregion
+
     }
 }

@@ -126,6 +126,7 @@ namespace MileLio.Entities
                 if (_iDPromocion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDPromocion", _iDPromocion);
+                    if (!IsDeserializing && Promocion != null && Promocion.IDPromocion != value) Promocion = null;
                     _iDPromocion = value;
                     OnPropertyChanged("IDPromocion");
                 }
@@ -197,6 +198,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDFacturaLinea;
+        [DataMember]
+        public long? IDFacturaLinea
+        {
+            get { return _iDFacturaLinea; }
+            set
+            {
+                if (_iDFacturaLinea != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacturaLinea", _iDFacturaLinea);
+                    if (!IsDeserializing && FacturaLinea != null && FacturaLinea.IDFacturaLinea != value) FacturaLinea = null;
+                    _iDFacturaLinea = value;
+                    OnPropertyChanged("IDFacturaLinea");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -213,6 +231,40 @@ namespace MileLio.Entities
                     _factura = value;
                     FixupFactura(previousValue);
                     OnNavigationPropertyChanged("Factura");
+                }
+            }
+        }
+
+        private Promocion _promocion;
+        [DataMember]
+        public Promocion Promocion
+        {
+            get { return _promocion; }
+            set
+            {
+                if (!ReferenceEquals(_promocion, value))
+                {
+                    var previousValue = _promocion;
+                    _promocion = value;
+                    FixupPromocion(previousValue);
+                    OnNavigationPropertyChanged("Promocion");
+                }
+            }
+        }
+
+        private FacturaLinea _facturaLinea;
+        [DataMember]
+        public FacturaLinea FacturaLinea
+        {
+            get { return _facturaLinea; }
+            set
+            {
+                if (!ReferenceEquals(_facturaLinea, value))
+                {
+                    var previousValue = _facturaLinea;
+                    _facturaLinea = value;
+                    FixupFacturaLinea(previousValue);
+                    OnNavigationPropertyChanged("FacturaLinea");
                 }
             }
         }
@@ -279,6 +331,8 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Factura = null;
+            Promocion = null;
+            FacturaLinea = null;
         }
 
         #endregion
@@ -304,6 +358,46 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Factura", previousValue);
                 if (Factura != null && !Factura.ChangeTracker.ChangeTrackingEnabled) Factura.StartTracking();
+            }
+        }
+
+        private void FixupPromocion(Promocion previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Promocion != null)
+            {
+                IDPromocion = Promocion.IDPromocion;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Promocion") && ChangeTracker.OriginalValues["Promocion"] == Promocion)
+                    ChangeTracker.OriginalValues.Remove("Promocion");
+                else
+                    ChangeTracker.RecordOriginalValue("Promocion", previousValue);
+                if (Promocion != null && !Promocion.ChangeTracker.ChangeTrackingEnabled) Promocion.StartTracking();
+            }
+        }
+
+        private void FixupFacturaLinea(FacturaLinea previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && previousValue.PromocionesAplicadas.Contains(this)) previousValue.PromocionesAplicadas.Remove(this);
+            if (FacturaLinea != null)
+            {
+                if (!FacturaLinea.PromocionesAplicadas.Contains(this)) FacturaLinea.PromocionesAplicadas.Add(this);
+                IDFacturaLinea = FacturaLinea.IDFacturaLinea;
+            }
+            else
+            {
+                IDFacturaLinea = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("FacturaLinea") && ChangeTracker.OriginalValues["FacturaLinea"] == FacturaLinea)
+                    ChangeTracker.OriginalValues.Remove("FacturaLinea");
+                else
+                    ChangeTracker.RecordOriginalValue("FacturaLinea", previousValue);
+                if (FacturaLinea != null && !FacturaLinea.ChangeTracker.ChangeTrackingEnabled) FacturaLinea.StartTracking();
             }
         }
 
