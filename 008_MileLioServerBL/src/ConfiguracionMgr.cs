@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Commons = MileLio.Commons.BL;
 
 using Entities = MileLio.Entities;
 using MileLio.Entities;
@@ -13,14 +12,8 @@ using MileLio.Common.BL;
 using System.Data;
 using System.Xml.Serialization;
 using MileLio.Commons.Exceptions;
-using MileLio.Commons.Services.PrinterService;
 using MileLio.Commons.Interfaces;
-using MileLio.Commons.DTO;
-using MileLio.Commons.Services;
-using MileLio.Commons.Exceptions.TransactionEx;
-using MileLio.Commons.Utils.VisitorPattern;
 using MileLio.Commons.Properties;
-using MileLio.Commons.Templates;
 using System.Data.Entity.Core.Objects;
 #endregion
 

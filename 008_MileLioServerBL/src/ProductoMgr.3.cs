@@ -3,12 +3,8 @@ using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Collections.Generic;
 using MileLio.Entities;
-using MileLio.Commons.Entity;
 using MileLio.Commons.Exceptions;
-using MileLio.Commons.Extensions;
 using MileLio.Commons.Utils;
-using MileLio.Dto;
-using MileLio.Commons.Model;
 using MileLio.Commons;
 
 namespace MileLio.Server.BL

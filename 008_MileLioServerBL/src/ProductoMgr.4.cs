@@ -5,7 +5,6 @@ using System.Linq;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Interfaces;
 using MileLio.Commons.Utils;
-using MileLio.Common.DAL;
 using MileLio.Entities;
 using MileLio.Server.BL.ParamObjects;
 using MileLio.Common.BL.ParamObjects;

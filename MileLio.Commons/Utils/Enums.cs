@@ -219,4 +219,22 @@ namespace MileLio.Commons.Utils
     public enum CondicionIVA
     {
     }
+
+    /// <summary>Qué da cada tramo del código de barras interno que se genera (ConfiguracionCodBarrasItem).</summary>
+    public enum TipoItemCodigo
+    {
+        CodigoProducto,
+        CodigoTalle,
+        CodigoCalidad,
+        CodigoCategoria,
+        CodigoTemporada
+    }
+
+    /// <summary>Dónde se completa con el carácter de relleno un tramo más corto que sus dígitos.</summary>
+    public enum ConfigCodBarraTipoRelleno
+    {
+        Izquierda,
+        Derecha,
+        DerechaDelCodigo
+    }
 }

@@ -91,6 +91,19 @@ namespace MileLio.Commons.Utils
         }
 
         /// <summary>
+        /// El ID de la entidad referida (cargada o por su clave foránea); 0 si no hay.
+        /// </summary>
+        public static long ReferenceID<T, TRef>(T entity, Expression<Func<T, TRef>> reference) where TRef : class, MileLio.Commons.Interfaces.ISTEntity
+        {
+            return ReferenceNulleableID(entity, reference) ?? 0;
+        }
+
+        public static long? IdOrNull(MileLio.Commons.Interfaces.ISTEntity entity)
+        {
+            return entity == null ? (long?)null : entity.ID;
+        }
+
+        /// <summary>
         /// El ID de la entidad referida: el de la referencia cargada o, si no está cargada, el de su clave
         /// foránea ("ID" + nombre de la referencia); null si no hay.
         /// </summary>
