@@ -405,7 +405,8 @@ def alldesc(e):
 if __name__ == '__main__':
     for e in spec.values():
         if e.name in SKIP_CS: continue
-        open(os.path.join(OUT, e.name + '.cs'), 'w').write(gen_cs(e))
+        # Lote.cs of the first commit holds SKUEmpresaSelectionData: the entity goes beside it.
+        open(os.path.join(OUT, e.name + ('.Entity' if e.name in ('Lote',) else '') + '.cs'), 'w').write(gen_cs(e))
     if '--model' in sys.argv:
         c, s, m = gen_model()
         open(os.path.join(OUT, 'MileLioModel.csdl'), 'w').write(c)

@@ -133,6 +133,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDEmpresa;
+        [DataMember]
+        public long? IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -100,6 +100,54 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDTarjetaCredito;
+        [DataMember]
+        public long IDTarjetaCredito
+        {
+            get { return _iDTarjetaCredito; }
+            set
+            {
+                if (_iDTarjetaCredito != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTarjetaCredito", _iDTarjetaCredito);
+                    _iDTarjetaCredito = value;
+                    OnPropertyChanged("IDTarjetaCredito");
+                }
+            }
+        }
+
+        private long? _iDMoneda;
+        [DataMember]
+        public long? IDMoneda
+        {
+            get { return _iDMoneda; }
+            set
+            {
+                if (_iDMoneda != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    _iDMoneda = value;
+                    OnPropertyChanged("IDMoneda");
+                }
+            }
+        }
+
+        private string _archivoImportacion;
+        [DataMember]
+        public string ArchivoImportacion
+        {
+            get { return _archivoImportacion; }
+            set
+            {
+                if (_archivoImportacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ArchivoImportacion", _archivoImportacion);
+                    _archivoImportacion = value;
+                    OnPropertyChanged("ArchivoImportacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -198,6 +198,22 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _implGadgetCotizaciones;
+        [DataMember]
+        public long? ImplGadgetCotizaciones
+        {
+            get { return _implGadgetCotizaciones; }
+            set
+            {
+                if (_implGadgetCotizaciones != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ImplGadgetCotizaciones", _implGadgetCotizaciones);
+                    _implGadgetCotizaciones = value;
+                    OnPropertyChanged("ImplGadgetCotizaciones");
+                }
+            }
+        }
+
         private long? _iDImpuestoIVA;
         [DataMember]
         public long? IDImpuestoIVA

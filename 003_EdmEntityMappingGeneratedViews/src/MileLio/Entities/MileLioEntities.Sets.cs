@@ -3441,5 +3441,135 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
+        private ObjectQuery<ConfiguracionCodBarras> _empty_configuracionCodBarrasSet;
+
+        #region EmptyConfiguracionCodBarrasSet
+        public ObjectQuery<ConfiguracionCodBarras> EmptyConfiguracionCodBarrasSet
+        {
+            get
+            {
+                if ((_empty_configuracionCodBarrasSet == null))
+                {
+                    _empty_configuracionCodBarrasSet = base.CreateObjectSet<ConfiguracionCodBarras>("ConfiguracionCodBarrasSet");
+                }
+                return _empty_configuracionCodBarrasSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<ConfiguracionCodBarras> _configuracionCodBarrasSet;
+
+        #region ConfiguracionCodBarrasSet
+        public ObjectQuery<ConfiguracionCodBarras> ConfiguracionCodBarrasSet
+        {
+            get
+            {
+                if ((_configuracionCodBarrasSet == null))
+                {
+                    _configuracionCodBarrasSet = base.CreateObjectSet<ConfiguracionCodBarras>("ConfiguracionCodBarrasSet");
+                }
+                return _configuracionCodBarrasSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<Lote> _empty_loteSet;
+
+        #region EmptyLoteSet
+        public ObjectQuery<Lote> EmptyLoteSet
+        {
+            get
+            {
+                if ((_empty_loteSet == null))
+                {
+                    _empty_loteSet = base.CreateObjectSet<Lote>("LoteSet");
+                }
+                return _empty_loteSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<Lote> _loteSet;
+
+        #region LoteSet
+        public ObjectQuery<Lote> LoteSet
+        {
+            get
+            {
+                if ((_loteSet == null))
+                {
+                    _loteSet = base.CreateObjectSet<Lote>("LoteSet");
+                }
+                return _loteSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<PlanPagos> _empty_planPagosSet;
+
+        #region EmptyPlanPagosSet
+        public ObjectQuery<PlanPagos> EmptyPlanPagosSet
+        {
+            get
+            {
+                if ((_empty_planPagosSet == null))
+                {
+                    _empty_planPagosSet = base.CreateObjectSet<PlanPagos>("PlanPagosSet");
+                        _empty_planPagosSet = _empty_planPagosSet.Where("it.Borrado = false");
+                }
+                return _empty_planPagosSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<PlanPagos> _planPagosSet;
+
+        #region PlanPagosSet
+        public ObjectQuery<PlanPagos> PlanPagosSet
+        {
+            get
+            {
+                if ((_planPagosSet == null))
+                {
+                    _planPagosSet = base.CreateObjectSet<PlanPagos>("PlanPagosSet");
+                        _planPagosSet = _planPagosSet.Where("it.Borrado = false");
+                }
+                return _planPagosSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<ConversionUnidad> _empty_conversionUnidadSet;
+
+        #region EmptyConversionUnidadSet
+        public ObjectQuery<ConversionUnidad> EmptyConversionUnidadSet
+        {
+            get
+            {
+                if ((_empty_conversionUnidadSet == null))
+                {
+                    _empty_conversionUnidadSet = base.CreateObjectSet<ConversionUnidad>("ConversionUnidadSet");
+                }
+                return _empty_conversionUnidadSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<ConversionUnidad> _conversionUnidadSet;
+
+        #region ConversionUnidadSet
+        public ObjectQuery<ConversionUnidad> ConversionUnidadSet
+        {
+            get
+            {
+                if ((_conversionUnidadSet == null))
+                {
+                    _conversionUnidadSet = base.CreateObjectSet<ConversionUnidad>("ConversionUnidadSet");
+                }
+                return _conversionUnidadSet;
+            }
+        }
+        #endregion
+
     }
 }

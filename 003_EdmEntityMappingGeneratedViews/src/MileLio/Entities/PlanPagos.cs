@@ -235,6 +235,33 @@ namespace MileLio.Entities
             }
         }
 
+        private TrackableCollection<FacturaMedioPago> _facturasMediosPago;
+        [DataMember]
+        public TrackableCollection<FacturaMedioPago> FacturasMediosPago
+        {
+            get
+            {
+                if (_facturasMediosPago == null)
+                {
+                    _facturasMediosPago = new TrackableCollection<FacturaMedioPago>();
+                    _facturasMediosPago.CollectionChanged += FixupFacturasMediosPago;
+                }
+                return _facturasMediosPago;
+            }
+            set
+            {
+                if (!ReferenceEquals(_facturasMediosPago, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_facturasMediosPago != null) _facturasMediosPago.CollectionChanged -= FixupFacturasMediosPago;
+                    _facturasMediosPago = value;
+                    if (_facturasMediosPago != null) _facturasMediosPago.CollectionChanged += FixupFacturasMediosPago;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("FacturasMediosPago");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -298,6 +325,7 @@ namespace MileLio.Entities
         {
             TarjetaCredito = null;
             ImpuestoIvaInteres = null;
+            FacturasMediosPago.Clear();
         }
 
         #endregion
@@ -343,6 +371,27 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("ImpuestoIvaInteres", previousValue);
                 if (ImpuestoIvaInteres != null && !ImpuestoIvaInteres.ChangeTracker.ChangeTrackingEnabled) ImpuestoIvaInteres.StartTracking();
             }
+        }
+
+        private void FixupFacturasMediosPago(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (FacturaMedioPago item in e.NewItems)
+                {
+                    item.TarjetaCreditoPlanPagos = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("FacturasMediosPago", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (FacturaMedioPago item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.TarjetaCreditoPlanPagos, this)) item.TarjetaCreditoPlanPagos = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("FacturasMediosPago", item);
+                }
         }
 
         #endregion

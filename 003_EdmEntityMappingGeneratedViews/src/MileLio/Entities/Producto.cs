@@ -347,6 +347,54 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _requiereTalle;
+        [DataMember]
+        public bool RequiereTalle
+        {
+            get { return _requiereTalle; }
+            set
+            {
+                if (_requiereTalle != value)
+                {
+                    ChangeTracker.RecordOriginalValue("RequiereTalle", _requiereTalle);
+                    _requiereTalle = value;
+                    OnPropertyChanged("RequiereTalle");
+                }
+            }
+        }
+
+        private bool _usaLote;
+        [DataMember]
+        public bool UsaLote
+        {
+            get { return _usaLote; }
+            set
+            {
+                if (_usaLote != value)
+                {
+                    ChangeTracker.RecordOriginalValue("UsaLote", _usaLote);
+                    _usaLote = value;
+                    OnPropertyChanged("UsaLote");
+                }
+            }
+        }
+
+        private bool _contabilizaStockDefecto;
+        [DataMember]
+        public bool ContabilizaStockDefecto
+        {
+            get { return _contabilizaStockDefecto; }
+            set
+            {
+                if (_contabilizaStockDefecto != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ContabilizaStockDefecto", _contabilizaStockDefecto);
+                    _contabilizaStockDefecto = value;
+                    OnPropertyChanged("ContabilizaStockDefecto");
+                }
+            }
+        }
+
         private long? _iDImagenPrincipal;
         [DataMember]
         public long? IDImagenPrincipal

@@ -212,8 +212,259 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDPlanPagos;
+        [DataMember]
+        public long IDPlanPagos
+        {
+            get { return _iDPlanPagos; }
+            set
+            {
+                if (_iDPlanPagos != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPlanPagos", _iDPlanPagos);
+                    _iDPlanPagos = value;
+                    OnPropertyChanged("IDPlanPagos");
+                }
+            }
+        }
+
+        private long? _iDBanco;
+        [DataMember]
+        public long? IDBanco
+        {
+            get { return _iDBanco; }
+            set
+            {
+                if (_iDBanco != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDBanco", _iDBanco);
+                    _iDBanco = value;
+                    OnPropertyChanged("IDBanco");
+                }
+            }
+        }
+
+        private int? _diasParaCobro;
+        [DataMember]
+        public int? DiasParaCobro
+        {
+            get { return _diasParaCobro; }
+            set
+            {
+                if (_diasParaCobro != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DiasParaCobro", _diasParaCobro);
+                    _diasParaCobro = value;
+                    OnPropertyChanged("DiasParaCobro");
+                }
+            }
+        }
+
+        private bool _disponibleDomingo;
+        [DataMember]
+        public bool DisponibleDomingo
+        {
+            get { return _disponibleDomingo; }
+            set
+            {
+                if (_disponibleDomingo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DisponibleDomingo", _disponibleDomingo);
+                    _disponibleDomingo = value;
+                    OnPropertyChanged("DisponibleDomingo");
+                }
+            }
+        }
+
+        private bool _disponibleLunes;
+        [DataMember]
+        public bool DisponibleLunes
+        {
+            get { return _disponibleLunes; }
+            set
+            {
+                if (_disponibleLunes != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DisponibleLunes", _disponibleLunes);
+                    _disponibleLunes = value;
+                    OnPropertyChanged("DisponibleLunes");
+                }
+            }
+        }
+
+        private bool _disponibleMartes;
+        [DataMember]
+        public bool DisponibleMartes
+        {
+            get { return _disponibleMartes; }
+            set
+            {
+                if (_disponibleMartes != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DisponibleMartes", _disponibleMartes);
+                    _disponibleMartes = value;
+                    OnPropertyChanged("DisponibleMartes");
+                }
+            }
+        }
+
+        private bool _disponibleMiercoles;
+        [DataMember]
+        public bool DisponibleMiercoles
+        {
+            get { return _disponibleMiercoles; }
+            set
+            {
+                if (_disponibleMiercoles != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DisponibleMiercoles", _disponibleMiercoles);
+                    _disponibleMiercoles = value;
+                    OnPropertyChanged("DisponibleMiercoles");
+                }
+            }
+        }
+
+        private bool _disponibleJueves;
+        [DataMember]
+        public bool DisponibleJueves
+        {
+            get { return _disponibleJueves; }
+            set
+            {
+                if (_disponibleJueves != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DisponibleJueves", _disponibleJueves);
+                    _disponibleJueves = value;
+                    OnPropertyChanged("DisponibleJueves");
+                }
+            }
+        }
+
+        private bool _disponibleViernes;
+        [DataMember]
+        public bool DisponibleViernes
+        {
+            get { return _disponibleViernes; }
+            set
+            {
+                if (_disponibleViernes != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DisponibleViernes", _disponibleViernes);
+                    _disponibleViernes = value;
+                    OnPropertyChanged("DisponibleViernes");
+                }
+            }
+        }
+
+        private bool _disponibleSabado;
+        [DataMember]
+        public bool DisponibleSabado
+        {
+            get { return _disponibleSabado; }
+            set
+            {
+                if (_disponibleSabado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("DisponibleSabado", _disponibleSabado);
+                    _disponibleSabado = value;
+                    OnPropertyChanged("DisponibleSabado");
+                }
+            }
+        }
+
+        private DateTime _vigenciaDesde;
+        [DataMember]
+        public DateTime VigenciaDesde
+        {
+            get { return _vigenciaDesde; }
+            set
+            {
+                if (_vigenciaDesde != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaDesde", _vigenciaDesde);
+                    _vigenciaDesde = value;
+                    OnPropertyChanged("VigenciaDesde");
+                }
+            }
+        }
+
+        private DateTime? _vigenciaHasta;
+        [DataMember]
+        public DateTime? VigenciaHasta
+        {
+            get { return _vigenciaHasta; }
+            set
+            {
+                if (_vigenciaHasta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("VigenciaHasta", _vigenciaHasta);
+                    _vigenciaHasta = value;
+                    OnPropertyChanged("VigenciaHasta");
+                }
+            }
+        }
+
+        private decimal? _importeDesde;
+        [DataMember]
+        public decimal? ImporteDesde
+        {
+            get { return _importeDesde; }
+            set
+            {
+                if (_importeDesde != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ImporteDesde", _importeDesde);
+                    _importeDesde = value;
+                    OnPropertyChanged("ImporteDesde");
+                }
+            }
+        }
+
+        private decimal? _importeHasta;
+        [DataMember]
+        public decimal? ImporteHasta
+        {
+            get { return _importeHasta; }
+            set
+            {
+                if (_importeHasta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ImporteHasta", _importeHasta);
+                    _importeHasta = value;
+                    OnPropertyChanged("ImporteHasta");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TrackableCollection<FacturaMedioPago> _facturasMedioPago;
+        [DataMember]
+        public TrackableCollection<FacturaMedioPago> FacturasMedioPago
+        {
+            get
+            {
+                if (_facturasMedioPago == null)
+                {
+                    _facturasMedioPago = new TrackableCollection<FacturaMedioPago>();
+                    _facturasMedioPago.CollectionChanged += FixupFacturasMedioPago;
+                }
+                return _facturasMedioPago;
+            }
+            set
+            {
+                if (!ReferenceEquals(_facturasMedioPago, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && !ChangeTracker.ManualPropertySet)
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    if (_facturasMedioPago != null) _facturasMedioPago.CollectionChanged -= FixupFacturasMedioPago;
+                    _facturasMedioPago = value;
+                    if (_facturasMedioPago != null) _facturasMedioPago.CollectionChanged += FixupFacturasMedioPago;
+                    if (!ChangeTracker.ManualPropertySet) OnNavigationPropertyChanged("FacturasMedioPago");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -276,10 +527,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            FacturasMedioPago.Clear();
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupFacturasMedioPago(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing) return;
+            if (e.NewItems != null)
+                foreach (FacturaMedioPago item in e.NewItems)
+                {
+                    item.TarjetaCredtioPromocionFinanciera = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled) item.StartTracking();
+                        ChangeTracker.RecordAdditionToCollectionProperties("FacturasMedioPago", item);
+                    }
+                }
+            if (e.OldItems != null)
+                foreach (FacturaMedioPago item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.TarjetaCredtioPromocionFinanciera, this)) item.TarjetaCredtioPromocionFinanciera = null;
+                    if (ChangeTracker.ChangeTrackingEnabled) ChangeTracker.RecordRemovalFromCollectionProperties("FacturasMedioPago", item);
+                }
+        }
 
         #endregion
 

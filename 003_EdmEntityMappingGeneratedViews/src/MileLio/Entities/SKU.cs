@@ -150,6 +150,39 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _contabilizaStock;
+        [DataMember]
+        public bool ContabilizaStock
+        {
+            get { return _contabilizaStock; }
+            set
+            {
+                if (_contabilizaStock != value)
+                {
+                    ChangeTracker.RecordOriginalValue("ContabilizaStock", _contabilizaStock);
+                    _contabilizaStock = value;
+                    OnPropertyChanged("ContabilizaStock");
+                }
+            }
+        }
+
+        private long? _iDTemporada;
+        [DataMember]
+        public long? IDTemporada
+        {
+            get { return _iDTemporada; }
+            set
+            {
+                if (_iDTemporada != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTemporada", _iDTemporada);
+                    if (!IsDeserializing && Temporada != null && Temporada.IDTemporada != value) Temporada = null;
+                    _iDTemporada = value;
+                    OnPropertyChanged("IDTemporada");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -183,6 +216,23 @@ namespace MileLio.Entities
                     _talle = value;
                     FixupTalle(previousValue);
                     OnNavigationPropertyChanged("Talle");
+                }
+            }
+        }
+
+        private Temporada _temporada;
+        [DataMember]
+        public Temporada Temporada
+        {
+            get { return _temporada; }
+            set
+            {
+                if (!ReferenceEquals(_temporada, value))
+                {
+                    var previousValue = _temporada;
+                    _temporada = value;
+                    FixupTemporada(previousValue);
+                    OnNavigationPropertyChanged("Temporada");
                 }
             }
         }
@@ -304,6 +354,7 @@ namespace MileLio.Entities
         {
             Producto = null;
             Talle = null;
+            Temporada = null;
             Valores.Clear();
             SKUsEmpresa.Clear();
         }
@@ -346,6 +397,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Talle", previousValue);
                 if (Talle != null && !Talle.ChangeTracker.ChangeTrackingEnabled) Talle.StartTracking();
+            }
+        }
+
+        private void FixupTemporada(Temporada previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Temporada != null)
+            {
+                IDTemporada = Temporada.IDTemporada;
+            }
+            else
+            {
+                IDTemporada = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Temporada") && ChangeTracker.OriginalValues["Temporada"] == Temporada)
+                    ChangeTracker.OriginalValues.Remove("Temporada");
+                else
+                    ChangeTracker.RecordOriginalValue("Temporada", previousValue);
+                if (Temporada != null && !Temporada.ChangeTracker.ChangeTrackingEnabled) Temporada.StartTracking();
             }
         }
 

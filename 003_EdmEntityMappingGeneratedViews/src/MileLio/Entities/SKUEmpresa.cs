@@ -234,6 +234,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDLote;
+        [DataMember]
+        public long? IDLote
+        {
+            get { return _iDLote; }
+            set
+            {
+                if (_iDLote != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDLote", _iDLote);
+                    if (!IsDeserializing && Lote != null && Lote.IDLote != value) Lote = null;
+                    _iDLote = value;
+                    OnPropertyChanged("IDLote");
+                }
+            }
+        }
+
         private long? _iDCosto;
         [DataMember]
         public long? IDCosto
@@ -369,6 +386,23 @@ namespace MileLio.Entities
                     _empresa = value;
                     FixupEmpresa(previousValue);
                     OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
+        private Lote _lote;
+        [DataMember]
+        public Lote Lote
+        {
+            get { return _lote; }
+            set
+            {
+                if (!ReferenceEquals(_lote, value))
+                {
+                    var previousValue = _lote;
+                    _lote = value;
+                    FixupLote(previousValue);
+                    OnNavigationPropertyChanged("Lote");
                 }
             }
         }
@@ -576,6 +610,7 @@ namespace MileLio.Entities
             Calidad = null;
             Costo = null;
             Empresa = null;
+            Lote = null;
             CodigosBarras.Clear();
             Precios.Clear();
             Propiedades.Clear();
@@ -726,6 +761,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Empresa", previousValue);
                 if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
+
+        private void FixupLote(Lote previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Lote != null)
+            {
+                IDLote = Lote.IDLote;
+            }
+            else
+            {
+                IDLote = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Lote") && ChangeTracker.OriginalValues["Lote"] == Lote)
+                    ChangeTracker.OriginalValues.Remove("Lote");
+                else
+                    ChangeTracker.RecordOriginalValue("Lote", previousValue);
+                if (Lote != null && !Lote.ChangeTracker.ChangeTrackingEnabled) Lote.StartTracking();
             }
         }
 

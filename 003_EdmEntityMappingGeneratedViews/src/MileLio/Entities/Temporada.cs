@@ -116,6 +116,38 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private bool _activo;
+        [DataMember]
+        public bool Activo
+        {
+            get { return _activo; }
+            set
+            {
+                if (_activo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Activo", _activo);
+                    _activo = value;
+                    OnPropertyChanged("Activo");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -165,6 +165,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _largoMaxCodProd;
+        [DataMember]
+        public int LargoMaxCodProd
+        {
+            get { return _largoMaxCodProd; }
+            set
+            {
+                if (_largoMaxCodProd != value)
+                {
+                    ChangeTracker.RecordOriginalValue("LargoMaxCodProd", _largoMaxCodProd);
+                    _largoMaxCodProd = value;
+                    OnPropertyChanged("LargoMaxCodProd");
+                }
+            }
+        }
+
         private long? _iDUnidadGestionPadre;
         [DataMember]
         public long? IDUnidadGestionPadre
