@@ -7,5 +7,8 @@ namespace MileLio.Entities
         {
             get { return 100 - (PorcentajeInteresAbsorcionBanco ?? 0) - (PorcentajeInteresAbsorcionEmpresa ?? 0); }
         }
+
+        /// <summary>Si ya se usó en algún cobro (lo marca ConfiguracionMgr para la pantalla); no se guarda.</summary>
+        public bool IsUsed { get; set; }
     }
 }
