@@ -2,6 +2,9 @@ using System;
 using MileLio.Commons.Properties;
 using MileLio.Entities;
 
+// The tests share one Effort store; run them one at a time so their transactions never wait on each other.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MileLio.Tests
 {
     /// <summary>
