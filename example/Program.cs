@@ -3,6 +3,7 @@ using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Commons.Properties;
 using MileLio.Entities;
+using MileLio.Server.BL;
 
 namespace MileLio.Example
 {
@@ -54,6 +55,17 @@ namespace MileLio.Example
             var facade = new CommonFacade(idUsuario, idEmpresa, idSucursal);
             Console.WriteLine("CommonFacade de {0} en {1} / {2}", facade.CallerUser, facade.Empresa, facade.Sucursal);
             Console.WriteLine("Empresas: {0}", string.Join(", ", CommonFacade.GetAllEmpresas()));
+
+            // The server's dashboard facade: a sales summary for the last month in the local currency.
+            var moneda = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
+            using (var ctx = new MileLioEntities(PropertiesManager.GetConnectionString()))
+            {
+                ctx.CallerUser = facade.CallerUser;
+                ctx.ApplyChanges(moneda);
+                ctx.SaveChanges();
+            }
+            var gadgets = new GadgetServerFacade(facade.CallerUser, facade.Empresa, facade.Sucursal);
+            Console.WriteLine("Resumen de ventas del último mes: {0} filas", gadgets.GetResumenVentas(DateTime.Today.AddMonths(-1), DateTime.Today, moneda).Count);
             return 0;
         }
     }
