@@ -32,5 +32,27 @@ namespace MileLio.Tests
                 Assert.Equal("C1-FC", mgr.GetPrefijoDocumento(facturas[0], sucursal));
             }
         }
+
+        [Fact]
+        public void MessageSentToABranchArrivesInItsInbox()
+        {
+            var origen = Store.Instalacion();
+            var destino = Store.Instalacion();
+            var titulo = Store.Unique("Aviso");
+            using (var ctx = Store.NewContext())
+            {
+                var sucursal = ctx.SucursalSet.Single(s => s.IDSucursal == origen.Item3);
+                var mgr = new NotificacionesCommonMgr(ctx, ctx.CallerUser, sucursal.Empresa, sucursal);
+                mgr.CreateNotifiacionMensaje(TipoDestinatarioMensaje.Sucursal, titulo, "Llegó mercadería", origen.Item2, origen.Item3, destino.Item3, null, null, null);
+                ctx.SaveChanges();
+            }
+            using (var ctx = Store.NewContext())
+            {
+                var sucursal = ctx.SucursalSet.Single(s => s.IDSucursal == destino.Item3);
+                var mgr = new NotificacionesCommonMgr(ctx, ctx.CallerUser, sucursal.Empresa, sucursal);
+                var inbox = mgr.GetNotificacionesInbox(MileLio.Common.NotificationFilterType.ALL, null, null, false);
+                Assert.Contains(inbox, n => n.Titulo == titulo);
+            }
+        }
     }
 }
