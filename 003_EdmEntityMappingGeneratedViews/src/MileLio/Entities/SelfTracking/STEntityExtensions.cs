@@ -48,12 +48,12 @@ namespace MileLio.Entities
         /// </summary>
         public static long? IdOrNull(this ISTEntity entity)
         {
-            return entity == null ? (long?)null : entity.ID;
+            return IDsHelper.IdOrNull(entity);
         }
 
         public static long IdOrMenos1IfNull(this ISTEntity entity)
         {
-            return entity == null ? -1 : entity.ID;
+            return IDsHelper.IdOrMenos1IfNull(entity);
         }
 
         /// <summary>
