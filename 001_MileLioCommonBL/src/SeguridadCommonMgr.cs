@@ -56,7 +56,7 @@ namespace MileLio.Common.BL
 
         public List<AutorizacionSelectionData> GetAutorizaciones(DateTime? fechaDesde, DateTime? fechaHasta, long? idUsuarioAutorizaAccion, long? idUsuarioAutorizaSistema)
         {
-            var q = Context.EmptyAutorizacionSet.AsQueryable();
+            IQueryable<Autorizacion> q = Context.CreateObjectSet<Autorizacion>();
             if (fechaDesde.HasValue) q = q.Where(x => x.Fecha >= fechaDesde.Value);
             if (fechaHasta.HasValue) q = q.Where(x => x.Fecha <= fechaHasta.Value);
             if (idUsuarioAutorizaAccion.HasValue) q = q.Where(x => x.IDUsuarioAutorizaAccion == idUsuarioAutorizaAccion.Value);

@@ -143,6 +143,7 @@ namespace MileLio.Entities
                 if (_iDSucursal != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing && Sucursal != null && Sucursal.IDSucursal != value) Sucursal = null;
                     _iDSucursal = value;
                     OnPropertyChanged("IDSucursal");
                 }
@@ -199,6 +200,23 @@ namespace MileLio.Entities
                     _categoriaClienteRetail = value;
                     FixupCategoriaClienteRetail(previousValue);
                     OnNavigationPropertyChanged("CategoriaClienteRetail");
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = _sucursal;
+                    _sucursal = value;
+                    FixupSucursal(previousValue);
+                    OnNavigationPropertyChanged("Sucursal");
                 }
             }
         }
@@ -266,6 +284,7 @@ namespace MileLio.Entities
         {
             ListaPrecio = null;
             CategoriaClienteRetail = null;
+            Sucursal = null;
         }
 
         #endregion
@@ -308,6 +327,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("CategoriaClienteRetail", previousValue);
                 if (CategoriaClienteRetail != null && !CategoriaClienteRetail.ChangeTracker.ChangeTrackingEnabled) CategoriaClienteRetail.StartTracking();
+            }
+        }
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Sucursal != null)
+            {
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            else
+            {
+                IDSucursal = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal") && ChangeTracker.OriginalValues["Sucursal"] == Sucursal)
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                else
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled) Sucursal.StartTracking();
             }
         }
 

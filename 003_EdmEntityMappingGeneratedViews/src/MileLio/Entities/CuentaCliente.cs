@@ -133,6 +133,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDSistemaExterno;
+        [DataMember]
+        public long? IDSistemaExterno
+        {
+            get { return _iDSistemaExterno; }
+            set
+            {
+                if (_iDSistemaExterno != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSistemaExterno", _iDSistemaExterno);
+                    if (!IsDeserializing && SistemaExterno != null && SistemaExterno.IDSistemaExterno != value) SistemaExterno = null;
+                    _iDSistemaExterno = value;
+                    OnPropertyChanged("IDSistemaExterno");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -149,6 +166,23 @@ namespace MileLio.Entities
                     _cliente = value;
                     FixupCliente(previousValue);
                     OnNavigationPropertyChanged("Cliente");
+                }
+            }
+        }
+
+        private SistemaExterno _sistemaExterno;
+        [DataMember]
+        public SistemaExterno SistemaExterno
+        {
+            get { return _sistemaExterno; }
+            set
+            {
+                if (!ReferenceEquals(_sistemaExterno, value))
+                {
+                    var previousValue = _sistemaExterno;
+                    _sistemaExterno = value;
+                    FixupSistemaExterno(previousValue);
+                    OnNavigationPropertyChanged("SistemaExterno");
                 }
             }
         }
@@ -215,6 +249,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             Cliente = null;
+            SistemaExterno = null;
         }
 
         #endregion
@@ -240,6 +275,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("Cliente", previousValue);
                 if (Cliente != null && !Cliente.ChangeTracker.ChangeTrackingEnabled) Cliente.StartTracking();
+            }
+        }
+
+        private void FixupSistemaExterno(SistemaExterno previousValue)
+        {
+            if (IsDeserializing) return;
+            if (SistemaExterno != null)
+            {
+                IDSistemaExterno = SistemaExterno.IDSistemaExterno;
+            }
+            else
+            {
+                IDSistemaExterno = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("SistemaExterno") && ChangeTracker.OriginalValues["SistemaExterno"] == SistemaExterno)
+                    ChangeTracker.OriginalValues.Remove("SistemaExterno");
+                else
+                    ChangeTracker.RecordOriginalValue("SistemaExterno", previousValue);
+                if (SistemaExterno != null && !SistemaExterno.ChangeTracker.ChangeTrackingEnabled) SistemaExterno.StartTracking();
             }
         }
 

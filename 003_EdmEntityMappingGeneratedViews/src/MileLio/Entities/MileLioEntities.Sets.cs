@@ -713,38 +713,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<Autorizacion> _empty_autorizacionSet;
-
-        #region EmptyAutorizacionSet
-        public ObjectQuery<Autorizacion> EmptyAutorizacionSet
-        {
-            get
-            {
-                if ((_empty_autorizacionSet == null))
-                {
-                    _empty_autorizacionSet = base.CreateObjectSet<Autorizacion>("AutorizacionSet");
-                }
-                return _empty_autorizacionSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<Autorizacion> _autorizacionSet;
-
-        #region AutorizacionSet
-        public ObjectQuery<Autorizacion> AutorizacionSet
-        {
-            get
-            {
-                if ((_autorizacionSet == null))
-                {
-                    _autorizacionSet = base.CreateObjectSet<Autorizacion>("AutorizacionSet");
-                }
-                return _autorizacionSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<Calidad> _empty_calidadSet;
 
         #region EmptyCalidadSet

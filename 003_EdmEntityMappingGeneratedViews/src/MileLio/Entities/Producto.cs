@@ -969,8 +969,10 @@ namespace MileLio.Entities
         private void FixupImagenPrincipal(Imagen previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.ProductosImagenPrincipal.Contains(this)) previousValue.ProductosImagenPrincipal.Remove(this);
             if (ImagenPrincipal != null)
             {
+                if (!ImagenPrincipal.ProductosImagenPrincipal.Contains(this)) ImagenPrincipal.ProductosImagenPrincipal.Add(this);
                 IDImagenPrincipal = ImagenPrincipal.IDImagen;
             }
             else

@@ -148,8 +148,42 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDEmpresa;
+        [DataMember]
+        public long? IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing && Empresa != null && Empresa.IDEmpresa != value) Empresa = null;
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private Empresa _empresa;
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = _empresa;
+                    _empresa = value;
+                    FixupEmpresa(previousValue);
+                    OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -212,10 +246,32 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Empresa = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            else
+            {
+                IDEmpresa = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa") && ChangeTracker.OriginalValues["Empresa"] == Empresa)
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                else
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -768,8 +768,10 @@ namespace MileLio.Entities
         private void FixupImagen(Imagen previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Sucursales.Contains(this)) previousValue.Sucursales.Remove(this);
             if (Imagen != null)
             {
+                if (!Imagen.Sucursales.Contains(this)) Imagen.Sucursales.Add(this);
                 IDImagen = Imagen.IDImagen;
             }
             else

@@ -289,8 +289,10 @@ namespace MileLio.Entities
         private void FixupFoto(Imagen previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Usuarios.Contains(this)) previousValue.Usuarios.Remove(this);
             if (Foto != null)
             {
+                if (!Foto.Usuarios.Contains(this)) Foto.Usuarios.Add(this);
                 IDFoto = Foto.IDImagen;
             }
             else
