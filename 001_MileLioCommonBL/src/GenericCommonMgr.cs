@@ -101,6 +101,7 @@ namespace MileLio.Common.BL
                 RealDeleteEntity(obj);
                 return;
             }
+            ((IObjectWithChangeTracker)obj).StartTracking();
             borrado.SetValue(obj, true, null);
             Context.ApplyChanges((IObjectWithChangeTracker)obj);
         }

@@ -45,7 +45,7 @@ namespace MileLio.Commons.Utils
 
         /// <summary>
         /// Las rutas de propiedades de las expresiones, como las usa Include: x => x.SKU.Talle da "SKU.Talle"
-        /// y x => x.Sucursales[0].Sucursal da "Sucursales.Sucursal".
+        /// y x => x.Sucursales[0].Sucursal o x => x.Sucursales.FirstOrDefault().Sucursal dan "Sucursales.Sucursal".
         /// </summary>
         public static string[] ParamsAsString<T>(this Expression<Func<T, object>>[] properties)
         {
@@ -61,6 +61,7 @@ namespace MileLio.Commons.Utils
                 else if (e is MemberExpression) { names.Insert(0, ((MemberExpression)e).Member.Name); e = ((MemberExpression)e).Expression; }
                 else if (e is MethodCallExpression && ((MethodCallExpression)e).Method.Name == "get_Item") e = ((MethodCallExpression)e).Object;
                 else if (e is BinaryExpression && e.NodeType == ExpressionType.ArrayIndex) e = ((BinaryExpression)e).Left;
+                else if (e is MethodCallExpression && ((MethodCallExpression)e).Method.DeclaringType == typeof(Enumerable)) e = ((MethodCallExpression)e).Arguments[0];
                 else break;
             }
             return string.Join(".", names);
