@@ -280,7 +280,7 @@ namespace MileLio.Common.BL
                     using (MileLio.Entities.MileLioEntities context = CreateNewContext())
                     {
                         SistemaExterno sist = context.SistemaExternoSet
-                            .Where(x => x.Implementacion.ToUpper().StartsWith("facebook"))
+                            .Where(x => x.Implementacion.ToUpper().StartsWith("FACEBOOK"))
                             .FirstOrDefault();
                         if (sist == null)
                             throw new BusinessException("No está configurado el acceso a Facebook", ExceptionType.Technical);

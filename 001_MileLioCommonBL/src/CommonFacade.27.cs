@@ -94,7 +94,7 @@ namespace MileLio.Common.BL
                 dynamic photoResult = client.Get("me?fields=picture");
 
                 string url = photoResult.picture;
-                return new Tuple<int, Uri>(likeResult, new Uri(url));
+                return new Tuple<int, Uri>((int)likeResult.likes, new Uri(url));
             }
             catch (Exception e)
             {
