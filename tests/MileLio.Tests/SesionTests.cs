@@ -124,6 +124,25 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void UserRenamedWithANewPhotoLosesTheOldOne()
+        {
+            var ids = Store.Instalacion("clave");
+            var facade = Facade(ids);
+            var primera = new Imagen { Nombre = Store.Unique("Foto"), Img = new byte[] { 1 }, Thumbnail = new byte[] { 1 } };
+            var segunda = new Imagen { Nombre = Store.Unique("Foto"), Img = new byte[] { 2 }, Thumbnail = new byte[] { 2 } };
+            Guardar(primera, segunda);
+            var nombre = Store.Unique("nuevo");
+
+            facade.CambiarUsuarioYFoto(nombre, primera);
+            CommonFacade.CheckUser(nombre, "clave");
+            facade.CambiarUsuarioYFoto(nombre, segunda);
+
+            Assert.Equal(segunda.IDImagen, facade.GetEmptyObjectByID<Usuario>(ids.Item1).IDFoto);
+            Assert.Null(facade.GetFullSizeImage(primera.IDImagen));
+            Assert.Equal(new byte[] { 2 }, facade.GetFullSizeImage(segunda.IDImagen));
+        }
+
+        [Fact]
         public void EmployeesAndUsersAreFoundAndTheirPositionIsTheExceptionOrTheDefault()
         {
             var ids = Store.Instalacion();
