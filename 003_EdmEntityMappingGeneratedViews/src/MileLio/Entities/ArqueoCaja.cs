@@ -132,9 +132,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDAperturaCaja;
+        private long? _iDAperturaCaja;
         [DataMember]
-        public long IDAperturaCaja
+        public long? IDAperturaCaja
         {
             get { return _iDAperturaCaja; }
             set
@@ -503,6 +503,10 @@ namespace MileLio.Entities
             if (AperturaCaja != null)
             {
                 IDAperturaCaja = AperturaCaja.IDArqueoCaja;
+            }
+            else
+            {
+                IDAperturaCaja = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

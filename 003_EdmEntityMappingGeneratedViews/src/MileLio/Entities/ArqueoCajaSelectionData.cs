@@ -15,7 +15,7 @@ namespace MileLio.Entities
         public string Usuario { get; set; }
         public decimal MontoDiferencia { get; set; }
         public string Comentarios { get; set; }
-        public long IDAperturaCaja { get; set; }
+        public long? IDAperturaCaja { get; set; }
         public DateTime? FechaEntrega { get; set; }
         public string ComentariosEntrega { get; set; }
         public EstadoAuditoria EstadoAuditoria { get; set; }
