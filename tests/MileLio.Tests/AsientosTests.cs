@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using MileLio.AsientosCommon;
@@ -32,7 +33,7 @@ namespace MileLio.Tests
                 var ctaIva = cuenta("2141");
                 var efectivo = new TipoMedioPago { Nombre = "Efectivo" };
                 ctx.ApplyChanges(empresa);
-                ctx.ApplyChanges(new ConfiguracionContableEmpresa { IDEmpresa = ids.Item2, CuentaRedondeo = cuenta("4901"), CuentaRecargos = cuenta("4902"), CuentaDescuentos = cuenta("4903") });
+                ctx.ApplyChanges(new ConfiguracionContableEmpresa { IDEmpresa = ids.Item2, CuentaRedondeo = cuenta("4901"), CuentaRecargos = cuenta("4902"), CuentaDescuentos = cuenta("4903"), NombreAuxiliarSucursales = "Locales" });
                 ctx.ApplyChanges(new TipoMedioPagoEmpresa { IDEmpresa = ids.Item2, TipoMedioPago = efectivo, Moneda = pesos, CuentaContable = ctaCaja });
                 ctx.ApplyChanges(new ImpuestoEmpresa { IDEmpresa = ids.Item2, Impuesto = iva, CuentaContable = ctaIva });
                 ctx.SaveChanges();
@@ -60,21 +61,79 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J48_CashClosingGivesABalancedEntryFile()
+        public void J47_AccountingConfigurationIsSavedInOneGo()
         {
             var ids = Store.Instalacion();
-            var idCierre = CierreDeCaja(ids, new DateTime(2026, 12, 17));
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            var deudores = new CuentaContable { Codigo = Store.Unique("13"), Nombre = "Deudores", IDEmpresa = ids.Item2, NetearCuenta = true };
+            var descuentos = new CuentaContable { Codigo = "4903", Nombre = "Descuentos", IDEmpresa = ids.Item2 };
+            var sucursal = facade.Sucursal;
+            sucursal.StartTracking();
+            sucursal.Cont_Nro_Aux = "AUX9";
+            var iva = new ImpuestoEmpresa { IDEmpresa = ids.Item2, Impuesto = new Impuesto { Nombre = "IVA", Tasa = 22 }, CuentaContable = deudores };
+            Action<ConfiguracionContableEmpresa, ImpuestoEmpresa> guardar = (config, impuesto) => facade.SaveConfiguracionContable(config,
+                new List<ConfiguracionContableUnidadGestion>(), new List<ImpuestoEmpresa> { impuesto }, new List<ConfiguracionContableTarjetaCredito>(),
+                new List<TipoMovimientoCajaEmpresa>(), new List<TipoMedioPagoEmpresa>(), new List<ConfiguracionContableVale>(), new List<Sucursal> { sucursal });
+
+            guardar(new ConfiguracionContableEmpresa { IDEmpresa = ids.Item2, CuentaDescuentos = descuentos, NombreAuxiliarSucursales = "Locales" }, iva);
+
+            Assert.Equal(deudores.Codigo, Assert.Single(facade.GetCuentasContablesANetear(ids.Item2)).Codigo);
+            // A second configuration for the company is refused, and the tax entry that came with it is not kept.
+            var otro = new ImpuestoEmpresa { IDEmpresa = ids.Item2, Impuesto = iva.Impuesto, CuentaContable = descuentos };
+            Assert.ThrowsAny<Exception>(() => guardar(new ConfiguracionContableEmpresa { IDEmpresa = ids.Item2 }, otro));
+            using (var ctx = Store.NewContext())
+            {
+                var config = ctx.ConfiguracionContableEmpresaSet.Single(c => c.IDEmpresa == ids.Item2);
+                Assert.Equal(descuentos.IDCuentaContable, config.IDCuentaDescuentos);
+                Assert.Equal("Locales", config.NombreAuxiliarSucursales);
+                Assert.Equal(deudores.IDCuentaContable, ctx.ImpuestoEmpresaSet.Single(i => i.IDEmpresa == ids.Item2).IDCuentaContable);
+                Assert.Equal("AUX9", ctx.SucursalSet.Single(x => x.IDSucursal == ids.Item3).Cont_Nro_Aux);
+            }
+        }
+
+        [Fact]
+        public void J48_CashClosingGivesABalancedEntryFileAndIsMarkedPassed()
+        {
+            var ids = Store.Instalacion();
+            var idCierre = new EntityID<ArqueoCaja>(CierreDeCaja(ids, new DateTime(2026, 12, 17)));
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Store.Unique("asientos"))).FullName;
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
 
-            Assert.True(facade.GenerarAsiento(new EntityID<ArqueoCaja>(idCierre), dir, null, true));
+            Assert.True(facade.GenerarAsiento(idCierre, dir, null, true));
 
             var archivo = Assert.Single(Directory.GetFiles(dir));
-            Assert.Equal("asiento_S1_20261217_" + idCierre + ".csv", Path.GetFileName(archivo));
+            Assert.Equal("asiento_S1_20261217_" + idCierre.ID + ".csv", Path.GetFileName(archivo));
             var asiento = AsientoContable.ReadFromFileFile(archivo);
-            Assert.True(asiento.AsientoBalancea());
             Assert.Equal("P", asiento.FlagBalancea);
-            Console.WriteLine(File.ReadAllText(archivo));
+            Assert.True(asiento.AsientoBalancea());
+            Assert.Equal(new[] { "1101 C 100 AUX1/Locales/", "1101 D 222 AUX1/Locales/", "4101 C 100 //CC1", "2141 C 22 //" },
+                asiento.Lineas.Select(l => string.Format("{0} {1} {2:0} {3}/{4}/{5}", l.Cta, l.EsDebe ? "D" : "C", l.ImporteML, l.Auxiliar, l.NombreAuxiliar, l.CC)));
+            using (var ctx = Store.NewContext())
+                Assert.NotNull(ctx.ArqueoCajaSet.Single(a => a.IDArqueoCaja == idCierre.ID).FechaPasajeContabilidad);
+            Assert.Null(facade.GenerarAsientos(idCierre, false, dir, null, false));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void ClosingsOfADayWithoutBranchAccountsAreCountedAsErrorsAndLogged()
+        {
+            var ids = Store.Instalacion();
+            var dia = new DateTime(2026, 12, 16);
+            CierreDeCaja(ids, dia);
+            using (var ctx = Store.NewContext())
+            {
+                ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3).Cont_Nro_CC = null;
+                ctx.SaveChanges();
+            }
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Store.Unique("asientos"))).FullName;
+            var log = Path.Combine(dir, "log.txt");
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            Assert.Equal(Tuple.Create(0, 0), facade.GenerarAsientos(new EntityID<Empresa>(ids.Item2), dia.AddDays(1), false, dir, log, false));
+            Assert.Equal(Tuple.Create(0, 1), facade.GenerarAsientos(new EntityID<Empresa>(ids.Item2), dia, false, dir, log, false));
+            Assert.Contains("No se configuró el número centro de costos de la sucursal Sucursal", File.ReadAllText(log));
+            Assert.Equal(new[] { log }, Directory.GetFiles(dir));
+            Assert.Null(facade.GenerarAsientos(new EntityID<ArqueoCaja>(-1), true, dir, log, false));
             Directory.Delete(dir, true);
         }
     }
