@@ -122,10 +122,13 @@ namespace MileLio.Commons.Utils
     }
 
     /// <summary>
-    /// Producto.tTemporalidad.
+    /// Producto.tTemporalidad: si el producto se vende siempre o sólo en su temporada. El editor de
+    /// reglas lista sus valores en la ayuda de Linea...Producto.Temporalidad.
     /// </summary>
     public enum TemporalidadProducto
     {
+        Permanente,
+        DeTemporada
     }
 
     public enum TipoPromocionComision

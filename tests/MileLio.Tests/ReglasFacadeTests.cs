@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Brilania.PromocionesCommons.Exceptions;
+using MileLio.Common.BL;
+using MileLio.Commons.Exceptions;
+using MileLio.Commons.Utils;
+using MileLio.Entities;
+using Xunit;
+
+namespace MileLio.Tests
+{
+    // Promotion and commission rules as the rule editor and the point of sale use them, through CommonFacade.
+    public class ReglasFacadeTests
+    {
+        static CommonFacade Facade(Tuple<long, long, long> ids)
+        {
+            return new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+        }
+
+        static Promocion Regla(long idEmpresa, string condicion, string accion = null, TipoPromocionComision tipo = TipoPromocionComision.Promocion)
+        {
+            return new Promocion { Nombre = Store.Unique("R"), IDEmpresa = idEmpresa, Habilitada = true, TextoCondicion = condicion, TextoAccion = accion, tTipoPromocionComision = (int)tipo };
+        }
+
+        static PromocionEnGrupo EnGrupo(long orden, string condicion, string accion)
+        {
+            return new PromocionEnGrupo { IDPromocionEnGrupo = orden, Orden = orden, Promocion = Regla(0, condicion, accion) };
+        }
+
+        [Fact]
+        public void J50_BranchPromotionGroupIsNewUntilSavedThenReadWithItsPromotions()
+        {
+            var ids = Store.Instalacion();
+            var facade = Facade(ids);
+            var grupo = facade.GetGrupoPromocionesSucursal(facade.Sucursal);
+            Assert.Equal(0, grupo.IDPromocionesGrupo);
+            Assert.Equal("Sucursal", grupo.Nombre);
+
+            var primera = new PromocionEnGrupo { Orden = 1, Promocion = Regla(ids.Item2, "Factura.Monto > 100", "APPLYINVOICEDISCOUNT(5)") };
+            var segunda = new PromocionEnGrupo { Orden = 2, Promocion = Regla(ids.Item2, "true", "APPLYINVOICEDISCOUNT(3)") };
+            primera.PromocionesDeshabilita.Add(segunda);
+            grupo.PromocionesEnGrupo.Add(primera);
+            grupo.PromocionesEnGrupo.Add(segunda);
+            facade.SaveGrupoPromociones(grupo);
+
+            var guardado = facade.GetGrupoPromocionesSucursal(facade.Sucursal);
+            Assert.Equal(grupo.IDPromocionesGrupo, guardado.IDPromocionesGrupo);
+            Assert.Equal(new[] { primera.Promocion.Nombre, segunda.Promocion.Nombre }, guardado.PromocionesEnGrupo.OrderBy(p => p.Orden).Select(p => p.Promocion.Nombre));
+            var enGrupo = facade.GetPromocionesEnGrupo();
+            Assert.Equal(2, enGrupo.Count);
+            Assert.Equal(segunda.IDPromocionEnGrupo, enGrupo.Single(p => p.Orden == 1).PromocionesDeshabilita.Single().IDPromocionEnGrupo);
+        }
+
+        [Fact]
+        public void DeletedPromotionIsNoLongerListedAndBusinessVariablesArePerCompany()
+        {
+            var ids = Store.Instalacion();
+            var otra = Store.Instalacion();
+            var facade = Facade(ids);
+            var promo = Regla(ids.Item2, "true", "APPLYINVOICEDISCOUNT(5)");
+            facade.SaveReglaPromocion(promo);
+            facade.DeletePromocion(new EntityID<Promocion>(promo.IDPromocion));
+            Assert.Empty(facade.GetPromocionesByFilters(promo.Nombre, TipoPromocionComision.Promocion));
+
+            var nombre = Store.Unique("VENTAS_");
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(new VariableNegocio { Nombre = nombre + "MES", ValorNum = 10, IDEmpresa = ids.Item2 });
+                ctx.ApplyChanges(new VariableNegocio { Nombre = nombre + "DIA", ValorNum = 20, IDEmpresa = otra.Item2 });
+                ctx.SaveChanges();
+            }
+            Assert.Equal(nombre + "MES", Assert.Single(facade.GetVariablesNegocioByFilters(nombre)).Nombre);
+        }
+
+        [Fact]
+        public void J51_RuleWithoutActionCompilesOnlyWhenActionsAreNotChecked()
+        {
+            var facade = Facade(Store.Instalacion());
+            var sinAccion = new Promocion { TextoCondicion = "Factura.Monto > 100 AND Func.IsWeekend(Factura.FechaDocumento)" };
+
+            facade.CompilarPromocion(sinAccion, false);
+
+            var ex = Assert.Throws<BusinessException>(() => facade.CompilarPromocion(sinAccion, true));
+            Assert.Equal("No se definió la función a aplicar", ex.Message);
+            Assert.IsType<RulesParserMainException>(ex.InnerException);
+        }
+
+        [Fact]
+        public void J52_ArticleTreeOffersTheStoredCategoriesAndProductProperties()
+        {
+            var facade = Facade(Store.Instalacion());
+            var sufijo = Store.Unique("");
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(new CategoriaProducto { Nombre = "Color " + sufijo });
+                foreach (var valor in new[] { "40", "42", "40" })
+                    ctx.ApplyChanges(new PropiedadProducto { Nombre = "Talle-Euro " + sufijo, Valor = valor });
+                ctx.SaveChanges();
+            }
+
+            var hijos = facade.GetPromocionesPorpiedadesArticulo().Hijos;
+
+            Assert.Contains(hijos, h => h.Codigo == "Linea.Color" + sufijo + "_Codigo" && h.Tip == "Color " + sufijo + " código");
+            Assert.Contains(hijos, h => h.Codigo == "Linea.Color" + sufijo + "_Valor" && h.IsEnabled);
+            Assert.Equal(new[] { "40", "42" }, hijos.Single(h => h.Codigo == "Linea.TalleEuro" + sufijo).Tip.Split(',').OrderBy(v => v));
+            Assert.Contains(hijos, h => h.Codigo == "Linea.SKUEmpresa");
+        }
+
+        [Fact]
+        public void J53_GroupPromotionsRunInOrderCompoundLineDiscountsAndKeepTheBestInvoiceDiscount()
+        {
+            var facade = Facade(Store.Instalacion());
+            var factura = new Factura { Monto = 300, DescuentoPromoReglas = 50 };
+            factura.Lineas.Add(new FacturaLinea { IDFacturaLinea = 1, Cantidad = 1, PrecioUnitario = 100, DescuentoPromoReglas = 30 });
+            factura.Lineas.Add(new FacturaLinea { IDFacturaLinea = 2, Cantidad = 1, PrecioUnitario = 200 });
+            var todas = EnGrupo(1, "Factura.Monto >= 300", "APPLYALLITEMDISCOUNT(10, true)");
+            var cara = EnGrupo(2, "true", "APPLYALLITEMDISCOUNT(50, Linea.PrecioUnitario > 150)");
+            var ocho = EnGrupo(3, "true", "APPLYINVOICEDISCOUNT(8)");
+            var cinco = EnGrupo(4, "true", "APPLYINVOICEDISCOUNT(5)");
+            var anulada = EnGrupo(5, "true", "APPLYINVOICEDISCOUNT(20)");
+            var noCumple = EnGrupo(6, "Factura.Monto > 1000", "APPLYINVOICEDISCOUNT(30)");
+            var apagada = EnGrupo(7, "true", "APPLYINVOICEDISCOUNT(40)");
+            todas.PromocionesDeshabilita.Add(anulada);
+            apagada.Promocion.Habilitada = false;
+            ocho.Promocion.MensajePantalla = "8% de descuento";
+
+            var resultado = facade.EjecutarPromociones(factura, new List<PromocionEnGrupo> { cinco, noCumple, anulada, apagada, ocho, cara, todas }, new List<VariableNegocio>());
+
+            Assert.Equal(new[] { todas, cara, ocho, cinco }, resultado.PromocionesAplicadas);
+            Assert.Equal(new[] { todas.Promocion.Nombre, cara.Promocion.Nombre, "8% de descuento", cinco.Promocion.Nombre }, resultado.AccionesAMostrar);
+            Assert.Equal(new[] { 10.0, 55.0 }, factura.Lineas.Select(l => Math.Round(l.DescuentoPromoReglas, 6)));
+            Assert.Equal(8.0, factura.DescuentoPromoReglas);
+        }
+
+        [Fact]
+        public void J54_CommissionComesFromTheFirstRuleThatAppliesInTheBranchsCurrentGroup()
+        {
+            var ids = Store.Instalacion();
+            var facade = Facade(ids);
+            var hoy = DateTime.Today;
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(new VariableNegocio { Nombre = "VENTAS_MES", ValorNum = 500, IDEmpresa = ids.Item2, ValidoDesde = hoy.AddDays(-1) });
+                ctx.ApplyChanges(new VariableNegocio { Nombre = "VENTAS_MES", ValorNum = 5000, IDEmpresa = ids.Item2, ValidoHasta = hoy.AddDays(-1) });
+                ctx.SaveChanges();
+            }
+            var porMes = Regla(ids.Item2, "VENTAS_MES > 1000", null, TipoPromocionComision.Comision);
+            var porMonto = Regla(ids.Item2, "Factura.Monto >= 100 AND Factura.Cliente.Nombre <> \"\"", null, TipoPromocionComision.Comision);
+            facade.SaveReglaComsion(porMes);
+            facade.SaveReglaComsion(porMonto);
+            Assert.Throws<BusinessException>(() => facade.SaveReglaComsion(Regla(ids.Item2, "Factura.Importe > 1", null, TipoPromocionComision.Comision)));
+            var grupo = new PromocionesGrupo { IDEmpresa = ids.Item2, Nombre = "Comisiones", TipoPromocionComision = TipoPromocionComision.Comision, VigenciaDesde = hoy.AddDays(-10) };
+            grupo.Sucursales.Add(facade.Sucursal);
+            grupo.PromocionesEnGrupo.Add(new PromocionEnGrupo { Orden = 1, IDPromocion = porMes.IDPromocion, PtajeComision = 5 });
+            grupo.PromocionesEnGrupo.Add(new PromocionEnGrupo { Orden = 2, IDPromocion = porMonto.IDPromocion, PtajeComision = 3 });
+            facade.SaveGrupoPromociones(grupo);
+
+            Assert.Null(facade.GetGrupoComisionesSucursal(hoy.AddDays(-11)));
+            var vigente = facade.GetGrupoComisionesSucursal(hoy);
+            var variables = facade.GetEffectiveVariablesNegocio(hoy);
+            Assert.Equal(500m, Assert.Single(variables).ValorNum);
+            var factura = new Factura { Monto = 150, Cliente = new ClienteMayorista { Nombre = "Ana" } };
+
+            var comision = facade.GenerateComisionVendedor(factura, null, vigente, variables, false);
+
+            Assert.Equal(porMonto.IDPromocion, comision.IDPromocion);
+            Assert.Equal(3m, comision.DescuentoAplicado);
+            Assert.Same(comision, Assert.Single(factura.PromocionesAplicadas));
+        }
+    }
+}
