@@ -12,7 +12,7 @@ namespace MileLio.Tests
 {
     public class AsientosTests
     {
-        // A day of one cash box: opened with 100 in cash, one sale of 100 + 22% VAT, closed with 222.
+        // A day of one cash box: opened with 100 in cash, one sale of 100 + 22% VAT, closed with 222; the cash account is netted.
         static long CierreDeCaja(Tuple<long, long, long> ids, DateTime dia)
         {
             using (var ctx = Store.NewContext())
@@ -28,6 +28,7 @@ namespace MileLio.Tests
                 Func<string, CuentaContable> cuenta = c => new CuentaContable { Codigo = c, Nombre = c, IDEmpresa = ids.Item2 };
                 var ctaCaja = cuenta("1101");
                 ctaCaja.MuevePorAuxSucursal = true;
+                ctaCaja.NetearCuenta = true;
                 var ctaVentas = cuenta("4101");
                 ctaVentas.MuevePorCCSucursal = true;
                 var ctaIva = cuenta("2141");
@@ -106,7 +107,7 @@ namespace MileLio.Tests
             var asiento = AsientoContable.ReadFromFileFile(archivo);
             Assert.Equal("P", asiento.FlagBalancea);
             Assert.True(asiento.AsientoBalancea());
-            Assert.Equal(new[] { "1101 C 100 AUX1/Locales/", "1101 D 222 AUX1/Locales/", "4101 C 100 //CC1", "2141 C 22 //" },
+            Assert.Equal(new[] { "4101 C 100 //CC1", "2141 C 22 //", "1101 D 122 AUX1/Locales/" },
                 asiento.Lineas.Select(l => string.Format("{0} {1} {2:0} {3}/{4}/{5}", l.Cta, l.EsDebe ? "D" : "C", l.ImporteML, l.Auxiliar, l.NombreAuxiliar, l.CC)));
             using (var ctx = Store.NewContext())
                 Assert.NotNull(ctx.ArqueoCajaSet.Single(a => a.IDArqueoCaja == idCierre.ID).FechaPasajeContabilidad);
