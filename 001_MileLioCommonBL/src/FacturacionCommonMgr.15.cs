@@ -65,12 +65,10 @@ namespace MileLio.Common.BL
             q = q.OrderByDescending(x => x.FechaDocumento).ThenByDescending(x => x.IDDocumento);
             if (accion > 0) q = q.Take(accion);
 
-            var cabezales = q.Select(x => new
+            var proyectados = q.Select(x => new
             {
                 x.IDDocumento, x.IDArqueoApertura, x.VersionApp, Manual = x.IngresoManual, x.Direccion, x.IDCliente,
                 ClienteNombre = x.Cliente.Nombre, ClienteEmpresa = x.Cliente.EmpresaCliente,
-                ClienteNroDocumento = (x.Cliente as ClienteRetail).DocumentoIdentidad, ClienteRetailApellido = (x.Cliente as ClienteRetail).Apellido,
-                ClienteIDTipoDocIdentidad = (x.Cliente as ClienteRetail).IDTipoDocIdentidad,
                 tClienteCondicionIVA = (int?)x.Cliente.tCondicionIVA, tTipoDocumentoCondicionIVA = x.TipoDocumento.tCondicionIVA,
                 x.FechaDocumento, x.FechaImpresion, MonedaNombre = x.Moneda.Nombre, x.IDMoneda, MonedaSimbolo = x.Moneda.Simbolo,
                 x.SerieInterna, x.NumeroInterno,
@@ -106,10 +104,20 @@ namespace MileLio.Common.BL
                 ValeVendidoMonedaNombre = x.ValeVendido.Moneda.Nombre, ValeVendidoMonedaSimbolo = x.ValeVendido.Moneda.Simbolo,
                 ValeVendidoMontoSinIVA = (decimal?)x.ValeVendido.MontoSinIVA, ValeVendidotModoImpresion = (int?)x.ValeVendido.TipoDocumento.tModoImpresion,
                 ValeVendidoComentarios = x.ValeVendido.Comentarios
-            }).ToList()
+            }).ToList();
+
+            // Los datos del cliente minorista se leen aparte: el tipo del cliente no se consulta en la fila de una factura sin cliente.
+            var idsClientes = proyectados.Where(x => x.IDCliente != null).Select(x => x.IDCliente.Value).Distinct().ToList();
+            var retail = Context.ClienteSet.OfType<ClienteRetail>().Where(c => idsClientes.Contains(c.IDCliente))
+                .Select(c => new { c.IDCliente, c.DocumentoIdentidad, c.Apellido, c.IDTipoDocIdentidad }).ToList().ToDictionary(c => c.IDCliente);
+
             // Los enum no se proyectan en la consulta; se convierten acá, con los nombres que lee maperycho33.
-            .Select(x => new CabezalFactura(x, (ModoImpresion?)x.ValeAutogeneradotModoImpresion, (ModoImpresion?)x.ValeVendidotModoImpresion))
-            .ToList();
+            var cabezales = proyectados.Select(x =>
+            {
+                var r = x.IDCliente != null && retail.ContainsKey(x.IDCliente.Value) ? retail[x.IDCliente.Value] : null;
+                return new CabezalFactura(x, (ModoImpresion?)x.ValeAutogeneradotModoImpresion, (ModoImpresion?)x.ValeVendidotModoImpresion,
+                    r == null ? null : r.DocumentoIdentidad, r == null ? null : r.Apellido, r == null ? null : r.IDTipoDocIdentidad);
+            }).ToList();
 
             var ids = cabezales.Select(x => (long)x.Datos.IDDocumento).ToList();
 
@@ -162,12 +170,18 @@ namespace MileLio.Common.BL
         {
             public readonly dynamic Datos;
             private readonly ModoImpresion? valeAutogeneradoModo, valeVendidoModo;
+            private readonly string clienteNroDocumento, clienteRetailApellido;
+            private readonly long? clienteIDTipoDocIdentidad;
 
-            public CabezalFactura(object datos, ModoImpresion? valeAutogeneradoModo, ModoImpresion? valeVendidoModo)
+            public CabezalFactura(object datos, ModoImpresion? valeAutogeneradoModo, ModoImpresion? valeVendidoModo,
+                string clienteNroDocumento, string clienteRetailApellido, long? clienteIDTipoDocIdentidad)
             {
                 Datos = datos;
                 this.valeAutogeneradoModo = valeAutogeneradoModo;
                 this.valeVendidoModo = valeVendidoModo;
+                this.clienteNroDocumento = clienteNroDocumento;
+                this.clienteRetailApellido = clienteRetailApellido;
+                this.clienteIDTipoDocIdentidad = clienteIDTipoDocIdentidad;
             }
 
             public override bool TryGetMember(System.Dynamic.GetMemberBinder binder, out object result)
@@ -176,6 +190,9 @@ namespace MileLio.Common.BL
                 {
                     case "ValeAutogeneradoTipoDocModoImpresion": result = valeAutogeneradoModo; return true;
                     case "ValeVendidoTipoDocModoImpresion": result = valeVendidoModo; return true;
+                    case "ClienteNroDocumento": result = clienteNroDocumento; return true;
+                    case "ClienteRetailApellido": result = clienteRetailApellido; return true;
+                    case "ClienteIDTipoDocIdentidad": result = clienteIDTipoDocIdentidad; return true;
                 }
                 var prop = ((object)Datos).GetType().GetProperty(binder.Name);
                 result = prop == null ? null : prop.GetValue(Datos, null);
