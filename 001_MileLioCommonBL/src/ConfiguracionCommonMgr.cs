@@ -33,7 +33,7 @@ namespace MileLio.Common.BL
             for (var e = entity; e != null; e = recursivo ? GetParentEstructura(e) : null)
             {
                 var tEntidad = (int)EstructuraToEntidad(e);
-                var inst = Context.ParametroInstSet.Where(x => x.IDParametro == param.IDParametro && x.tEntidad == tEntidad && x.IDEntidadSistema == e.ID).FirstOrDefault();
+                var inst = Context.ParametroInstSet.Include("Valor").Where(x => x.IDParametro == param.IDParametro && x.tEntidad == tEntidad && x.IDEntidadSistema == e.ID).FirstOrDefault();
                 if (inst != null) return inst;
             }
             return null;

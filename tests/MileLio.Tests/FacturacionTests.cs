@@ -27,6 +27,32 @@ namespace MileLio.Tests
             return factura;
         }
 
+        /// <summary>Stores the branch's value of a parameter: a code from its list of values, or a plain value.</summary>
+        private static void Parametro(MileLioEntities ctx, long idSucursal, string codigo, string lov, string valor = null)
+        {
+            var parametro = ctx.ParametroSet.FirstOrDefault(p => p.Codigo == codigo);
+            if (parametro == null)
+            {
+                ctx.ApplyChanges(parametro = new Parametro { Codigo = codigo });
+                ctx.SaveChanges();
+            }
+            var inst = new ParametroInst { IDParametro = parametro.IDParametro, tEntidad = (int)Entidad.Sucursal, IDEntidadSistema = idSucursal, ValorPrimitivo = valor };
+            if (lov != null) inst.Valor = new ParametroValor { IDParametro = parametro.IDParametro, Codigo = lov };
+            ctx.ApplyChanges(inst);
+            ctx.SaveChanges();
+        }
+
+        /// <summary>A stored opening of a new cash register of the branch and, when asked, its closing.</summary>
+        private static ArqueoCaja Apertura(MileLioEntities ctx, long idSucursal, long idUsuario, DateTime fecha)
+        {
+            var apertura = new ArqueoCaja { Caja = new Caja { NombreCaja = Store.Unique("Caja"), IDSucursal = idSucursal }, IDUsuarioAuditoria = idUsuario, Fecha = fecha, TipoArqueo = TipoArqueo.AperturaCaja, IDAperturaCaja = -1 };
+            ctx.ApplyChanges(apertura);
+            ctx.SaveChanges();
+            apertura.IDAperturaCaja = apertura.IDArqueoCaja; // an opening is its own opening
+            ctx.SaveChanges();
+            return apertura;
+        }
+
         [Fact]
         public void InvoiceTotalsAndTaxAreComputedAndTheInvoiceIsListed()
         {
@@ -113,6 +139,37 @@ namespace MileLio.Tests
             Assert.Equal("Ana Pérez", ventas.NombreApellidoEmpleado);
             Assert.Equal(61m, ventas.VentaMonto);
             Assert.Equal(50m, ventas.VentaMontoSinIVA);
+        }
+    
+        [Fact]
+        public void SaleClosingAndVoidAreReportedToTheConfiguredMallSystem()
+        {
+            var ids = Store.Instalacion();
+            var sinShopping = Store.Instalacion();
+            var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
+            ArqueoCaja apertura;
+            using (var ctx = Store.NewContext())
+            {
+                Parametro(ctx, ids.Item3, ParametrosCodes.EXEC_PROG_AFTER_FACTURA, Shopping.SistemaShopping.Nombre);
+                Parametro(ctx, ids.Item3, ParametrosCodes.EXEC_PROG_AFTER_FACTURA_PARAMS, null, "local=12");
+                Parametro(ctx, ids.Item3, ParametrosCodes.EXEC_PROG_AFTER_CIERRE_CAJA, Shopping.SistemaShopping.Nombre);
+                Parametro(ctx, sinShopping.Item3, ParametrosCodes.EXEC_PROG_AFTER_FACTURA, ParametrosValues.EXEC_PROG_AFTER_FACTURA_NONE);
+                Venta(ctx, ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3), pesos, 100);
+                apertura = Apertura(ctx, ids.Item3, ids.Item1, DateTime.Today);
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            var factura = facade.GetFacturas(null, null, null, null).Single();
+            var anulacion = new AnulacionFormularioSelectionData { SerieOriginal = "A", NumeroOriginal = 7, Fecha = DateTime.Today, Motivo = "Rota" };
+
+            Assert.Null(facade.ExecuteAfterFactura(factura));
+            Assert.Null(facade.ExecuteAfterAnulacionFormulario(anulacion));
+            facade.ExecuteAfterCierreCaja(apertura.GetEntityID());
+            Assert.Null(new CommonFacade(sinShopping.Item1, sinShopping.Item2, sinShopping.Item3).ExecuteAfterFactura(factura));
+
+            var recibidos = Shopping.SistemaShopping.Recibidos;
+            Assert.Equal("local=12", recibidos.Single(r => r.Dato == factura && r.Tipo == "VENTA").Parametros);
+            Assert.Contains(recibidos, r => r.Dato == anulacion && r.Tipo == "ANULACION_FORMULARIO");
+            Assert.Contains(recibidos, r => r.Tipo == "CIERRE" && ((ArqueoCaja)r.Dato).IDArqueoCaja == apertura.IDArqueoCaja);
         }
     }
 }

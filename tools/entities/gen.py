@@ -323,6 +323,12 @@ def gen_model():
         fkcol = dcols.get(fk) or table_of(root(d))[1][fk]
         pk = keyprop(spec[pt]); pkcol = pcols.get(pk) or table_of(root(spec[pt]))[1][pk]
         if fk not in dcols: dtab = table_of(root(d))[0] if d.base and fk not in dcols else dtab
+        # A required reference of a row to its own table (an opening is its own opening) is left out of the store:
+        # SQL Server checks it after the row is in, the Effort store before, so the first row could never be stored.
+        if pt == d.name and pm == '1':
+            cont.append('    <AssociationSet Name="%s" Association="MileLioModel.%s"><End Role="Principal" EntitySet="%s" /><End Role="Dependent" EntitySet="%s" /></AssociationSet>'
+                        % (an, an, setname(root(spec[pt])), setname(root(d))))
+            continue
         ssdl += ['    <Association Name="%s">' % an,
                  '      <End Role="Principal" Type="Self.%s" Multiplicity="%s" />' % (ptab, pm),
                  '      <End Role="Dependent" Type="Self.%s" Multiplicity="%s" />' % (dtab, '0..1' if (r['fk'] == '-' or inverse_kind(r) == 'one') else '*'),
