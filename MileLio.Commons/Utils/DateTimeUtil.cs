@@ -11,7 +11,7 @@ namespace MileLio.Commons.Utils
 
         public static DateTime FirstHourOfDate(DateTime fecha) { return fecha.Date; }
 
-        public static DateTime LastSecondOfDate(DateTime fecha) { return fecha.Date.AddDays(1).AddSeconds(-1); }
+        public static DateTime LastSecondOfDate(DateTime fecha) { return fecha.Date.AddSeconds(24 * 60 * 60 - 1); } // sin pasar por el día siguiente, que no existe después de la mayor fecha
 
         /// <summary>
         /// Comienzo del día de la fecha (o null sin fecha).

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Common.BL;
+using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using Xunit;
@@ -170,6 +171,103 @@ namespace MileLio.Tests
             Assert.Equal("local=12", recibidos.Single(r => r.Dato == factura && r.Tipo == "VENTA").Parametros);
             Assert.Contains(recibidos, r => r.Dato == anulacion && r.Tipo == "ANULACION_FORMULARIO");
             Assert.Contains(recibidos, r => r.Tipo == "CIERRE" && ((ArqueoCaja)r.Dato).IDArqueoCaja == apertura.IDArqueoCaja);
+        }
+    
+        [Fact]
+        public void CashSessionGivesItsLastClosingMovementsAndOpeningBalance()
+        {
+            var ids = Store.Instalacion();
+            var otra = Store.Instalacion();
+            var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
+            var dolares = new Moneda { Codigo = "USD", Nombre = "Dólares", Simbolo = "U$S" };
+            var efectivo = new TipoMedioPago { Nombre = "Efectivo", tMedioPago = (short)TipoMedioPago.TIPO_MEDIO_PAGO.EFECTIVO };
+            ArqueoCaja apertura, cierre;
+            POS pos;
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(pesos); ctx.ApplyChanges(dolares);
+                ctx.SaveChanges();
+                ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3).Empresa.IDMonedaLocal = pesos.IDMoneda;
+                foreach (var moneda in ctx.MonedaSet.Where(m => m.IDMoneda != pesos.IDMoneda).ToList())
+                    ctx.ApplyChanges(new MonedaCotizacion { IDMoneda = moneda.IDMoneda, IDSucursal = ids.Item3, Fecha = DateTime.Today.AddDays(-1), Compra = 40, Venta = 42 });
+                ctx.SaveChanges();
+                apertura = Apertura(ctx, ids.Item3, ids.Item1, DateTime.Today.AddHours(8));
+                apertura.Valores.Add(new ArqueoValorCaja { TipoMedioPago = efectivo, IDMoneda = dolares.IDMoneda, MontoTeorico = 10 });
+                apertura.Valores.Add(new ArqueoValorCaja { TipoMedioPago = efectivo, IDMoneda = pesos.IDMoneda, MontoTeorico = 500 });
+                cierre = new ArqueoCaja { IDCaja = apertura.IDCaja, IDAperturaCaja = apertura.IDArqueoCaja, IDUsuarioAuditoria = ids.Item1, Fecha = DateTime.Today.AddHours(9), TipoArqueo = TipoArqueo.CierreRangoDeFacturas };
+                pos = new POS { Numero = 1, IDSucursal = ids.Item3, IDCajaAcumula = apertura.IDCaja };
+                ctx.ApplyChanges(apertura); ctx.ApplyChanges(cierre); ctx.ApplyChanges(pos);
+                var otraCaja = Apertura(ctx, otra.Item3, otra.Item1, DateTime.Today).IDCaja;
+                foreach (var caja in new[] { apertura.IDCaja, otraCaja })
+                    ctx.ApplyChanges(new VW_Movimientos_Caja { ID_Movimiento_Caja = caja, ID_Caja = caja, ID_Arqueo_Apertura = apertura.IDArqueoCaja, Fecha_Hora = DateTime.Today.AddHours(10), Monto = 150, Cotizacion = 1, ID_Moneda = pesos.IDMoneda, ID_Tipo_Medio_Pago = efectivo.IDTipoMedioPago });
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3) { Pos = pos };
+            pos.CajaAcumula = apertura.Caja;
+
+            Assert.Equal(cierre.IDArqueoCaja, facade.GetUltimoCierreCaja(null).IDArqueoCaja);
+            Assert.Equal(apertura.IDCaja, Assert.Single(facade.GetMovimientosCajaByFilter(null, null, null, null, null, null, null)).ID_Caja);
+            var saldo = facade.GetSaldoInicialCaja(DateTime.Today.AddDays(1), efectivo.GetEntityID(), dolares.GetEntityID(), apertura.Caja);
+            Assert.Equal(400m, saldo.Item1);
+            Assert.Equal(apertura.Fecha, saldo.Item2);
+            Assert.Equal(500m, facade.GetSaldoInicialCaja(DateTime.Today.AddDays(1), efectivo.GetEntityID(), pesos.GetEntityID(), apertura.Caja).Item1);
+            Assert.Equal(0m, facade.GetSaldoInicialCaja(DateTime.Today, efectivo.GetEntityID(), pesos.GetEntityID(), apertura.Caja).Item1);
+            facade.Pos = new POS();
+            Assert.Throws<BusinessException>(() => facade.GetUltimoCierreCaja(null));
+        }
+
+        [Fact]
+        public void PaymentMethodsAreThoseOfTheCompanyAndBranch()
+        {
+            var ids = Store.Instalacion();
+            var otra = Store.Instalacion();
+            var propio = new TipoMedioPago { Nombre = Store.Unique("Propio"), tMedioPago = (short)TipoMedioPago.TIPO_MEDIO_PAGO.EXTERNO };
+            var ajeno = new TipoMedioPago { Nombre = Store.Unique("Ajeno"), tMedioPago = (short)TipoMedioPago.TIPO_MEDIO_PAGO.EXTERNO };
+            using (var ctx = Store.NewContext())
+            {
+                propio.TiposMediosPagoEmpresa.Add(new TipoMedioPagoEmpresa { IDEmpresa = ids.Item2 });
+                ajeno.TiposMediosPagoEmpresa.Add(new TipoMedioPagoEmpresa { IDEmpresa = otra.Item2 });
+                ctx.ApplyChanges(propio); ctx.ApplyChanges(ajeno);
+                ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3).TiposMediosPagoHabilitados.Add(propio);
+                if (!ctx.TipoMedioPagoSet.Any(t => t.tMedioPago == (short)TipoMedioPago.TIPO_MEDIO_PAGO.CHEQUE))
+                    ctx.ApplyChanges(new TipoMedioPago { Nombre = "Cheque", tMedioPago = (short)TipoMedioPago.TIPO_MEDIO_PAGO.CHEQUE });
+                if (!ctx.TipoMovimientoCajaSet.Any(t => t.InternoSistema && t.Codigo == FacturacionCommonMgr.TipoMovimientoCaja_COMP_MEDIO_PAGO))
+                    ctx.ApplyChanges(new TipoMovimientoCaja { Nombre = "Compensación", InternoSistema = true, Codigo = FacturacionCommonMgr.TipoMovimientoCaja_COMP_MEDIO_PAGO });
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var externos = facade.GetTiposMediosPagoExternos();
+            Assert.Contains(externos, t => t.IDTipoMedioPago == propio.IDTipoMedioPago);
+            Assert.DoesNotContain(externos, t => t.IDTipoMedioPago == ajeno.IDTipoMedioPago);
+            Assert.Equal(propio.IDTipoMedioPago, Assert.Single(facade.GetTiposMedioPagoSucursalHabilitados()).IDTipoMedioPago);
+            Assert.Equal((short)TipoMedioPago.TIPO_MEDIO_PAGO.CHEQUE, facade.GetTipoMedioPagoCheque().tMedioPago);
+            Assert.Equal(FacturacionCommonMgr.TipoMovimientoCaja_COMP_MEDIO_PAGO, facade.GetTipoMovimientoCajaCompensasionMedioPago().Codigo);
+        }
+
+        [Fact]
+        public void CashCountAuditMovesOnlyAlongTheAllowedStates()
+        {
+            var ids = Store.Instalacion();
+            ArqueoCaja apertura, cierre;
+            using (var ctx = Store.NewContext())
+            {
+                apertura = Apertura(ctx, ids.Item3, ids.Item1, DateTime.Today);
+                cierre = new ArqueoCaja { IDCaja = apertura.IDCaja, IDAperturaCaja = apertura.IDArqueoCaja, IDUsuarioAuditoria = ids.Item1, Fecha = DateTime.Today, TipoArqueo = TipoArqueo.Cierre, EstadoAuditoria = EstadoAuditoria.ConError };
+                ctx.ApplyChanges(cierre);
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            facade.AuditarArqueoCaja(apertura.GetEntityID(), EstadoAuditoria.OK, "Bien");
+            Assert.Throws<BusinessException>(() => facade.AuditarArqueoCaja(apertura.GetEntityID(), EstadoAuditoria.OK, "Otra vez"));
+            Assert.Throws<BusinessException>(() => facade.AuditarArqueoCaja(apertura.GetEntityID(), EstadoAuditoria.Cancelado, "No"));
+            facade.AuditarArqueoCaja(cierre.GetEntityID(), EstadoAuditoria.Cancelado, "Anulado");
+
+            var arqueos = facade.GetArqueosCaja(null, null, apertura.Caja, DateTime.Today, DateTime.Today, null, null);
+            Assert.Equal(new[] { EstadoAuditoria.OK, EstadoAuditoria.Cancelado }, arqueos.Select(a => a.EstadoAuditoria).ToArray());
+            Assert.Equal("Bien", facade.GetObjectByID<ArqueoCaja>(apertura.IDArqueoCaja).ComentariosAuditoría);
+            Assert.Equal(facade.CallerUser.NombreUsuario, arqueos[0].UsuarioAuditoria);
         }
     }
 }
