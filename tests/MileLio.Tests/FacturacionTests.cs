@@ -54,6 +54,19 @@ namespace MileLio.Tests
             return apertura;
         }
 
+        /// <summary>Pesos, the local currency of the branch's company; every other currency of the store is rated at 40 at the branch.</summary>
+        private static Moneda MonedaLocal(MileLioEntities ctx, long idSucursal)
+        {
+            var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
+            ctx.ApplyChanges(pesos);
+            ctx.SaveChanges();
+            ctx.SucursalSet.Single(s => s.IDSucursal == idSucursal).Empresa.IDMonedaLocal = pesos.IDMoneda;
+            foreach (var moneda in ctx.MonedaSet.Where(m => m.IDMoneda != pesos.IDMoneda).ToList())
+                ctx.ApplyChanges(new MonedaCotizacion { IDMoneda = moneda.IDMoneda, IDSucursal = idSucursal, Fecha = DateTime.Today.AddDays(-1), Compra = 40, Venta = 42 });
+            ctx.SaveChanges();
+            return pesos;
+        }
+
         [Fact]
         public void InvoiceTotalsAndTaxAreComputedAndTheInvoiceIsListed()
         {
@@ -178,19 +191,15 @@ namespace MileLio.Tests
         {
             var ids = Store.Instalacion();
             var otra = Store.Instalacion();
-            var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
             var dolares = new Moneda { Codigo = "USD", Nombre = "Dólares", Simbolo = "U$S" };
             var efectivo = new TipoMedioPago { Nombre = "Efectivo", tMedioPago = (short)TipoMedioPago.TIPO_MEDIO_PAGO.EFECTIVO };
             ArqueoCaja apertura, cierre;
             POS pos;
+            Moneda pesos;
             using (var ctx = Store.NewContext())
             {
-                ctx.ApplyChanges(pesos); ctx.ApplyChanges(dolares);
-                ctx.SaveChanges();
-                ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3).Empresa.IDMonedaLocal = pesos.IDMoneda;
-                foreach (var moneda in ctx.MonedaSet.Where(m => m.IDMoneda != pesos.IDMoneda).ToList())
-                    ctx.ApplyChanges(new MonedaCotizacion { IDMoneda = moneda.IDMoneda, IDSucursal = ids.Item3, Fecha = DateTime.Today.AddDays(-1), Compra = 40, Venta = 42 });
-                ctx.SaveChanges();
+                ctx.ApplyChanges(dolares);
+                pesos = MonedaLocal(ctx, ids.Item3);
                 apertura = Apertura(ctx, ids.Item3, ids.Item1, DateTime.Today.AddHours(8));
                 apertura.Valores.Add(new ArqueoValorCaja { TipoMedioPago = efectivo, IDMoneda = dolares.IDMoneda, MontoTeorico = 10 });
                 apertura.Valores.Add(new ArqueoValorCaja { TipoMedioPago = efectivo, IDMoneda = pesos.IDMoneda, MontoTeorico = 500 });
@@ -268,6 +277,38 @@ namespace MileLio.Tests
             Assert.Equal(new[] { EstadoAuditoria.OK, EstadoAuditoria.Cancelado }, arqueos.Select(a => a.EstadoAuditoria).ToArray());
             Assert.Equal("Bien", facade.GetObjectByID<ArqueoCaja>(apertura.IDArqueoCaja).ComentariosAuditoría);
             Assert.Equal(facade.CallerUser.NombreUsuario, arqueos[0].UsuarioAuditoria);
+        }
+    
+        [Fact]
+        public void CashClosingReportNetsTheOpeningAndIsPrinted()
+        {
+            var ids = Store.Instalacion();
+            ArqueoCaja cierre;
+            using (var ctx = Store.NewContext())
+            {
+                var pesos = MonedaLocal(ctx, ids.Item3);
+                var efectivo = ctx.TipoMedioPagoSet.FirstOrDefault(t => t.tMedioPago == (short)TipoMedioPago.TIPO_MEDIO_PAGO.EFECTIVO) ?? new TipoMedioPago { Nombre = "Efectivo", tMedioPago = (short)TipoMedioPago.TIPO_MEDIO_PAGO.EFECTIVO };
+                if (!ctx.TipoMedioPagoSet.Any(t => t.tMedioPago == (int)TipoMPago.Vale))
+                    ctx.ApplyChanges(new TipoMedioPago { Nombre = "Vale", tMedioPago = (int)TipoMPago.Vale });
+                var apertura = Apertura(ctx, ids.Item3, ids.Item1, DateTime.Today.AddHours(8));
+                apertura.Valores.Add(new ArqueoValorCaja { TipoMedioPago = efectivo, Nombre = efectivo.Nombre, IDMoneda = pesos.IDMoneda, MontoTeorico = 500, MontoReal = 500 });
+                cierre = new ArqueoCaja { IDCaja = apertura.IDCaja, IDAperturaCaja = apertura.IDArqueoCaja, IDUsuarioAuditoria = ids.Item1, Fecha = DateTime.Today.AddHours(20), TipoArqueo = TipoArqueo.Cierre };
+                cierre.Valores.Add(new ArqueoValorCaja { TipoMedioPago = efectivo, Nombre = efectivo.Nombre, IDMoneda = pesos.IDMoneda, MontoTeorico = 1200, MontoReal = 1190 });
+                ctx.ApplyChanges(apertura); ctx.ApplyChanges(cierre);
+                ctx.ApplyChanges(new VW_Movimientos_Caja { ID_Movimiento_Caja = apertura.IDCaja, ID_Caja = apertura.IDCaja, ID_Arqueo_Apertura = apertura.IDArqueoCaja, Fecha_Hora = DateTime.Today.AddHours(10), Monto = 300, Cotizacion = 1, ID_Moneda = pesos.IDMoneda, ID_Tipo_Medio_Pago = efectivo.IDTipoMedioPago, Tipo_Mov_Caja_Codigo = FacturacionCommonMgr.TipoMovimientoCaja_REMESA });
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var data = Assert.Single((List<MileLio.Reports.ListadosOperativos.Adapters.CierreDeCajaData>)facade.CreateCierreCajaReport(cierre.GetEntityID()).DataSource);
+            var valor = Assert.Single(data.ValoresArqueados);
+            Assert.Equal(700m, valor.Recaudado);
+            Assert.Equal(500m, valor.RendidoApertura);
+            Assert.Equal(new[] { "1 - Apertura", "4 - Remesas" }, data.Movimientos.Select(m => m.ReportGroup).OrderBy(g => g).ToArray());
+
+            var impresora = Store.Unique("EPL");
+            facade.PrintArqueoCambioCajero(cierre.GetEntityID(), impresora);
+            Assert.Contains("Rec 700.00 Rend 1190.00", MileLio.Printing.RawPrinter.Trabajos.Single(t => t.Item1 == impresora).Item2);
         }
     }
 }
