@@ -372,21 +372,26 @@ namespace MileLio.Common.BL
             if (soloPromociones) q = q.Where(x => x.TarjetaCreditoIDPromocion != null);
             if (soloPendientesDevolverIVA) q = q.Where(x => x.TarjetaCreditoIDDocDevIVAPromo == null);
 
-            return q.OrderBy(x => x.Factura.FechaDocumento).Select(x => new
+            var pagos = q.OrderBy(x => x.Factura.FechaDocumento).Select(x => new
             {
                 Sucursal = x.Factura.Sucursal.Nombre, x.Factura.IDSucursal, Caja = x.Factura.ArqueoApertura.Caja.NombreCaja,
                 Moneda = x.Moneda.Nombre, x.IDMoneda, x.TipoMedioPago.tMedioPago, TipoMedioPago = x.TipoMedioPago.Nombre,
                 TarjetaCredito = x.TarjetaCreditoPlanPagos.TarjetaCredito.Nombre, IDTarjetaCredito = (long?)x.TarjetaCreditoPlanPagos.IDTarjetaCredito,
                 Cuotas = (int?)x.TarjetaCreditoPlanPagos.Cuotas, Cliente = x.Factura.Cliente.Nombre,
-                EsMayorista = x.Factura.Cliente is ClienteMayorista, x.Factura.FechaDocumento, x.ValorCotizacion, x.Monto,
+                x.Factura.IDCliente, x.Factura.FechaDocumento, x.ValorCotizacion, x.Monto,
                 x.IDFactura, x.Factura.NumeroInterno, x.Factura.SerieInterna, PromocionFinanciera = x.TarjetaCredtioPromocionFinanciera.Nombre,
                 Banco = x.TarjetaCreditoBanco.Nombre, DescuentoEstadoCuenta = (double?)x.TarjetaCredtioPromocionFinanciera.DescuentoEstadoCuenta,
                 DescuentoEnFactura = (double?)x.TarjetaCredtioPromocionFinanciera.DescuentoEnFactura,
                 PorcentajeAbosrcionPromo = (double?)x.TarjetaCredtioPromocionFinanciera.PorcentajeAbosrcionPromo,
                 x.TarjetaCreditoMontoInteres, x.TarjetaCreditoMontoAbsInteresBanco, x.TarjetaCreditoMontoAbsInteresEmpresa,
                 x.TarjetaCreditoIDDocDevIVAPromo, x.IDFacturaMediopago
-            }).ToList()
-            .Select(x => new ConsultaMediosPagoData
+            }).ToList();
+
+            // Los clientes mayoristas se leen aparte: el tipo del cliente no se consulta en la fila de una factura sin cliente.
+            var idsClientes = pagos.Where(x => x.IDCliente != null).Select(x => x.IDCliente.Value).Distinct().ToList();
+            var mayoristas = new HashSet<long>(Context.ClienteSet.OfType<ClienteMayorista>().Where(c => idsClientes.Contains(c.IDCliente)).Select(c => c.IDCliente));
+
+            return pagos.Select(x => new ConsultaMediosPagoData
             {
                 Sucursal = x.Sucursal,
                 IDSucursal = x.IDSucursal,
@@ -399,7 +404,7 @@ namespace MileLio.Common.BL
                 IDTarjetaCredito = x.IDTarjetaCredito,
                 Cuotas = x.Cuotas,
                 Cliente = x.Cliente,
-                TipoCliente = x.Cliente == null ? null : (x.EsMayorista ? "Mayorista" : "Retail"),
+                TipoCliente = x.Cliente == null ? null : (mayoristas.Contains(x.IDCliente.Value) ? "Mayorista" : "Retail"),
                 Fecha = x.FechaDocumento,
                 Cotizacion = x.ValorCotizacion ?? 1,
                 Venta = x.Monto,

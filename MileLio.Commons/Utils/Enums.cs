@@ -147,13 +147,14 @@ namespace MileLio.Commons.Utils
     {
     }
 
+    /// <summary>El tipo de un medio de pago (TipoMedioPago.tMedioPago), con los valores de TipoMedioPago.TIPO_MEDIO_PAGO.</summary>
     public enum TipoMPago
     {
-        Cheque,
-        TarjetaCredito,
-        TarjetaClienteFiel,
-        Financiera,
-        Vale,
+        TarjetaCredito = 1,
+        Cheque = 2,
+        Vale = 3,
+        TarjetaClienteFiel = 4,
+        Financiera = 5,
         ValeCredito,
         Comprobante
     }

@@ -310,5 +310,36 @@ namespace MileLio.Tests
             facade.PrintArqueoCambioCajero(cierre.GetEntityID(), impresora);
             Assert.Contains("Rec 700.00 Rend 1190.00", MileLio.Printing.RawPrinter.Trabajos.Single(t => t.Item1 == impresora).Item2);
         }
+    
+        [Fact]
+        public void PaymentReportListsTheCompanysPaymentsAndCardPromotions()
+        {
+            var ids = Store.Instalacion();
+            var promo = new PromocionFinanciera { Nombre = Store.Unique("Promo"), VigenciaDesde = DateTime.Today, DescuentoEnFactura = 5 };
+            using (var ctx = Store.NewContext())
+            {
+                var plan = new PlanPagos { Cuotas = 3, TarjetaCredito = new TarjetaCredito { Nombre = "Visa", Codigo = "V" } };
+                ctx.ApplyChanges(plan);
+                ctx.SaveChanges();
+                promo.IDPlanPagos = plan.IDPlanPagos;
+                var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
+                var factura = Venta(ctx, ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3), pesos, 300);
+                var tarjeta = new TipoMedioPago { Nombre = "Tarjeta", tMedioPago = (short)TipoMedioPago.TIPO_MEDIO_PAGO.TARJETA_CREDITO };
+                ctx.ApplyChanges(new FacturaMedioPago { IDFactura = factura.IDDocumento, TipoMedioPago = tarjeta, IDMoneda = pesos.IDMoneda, Monto = 200, TarjetaCreditoIDPlanPagos = plan.IDPlanPagos, TarjetaCredtioPromocionFinanciera = promo });
+                ctx.ApplyChanges(new FacturaMedioPago { IDFactura = factura.IDDocumento, TipoMedioPago = tarjeta, IDMoneda = pesos.IDMoneda, Monto = 50, TarjetaCreditoIDPlanPagos = plan.IDPlanPagos });
+                ctx.ApplyChanges(new FacturaMedioPago { IDFactura = factura.IDDocumento, TipoMedioPago = new TipoMedioPago { Nombre = "Vale", tMedioPago = (short)TipoMedioPago.TIPO_MEDIO_PAGO.VALE }, IDMoneda = pesos.IDMoneda, Monto = 50 });
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var pagos = facade.ConsultaMediosPago(DateTime.Today, DateTime.Today, null, null, null, null, false, null);
+            Assert.Equal(new[] { 50m, 200m }, pagos.Select(p => p.Venta).OrderBy(v => v).ToArray());
+            Assert.Equal(3, facade.ConsultaMediosPago(DateTime.Today, DateTime.Today, null, null, null, null, true, null).Count);
+            var promocionado = Assert.Single(facade.ConsultaMediosPagoPromociones(DateTime.Today, DateTime.Today, null, null, null, new List<string> { promo.Nombre }, true));
+            Assert.Equal(200m, promocionado.Venta);
+            Assert.Equal("Visa", promocionado.TarjetaCredito);
+            Assert.Equal(3, promocionado.Cuotas);
+            Assert.Contains(promo.Nombre, facade.GetNombresPromocionesFinancieras(null));
+        }
     }
 }
