@@ -341,5 +341,28 @@ namespace MileLio.Tests
             Assert.Equal(3, promocionado.Cuotas);
             Assert.Contains(promo.Nombre, facade.GetNombresPromocionesFinancieras(null));
         }
+    
+        [Fact]
+        public void UntaxedDocumentsAndFullyDiscountedInvoicesFollowTheirRules()
+        {
+            var ids = Store.Instalacion();
+            var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
+            using (var ctx = Store.NewContext())
+                Parametro(ctx, ids.Item3, ParametrosCodes.REDONDEO_WHEN_ZERO, null, "0.01");
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            var sku = NewSku(new Impuesto { Nombre = "IVA", Tasa = 22 });
+
+            var exenta = facade.CreateLineaFacturaRetail(sku, 1, pesos, 100, 100, facade.Sucursal, "x{0};Cantidad", new List<CategoriaProducto>(), false);
+            Assert.Equal(0, exenta.Impuesto);
+            Assert.Equal(0, facade.CalculateImpuesto(new Factura { TipoDocumento = new TipoDocumento { CalculaImpuestos = false } }, exenta, 100));
+            Assert.Throws<BusinessException>(() => facade.CreateLineaFacturaRetail(sku, 1, pesos, 100, 100, facade.Sucursal, "sin campos", new List<CategoriaProducto>(), true));
+
+            var factura = new Factura { TipoDocumento = new TipoDocumento { CalculaImpuestos = true }, Moneda = pesos, Descuento = 100 };
+            factura.Lineas.Add(facade.CreateLineaFacturaRetail(sku, 1, pesos, 100, 100, facade.Sucursal, "x{0};Cantidad", new List<CategoriaProducto>(), true));
+            Assert.Equal(22m, facade.CalculateImpuesto(factura, factura.Lineas[0], 100));
+            facade.CalculateFacturaTotals(factura);
+            Assert.Equal(100, factura.DescuentoTotalPorcentaje);
+            Assert.Equal(0.01m, factura.TotalFinalIVAIncl);
+        }
     }
 }
