@@ -5,6 +5,8 @@ using MileLio.Common.BL;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
+using MileLio.Reports.ListadosOperativos.Adapters;
+using MileLio.Server.BL.Model.ReportsDTO;
 using Xunit;
 
 namespace MileLio.Tests
@@ -43,7 +45,7 @@ namespace MileLio.Tests
             ctx.SaveChanges();
         }
 
-        /// <summary>A stored opening of a new cash register of the branch and, when asked, its closing.</summary>
+        /// <summary>A stored opening of a new cash register of the branch.</summary>
         private static ArqueoCaja Apertura(MileLioEntities ctx, long idSucursal, long idUsuario, DateTime fecha)
         {
             var apertura = new ArqueoCaja { Caja = new Caja { NombreCaja = Store.Unique("Caja"), IDSucursal = idSucursal }, IDUsuarioAuditoria = idUsuario, Fecha = fecha, TipoArqueo = TipoArqueo.AperturaCaja, IDAperturaCaja = -1 };
@@ -149,7 +151,7 @@ namespace MileLio.Tests
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
 
-            var ventas = Assert.Single((List<MileLio.Server.BL.Model.ReportsDTO.RptVentasEmpleado>)facade.GetVentasEmpleados(DateTime.Today));
+            var ventas = Assert.Single((List<RptVentasEmpleado>)facade.GetVentasEmpleados(DateTime.Today));
             Assert.Equal("Ana Pérez", ventas.NombreApellidoEmpleado);
             Assert.Equal(61m, ventas.VentaMonto);
             Assert.Equal(50m, ventas.VentaMontoSinIVA);
@@ -300,7 +302,7 @@ namespace MileLio.Tests
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
 
-            var data = Assert.Single((List<MileLio.Reports.ListadosOperativos.Adapters.CierreDeCajaData>)facade.CreateCierreCajaReport(cierre.GetEntityID()).DataSource);
+            var data = Assert.Single((List<CierreDeCajaData>)facade.CreateCierreCajaReport(cierre.GetEntityID()).DataSource);
             var valor = Assert.Single(data.ValoresArqueados);
             Assert.Equal(700m, valor.Recaudado);
             Assert.Equal(500m, valor.RendidoApertura);
