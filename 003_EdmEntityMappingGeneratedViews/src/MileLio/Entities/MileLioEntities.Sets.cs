@@ -213,7 +213,7 @@ private ObjectQuery<Area> _All_areaSet;
             {
                 if ((_productoEmpresaSet == null))
                 {
-                    _productoEmpresaSet = base.CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet");
+                    _productoEmpresaSet = base.CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet").Include("Empresa").Include("Producto.SKUs.SKUsEmpresa.Empresa");
                         _productoEmpresaSet = _productoEmpresaSet.Where("it.Borrado = false");
                 }
                 return _productoEmpresaSet;

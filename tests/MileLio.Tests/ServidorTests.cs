@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using MileLio.Common.BL;
+using MileLio.Common.BL.ParamObjects;
+using MileLio.Commons.Exceptions;
+using MileLio.Commons.Utils;
+using MileLio.Entities;
+using MileLio.Server.BL;
+using MileLio.Server.BL.ParamObjects;
+using Xunit;
+
+namespace MileLio.Tests
+{
+    public class ServidorTests
+    {
+        /// <summary>
+        /// A management unit of the company whose internal barcode is the product code (6, zero-padded on the
+        /// left) and the size code (2, padded with X on the right), also for the other companies given, and a
+        /// product of it with one size.
+        /// </summary>
+        private static Producto Producto(MileLioEntities ctx, long idEmpresa, string codigo, params long[] otras)
+        {
+            var ug = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = "Remeras", LargoMaxCodProd = 6 };
+            var unidad = new Unidad { Codigo = Store.Unique("U"), Nombre = Store.Unique("N") };
+            var talle = new Talle { Codigo = "M" };
+            ctx.ApplyChanges(ug); ctx.ApplyChanges(unidad); ctx.ApplyChanges(talle);
+            if (!ctx.CalidadSet.Any()) ctx.ApplyChanges(new Calidad { Codigo = "P", Nombre = "Primera" });
+            ctx.SaveChanges();
+            ug.AcceptChanges();
+            foreach (var emp in otras.Concat(new[] { idEmpresa }))
+            {
+                var conf = new ConfiguracionCodBarras { IDEmpresa = emp, IDUnidadGestion = ug.IDUnidadGestion };
+                conf.Items.Add(new ConfiguracionCodBarrasItem { Posicion = 1, TipoItemCodigo = TipoItemCodigo.CodigoProducto, DigitosDesde = 1, Digitos = 6, CaracterRelleno = "0", TipoRelleno = ConfigCodBarraTipoRelleno.Izquierda });
+                conf.Items.Add(new ConfiguracionCodBarrasItem { Posicion = 2, TipoItemCodigo = TipoItemCodigo.CodigoTalle, DigitosDesde = 1, Digitos = 2, CaracterRelleno = "X", TipoRelleno = ConfigCodBarraTipoRelleno.Derecha });
+                ctx.ApplyChanges(conf);
+            }
+            ctx.SaveChanges();
+            var p = new Producto { CodigoInterno = codigo, Nombre = "Remera", IDUnidadMedida = unidad.IDUnidad, IDUnidadStockDefecto = unidad.IDUnidad, IDUnidadVtaDefecto = unidad.IDUnidad, UnidadGestion = ug, RequiereTalle = true };
+            p.SKUs.Add(new SKU { IDTalle = talle.IDTalle });
+            p.ProductosEmpresa.Add(new ProductoEmpresa { IDEmpresa = idEmpresa });
+            return p;
+        }
+
+        [Fact]
+        public void SavedProductGetsACompanySkuWithItsGeneratedInternalBarcode()
+        {
+            var ids = Store.Instalacion();
+            Producto p;
+            using (var ctx = Store.NewContext())
+                p = Producto(ctx, ids.Item2, "AB1");
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            facade.SaveProducto(p);
+
+            using (var ctx = Store.NewContext())
+            {
+                var cb = ctx.CodigoBarraSet.Where(x => x.SKUEmpresa.SKU.IDProducto == p.IDProducto).Select(x => new { x.CodigoBarras, x.EsInterno, x.SKUEmpresa.IDEmpresa }).Single();
+                Assert.Equal(new { CodigoBarras = "000AB1MX", EsInterno = true, IDEmpresa = (long?)ids.Item2 }, cb);
+            }
+        }
+
+        [Fact]
+        public void ProductIsRefusedWithATooLongCodeASkuWithoutSizeOrNoBarcodeConfiguration()
+        {
+            var ids = Store.Instalacion();
+            var otra = Store.Instalacion();
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+            Producto largo, sinTalle, sinConfig;
+            using (var ctx = Store.NewContext())
+            {
+                largo = Producto(ctx, ids.Item2, "ABCDEFG");
+                sinTalle = Producto(ctx, ids.Item2, "AB2");
+                sinTalle.SKUs.Add(new SKU());
+                sinConfig = Producto(ctx, otra.Item2, "AB3");
+                sinConfig.ProductosEmpresa.Single().IDEmpresa = ids.Item2;
+            }
+
+            Assert.Throws<BusinessException>(() => facade.SaveProducto(largo));
+            Assert.Throws<BusinessException>(() => facade.SaveProducto(sinTalle));
+            Assert.Throws<BusinessException>(() => facade.SaveProducto(sinConfig));
+        }
+
+        [Fact]
+        public void CatalogueProductAssignedToAnotherCompanyGetsItsOwnSkuAndBarcode()
+        {
+            var ids = Store.Instalacion();
+            var otra = Store.Instalacion();
+            Producto p;
+            Impuesto iva = new Impuesto { Nombre = "IVA", Tasa = 22 };
+            using (var ctx = Store.NewContext())
+            {
+                p = Producto(ctx, ids.Item2, "AB4", otra.Item2);
+                ctx.ApplyChanges(iva);
+                ctx.SaveChanges();
+            }
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+            facade.SaveProducto(p);
+            var sel = new List<ProductoSelectionData> { new ProductoSelectionData { ID = p.IDProducto, CodigoInterno = "AB4" } };
+
+            var res = facade.AsignarProductosAEmpresa(sel, new List<ProductoSelectionData>(), new EntityID<Empresa>(otra.Item2), iva.GetEntityID(), false);
+
+            Assert.Equal(Tuple.Create(1, 0), res);
+            using (var ctx = Store.NewContext())
+            {
+                var pe = ctx.ProductoEmpresaSet.Single(x => x.IDProducto == p.IDProducto && x.IDEmpresa == otra.Item2);
+                Assert.Equal(iva.IDImpuesto, pe.IDImpuesto);
+                Assert.Equal(2, ctx.CodigoBarraSet.Count(x => x.SKUEmpresa.SKU.IDProducto == p.IDProducto && x.CodigoBarras == "000AB4MX"));
+            }
+            Assert.Throws<BusinessException>(() => facade.AsignarProductosAEmpresa(sel, sel, null, iva.GetEntityID(), false));
+            Assert.Throws<BusinessException>(() => facade.AsignarProductosAEmpresa(sel, sel, new EntityID<Empresa>(otra.Item2), null, false));
+        }
+
+        [Fact]
+        public void SizeAndSizeChartAreDeletedOnlyWhenUnusedAndACompanyProductIsFlaggedDeleted()
+        {
+            var ids = Store.Instalacion();
+            Producto p;
+            var libre = new Talle { Codigo = "XL" };
+            var talleria = new TalleriaProducto { Nombre = Store.Unique("T") };
+            var usada = new TalleriaProducto { Nombre = Store.Unique("T") };
+            using (var ctx = Store.NewContext())
+            {
+                p = Producto(ctx, ids.Item2, "AB5");
+                p.Talleria = usada;
+                ctx.ApplyChanges(libre); ctx.ApplyChanges(talleria);
+                ctx.SaveChanges();
+                libre.AcceptChanges(); talleria.AcceptChanges();
+            }
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+            facade.SaveProducto(p);
+            var usado = new Talle { IDTalle = p.SKUs.Single().IDTalle.Value, Codigo = "M" };
+            usado.AcceptChanges(); usada.AcceptChanges();
+
+            Assert.Throws<BusinessException>(() => facade.DeleteTalle(usado));
+            Assert.Throws<BusinessException>(() => facade.DeleteTalleriaProducto(usada));
+            facade.DeleteTalle(libre);
+            facade.DeleteTalleriaProducto(talleria);
+            facade.DeleteProductoEmpesa(p.ProductosEmpresa.Single().GetEntityID());
+
+            using (var ctx = Store.NewContext())
+            {
+                Assert.False(ctx.TalleSet.Any(x => x.IDTalle == libre.IDTalle));
+                Assert.False(ctx.TalleriaProductoSet.Any(x => x.IDTalleria == talleria.IDTalleria));
+                Assert.True(ctx.CreateObjectSet<ProductoEmpresa>("ProductoEmpresaSet").Single(x => x.IDProducto == p.IDProducto).Borrado);
+                Assert.True(ctx.CreateObjectSet<SKUEmpresa>("SKUEmpresaSet").Single(x => x.SKU.IDProducto == p.IDProducto).Borrado);
+            }
+        }
+
+        [Fact]
+        public void PriceEditAddsNewAndInheritedPricesAndUpdatesOwnOnes()
+        {
+            var ids = Store.Instalacion();
+            Producto p;
+            var activa = new Temporada { Nombre = "Verano", Codigo = Store.Unique("T"), Activo = true };
+            var lista = new ListaPrecio { Nombre = Store.Unique("L"), IDEmpresa = ids.Item2, Temporada = activa };
+            var hija = new ListaPrecio { Nombre = Store.Unique("L"), IDEmpresa = ids.Item2, Temporada = activa };
+            var vieja = new ListaPrecio { Nombre = Store.Unique("L"), IDEmpresa = ids.Item2, Temporada = new Temporada { Nombre = "Otoño", Codigo = Store.Unique("T") } };
+            using (var ctx = Store.NewContext())
+            {
+                p = Producto(ctx, ids.Item2, "AB6");
+                ctx.ApplyChanges(lista); ctx.ApplyChanges(hija); ctx.ApplyChanges(vieja);
+                ctx.SaveChanges();
+            }
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+            facade.SaveProducto(p);
+            var idSku = p.ProductosEmpresa.Single().SKUsEmpresa.Single().IDSKUEmpresa;
+
+            facade.SaveEdicionPrecios(new List<SKUPrecioEdit> { new SKUPrecioEdit { IDListaPrecio = lista.IDListaPrecio, IDSKUEmpresa = idSku, Precio = 100 } });
+            long idPrecio;
+            using (var ctx = Store.NewContext())
+                idPrecio = ctx.PrecioSKUSet.Single(x => x.IDSKUEmpresa == idSku).IDPrecioSKU;
+            facade.SaveEdicionPrecios(new List<SKUPrecioEdit> {
+                new SKUPrecioEdit { IDPrecioSKU = idPrecio, IDListaPrecio = lista.IDListaPrecio, IDSKUEmpresa = idSku, Precio = 120 },
+                new SKUPrecioEdit { IDPrecioSKU = idPrecio, EsHeredado = true, IDListaPrecio = hija.IDListaPrecio, IDSKUEmpresa = idSku, Precio = 90 } });
+
+            using (var ctx = Store.NewContext())
+            {
+                var precios = ctx.PrecioSKUSet.Where(x => x.IDSKUEmpresa == idSku).OrderBy(x => x.IDPrecioSKU).Select(x => new { x.IDListaPrecio, x.Precio }).ToList();
+                Assert.Equal(new[] { new { lista.IDListaPrecio, Precio = 120m }, new { hija.IDListaPrecio, Precio = 90m } }, precios);
+            }
+            var listas = facade.GetListasPreciosForProductoEdit().Select(x => x.IDListaPrecio).ToList();
+            Assert.Equal(new[] { lista.IDListaPrecio, hija.IDListaPrecio }, listas.OrderBy(x => x));
+        }
+    }
+}
