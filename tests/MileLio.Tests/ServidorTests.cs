@@ -183,5 +183,134 @@ namespace MileLio.Tests
             var listas = facade.GetListasPreciosForProductoEdit().Select(x => x.IDListaPrecio).ToList();
             Assert.Equal(new[] { lista.IDListaPrecio, hija.IDListaPrecio }, listas.OrderBy(x => x));
         }
+
+        [Fact]
+        public void ConfigurationListsRefuseChangingASystemCashMovementTypeAndSameOrRepeatedUnitConversions()
+        {
+            var ids = Store.Instalacion();
+            var sistema = new TipoMovimientoCaja { Codigo = Store.Unique("TM"), Nombre = "Venta", InternoSistema = true };
+            var kg = new Unidad { Codigo = Store.Unique("KG"), Nombre = Store.Unique("Kilo") };
+            var gr = new Unidad { Codigo = Store.Unique("GR"), Nombre = Store.Unique("Gramo") };
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(sistema); ctx.ApplyChanges(kg); ctx.ApplyChanges(gr);
+                ctx.SaveChanges();
+                sistema.AcceptChanges(); kg.AcceptChanges(); gr.AcceptChanges();
+            }
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            sistema.StartTracking();
+            sistema.Nombre = "Ventas";
+            facade.SaveTipoMovimientoCaja(sistema);
+            sistema.Codigo = Store.Unique("TM");
+            Assert.Throws<BusinessException>(() => facade.SaveTipoMovimientoCaja(sistema));
+            facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = gr } });
+            Assert.Throws<BusinessException>(() => facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = gr, UnidadDestino = kg } }));
+            Assert.Throws<BusinessException>(() => facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = kg } }));
+            var mapeo = new MapeoCodigosSistema { SistemaExterno = new SistemaExterno { Nombre = Store.Unique("Sis") } };
+            facade.SaveMapeoCodigosSistemaList(new List<MapeoCodigosSistema> { mapeo });
+
+            using (var ctx = Store.NewContext())
+            {
+                Assert.Equal("Ventas", ctx.TipoMovimientoCajaSet.Single(x => x.IDTipoMovimientoCaja == sistema.IDTipoMovimientoCaja).Nombre);
+                Assert.Equal(1, ctx.ConversionUnidadSet.Count(x => x.IDUnidadOrigen == kg.IDUnidad || x.IDUnidadDestino == kg.IDUnidad));
+                Assert.True(ctx.MapeoCodigosSistemaSet.Any(x => x.IDMapeo == mapeo.IDMapeo));
+            }
+        }
+
+        [Fact]
+        public void FinancialPromotionsAreCreatedPerPlanAndMarkedUsedWhenAPaymentUsesThem()
+        {
+            var ids = Store.Instalacion();
+            var visa = new TarjetaCredito { Nombre = "Visa", Codigo = Store.Unique("V") };
+            var tres = new PlanPagos { TarjetaCredito = visa, Cuotas = 3 };
+            var seis = new PlanPagos { TarjetaCredito = visa, Cuotas = 6 };
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(tres); ctx.ApplyChanges(seis);
+                ctx.SaveChanges();
+            }
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+            var nombre = Store.Unique("Promo");
+
+            facade.CreatePromocionesFinancieras(new List<EntityID<PlanPagos>> { tres.GetEntityID(), seis.GetEntityID() }, nombre, null, null, null, 30, 5, 10, null,
+                new List<DayOfWeek> { DayOfWeek.Monday, DayOfWeek.Friday }, DateTime.Today, null, 100, null);
+
+            List<PromocionFinanciera> promos;
+            using (var ctx = Store.NewContext())
+            {
+                promos = ctx.PromocionFinancieraSet.Where(x => x.Nombre == nombre).OrderBy(x => x.IDPlanPagos).ToList();
+                var sucursal = ctx.SucursalSet.Single(x => x.IDSucursal == ids.Item3);
+                var factura = new Factura { IDEmpresa = ids.Item2, IDSucursal = ids.Item3, POS = new POS { Numero = 1, IDSucursal = ids.Item3 }, TipoDocumento = new TipoDocumento { Nombre = "Contado" }, FechaDocumento = DateTime.Today };
+                factura.MediosPago.Add(new FacturaMedioPago { Monto = 100, TarjetaCreditoIDPlanPagos = seis.IDPlanPagos, TarjetaCreditoIDPromocion = promos[1].IDPromocionFinanciera });
+                ctx.ApplyChanges(factura);
+                ctx.SaveChanges();
+            }
+            Assert.Equal(new[] { tres.IDPlanPagos, seis.IDPlanPagos }, promos.Select(x => x.IDPlanPagos));
+            Assert.All(promos, x => Assert.True(x.DisponibleLunes && x.DisponibleViernes && !x.DisponibleMartes && x.DiasParaCobro == 30 && x.ImporteDesde == 100));
+            var planes = new[] { tres, seis };
+            facade.SetIsUsedMarkToPlanPagos(planes);
+            facade.SetIsUsedMarkToPromocionesFinancieras(promos);
+            Assert.Equal(new[] { false, true }, planes.Select(x => x.IsUsed));
+            Assert.Equal(new[] { false, true }, promos.Select(x => x.IsUsed));
+
+            promos[0].StartTracking();
+            promos[0].VigenciaHasta = DateTime.Today.AddDays(30);
+            facade.SavePromocionesFinancieras(visa, promos);
+            var id = promos[0].IDPromocionFinanciera;
+            using (var ctx = Store.NewContext())
+                Assert.Equal(DateTime.Today.AddDays(30), ctx.PromocionFinancieraSet.Single(x => x.IDPromocionFinanciera == id).VigenciaHasta);
+        }
+
+        [Fact]
+        public void CardReconciliationFileIsReadByTheInstalledReaderIntoCouponsOfItsCurrency()
+        {
+            var ids = Store.Instalacion();
+            var moneda = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
+            var visa = new TarjetaCredito { Nombre = "Visa", Codigo = Store.Unique("V") };
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(moneda); ctx.ApplyChanges(visa);
+                ctx.SaveChanges();
+            }
+            var dir = Path.Combine(Path.GetTempPath(), Store.Unique("conc"));
+            Directory.CreateDirectory(dir);
+            var archivo = Store.Unique("visa") + ".txt";
+            File.WriteAllLines(Path.Combine(dir, archivo), new[] { moneda.Codigo.ToLower() + ";1234;250.00", "", moneda.Codigo + ";1235;100.00" });
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var lector = Assert.Single(facade.GetDllsConciliacionTC());
+            facade.LeerArchivosConciliacion(visa, lector, dir);
+
+            using (var ctx = Store.NewContext())
+            {
+                var cupones = ctx.EmptyCuponesConciliacionSet.Where(x => x.IDTarjetaCredito == visa.IDTarjetaCredito).ToList();
+                Assert.Equal(2, cupones.Count);
+                Assert.All(cupones, x => Assert.True(x.IDMoneda == moneda.IDMoneda && x.ArchivoImportacion.StartsWith(archivo + " ")));
+            }
+            File.WriteAllText(Path.Combine(dir, archivo), "XXX;1;1");
+            Assert.Throws<BusinessException>(() => facade.LeerArchivosConciliacion(visa, lector, dir));
+            Assert.Throws<ArgumentNullException>(() => facade.LeerArchivosConciliacion(visa, lector, " "));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void BusinessVariableValuesOfEveryCompanyAreFoundByNameIgnoringCase()
+        {
+            var ids = Store.Instalacion();
+            var otra = Store.Instalacion();
+            var nombre = Store.Unique("Meta");
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(new VariableNegocio { Nombre = nombre, IDEmpresa = ids.Item2, ValorNum = 10 });
+                ctx.ApplyChanges(new VariableNegocio { Nombre = nombre.ToUpper(), IDEmpresa = otra.Item2, ValorNum = 20 });
+                ctx.SaveChanges();
+            }
+
+            var valores = new ServerFacade(ids.Item1, ids.Item2, ids.Item3).GetValoresVariablesNegocio(nombre.ToLower());
+
+            Assert.Equal(new[] { 10m, 20m }, valores.OrderBy(x => x.ValorNum).Select(x => x.ValorNum.Value));
+            Assert.Equal(new[] { ids.Item2, otra.Item2 }, valores.OrderBy(x => x.ValorNum).Select(x => x.Empresa.IDEmpresa));
+        }
     }
 }

@@ -892,8 +892,10 @@ namespace MileLio.Entities
         private void FixupTarjetaCreditoPlanPagos(PlanPagos previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.FacturasMediosPago.Contains(this)) previousValue.FacturasMediosPago.Remove(this);
             if (TarjetaCreditoPlanPagos != null)
             {
+                if (!TarjetaCreditoPlanPagos.FacturasMediosPago.Contains(this)) TarjetaCreditoPlanPagos.FacturasMediosPago.Add(this);
                 TarjetaCreditoIDPlanPagos = TarjetaCreditoPlanPagos.IDPlanPagos;
             }
             else
@@ -913,8 +915,10 @@ namespace MileLio.Entities
         private void FixupTarjetaCredtioPromocionFinanciera(PromocionFinanciera previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.FacturasMedioPago.Contains(this)) previousValue.FacturasMedioPago.Remove(this);
             if (TarjetaCredtioPromocionFinanciera != null)
             {
+                if (!TarjetaCredtioPromocionFinanciera.FacturasMedioPago.Contains(this)) TarjetaCredtioPromocionFinanciera.FacturasMedioPago.Add(this);
                 TarjetaCreditoIDPromocion = TarjetaCredtioPromocionFinanciera.IDPromocionFinanciera;
             }
             else

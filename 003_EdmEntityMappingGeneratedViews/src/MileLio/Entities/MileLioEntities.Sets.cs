@@ -3564,7 +3564,7 @@ private ObjectQuery<Area> _All_areaSet;
             {
                 if ((_conversionUnidadSet == null))
                 {
-                    _conversionUnidadSet = base.CreateObjectSet<ConversionUnidad>("ConversionUnidadSet");
+                    _conversionUnidadSet = base.CreateObjectSet<ConversionUnidad>("ConversionUnidadSet").Include("UnidadOrigen").Include("UnidadDestino");
                 }
                 return _conversionUnidadSet;
             }
