@@ -312,5 +312,84 @@ namespace MileLio.Tests
             Assert.Equal(new[] { 10m, 20m }, valores.OrderBy(x => x.ValorNum).Select(x => x.ValorNum.Value));
             Assert.Equal(new[] { ids.Item2, otra.Item2 }, valores.OrderBy(x => x.ValorNum).Select(x => x.Empresa.IDEmpresa));
         }
+
+        /// <summary>A stored sale (a return when <paramref name="signo"/> is 1) of the branch: one line of a product of that management unit.</summary>
+        private static void Venta(MileLioEntities ctx, Tuple<long, long, long> ids, Moneda moneda, decimal total, UnidadGestion ug, double cantidad = 1, int signo = 0)
+        {
+            var tipo = new TipoDocumento { Nombre = "Contado", TipoMovimientoCaja = new TipoMovimientoCaja { Codigo = "VTA", Nombre = "Venta", tSigno = signo } };
+            var factura = new Factura { IDEmpresa = ids.Item2, IDSucursal = ids.Item3, POS = new POS { Numero = 1, IDSucursal = ids.Item3 }, TipoDocumento = tipo, IDMoneda = moneda.IDMoneda, FechaDocumento = DateTime.Today, TotalFinalIVAIncl = total };
+            var producto = new Producto { Nombre = "Remera", UnidadMedida = new Unidad { Codigo = Store.Unique("U"), Nombre = Store.Unique("N") }, IDUnidadGestion = ug.IDUnidadGestion };
+            var sku = new SKUEmpresa { SKU = new SKU { Producto = producto }, ProductoEmpresa = new ProductoEmpresa { Producto = producto }, Calidad = new Calidad { Codigo = "C", Nombre = "Primera" } };
+            factura.Lineas.Add(new FacturaLinea { SKUEmpresa = sku, Cantidad = cantidad, PrecioUnitario = total, TotalLinea = total });
+            ctx.ApplyChanges(factura);
+            ctx.SaveChanges();
+        }
+
+        [Fact]
+        public void GadgetSalesSummariesNetReturnsConvertToOneCurrencyAndRollUpManagementUnits()
+        {
+            var ids = Store.Instalacion();
+            var pesos = new Moneda { Codigo = Store.Unique("P"), Nombre = "Pesos", Simbolo = "$" };
+            var dolares = new Moneda { Codigo = Store.Unique("D"), Nombre = "Dólares", Simbolo = "U$S" };
+            var padre = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = "Ropa" };
+            var a = new UnidadGestion { Codigo = "A" + Store.Unique(""), Nombre = "Remeras", UnidadGestionPadre = padre };
+            var b = new UnidadGestion { Codigo = "B" + Store.Unique(""), Nombre = "Pantalones", UnidadGestionPadre = padre };
+            var a1 = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = "Remeras lisas", UnidadGestionPadre = a };
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(pesos); ctx.ApplyChanges(dolares); ctx.ApplyChanges(a1); ctx.ApplyChanges(b);
+                ctx.SaveChanges();
+                ctx.EmpresaSet.Single(e => e.IDEmpresa == ids.Item2).IDMonedaLocal = pesos.IDMoneda;
+                ctx.ApplyChanges(new MonedaCotizacion { IDMoneda = dolares.IDMoneda, IDSucursal = ids.Item3, Fecha = DateTime.Today.AddDays(-1), Compra = 40, Venta = 42 });
+                ctx.SaveChanges();
+                Venta(ctx, ids, pesos, 122, a1, 2);
+                Venta(ctx, ids, pesos, 22, a, 1, signo: 1);
+                Venta(ctx, ids, dolares, 10, b);
+            }
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+            var gadgets = new GadgetServerFacade(facade.CallerUser, facade.Empresa, facade.Sucursal);
+
+            var resumen = Assert.Single(gadgets.GetResumenVentas(DateTime.Today, DateTime.Today, pesos));
+            var porUnidad = gadgets.GetResumenVentasPorUnidadGestion(DateTime.Today, padre.GetEntityID(), pesos);
+
+            Assert.Equal(new { Importe = 500m, Unidades = 2L, Moneda = pesos.IDMoneda }, new { resumen.Importe, Unidades = (long)resumen.Unidades, Moneda = resumen.MonedaID });
+            Assert.Equal(new[] { "Remeras 100 1", "Pantalones 400 1" }, porUnidad.Select(x => x.AtributoNombre + " " + x.Importe.ToString("0") + " " + x.Unidades));
+            Assert.Empty(gadgets.GetResumenVentas(DateTime.Today.AddDays(1), null, pesos));
+        }
+
+        [Fact]
+        public void GadgetBranchObjectivesAreTheCurrentOnesFilteredByCodeWithTheirDailyShare()
+        {
+            var ids = Store.Instalacion();
+            var codigo = Store.Unique("OBJ");
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(new ObjetivoSucursal { IDSucursal = ids.Item3, Codigo = codigo, Descripcion = "Ventas", ObjetivoMonto = 3000, ObjetivoUnidades = 30, CantidadDiasVenta = 30, VigenciaDesde = DateTime.Today.AddDays(-1), VigenciaHasta = DateTime.Today.AddDays(28) });
+                ctx.ApplyChanges(new ObjetivoSucursal { IDSucursal = ids.Item3, Codigo = codigo, Descripcion = "Vencido", ObjetivoMonto = 1, VigenciaDesde = DateTime.Today.AddDays(-40), VigenciaHasta = DateTime.Today.AddDays(-10) });
+                ctx.ApplyChanges(new ObjetivoSucursal { IDSucursal = ids.Item3, Codigo = Store.Unique("OBJ"), Descripcion = "Otro", ObjetivoMonto = 1, VigenciaDesde = DateTime.Today, VigenciaHasta = DateTime.Today });
+                ctx.SaveChanges();
+            }
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+            var gadgets = new GadgetServerFacade(facade.CallerUser, facade.Empresa, facade.Sucursal);
+            var sucursales = new[] { new EntityID<Sucursal>(ids.Item3) };
+
+            var objetivo = Assert.Single(gadgets.GetObjetivosSucursales(codigo, null, sucursales, true));
+
+            Assert.Equal(new decimal?[] { 3000, 100, 1 }, new[] { objetivo.ObjetivoMonto, objetivo.ObjetivoDiarioMonto, objetivo.ObjetivoDiarioUnidades });
+            Assert.Null(Assert.Single(gadgets.GetObjetivosSucursales(null, "Otro", sucursales, false)).ObjetivoDiarioMonto);
+        }
+
+        [Fact]
+        public void DiscountChecksSignReturnsAndSplitDocumentCardAndArticleDiscounts()
+        {
+            var doc = new ControlDescuentosPorDocumento { EsDevolucion = true, TotalFinalIVAInc = 90, Recargo = 10, ImporteProductos = 100, TotalDescuentosDocumentoYArticulos = 30, MontoDtoTarjetas = 10 };
+            var art = new ControlDescuentosPorArticulos { DocEsDevolucion = true, DtoUsuario = 10, DtoPromociones = 10, CantArticulos = 2, PrecioUnitario = 50, ImpuestoTasa = 22, TotalLineaIVAInc = 100 };
+
+            Assert.Equal(new decimal?[] { -90, -20, -30, -10 }, new[] { doc.TotalFinalIVAIncConSigno, doc.TotalDescuentosMontoConSigno, doc.TotalDescuentosDocumentoYArticulosConSigno, doc.TotalDescuentosArticulosConSigno });
+            Assert.Equal(10, doc.DtoTarjetas);
+            doc.ImporteProductos = null;
+            Assert.Equal(0, doc.TotalDescuentosArticulosConSigno);
+            Assert.Equal(new[] { 19m, -22m }, new[] { (decimal)art.DtoTotal, art.TotalDescuentosMontoConSigno });
+        }
     }
 }
