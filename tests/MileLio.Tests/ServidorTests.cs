@@ -391,5 +391,24 @@ namespace MileLio.Tests
             Assert.Equal(0, doc.TotalDescuentosArticulosConSigno);
             Assert.Equal(new[] { 19m, -22m }, new[] { (decimal)art.DtoTotal, art.TotalDescuentosMontoConSigno });
         }
+
+        [Fact]
+        public void CompanysExchangeRateGadgetIsTheInstalledGadgetItNames()
+        {
+            var ids = Store.Instalacion();
+            var sin = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+            using (var ctx = Store.NewContext())
+            {
+                ctx.EmpresaSet.Single(e => e.IDEmpresa == ids.Item2).ImplGadgetCotizaciones = 1;
+                ctx.SaveChanges();
+            }
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var gadget = Assert.Single(facade.GetAllAvailableGadgets());
+            Assert.Equal(1, gadget.GetGadgetID());
+            Assert.Equal(gadget.GetType(), facade.GetGadgetCotizaciones().GetType());
+            Assert.Null(sin.GetGadgetCotizaciones());
+            Assert.Null(facade.GetGadget(2));
+        }
     }
 }
