@@ -12,7 +12,8 @@ using MileLio.Server.BL.Model.ReportsDTO;
 namespace MileLio.Server.BL
 {
     /// <summary>
-    /// La fachada del servidor: la de CommonFacade más los reportes de ventas y objetivos de los tableros.
+    /// La fachada del servidor: la de CommonFacade más los reportes de ventas y objetivos de los tableros y
+    /// los servicios de los managers del servidor (ProductoMgr, ConfiguracionMgr).
     /// </summary>
     public class ServerFacade : CommonFacade
     {

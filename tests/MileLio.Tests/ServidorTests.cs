@@ -15,11 +15,8 @@ namespace MileLio.Tests
 {
     public class ServidorTests
     {
-        /// <summary>
-        /// A management unit of the company whose internal barcode is the product code (6, zero-padded on the
-        /// left) and the size code (2, padded with X on the right), also for the other companies given, and a
-        /// product of it with one size.
-        /// </summary>
+        /// <summary>A product with one size, of a management unit whose barcode (for these companies) is the
+        /// product code (6, zero-padded on the left) and the size code (2, padded with X on the right).</summary>
         private static Producto Producto(MileLioEntities ctx, long idEmpresa, string codigo, params long[] otras)
         {
             var ug = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = "Remeras", LargoMaxCodProd = 6 };
@@ -52,6 +49,7 @@ namespace MileLio.Tests
                 p = Producto(ctx, ids.Item2, "AB1");
             var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
 
+            Assert.Equal("000AB1MX", facade.GenerateCodigosInternosSKUs(p.SKUs.ToList(), p).Values.Single());
             facade.SaveProducto(p);
 
             using (var ctx = Store.NewContext())
@@ -188,7 +186,7 @@ namespace MileLio.Tests
         public void ConfigurationListsRefuseChangingASystemCashMovementTypeAndSameOrRepeatedUnitConversions()
         {
             var ids = Store.Instalacion();
-            var sistema = new TipoMovimientoCaja { Codigo = Store.Unique("TM"), Nombre = "Venta", InternoSistema = true };
+            var sistema = new TipoMovimientoCaja { Codigo = "TM", Nombre = "Venta", InternoSistema = true };
             var kg = new Unidad { Codigo = Store.Unique("KG"), Nombre = Store.Unique("Kilo") };
             var gr = new Unidad { Codigo = Store.Unique("GR"), Nombre = Store.Unique("Gramo") };
             using (var ctx = Store.NewContext())
@@ -202,7 +200,7 @@ namespace MileLio.Tests
             sistema.StartTracking();
             sistema.Nombre = "Ventas";
             facade.SaveTipoMovimientoCaja(sistema);
-            sistema.Codigo = Store.Unique("TM");
+            sistema.Codigo = "TM2";
             Assert.Throws<BusinessException>(() => facade.SaveTipoMovimientoCaja(sistema));
             facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = gr } });
             Assert.Throws<BusinessException>(() => facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = gr, UnidadDestino = kg } }));
@@ -332,8 +330,8 @@ namespace MileLio.Tests
             var pesos = new Moneda { Codigo = Store.Unique("P"), Nombre = "Pesos", Simbolo = "$" };
             var dolares = new Moneda { Codigo = Store.Unique("D"), Nombre = "Dólares", Simbolo = "U$S" };
             var padre = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = "Ropa" };
-            var a = new UnidadGestion { Codigo = "A" + Store.Unique(""), Nombre = "Remeras", UnidadGestionPadre = padre };
-            var b = new UnidadGestion { Codigo = "B" + Store.Unique(""), Nombre = "Pantalones", UnidadGestionPadre = padre };
+            var a = new UnidadGestion { Codigo = Store.Unique("A"), Nombre = "Remeras", UnidadGestionPadre = padre };
+            var b = new UnidadGestion { Codigo = Store.Unique("B"), Nombre = "Pantalones", UnidadGestionPadre = padre };
             var a1 = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = "Remeras lisas", UnidadGestionPadre = a };
             using (var ctx = Store.NewContext())
             {
