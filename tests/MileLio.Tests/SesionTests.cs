@@ -308,7 +308,7 @@ namespace MileLio.Tests
             cliente.CuentasSistExterno.Add(new CuentaCliente { IdentificadorExterno = usuario, IDSistemaExterno = sistema.IDSistemaExterno });
             facade.SaveClienteFinalRetail(cliente);
 
-            Assert.Contains(facade.GetSistemasExternos(), s => s.ConexionDatos.Contains(token));
+            Assert.Contains(facade.GetSistemasExternos(), s => s.ConexionDatos != null && s.ConexionDatos.Contains(token));
             var cuentas = facade.GetSistemasExternosCliente(new EntityID<ClienteFinalRetail>(cliente.IDCliente));
             var datos = facade.GetFacebookUser(usuario);
             Assert.Equal("Ana Fan", datos.Item1);
