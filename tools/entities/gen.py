@@ -4,6 +4,7 @@ import os
 GEN = os.path.dirname(os.path.abspath(__file__))
 ROOT = os.path.abspath(os.path.join(GEN, '..', '..'))
 import json, re, sys, os
+from xml.sax.saxutils import escape as xml_escape
 D = json.load(open(os.path.join(GEN, 'ents.json')))
 ENTS, TABLES = D['ents'], D['tables']
 OUT = os.path.join(ROOT, '003_EdmEntityMappingGeneratedViews/src/MileLio/Entities')
@@ -64,6 +65,11 @@ for _e in spec.values():
                 _x = spec[_x.base] if _x.base else None
             if not _found:
                 _e.props.append({'name': _r['fk'], 'type': 'long?'}); print('auto fk', _e.name, _r['fk'])
+
+# An entity set read through a view of other tables: queryviews/<EntitySet>.esql holds its Entity SQL over the
+# store tables (MileLioModelStoreContainer.<table>), written into the mapping as its QueryView; it has no table.
+QDIR = os.path.join(GEN, 'queryviews')
+QV = dict((f[:-5], open(os.path.join(QDIR, f)).read().strip()) for f in sorted(os.listdir(QDIR)) if f.endswith('.esql')) if os.path.isdir(QDIR) else {}
 
 def root(e):
     while e.base: e = spec[e.base]
@@ -295,6 +301,7 @@ def gen_model():
         for (nn, an) in navs_mn.get(e.name, []):
             csdl.append('      <NavigationProperty Name="%s" Relationship="MileLioModel.%s" FromRole="%s" ToRole="%s" />' % (nn, an, e.name, nn))
         csdl.append('    </EntityType>')
+        if not e.base and setname(e) in QV: continue
         # store
         tn, cols = table_of(e)
         ssdl.append('    <EntityType Name="%s">' % tn)
@@ -377,6 +384,9 @@ def gen_model():
     for e in spec.values():
         if e.base: continue
         cont.append('    <EntitySet Name="%s" EntityType="MileLioModel.%s" />' % (setname(e), e.name))
+        if setname(e) in QV:
+            mcont += ['    <EntitySetMapping Name="%s">' % setname(e), '      <QueryView>', xml_escape(QV[setname(e)]), '      </QueryView>', '    </EntitySetMapping>']
+            continue
         mcont.append('    <EntitySetMapping Name="%s">' % setname(e))
         for x in [e] + alldesc(e):
             tn, cols = table_of(x)

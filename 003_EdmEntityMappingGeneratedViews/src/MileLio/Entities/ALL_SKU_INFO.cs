@@ -17,7 +17,7 @@ namespace MileLio.Entities
         public static string StaticIDPropertyName { get { return "ID_SKU_Empresa"; } }
         public string IDPropertyName { get { return "ID_SKU_Empresa"; } }
         public static bool StaticHasOnePropertyID { get { return true; } }
-        public bool HasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return false; } }
 
         private long _iD_SKU_Empresa;
         [DataMember]
@@ -32,6 +32,23 @@ namespace MileLio.Entities
                         throw new InvalidOperationException("The property 'ID_SKU_Empresa' is part of the object's key and cannot be changed.");
                     _iD_SKU_Empresa = value;
                     OnPropertyChanged("ID_SKU_Empresa");
+                }
+            }
+        }
+
+        private long _iD_Codigo_Barra;
+        [DataMember]
+        public long ID_Codigo_Barra
+        {
+            get { return _iD_Codigo_Barra; }
+            set
+            {
+                if (_iD_Codigo_Barra != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                        throw new InvalidOperationException("The property 'ID_Codigo_Barra' is part of the object's key and cannot be changed.");
+                    _iD_Codigo_Barra = value;
+                    OnPropertyChanged("ID_Codigo_Barra");
                 }
             }
         }
@@ -160,22 +177,6 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("ID_Calidad", _iD_Calidad);
                     _iD_Calidad = value;
                     OnPropertyChanged("ID_Calidad");
-                }
-            }
-        }
-
-        private long _iD_Codigo_Barra;
-        [DataMember]
-        public long ID_Codigo_Barra
-        {
-            get { return _iD_Codigo_Barra; }
-            set
-            {
-                if (_iD_Codigo_Barra != value)
-                {
-                    ChangeTracker.RecordOriginalValue("ID_Codigo_Barra", _iD_Codigo_Barra);
-                    _iD_Codigo_Barra = value;
-                    OnPropertyChanged("ID_Codigo_Barra");
                 }
             }
         }
