@@ -95,7 +95,7 @@ namespace MileLio.Common.BL
                         // The base link is set only when the base list has at least one price; for
                         // chain 3→2→1 where list 2 has no prices, list 3 ends up with no
                         // ListaPrecioBase.
-                        listaSel.ListaPrecioBase = preciosPorLista.SingleOrDefault(x => x.ID == lBase.ID);
+                        listaSel.ListaPrecioBase = preciosPorLista.SingleOrDefault(x => x.ID == lBase.IDListaPrecio);
                         if(listaSel.ListaPrecioBase != null)
                             listaSel.IDListaPrecioBase = listaSel.ListaPrecioBase.ID;
                     }
@@ -134,7 +134,7 @@ namespace MileLio.Common.BL
                     };
                     if (listaConsultada.ListaBase != null)
                     {
-                        listaPrecio.ListaPrecioBase = preciosPorLista.SingleOrDefault(x => x.ID == listaConsultada.ListaBase.ID);
+                        listaPrecio.ListaPrecioBase = preciosPorLista.SingleOrDefault(x => x.ID == listaConsultada.ListaBase.IDListaPrecio);
                         if (listaPrecio.ListaPrecioBase != null)
                         {
                             listaPrecio.IDListaPrecioBase = listaPrecio.ListaPrecioBase.ID;

@@ -41,10 +41,10 @@ namespace MileLio.Common.BL
 
             #region Eager Loading
             ToList(Context.EmptyListaPrecioSet.Include(x => x.ListaBase)
-                    .Where(x => x.ListasBasadas.Select(y => y.ID).Any(z => z == listaPrecio.ID))
+                    .Where(x => x.ListasBasadas.Select(y => y.IDListaPrecio).Any(z => z == listaPrecio.ID))
                     .SelectMany(x => x.ListasBasadas));
 
-            ToList(Context.EmptyPrecioSKUSetWithLoadedSKUEmpresaAndLoadedListaPrecio.Where(x => x.IDSKUEmpresa == idSKUEmpresa).Where(x => x.ListaPrecio.ListasBasadas.Select(y => y.ID).Any(z => z == listaPrecio.ID)));
+            ToList(Context.EmptyPrecioSKUSetWithLoadedSKUEmpresaAndLoadedListaPrecio.Where(x => x.IDSKUEmpresa == idSKUEmpresa).Where(x => x.ListaPrecio.ListasBasadas.Select(y => y.IDListaPrecio).Any(z => z == listaPrecio.ID)));
             #endregion
             while (listaPrecio != null)
             {

@@ -60,10 +60,23 @@ namespace MileLio.Commons.Utils
                 if (e is UnaryExpression) e = ((UnaryExpression)e).Operand;
                 else if (e is MemberExpression) { names.Insert(0, ((MemberExpression)e).Member.Name); e = ((MemberExpression)e).Expression; }
                 else if (e is MethodCallExpression && ((MethodCallExpression)e).Method.Name == "get_Item") e = ((MethodCallExpression)e).Object;
+                // x => x.Precios.Select(p => p.ListaPrecio) da "Precios.ListaPrecio"; x => x.SKUs.First().Valores da "SKUs.Valores".
+                else if (e is MethodCallExpression && ((MethodCallExpression)e).Method.Name == "Select")
+                {
+                    var lambda = (LambdaExpression)StripQuote(((MethodCallExpression)e).Arguments[1]);
+                    names.InsertRange(0, Path(lambda.Body).Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries));
+                    e = ((MethodCallExpression)e).Arguments[0];
+                }
+                else if (e is MethodCallExpression && ((MethodCallExpression)e).Method.Name == "First" && ((MethodCallExpression)e).Arguments.Count == 1) e = ((MethodCallExpression)e).Arguments[0];
                 else if (e is BinaryExpression && e.NodeType == ExpressionType.ArrayIndex) e = ((BinaryExpression)e).Left;
                 else break;
             }
             return string.Join(".", names);
+        }
+
+        private static Expression StripQuote(Expression e)
+        {
+            return e.NodeType == ExpressionType.Quote ? ((UnaryExpression)e).Operand : e;
         }
     }
 

@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Common.BL.ParamObjects;
+using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
 using Xunit;
@@ -11,11 +13,11 @@ namespace MileLio.Tests
     public class ProductosTests
     {
         /// <summary>A product of the company with one SKU in first quality and its internal barcode, stored in one save.</summary>
-        private static SKUEmpresa Articulo(long idEmpresa, string nombre, UnidadGestion ug = null)
+        private static SKUEmpresa Articulo(long idEmpresa, string nombre, UnidadGestion ug = null, string codigo = null)
         {
             var producto = new Producto
             {
-                CodigoInterno = Store.Unique("P"), Nombre = nombre, UnidadMedida = new Unidad { Codigo = Store.Unique("U"), Nombre = Store.Unique("Unidad") },
+                CodigoInterno = codigo ?? Store.Unique("P"), Nombre = nombre, UnidadMedida = new Unidad { Codigo = Store.Unique("U"), Nombre = Store.Unique("Unidad") },
                 UnidadGestion = ug ?? new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = Store.Unique("Ropa"), Nivel = 1 }
             };
             var pe = new ProductoEmpresa { Producto = producto, IDEmpresa = idEmpresa, Activo = true, HabilitadoVenta = true, Impuesto = new Impuesto { Nombre = Store.Unique("IVA"), Tasa = 21 } };
@@ -51,6 +53,184 @@ namespace MileLio.Tests
                 var porCodigo = mgr.GetSKUsEmpresaByFilter(null, null, false, false, new ProductoFilterParam { CodigoBarraSKU = se.CodigosBarras[0].CodigoBarras });
                 Assert.Equal(se.IDSKUEmpresa, Assert.Single(porCodigo).ID);
             }
+        }
+    
+        /// <summary>A price list of the company in the given currency, with a price for each SKU given.</summary>
+        private static ListaPrecio Lista(MileLioEntities ctx, long idEmpresa, Moneda moneda, TipoPreciosLista tipo, ListaPrecio listaBase, params Tuple<SKUEmpresa, decimal>[] precios)
+        {
+            var lista = new ListaPrecio { Nombre = Store.Unique("Lista"), Descripcion = "Precios", IDEmpresa = idEmpresa, TipoPreciosLista = tipo, Moneda = moneda,
+                Temporada = new Temporada { Codigo = Store.Unique("T"), Nombre = Store.Unique("Verano"), Activo = true } };
+            if (listaBase != null) lista.ListaBase = new ListaPrecioBase { IDListaPrecio = listaBase.IDListaPrecio };
+            foreach (var p in precios)
+                lista.PreciosSKUs.Add(new PrecioSKU { IDSKUEmpresa = p.Item1.IDSKUEmpresa, Precio = tipo == TipoPreciosLista.Fijos ? p.Item2 : 0, Porcentaje = (double)p.Item2 });
+            ctx.ApplyChanges(lista);
+            ctx.SaveChanges();
+            return lista;
+        }
+
+        [Fact]
+        public void SKUForInvoicingIsFoundByBarcodeOfTheCompanyOnly()
+        {
+            var ids = Store.Instalacion();
+            var se = Articulo(ids.Item2, Store.Unique("Buzo"));
+            var ajeno = Articulo(Store.Instalacion().Item2, Store.Unique("Buzo"));
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var encontrado = facade.GetSKUEmpersaForFacturacion(null, se.CodigosBarras[0].CodigoBarras.ToUpper(), null, null);
+
+            Assert.Equal(se.IDSKUEmpresa, encontrado.IDSKUEmpresa);
+            Assert.Equal(21d, encontrado.ProductoEmpresa.Impuesto.Tasa);
+            Assert.Equal(se.SKU.Producto.Nombre, encontrado.ProductoEmpresa.Producto.Nombre);
+            Assert.Null(facade.GetSKUEmpersaForFacturacion(null, ajeno.CodigosBarras[0].CodigoBarras, null, null));
+            Assert.Equal(se.SKU.Producto.CodigoInterno, facade.GetProductoEmpresaByCodigo(se.SKU.Producto.CodigoInterno).Producto.CodigoInterno);
+            using (var ctx = Store.NewContext())
+            {
+                ctx.SKUEmpresaSet.Single(x => x.IDSKUEmpresa == se.IDSKUEmpresa).Borrado = true;
+                ctx.SaveChanges();
+            }
+            Assert.Throws<BusinessException>(() => facade.GetSKUEmpresaByID(new EntityID<SKUEmpresa>(se.IDSKUEmpresa), false));
+        }
+
+        [Fact]
+        public void ProductGraphForEditAndSheetHoldsSKUsBarcodesAndPrices()
+        {
+            var ids = Store.Instalacion();
+            var se = Articulo(ids.Item2, Store.Unique("Campera"));
+            ListaPrecio lista;
+            using (var ctx = Store.NewContext())
+                lista = Lista(ctx, ids.Item2, new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" }, TipoPreciosLista.Fijos, null, Tuple.Create(se, 990m));
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var producto = facade.GetProductoForEdit(new EntityID<Producto>(se.SKU.IDProducto));
+            var ficha = facade.GetProductoEmpresaForFicha(new EntityID<ProductoEmpresa>(se.IDProductoEmpresa));
+
+            Assert.Equal(se.CodigosBarras[0].CodigoBarras, producto.SKUs.Single().SKUsEmpresa.Single().CodigosBarras.Single().CodigoBarras);
+            var skuFicha = ficha.SKUsEmpresa.Single();
+            Assert.Equal(se.CodigosBarras[0].CodigoBarras, skuFicha.CodigosBarras.Single().CodigoBarras);
+            Assert.Equal(990m, skuFicha.Precios.Single().Precio);
+            Assert.Equal(lista.Nombre, skuFicha.Precios.Single().ListaPrecio.Nombre);
+        }
+
+        [Fact]
+        public void VariablePriceIsTakenOverItsBaseListAndAMissingPriceIsRefused()
+        {
+            var ids = Store.Instalacion();
+            var se = Articulo(ids.Item2, Store.Unique("Short"));
+            var otro = Articulo(ids.Item2, Store.Unique("Media"));
+            ListaPrecio general, oferta;
+            using (var ctx = Store.NewContext())
+            {
+                var pesos = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
+                general = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(se, 100m), Tuple.Create(otro, 30m));
+                oferta = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Variables, general, Tuple.Create(se, -10m));
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var lista = facade.GetListaPrecios(oferta.IDListaPrecio, true, null);
+
+            Assert.Equal(90m, facade.GetPrecioRealSKUEmpresa(lista, se.IDSKUEmpresa));
+            Assert.Equal(30m, facade.GetPrecioRealSKUEmpresa(lista, otro.IDSKUEmpresa));
+            var completa = CommonFacade.GetPreciosListaCompleta(lista);
+            Assert.Equal(new[] { otro.IDSKUEmpresa, se.IDSKUEmpresa }.OrderBy(x => x), completa.Precios.Keys.OrderBy(x => x));
+            // The branch has no price list: the sale price is refused, as it is with a list out of date.
+            Assert.Throws<PrecioNotFoundException>(() => facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, facade.Sucursal));
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = general.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1, VigenciaHasta = DateTime.Today.AddDays(-1) });
+                ctx.SaveChanges();
+            }
+            Assert.Throws<BusinessException>(() => facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, null, null, general, facade.Sucursal));
+        }
+
+        [Fact]
+        public void PriceListsAreFoundByNameAndOnlyUnusedOnesDeleted()
+        {
+            var ids = Store.Instalacion();
+            ListaPrecio usada, libre;
+            using (var ctx = Store.NewContext())
+            {
+                var pesos = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
+                usada = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null);
+                libre = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null);
+                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = usada.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1 });
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            Assert.Equal(libre.IDListaPrecio, Assert.Single(facade.GetListasPreciosByFilters(libre.Nombre, null)).ID);
+            Assert.Equal(2, facade.GetListasPreciosByFilters(null, null).Count);
+            Assert.Throws<BusinessException>(() => facade.DeleteListaPrecio(new EntityID<ListaPrecio>(usada.IDListaPrecio)));
+            facade.DeleteListaPrecio(new EntityID<ListaPrecio>(libre.IDListaPrecio));
+            Assert.Equal(usada.IDListaPrecio, Assert.Single(facade.GetListasPreciosByFilters(null, null)).ID);
+        }
+
+        [Fact]
+        public void SKUCostIsTakenAtProductOrSKULevel()
+        {
+            var ids = Store.Instalacion();
+            var porSKU = Articulo(ids.Item2, Store.Unique("Gorro"));
+            var porProducto = Articulo(ids.Item2, Store.Unique("Guante"));
+            using (var ctx = Store.NewContext())
+            {
+                var dolares = new Moneda { Codigo = Store.Unique("M"), Nombre = "Dólares", Simbolo = "U$S" };
+                ctx.SKUEmpresaSet.Single(x => x.IDSKUEmpresa == porSKU.IDSKUEmpresa).Costo = new Costo { CostoValor = 7, Moneda = dolares };
+                var pe = ctx.ProductoEmpresaSet.Single(x => x.IDProductoEmpresa == porProducto.IDProductoEmpresa);
+                pe.CostoNivelProducto = true;
+                pe.Costo = new Costo { CostoValor = 12, Moneda = dolares };
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var costos = facade.GetCostosSKUs(new[] { porSKU.IDSKUEmpresa, porProducto.IDSKUEmpresa });
+
+            Assert.Equal(7m, costos[porSKU.IDSKUEmpresa].Item2);
+            Assert.Equal("U$S", costos[porSKU.IDSKUEmpresa].Item3);
+            Assert.Equal(12m, costos[porProducto.IDSKUEmpresa].Item2);
+        }
+
+        [Fact]
+        public void ManagementUnitsListTheirOwnAndInheritedCategories()
+        {
+            var ids = Store.Instalacion();
+            var raiz = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = Store.Unique("Ropa"), Nivel = 1 };
+            var hija = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = Store.Unique("Pantalones"), Nivel = 2, UnidadGestionPadre = raiz };
+            var color = new CategoriaProducto { Nombre = Store.Unique("Color") };
+            var largo = new CategoriaProducto { Nombre = Store.Unique("Largo") };
+            raiz.EstructurasUnidadesGestion.Add(new EstructuraUnidadGestion { Categoria = color, OrdenDespliegue = 1 });
+            hija.EstructurasUnidadesGestion.Add(new EstructuraUnidadGestion { Categoria = largo, OrdenDespliegue = 1 });
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(hija);
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            Assert.Contains(facade.GetFirstLevelUnidadesGestion(), u => u.IDUnidadGestion == raiz.IDUnidadGestion);
+            Assert.DoesNotContain(facade.GetFirstLevelUnidadesGestion(), u => u.IDUnidadGestion == hija.IDUnidadGestion);
+            Assert.Equal(new[] { color.Nombre, largo.Nombre }, facade.GetCategoriasDeUnidadGestion(new EntityID<UnidadGestion>(hija.IDUnidadGestion)).Select(c => c.Nombre).OrderBy(n => n));
+            Assert.Equal(new[] { color.Nombre, largo.Nombre }, facade.GetCategoriasDeUnidadGestion(new EntityID<UnidadGestion>(raiz.IDUnidadGestion)).Select(c => c.Nombre).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ParameterOfTheCompanyAppliesToItsBranchAndFiltersQualities()
+        {
+            var ids = Store.Instalacion();
+            var primera = new Calidad { Codigo = Store.Unique("c"), Nombre = Store.Unique("Primera") };
+            var segunda = new Calidad { Codigo = Store.Unique("c"), Nombre = Store.Unique("Segunda") };
+            var area = new Area { Codigo = Store.Unique("A"), Nombre = Store.Unique("Ventas") };
+            using (var ctx = Store.NewContext())
+            {
+                var param = ctx.ParametroSet.FirstOrDefault(x => x.Codigo == ParametrosCodes.SKUFILTER_CALIDADES) ?? new Parametro { Codigo = ParametrosCodes.SKUFILTER_CALIDADES };
+                param.Instancias.Add(new ParametroInst { tEntidad = (int)Entidad.Empresa, IDEntidadSistema = ids.Item2, ValorPrimitivo = primera.Codigo.ToUpper() + ",,ZZ" });
+                ctx.ApplyChanges(param); ctx.ApplyChanges(primera); ctx.ApplyChanges(segunda); ctx.ApplyChanges(area);
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            Assert.Equal(primera.Codigo.ToUpper(), facade.GetValorParametro(facade.Sucursal, ParametrosCodes.SKUFILTER_CALIDADES, true).GetString().Split(',')[0]);
+            Assert.Null(facade.GetValorParametro(facade.Sucursal, ParametrosCodes.SKUFILTER_CALIDADES, false));
+            Assert.Equal(primera.IDCalidad, Assert.Single(facade.GetAllCalidadesHabilitadas()).IDCalidad);
+            Assert.Equal(area.Nombre, Assert.Single(facade.GetAreasByFilters(area.Codigo, null)).Nombre);
         }
     }
 }

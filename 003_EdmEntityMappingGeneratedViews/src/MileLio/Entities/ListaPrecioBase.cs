@@ -235,8 +235,10 @@ namespace MileLio.Entities
         private void FixupListaPrecio(ListaPrecio previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.ListasBasadas.Contains(this)) previousValue.ListasBasadas.Remove(this);
             if (ListaPrecio != null)
             {
+                if (!ListaPrecio.ListasBasadas.Contains(this)) ListaPrecio.ListasBasadas.Add(this);
                 IDListaPrecio = ListaPrecio.IDListaPrecio;
             }
             if (ChangeTracker.ChangeTrackingEnabled)

@@ -293,8 +293,10 @@ namespace MileLio.Entities
         private void FixupListaPrecio(ListaPrecio previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.PreciosSKUs.Contains(this)) previousValue.PreciosSKUs.Remove(this);
             if (ListaPrecio != null)
             {
+                if (!ListaPrecio.PreciosSKUs.Contains(this)) ListaPrecio.PreciosSKUs.Add(this);
                 IDListaPrecio = ListaPrecio.IDListaPrecio;
             }
             if (ChangeTracker.ChangeTrackingEnabled)

@@ -365,8 +365,10 @@ namespace MileLio.Entities
         private void FixupProducto(Producto previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.SKUs.Contains(this)) previousValue.SKUs.Remove(this);
             if (Producto != null)
             {
+                if (!Producto.SKUs.Contains(this)) Producto.SKUs.Add(this);
                 IDProducto = Producto.IDProducto;
             }
             if (ChangeTracker.ChangeTrackingEnabled)

@@ -255,8 +255,10 @@ namespace MileLio.Entities
         private void FixupCategoria(CategoriaProducto previousValue)
         {
             if (IsDeserializing) return;
+            if (previousValue != null && previousValue.Valores.Contains(this)) previousValue.Valores.Remove(this);
             if (Categoria != null)
             {
+                if (!Categoria.Valores.Contains(this)) Categoria.Valores.Add(this);
                 IDCategoria = Categoria.IDCategoriaProducto;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
