@@ -138,9 +138,9 @@ namespace MileLio.Common.BL
                     if (idEmpresa != null)
                     {
                         // A null idEmpresa leaves Empresa null. When an id is given, the company's
-                        // Sucursales are loaded eagerly so the list stays filled after the context
+                        // Sucursales and its currency are loaded eagerly so they stay filled after the context
                         // is disposed.
-                        this.Empresa = context.EmptyEmpresaSet.Include(x => x.Sucursales).Where(x => (long?)x.IDEmpresa == idEmpresa).First();
+                        this.Empresa = context.EmptyEmpresaSet.Include(x => x.Sucursales).Include(x => x.Moneda).Where(x => (long?)x.IDEmpresa == idEmpresa).First();
                     }
                     if (idSucursal != null)
                     {

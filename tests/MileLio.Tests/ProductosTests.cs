@@ -112,16 +112,16 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void VariablePriceIsTakenOverItsBaseListAndAMissingPriceIsRefused()
+        public void VariablePriceIsTakenOverItsBaseList()
         {
             var ids = Store.Instalacion();
             var se = Articulo(ids.Item2, Store.Unique("Short"));
             var otro = Articulo(ids.Item2, Store.Unique("Media"));
-            ListaPrecio general, oferta;
+            ListaPrecio oferta;
             using (var ctx = Store.NewContext())
             {
                 var pesos = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
-                general = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(se, 100m), Tuple.Create(otro, 30m));
+                var general = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(se, 100m), Tuple.Create(otro, 30m));
                 oferta = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Variables, general, Tuple.Create(se, -10m));
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
@@ -132,14 +132,36 @@ namespace MileLio.Tests
             Assert.Equal(30m, facade.GetPrecioRealSKUEmpresa(lista, otro.IDSKUEmpresa));
             var completa = CommonFacade.GetPreciosListaCompleta(lista);
             Assert.Equal(new[] { otro.IDSKUEmpresa, se.IDSKUEmpresa }.OrderBy(x => x), completa.Precios.Keys.OrderBy(x => x));
-            // The branch has no price list: the sale price is refused, as it is with a list out of date.
+        }
+
+        [Fact]
+        public void SalePriceComesFromTheBranchListsAndAMissingOneIsRefused()
+        {
+            var ids = Store.Instalacion();
+            var se = Articulo(ids.Item2, Store.Unique("Short"));
+            var sinPrecio = Articulo(ids.Item2, Store.Unique("Media"));
+            ListaPrecio general, oferta;
+            using (var ctx = Store.NewContext())
+            {
+                var pesos = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
+                general = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(se, 100m));
+                oferta = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Variables, general, Tuple.Create(se, -10m));
+                ctx.EmpresaSet.Single(x => x.IDEmpresa == ids.Item2).IDMonedaLocal = pesos.IDMoneda;
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            // The branch has no price list yet.
             Assert.Throws<PrecioNotFoundException>(() => facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, facade.Sucursal));
             using (var ctx = Store.NewContext())
             {
-                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = general.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1, VigenciaHasta = DateTime.Today.AddDays(-1) });
+                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = general.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1 });
+                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = oferta.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 2, VigenciaHasta = DateTime.Today.AddDays(-1) });
                 ctx.SaveChanges();
             }
-            Assert.Throws<BusinessException>(() => facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, null, null, general, facade.Sucursal));
+
+            Assert.Equal(100m, facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, facade.Sucursal));
+            Assert.Throws<PrecioNotFoundException>(() => facade.GetPrecioSKUEmpresaRetail(sinPrecio.IDSKUEmpresa, facade.Sucursal));
+            Assert.Throws<BusinessException>(() => facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, null, null, oferta, facade.Sucursal));
         }
 
         [Fact]
