@@ -64,8 +64,8 @@ namespace MileLio.Common.BL
         internal SKUEmpresaSelectionData CreateSKUEmpresaSelectionDataFromEntity(SKUEmpresa skuEmpresa)
         {
             //load related data for select
-            Context.LoadPropertiesIfNull(skuEmpresa, x => x.ProductoEmpresa);
-            // ProductoEmpresa must be loaded before this and the later lines dereference it, and
+            Context.LoadPropertiesIfNull(skuEmpresa, x => x.ProductoEmpresa, x => x.SKU);
+            // ProductoEmpresa and SKU must be loaded first: the later lines dereference them, and
             // Producto must be loaded before Temporada and ValoresCategoria; the calls only load
             // properties that are still null.
             Context.LoadPropertiesIfNull(skuEmpresa.ProductoEmpresa, x => x.Producto);

@@ -52,7 +52,14 @@ namespace MileLio.Tests
                 Assert.Equal(21d, encontrado.ImpuestoTasa);
                 var porCodigo = mgr.GetSKUsEmpresaByFilter(null, null, false, false, new ProductoFilterParam { CodigoBarraSKU = se.CodigosBarras[0].CodigoBarras });
                 Assert.Equal(se.IDSKUEmpresa, Assert.Single(porCodigo).ID);
+                ctx.ProductoEmpresaSet.Single(x => x.IDProductoEmpresa == se.IDProductoEmpresa).Activo = false;
+                ctx.SaveChanges();
+                Assert.Empty(mgr.GetSKUsEmpresaByFilter(null, null, false, false, new ProductoFilterParam { Nombre = nombre, IncluirInactivos = false }));
             }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            var producto = Assert.Single(facade.GetProductosByFilter(new ProductoFilterParam { Nombre = nombre }, null));
+            Assert.Equal(se.IDProductoEmpresa, Assert.Single(producto.ProductosEmpresa).ID);
+            Assert.Equal(se.IDSKUEmpresa, facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(se.IDSKUEmpresa)).ID);
         }
     
         /// <summary>A price list of the company in the given currency, with a price for each SKU given.</summary>
@@ -162,6 +169,35 @@ namespace MileLio.Tests
             Assert.Equal(100m, facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, facade.Sucursal));
             Assert.Throws<PrecioNotFoundException>(() => facade.GetPrecioSKUEmpresaRetail(sinPrecio.IDSKUEmpresa, facade.Sucursal));
             Assert.Throws<BusinessException>(() => facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, null, null, oferta, facade.Sucursal));
+        }
+
+        [Fact]
+        public void SuggestedProductsAreThoseInStockAndWithImage()
+        {
+            var ids = Store.Instalacion();
+            var codigo = "0050502" + Store.Unique("");
+            var conStock = Articulo(ids.Item2, Store.Unique("Jean"), codigo: codigo + "1");
+            var sinStock = Articulo(ids.Item2, Store.Unique("Jean"), codigo: codigo + "2");
+            var sinImagen = Articulo(ids.Item2, Store.Unique("Jean"), codigo: codigo + "3");
+            using (var ctx = Store.NewContext())
+            {
+                foreach (var se in new[] { conStock, sinStock })
+                    ctx.ProductoSet.Single(x => x.IDProducto == se.SKU.IDProducto).ImagenPrincipal = new Imagen { Nombre = Store.Unique("img"), Thumbnail = new byte[] { 1, 2 } };
+                var ubicacion = new DepositoUbicacion { Deposito = new Deposito { IDSucursal = ids.Item3, Codigo = Store.Unique("D"), Nombre = "Depósito" }, CodigoBarras = Store.Unique("U") };
+                ctx.ApplyChanges(new SKUEmpresaUbicacion { IDSKUEmpresa = conStock.IDSKUEmpresa, Ubicacion = ubicacion, Cantidad = 5 });
+                ctx.ApplyChanges(new SKUEmpresaUbicacion { IDSKUEmpresa = sinImagen.IDSKUEmpresa, Ubicacion = ubicacion, Cantidad = 5 });
+                ctx.SaveChanges();
+                Lista(ctx, ids.Item2, new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" }, TipoPreciosLista.Fijos, null, Tuple.Create(conStock, 1200m));
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var sugeridos = facade.GetProductosSugeridosCliente(new ClienteFinalRetail(), null);
+
+            var sugerido = Assert.Single(sugeridos);
+            Assert.Equal(conStock.IDSKUEmpresa, sugerido.ID);
+            Assert.Equal(5d, sugerido.StockSucursal);
+            Assert.Equal(1200m, sugerido.Precio);
+            Assert.Equal(new byte[] { 1, 2 }, sugerido.Thumbnail);
         }
 
         [Fact]
