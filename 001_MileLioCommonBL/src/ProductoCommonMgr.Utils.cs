@@ -112,7 +112,7 @@ namespace MileLio.Common.BL
             Context.LoadPropertiesForced(sku, x => x.CodigosBarras);
             Context.LoadPropertiesIfNull(sku.SKU, x => x.Producto);
             Context.LoadPropertiesIfNull(sku.SKU, x => x.Talle);
-            Context.LoadPropertiesIfNull(sku.ProductoEmpresa, x => x.Impuesto);
+            Context.LoadPropertiesIfNull(sku, x => x.ProductoEmpresa.Impuesto);
             Context.LoadPropertiesIfNull(sku.SKU.Producto, x => x.Temporada);
 
             // Attribute values are the heaviest part, so callers can pass false when they need

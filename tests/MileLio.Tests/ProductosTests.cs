@@ -99,6 +99,30 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void SharedBarcodePicksTheSuppliersSKUThenTheGeneralOneWithinTheFilters()
+        {
+            var ids = Store.Instalacion();
+            var delProveedor = Articulo(ids.Item2, Store.Unique("Pelota"));
+            var general = Articulo(ids.Item2, Store.Unique("Pelota"));
+            var codigo = Store.Unique("EAN");
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(new CodigoBarra { CodigoBarras = codigo, IDSKUEmpresa = delProveedor.IDSKUEmpresa, IDProveedor = 77 });
+                ctx.ApplyChanges(new CodigoBarra { CodigoBarras = codigo, IDSKUEmpresa = general.IDSKUEmpresa });
+                ctx.SaveChanges();
+                var sucursal = ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3);
+                var mgr = new ProductoCommonMgr(ctx, ctx.CallerUser, sucursal.Empresa, sucursal);
+
+                Assert.Equal(delProveedor.IDSKUEmpresa, mgr.GetSKUEmpresaByCodigoBarras(codigo, null, null, 77).IDSKUEmpresa);
+                Assert.Equal(general.IDSKUEmpresa, mgr.GetSKUEmpresaByCodigoBarras(codigo, null, null, 5).IDSKUEmpresa);
+                var calidad = new List<Calidad> { ctx.CalidadSet.Single(c => c.IDCalidad == general.IDCalidad) };
+                var ug = new List<UnidadGestion> { ctx.UnidadGestionSet.Single(u => u.IDUnidadGestion == delProveedor.SKU.Producto.IDUnidadGestion) };
+                Assert.NotNull(mgr.GetSKUEmpresaByCodigoBarras(codigo, calidad, null));
+                Assert.Null(mgr.GetSKUEmpresaByCodigoBarras(codigo, null, ug));
+            }
+        }
+
+        [Fact]
         public void ProductGraphForEditAndSheetHoldsSKUsBarcodesAndPrices()
         {
             var ids = Store.Instalacion();
@@ -270,17 +294,24 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void ParameterOfTheCompanyAppliesToItsBranchAndFiltersQualities()
+        public void ParametersOfTheCompanyApplyToItsBranchAndFilterQualitiesAndManagementUnits()
         {
             var ids = Store.Instalacion();
             var primera = new Calidad { Codigo = Store.Unique("c"), Nombre = Store.Unique("Primera") };
             var segunda = new Calidad { Codigo = Store.Unique("c"), Nombre = Store.Unique("Segunda") };
             var area = new Area { Codigo = Store.Unique("A"), Nombre = Store.Unique("Ventas") };
+            var raiz = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = Store.Unique("Ropa"), Nivel = 1 };
+            var hija = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = Store.Unique("Pantalones"), Nivel = 2, UnidadGestionPadre = raiz };
+            var nieta = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = Store.Unique("Jeans"), Nivel = 3, UnidadGestionPadre = hija };
+            var otra = new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = Store.Unique("Hogar"), Nivel = 1 };
             using (var ctx = Store.NewContext())
             {
                 var param = ctx.ParametroSet.FirstOrDefault(x => x.Codigo == ParametrosCodes.SKUFILTER_CALIDADES) ?? new Parametro { Codigo = ParametrosCodes.SKUFILTER_CALIDADES };
                 param.Instancias.Add(new ParametroInst { tEntidad = (int)Entidad.Empresa, IDEntidadSistema = ids.Item2, ValorPrimitivo = primera.Codigo.ToUpper() + ",,ZZ" });
-                ctx.ApplyChanges(param); ctx.ApplyChanges(primera); ctx.ApplyChanges(segunda); ctx.ApplyChanges(area);
+                var paramUG = ctx.ParametroSet.FirstOrDefault(x => x.Codigo == ParametrosCodes.SKUFILTER_UNIDADES_GESTION) ?? new Parametro { Codigo = ParametrosCodes.SKUFILTER_UNIDADES_GESTION };
+                paramUG.Instancias.Add(new ParametroInst { tEntidad = (int)Entidad.Empresa, IDEntidadSistema = ids.Item2, ValorPrimitivo = hija.Codigo });
+                ctx.ApplyChanges(param); ctx.ApplyChanges(paramUG); ctx.ApplyChanges(primera); ctx.ApplyChanges(segunda); ctx.ApplyChanges(area);
+                ctx.ApplyChanges(nieta); ctx.ApplyChanges(otra);
                 ctx.SaveChanges();
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
@@ -289,6 +320,10 @@ namespace MileLio.Tests
             Assert.Null(facade.GetValorParametro(facade.Sucursal, ParametrosCodes.SKUFILTER_CALIDADES, false));
             Assert.Equal(primera.IDCalidad, Assert.Single(facade.GetAllCalidadesHabilitadas()).IDCalidad);
             Assert.Equal(area.Nombre, Assert.Single(facade.GetAreasByFilters(area.Codigo, null)).Nombre);
+            // The unit named in the parameter brings its ancestors and descendants along.
+            var ugs = facade.GetAllUnidadGestionYHabilitadas();
+            Assert.Contains(ugs.Item1, u => u.IDUnidadGestion == otra.IDUnidadGestion);
+            Assert.Equal(new[] { raiz.IDUnidadGestion, hija.IDUnidadGestion, nieta.IDUnidadGestion }, ugs.Item2.Select(u => u.IDUnidadGestion).OrderBy(x => x));
         }
     }
 }
