@@ -241,6 +241,8 @@ namespace MileLio.Tests
 
             Assert.Equal(libre.IDListaPrecio, Assert.Single(facade.GetListasPreciosByFilters(libre.Nombre, null)).ID);
             Assert.Equal(2, facade.GetListasPreciosByFilters(null, null).Count);
+            Assert.Equal("Pesos", Assert.Single(facade.GetListasPreciosSucursal(ids.Item3)).ListaPrecio.Moneda.Nombre);
+            Assert.Equal(usada.IDListaPrecio, facade.GetPrimeraListaPrecioSucursalVigente(new EntityID<Sucursal>(ids.Item3)).IDListaPrecio);
             Assert.Throws<BusinessException>(() => facade.DeleteListaPrecio(new EntityID<ListaPrecio>(usada.IDListaPrecio)));
             facade.DeleteListaPrecio(new EntityID<ListaPrecio>(libre.IDListaPrecio));
             Assert.Equal(usada.IDListaPrecio, Assert.Single(facade.GetListasPreciosByFilters(null, null)).ID);
