@@ -123,6 +123,29 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void SameSKUOfTheCompanyIsFoundInAnotherQuality()
+        {
+            var ids = Store.Instalacion();
+            var primera = Articulo(ids.Item2, Store.Unique("Camisa"));
+            var segunda = new SKUEmpresa { IDSKU = primera.IDSKU, IDProductoEmpresa = primera.IDProductoEmpresa, IDEmpresa = ids.Item2, EsSaldo = true,
+                Calidad = new Calidad { Codigo = Store.Unique("C"), Nombre = Store.Unique("Segunda") } };
+            segunda.CodigosBarras.Add(new CodigoBarra { CodigoBarras = Store.Unique("779"), EsInterno = true });
+            using (var ctx = Store.NewContext())
+            {
+                ctx.ApplyChanges(segunda);
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var otra = facade.GetOtherCalidadFromSKU(new EntityID<SKUEmpresa>(primera.IDSKUEmpresa), new EntityID<Calidad>(segunda.IDCalidad));
+
+            Assert.Equal(segunda.IDSKUEmpresa, otra.IDSKUEmpresa);
+            Assert.Equal(segunda.CodigosBarras[0].CodigoBarras, otra.CodigosBarras.Single().CodigoBarras);
+            Assert.Null(facade.GetOtherCalidadFromSKU(new EntityID<SKUEmpresa>(primera.IDSKUEmpresa), new EntityID<Calidad>(-1)));
+            Assert.Equal(new[] { primera.IDSKUEmpresa, segunda.IDSKUEmpresa }, facade.GetAllIdSKUEmpresaOfProductos(new List<EntityID<Producto>> { new EntityID<Producto>(primera.SKU.IDProducto) }).OrderBy(x => x));
+        }
+
+        [Fact]
         public void ProductGraphForEditAndSheetHoldsSKUsBarcodesAndPrices()
         {
             var ids = Store.Instalacion();
