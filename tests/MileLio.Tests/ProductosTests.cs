@@ -157,8 +157,10 @@ namespace MileLio.Tests
 
             var producto = facade.GetProductoForEdit(new EntityID<Producto>(se.SKU.IDProducto));
             var ficha = facade.GetProductoEmpresaForFicha(new EntityID<ProductoEmpresa>(se.IDProductoEmpresa));
+            var fichaProducto = facade.GetProductoForFicha(new EntityID<Producto>(se.SKU.IDProducto));
 
             Assert.Equal(se.CodigosBarras[0].CodigoBarras, producto.SKUs.Single().SKUsEmpresa.Single().CodigosBarras.Single().CodigoBarras);
+            Assert.Equal(se.CodigosBarras[0].CodigoBarras, fichaProducto.SKUs.Single().SKUsEmpresa.Single().CodigosBarras.Single().CodigoBarras);
             var skuFicha = ficha.SKUsEmpresa.Single();
             Assert.Equal(se.CodigosBarras[0].CodigoBarras, skuFicha.CodigosBarras.Single().CodigoBarras);
             Assert.Equal(990m, skuFicha.Precios.Single().Precio);
