@@ -67,7 +67,6 @@ namespace MileLio.Commons.Utils
                     names.InsertRange(0, Path(lambda.Body).Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries));
                     e = ((MethodCallExpression)e).Arguments[0];
                 }
-                else if (e is MethodCallExpression && ((MethodCallExpression)e).Method.Name == "First" && ((MethodCallExpression)e).Arguments.Count == 1) e = ((MethodCallExpression)e).Arguments[0];
                 else if (e is BinaryExpression && e.NodeType == ExpressionType.ArrayIndex) e = ((BinaryExpression)e).Left;
                 else if (e is MethodCallExpression && ((MethodCallExpression)e).Method.DeclaringType == typeof(Enumerable)) e = ((MethodCallExpression)e).Arguments[0];
                 else break;
