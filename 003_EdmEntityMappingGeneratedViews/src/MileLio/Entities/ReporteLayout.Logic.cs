@@ -1,6 +1,6 @@
 namespace MileLio.Entities
 {
-    public partial class ReporteLayout
+    public partial class ReporteLayout : IReporteLayout
     {
         /// <summary>Copia los valores de éste (el de la UI) sobre target (el leído de la base), o al revés.</summary>
         public void CopyTo(ReporteLayout target)
