@@ -60,7 +60,7 @@ namespace MileLio.Common.BL
 
         private Notificacion GetNotificacion(long idNotificacion)
         {
-            Notificacion n = Context.NotificacionSet.FirstOrDefault(x => x.IDNotificacion == idNotificacion);
+            Notificacion n = Context.NotificacionSet.Include("Acciones").FirstOrDefault(x => x.IDNotificacion == idNotificacion);
             if (n == null) throw new EntityNotFoundException(typeof(Notificacion), idNotificacion);
             return n;
         }
