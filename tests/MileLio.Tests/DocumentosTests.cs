@@ -62,6 +62,11 @@ namespace MileLio.Tests
                 Assert.Equal(new[] { "Gracias", "Vuelva pronto" }, impresas[0].LineasPie);
                 Assert.Equal(new[] { Tuple.Create("Serie", "B"), Tuple.Create("Corte", "si") }, impresas[0].Opciones);
 
+                var vale = new Vale { TipoDocumento = NuevoTipo(ctx, TipoDoc.Vale, ModoImpresion.Impresora, 2) };
+                mgr.RealPrintDocument(vale, mapeo);
+                Assert.Same(vale, ImpresoraFiscal.Impresiones.Last(i => i.Puerto == puerto).Documento);
+                Assert.Equal(4, ImpresoraFiscal.Impresiones.Count(i => i.Puerto == puerto));
+
                 mapeo.ImplImprimible = 999;
                 Assert.Throws<BusinessException>(() => mgr.RealPrintDocument(factura, tipo, mapeo));
                 tipo.ModoImpresion = ModoImpresion.Disabled;
@@ -88,6 +93,7 @@ namespace MileLio.Tests
                 var impresa = Assert.Single(ImpresoraFiscal.Impresiones, i => i.Puerto == puerto);
                 Assert.Equal(7, ((RemitoSelectionData)impresa.Documento).NumeroInterno);
                 Assert.Equal("Central", ((RemitoSelectionData)impresa.Documento).DepositoOrigen);
+                Assert.Throws<BusinessException>(() => mgr.RealPrintDocument(remitoSel, tipo, new MapeoImpresoraLocal { IsImpresionReporte = true, IDReporteLayout = -1 }));
             }
             var otroTipo = new TipoDocumento { Nombre = Store.Unique("T"), Tipo = TipoDoc.Remito, ModoImpresion = ModoImpresion.Impresora };
             using (var ctx = Store.NewContext())
@@ -200,6 +206,9 @@ namespace MileLio.Tests
 
             facade.CreateFormulariosFiscales(new EntityID<Sucursal>(ids.Item3), 3);
             facade.CreateFormulariosFiscales(new EntityID<Sucursal>(ids.Item3), 3);
+            var numeradores = new List<SucursalNumeradorDoc> { new SucursalNumeradorDoc(), new SucursalNumeradorDoc() };
+            facade.SaveListaSucursalNumeradorDoc(numeradores, new List<SucursalNumeradorDoc>());
+            facade.SaveListaSucursalNumeradorDoc(new List<SucursalNumeradorDoc>(), numeradores.Take(1).ToList());
 
             using (var ctx = Store.NewContext())
             {
@@ -208,6 +217,8 @@ namespace MileLio.Tests
                 Assert.Equal(fiscal.Nombre + " Fiscal 3", form.Nombre);
                 Assert.Equal(3, form.NroUnicoEmpresa);
                 Assert.DoesNotContain(forms, f => !f.InternoSistema);
+                var ids2 = numeradores.Select(n => n.IDNumeradorSucursal).ToList();
+                Assert.Equal(new[] { ids2[1] }, ctx.SucursalNumeradorDocSet.Where(n => ids2.Contains(n.IDNumeradorSucursal)).Select(n => n.IDNumeradorSucursal));
             }
         }
 
