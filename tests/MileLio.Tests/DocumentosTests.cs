@@ -109,7 +109,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void ReprintIsRefusedForAnUnknownDocumentMotiveOrPosAndWithTheRegisterClosed()
+        public void ReprintsAreListedAndANewOneIsRefusedForAnUnknownDocumentMotiveOrPosOrWithTheRegisterClosed()
         {
             var ids = Store.Instalacion();
             Remito remito;
@@ -127,7 +127,16 @@ namespace MileLio.Tests
                 ctx.ApplyChanges(new DocumentoFormulario { IDDocumento = remito.IDDocumento, Formulario = form, SeriePreImp = "A", NumeroPreImp = 41, NroVia = 2 });
                 ctx.SaveChanges();
             }
+            using (var ctx = Store.NewContext(new Usuario { IDUsuario = ids.Item1 }))
+            {
+                ctx.ApplyChanges(new ReimpresionDocumento { IDDocumento = remito.IDDocumento, IDPos = remito.IDPOS, IDMotivo = motivo.IDMotivoReimpDoc, FechaHora = DateTime.Now, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 39 });
+                ctx.SaveChanges();
+            }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+            var reimpresion = Assert.Single(facade.GetReimprecionesdocumentos(DateTime.Today, DateTime.Today, ids.Item3, remito.IDPOS, remito.IDTipoDocumento));
+            Assert.Equal(new object[] { "Papel trabado", "R", 7L, 39L, facade.CallerUser.NombreUsuario },
+                new object[] { reimpresion.Motivo, reimpresion.SerieDocumento, reimpresion.NumeroDocumento, reimpresion.NumeroOriginal, reimpresion.UsuarioNombre });
+            Assert.Empty(facade.GetReimprecionesdocumentos(null, null, ids.Item3, remito.IDPOS, remito.IDTipoDocumento + 1000));
             Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDTipoDocumento, "r", 8, motivo.IDMotivoReimpDoc, remito.IDPOS, "x"));
             Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDDocumento, motivo.IDMotivoReimpDoc + 1000, remito.IDPOS, "x"));
             Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDDocumento, motivo.IDMotivoReimpDoc, remito.IDPOS + 1000, "x"));
