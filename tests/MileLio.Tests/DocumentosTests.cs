@@ -105,7 +105,7 @@ namespace MileLio.Tests
                 ctx.SaveChanges();
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
-            Assert.Throws<BusinessException>(() => facade.PrintRemito(remito.IDDocumento, remito.IDPOS));
+            Assert.Contains(otroTipo.Nombre, Assert.Throws<BusinessException>(() => facade.PrintRemito(remito.IDDocumento, remito.IDPOS)).Message);
         }
 
         [Fact]
@@ -142,7 +142,8 @@ namespace MileLio.Tests
             Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDDocumento, motivo.IDMotivoReimpDoc, remito.IDPOS + 1000, "x"));
 
             // The register of the POS has no opening: the reprint is refused and its voids are rolled back.
-            Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDTipoDocumento, "r", 7, motivo.IDMotivoReimpDoc, remito.IDPOS, "Se trabó"));
+            var cerrada = Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDTipoDocumento, "r", 7, motivo.IDMotivoReimpDoc, remito.IDPOS, "Se trabó"));
+            Assert.Equal(MileLio.Commons.Properties.ExceptionsMsgs.Caja_Cerrada, cerrada.Message);
 
             Assert.Empty(facade.GetAnulacionesFormularios(null, null, new EntityID<Sucursal>(ids.Item3), null));
             using (var ctx = Store.NewContext())
