@@ -113,14 +113,13 @@ namespace MileLio.Tests
         {
             var ids = Store.Instalacion();
             Remito remito;
-            FormularioNumerador form;
             MotivoReimpresionDocumento motivo;
             using (var ctx = Store.NewContext())
             {
                 var sucursal = ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3);
                 var tipo = NuevoTipo(ctx, TipoDoc.Remito, ModoImpresion.Fiscal);
                 remito = NuevoRemito(ctx, sucursal, tipo);
-                form = new FormularioNumerador { Nombre = Store.Unique("F"), IDSucursal = sucursal.IDSucursal };
+                var form = new FormularioNumerador { Nombre = Store.Unique("F"), IDSucursal = sucursal.IDSucursal };
                 motivo = new MotivoReimpresionDocumento { Motivo = "Papel trabado" };
                 ctx.ApplyChanges(motivo);
                 ctx.ApplyChanges(new DocumentoFormulario { IDDocumento = remito.IDDocumento, Formulario = form, SeriePreImp = "A", NumeroPreImp = 40, NroVia = 1 });
