@@ -45,6 +45,40 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDVendedor;
+        [DataMember]
+        public long? IDVendedor
+        {
+            get { return _iDVendedor; }
+            set
+            {
+                if (_iDVendedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDVendedor", _iDVendedor);
+                    if (!IsDeserializing && Vendedor != null && Vendedor.IDVendedorMayorista != value) Vendedor = null;
+                    _iDVendedor = value;
+                    OnPropertyChanged("IDVendedor");
+                }
+            }
+        }
+
+        private long? _iDTerminoPagoDefault;
+        [DataMember]
+        public long? IDTerminoPagoDefault
+        {
+            get { return _iDTerminoPagoDefault; }
+            set
+            {
+                if (_iDTerminoPagoDefault != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTerminoPagoDefault", _iDTerminoPagoDefault);
+                    if (!IsDeserializing && TerminoPagoDefault != null && TerminoPagoDefault.IDTerminoPago != value) TerminoPagoDefault = null;
+                    _iDTerminoPagoDefault = value;
+                    OnPropertyChanged("IDTerminoPagoDefault");
+                }
+            }
+        }
+
         private long? _iDDatosEmpresa;
         [DataMember]
         public long? IDDatosEmpresa
@@ -82,6 +116,40 @@ namespace MileLio.Entities
             }
         }
 
+        private VendedorMayorista _vendedor;
+        [DataMember]
+        public VendedorMayorista Vendedor
+        {
+            get { return _vendedor; }
+            set
+            {
+                if (!ReferenceEquals(_vendedor, value))
+                {
+                    var previousValue = _vendedor;
+                    _vendedor = value;
+                    FixupVendedor(previousValue);
+                    OnNavigationPropertyChanged("Vendedor");
+                }
+            }
+        }
+
+        private TerminoPago _terminoPagoDefault;
+        [DataMember]
+        public TerminoPago TerminoPagoDefault
+        {
+            get { return _terminoPagoDefault; }
+            set
+            {
+                if (!ReferenceEquals(_terminoPagoDefault, value))
+                {
+                    var previousValue = _terminoPagoDefault;
+                    _terminoPagoDefault = value;
+                    FixupTerminoPagoDefault(previousValue);
+                    OnNavigationPropertyChanged("TerminoPagoDefault");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -89,6 +157,8 @@ namespace MileLio.Entities
         {
             base.ClearNavigationProperties();
             DatosEmpresa = null;
+            Vendedor = null;
+            TerminoPagoDefault = null;
         }
 
         #endregion
@@ -112,6 +182,48 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("DatosEmpresa", previousValue);
                 if (DatosEmpresa != null && !DatosEmpresa.ChangeTracker.ChangeTrackingEnabled) DatosEmpresa.StartTracking();
+            }
+        }
+
+        private void FixupVendedor(VendedorMayorista previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Vendedor != null)
+            {
+                IDVendedor = Vendedor.IDVendedorMayorista;
+            }
+            else
+            {
+                IDVendedor = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Vendedor") && ChangeTracker.OriginalValues["Vendedor"] == Vendedor)
+                    ChangeTracker.OriginalValues.Remove("Vendedor");
+                else
+                    ChangeTracker.RecordOriginalValue("Vendedor", previousValue);
+                if (Vendedor != null && !Vendedor.ChangeTracker.ChangeTrackingEnabled) Vendedor.StartTracking();
+            }
+        }
+
+        private void FixupTerminoPagoDefault(TerminoPago previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TerminoPagoDefault != null)
+            {
+                IDTerminoPagoDefault = TerminoPagoDefault.IDTerminoPago;
+            }
+            else
+            {
+                IDTerminoPagoDefault = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TerminoPagoDefault") && ChangeTracker.OriginalValues["TerminoPagoDefault"] == TerminoPagoDefault)
+                    ChangeTracker.OriginalValues.Remove("TerminoPagoDefault");
+                else
+                    ChangeTracker.RecordOriginalValue("TerminoPagoDefault", previousValue);
+                if (TerminoPagoDefault != null && !TerminoPagoDefault.ChangeTracker.ChangeTrackingEnabled) TerminoPagoDefault.StartTracking();
             }
         }
 

@@ -110,6 +110,7 @@ namespace MileLio.Entities
                 if (_iDTarjetaCredito != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDTarjetaCredito", _iDTarjetaCredito);
+                    if (!IsDeserializing && TarjetaCredito != null && TarjetaCredito.IDTarjetaCredito != value) TarjetaCredito = null;
                     _iDTarjetaCredito = value;
                     OnPropertyChanged("IDTarjetaCredito");
                 }
@@ -126,6 +127,7 @@ namespace MileLio.Entities
                 if (_iDMoneda != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDMoneda", _iDMoneda);
+                    if (!IsDeserializing && Moneda != null && Moneda.IDMoneda != value) Moneda = null;
                     _iDMoneda = value;
                     OnPropertyChanged("IDMoneda");
                 }
@@ -148,8 +150,110 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDFacturaMedioPago;
+        [DataMember]
+        public long? IDFacturaMedioPago
+        {
+            get { return _iDFacturaMedioPago; }
+            set
+            {
+                if (_iDFacturaMedioPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacturaMedioPago", _iDFacturaMedioPago);
+                    if (!IsDeserializing && FacturaMedioPago != null && FacturaMedioPago.IDFacturaMediopago != value) FacturaMedioPago = null;
+                    _iDFacturaMedioPago = value;
+                    OnPropertyChanged("IDFacturaMedioPago");
+                }
+            }
+        }
+
+        private long? _iDUsuarioConciliacion;
+        [DataMember]
+        public long? IDUsuarioConciliacion
+        {
+            get { return _iDUsuarioConciliacion; }
+            set
+            {
+                if (_iDUsuarioConciliacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioConciliacion", _iDUsuarioConciliacion);
+                    if (!IsDeserializing && UsuarioConciliacion != null && UsuarioConciliacion.IDUsuario != value) UsuarioConciliacion = null;
+                    _iDUsuarioConciliacion = value;
+                    OnPropertyChanged("IDUsuarioConciliacion");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TarjetaCredito _tarjetaCredito;
+        [DataMember]
+        public TarjetaCredito TarjetaCredito
+        {
+            get { return _tarjetaCredito; }
+            set
+            {
+                if (!ReferenceEquals(_tarjetaCredito, value))
+                {
+                    var previousValue = _tarjetaCredito;
+                    _tarjetaCredito = value;
+                    FixupTarjetaCredito(previousValue);
+                    OnNavigationPropertyChanged("TarjetaCredito");
+                }
+            }
+        }
+
+        private Moneda _moneda;
+        [DataMember]
+        public Moneda Moneda
+        {
+            get { return _moneda; }
+            set
+            {
+                if (!ReferenceEquals(_moneda, value))
+                {
+                    var previousValue = _moneda;
+                    _moneda = value;
+                    FixupMoneda(previousValue);
+                    OnNavigationPropertyChanged("Moneda");
+                }
+            }
+        }
+
+        private FacturaMedioPago _facturaMedioPago;
+        [DataMember]
+        public FacturaMedioPago FacturaMedioPago
+        {
+            get { return _facturaMedioPago; }
+            set
+            {
+                if (!ReferenceEquals(_facturaMedioPago, value))
+                {
+                    var previousValue = _facturaMedioPago;
+                    _facturaMedioPago = value;
+                    FixupFacturaMedioPago(previousValue);
+                    OnNavigationPropertyChanged("FacturaMedioPago");
+                }
+            }
+        }
+
+        private Usuario _usuarioConciliacion;
+        [DataMember]
+        public Usuario UsuarioConciliacion
+        {
+            get { return _usuarioConciliacion; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioConciliacion, value))
+                {
+                    var previousValue = _usuarioConciliacion;
+                    _usuarioConciliacion = value;
+                    FixupUsuarioConciliacion(previousValue);
+                    OnNavigationPropertyChanged("UsuarioConciliacion");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -212,10 +316,94 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TarjetaCredito = null;
+            Moneda = null;
+            FacturaMedioPago = null;
+            UsuarioConciliacion = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTarjetaCredito(TarjetaCredito previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TarjetaCredito != null)
+            {
+                IDTarjetaCredito = TarjetaCredito.IDTarjetaCredito;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TarjetaCredito") && ChangeTracker.OriginalValues["TarjetaCredito"] == TarjetaCredito)
+                    ChangeTracker.OriginalValues.Remove("TarjetaCredito");
+                else
+                    ChangeTracker.RecordOriginalValue("TarjetaCredito", previousValue);
+                if (TarjetaCredito != null && !TarjetaCredito.ChangeTracker.ChangeTrackingEnabled) TarjetaCredito.StartTracking();
+            }
+        }
+
+        private void FixupMoneda(Moneda previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Moneda != null)
+            {
+                IDMoneda = Moneda.IDMoneda;
+            }
+            else
+            {
+                IDMoneda = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Moneda") && ChangeTracker.OriginalValues["Moneda"] == Moneda)
+                    ChangeTracker.OriginalValues.Remove("Moneda");
+                else
+                    ChangeTracker.RecordOriginalValue("Moneda", previousValue);
+                if (Moneda != null && !Moneda.ChangeTracker.ChangeTrackingEnabled) Moneda.StartTracking();
+            }
+        }
+
+        private void FixupFacturaMedioPago(FacturaMedioPago previousValue)
+        {
+            if (IsDeserializing) return;
+            if (FacturaMedioPago != null)
+            {
+                IDFacturaMedioPago = FacturaMedioPago.IDFacturaMediopago;
+            }
+            else
+            {
+                IDFacturaMedioPago = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("FacturaMedioPago") && ChangeTracker.OriginalValues["FacturaMedioPago"] == FacturaMedioPago)
+                    ChangeTracker.OriginalValues.Remove("FacturaMedioPago");
+                else
+                    ChangeTracker.RecordOriginalValue("FacturaMedioPago", previousValue);
+                if (FacturaMedioPago != null && !FacturaMedioPago.ChangeTracker.ChangeTrackingEnabled) FacturaMedioPago.StartTracking();
+            }
+        }
+
+        private void FixupUsuarioConciliacion(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsuarioConciliacion != null)
+            {
+                IDUsuarioConciliacion = UsuarioConciliacion.IDUsuario;
+            }
+            else
+            {
+                IDUsuarioConciliacion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioConciliacion") && ChangeTracker.OriginalValues["UsuarioConciliacion"] == UsuarioConciliacion)
+                    ChangeTracker.OriginalValues.Remove("UsuarioConciliacion");
+                else
+                    ChangeTracker.RecordOriginalValue("UsuarioConciliacion", previousValue);
+                if (UsuarioConciliacion != null && !UsuarioConciliacion.ChangeTracker.ChangeTrackingEnabled) UsuarioConciliacion.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -334,6 +334,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDProximaHoja;
+        [DataMember]
+        public long? IDProximaHoja
+        {
+            get { return _iDProximaHoja; }
+            set
+            {
+                if (_iDProximaHoja != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProximaHoja", _iDProximaHoja);
+                    if (!IsDeserializing && ProximaHoja != null && ProximaHoja.IDDocumento != value) ProximaHoja = null;
+                    _iDProximaHoja = value;
+                    OnPropertyChanged("IDProximaHoja");
+                }
+            }
+        }
+
         private long? _iDImpuestoIVA;
         [DataMember]
         public long? IDImpuestoIVA
@@ -452,6 +469,23 @@ namespace MileLio.Entities
                     _pOS = value;
                     FixupPOS(previousValue);
                     OnNavigationPropertyChanged("POS");
+                }
+            }
+        }
+
+        private Documento _proximaHoja;
+        [DataMember]
+        public Documento ProximaHoja
+        {
+            get { return _proximaHoja; }
+            set
+            {
+                if (!ReferenceEquals(_proximaHoja, value))
+                {
+                    var previousValue = _proximaHoja;
+                    _proximaHoja = value;
+                    FixupProximaHoja(previousValue);
+                    OnNavigationPropertyChanged("ProximaHoja");
                 }
             }
         }
@@ -577,6 +611,7 @@ namespace MileLio.Entities
             Empresa = null;
             Sucursal = null;
             POS = null;
+            ProximaHoja = null;
             Formularios.Clear();
             ReimpresionesDocumentos.Clear();
         }
@@ -691,6 +726,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("POS", previousValue);
                 if (POS != null && !POS.ChangeTracker.ChangeTrackingEnabled) POS.StartTracking();
+            }
+        }
+
+        private void FixupProximaHoja(Documento previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ProximaHoja != null)
+            {
+                IDProximaHoja = ProximaHoja.IDDocumento;
+            }
+            else
+            {
+                IDProximaHoja = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ProximaHoja") && ChangeTracker.OriginalValues["ProximaHoja"] == ProximaHoja)
+                    ChangeTracker.OriginalValues.Remove("ProximaHoja");
+                else
+                    ChangeTracker.RecordOriginalValue("ProximaHoja", previousValue);
+                if (ProximaHoja != null && !ProximaHoja.ChangeTracker.ChangeTrackingEnabled) ProximaHoja.StartTracking();
             }
         }
 

@@ -99,6 +99,23 @@ namespace MileLio.Entities
             }
         }
 
+        private VendedorMayorista _vendedor;
+        [DataMember]
+        public VendedorMayorista Vendedor
+        {
+            get { return _vendedor; }
+            set
+            {
+                if (!ReferenceEquals(_vendedor, value))
+                {
+                    var previousValue = _vendedor;
+                    _vendedor = value;
+                    FixupVendedor(previousValue);
+                    OnNavigationPropertyChanged("Vendedor");
+                }
+            }
+        }
+
         private TrackableCollection<Area> _areas;
         [DataMember]
         public TrackableCollection<Area> Areas
@@ -134,6 +151,7 @@ namespace MileLio.Entities
             base.ClearNavigationProperties();
             TipoEmpleado = null;
             User = null;
+            Vendedor = null;
             Areas.Clear();
         }
 
@@ -175,6 +193,21 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("User", previousValue);
                 if (User != null && !User.ChangeTracker.ChangeTrackingEnabled) User.StartTracking();
+            }
+        }
+
+        private void FixupVendedor(VendedorMayorista previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && ReferenceEquals(previousValue.Empleado, this)) previousValue.Empleado = null;
+            if (Vendedor != null) Vendedor.Empleado = this;
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Vendedor") && ChangeTracker.OriginalValues["Vendedor"] == Vendedor)
+                    ChangeTracker.OriginalValues.Remove("Vendedor");
+                else
+                    ChangeTracker.RecordOriginalValue("Vendedor", previousValue);
+                if (Vendedor != null && !Vendedor.ChangeTracker.ChangeTrackingEnabled) Vendedor.StartTracking();
             }
         }
 

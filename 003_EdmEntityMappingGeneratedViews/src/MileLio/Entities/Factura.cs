@@ -480,6 +480,57 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDPedido;
+        [DataMember]
+        public long? IDPedido
+        {
+            get { return _iDPedido; }
+            set
+            {
+                if (_iDPedido != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDPedido", _iDPedido);
+                    if (!IsDeserializing && Pedido != null && Pedido.IDDocumento != value) Pedido = null;
+                    _iDPedido = value;
+                    OnPropertyChanged("IDPedido");
+                }
+            }
+        }
+
+        private long? _iDFacturaAnulacion;
+        [DataMember]
+        public long? IDFacturaAnulacion
+        {
+            get { return _iDFacturaAnulacion; }
+            set
+            {
+                if (_iDFacturaAnulacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacturaAnulacion", _iDFacturaAnulacion);
+                    if (!IsDeserializing && FacturaAnulacion != null && FacturaAnulacion.IDDocumento != value) FacturaAnulacion = null;
+                    _iDFacturaAnulacion = value;
+                    OnPropertyChanged("IDFacturaAnulacion");
+                }
+            }
+        }
+
+        private long? _iDUsuarioDtoAuditado;
+        [DataMember]
+        public long? IDUsuarioDtoAuditado
+        {
+            get { return _iDUsuarioDtoAuditado; }
+            set
+            {
+                if (_iDUsuarioDtoAuditado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDUsuarioDtoAuditado", _iDUsuarioDtoAuditado);
+                    if (!IsDeserializing && UsuarioDtoAuditado != null && UsuarioDtoAuditado.IDUsuario != value) UsuarioDtoAuditado = null;
+                    _iDUsuarioDtoAuditado = value;
+                    OnPropertyChanged("IDUsuarioDtoAuditado");
+                }
+            }
+        }
+
         private long? _iDCliente;
         [DataMember]
         public long? IDCliente
@@ -738,6 +789,57 @@ namespace MileLio.Entities
             }
         }
 
+        private Pedido _pedido;
+        [DataMember]
+        public Pedido Pedido
+        {
+            get { return _pedido; }
+            set
+            {
+                if (!ReferenceEquals(_pedido, value))
+                {
+                    var previousValue = _pedido;
+                    _pedido = value;
+                    FixupPedido(previousValue);
+                    OnNavigationPropertyChanged("Pedido");
+                }
+            }
+        }
+
+        private Factura _facturaAnulacion;
+        [DataMember]
+        public Factura FacturaAnulacion
+        {
+            get { return _facturaAnulacion; }
+            set
+            {
+                if (!ReferenceEquals(_facturaAnulacion, value))
+                {
+                    var previousValue = _facturaAnulacion;
+                    _facturaAnulacion = value;
+                    FixupFacturaAnulacion(previousValue);
+                    OnNavigationPropertyChanged("FacturaAnulacion");
+                }
+            }
+        }
+
+        private Usuario _usuarioDtoAuditado;
+        [DataMember]
+        public Usuario UsuarioDtoAuditado
+        {
+            get { return _usuarioDtoAuditado; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioDtoAuditado, value))
+                {
+                    var previousValue = _usuarioDtoAuditado;
+                    _usuarioDtoAuditado = value;
+                    FixupUsuarioDtoAuditado(previousValue);
+                    OnNavigationPropertyChanged("UsuarioDtoAuditado");
+                }
+            }
+        }
+
         private TrackableCollection<FacturaLinea> _lineas;
         [DataMember]
         public TrackableCollection<FacturaLinea> Lineas
@@ -861,6 +963,9 @@ namespace MileLio.Entities
             FidelizacionCliente = null;
             ListaPrecio = null;
             EnvioVenta = null;
+            Pedido = null;
+            FacturaAnulacion = null;
+            UsuarioDtoAuditado = null;
             Lineas.Clear();
             PromocionesAplicadas.Clear();
             MediosPago.Clear();
@@ -1060,6 +1165,69 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("EnvioVenta", previousValue);
                 if (EnvioVenta != null && !EnvioVenta.ChangeTracker.ChangeTrackingEnabled) EnvioVenta.StartTracking();
+            }
+        }
+
+        private void FixupPedido(Pedido previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Pedido != null)
+            {
+                IDPedido = Pedido.IDDocumento;
+            }
+            else
+            {
+                IDPedido = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Pedido") && ChangeTracker.OriginalValues["Pedido"] == Pedido)
+                    ChangeTracker.OriginalValues.Remove("Pedido");
+                else
+                    ChangeTracker.RecordOriginalValue("Pedido", previousValue);
+                if (Pedido != null && !Pedido.ChangeTracker.ChangeTrackingEnabled) Pedido.StartTracking();
+            }
+        }
+
+        private void FixupFacturaAnulacion(Factura previousValue)
+        {
+            if (IsDeserializing) return;
+            if (FacturaAnulacion != null)
+            {
+                IDFacturaAnulacion = FacturaAnulacion.IDDocumento;
+            }
+            else
+            {
+                IDFacturaAnulacion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("FacturaAnulacion") && ChangeTracker.OriginalValues["FacturaAnulacion"] == FacturaAnulacion)
+                    ChangeTracker.OriginalValues.Remove("FacturaAnulacion");
+                else
+                    ChangeTracker.RecordOriginalValue("FacturaAnulacion", previousValue);
+                if (FacturaAnulacion != null && !FacturaAnulacion.ChangeTracker.ChangeTrackingEnabled) FacturaAnulacion.StartTracking();
+            }
+        }
+
+        private void FixupUsuarioDtoAuditado(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsuarioDtoAuditado != null)
+            {
+                IDUsuarioDtoAuditado = UsuarioDtoAuditado.IDUsuario;
+            }
+            else
+            {
+                IDUsuarioDtoAuditado = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioDtoAuditado") && ChangeTracker.OriginalValues["UsuarioDtoAuditado"] == UsuarioDtoAuditado)
+                    ChangeTracker.OriginalValues.Remove("UsuarioDtoAuditado");
+                else
+                    ChangeTracker.RecordOriginalValue("UsuarioDtoAuditado", previousValue);
+                if (UsuarioDtoAuditado != null && !UsuarioDtoAuditado.ChangeTracker.ChangeTrackingEnabled) UsuarioDtoAuditado.StartTracking();
             }
         }
 

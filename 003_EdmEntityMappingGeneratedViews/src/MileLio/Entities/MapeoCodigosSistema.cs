@@ -100,6 +100,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDSucursal;
+        [DataMember]
+        public long? IDSucursal
+        {
+            get { return _iDSucursal; }
+            set
+            {
+                if (_iDSucursal != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDSucursal", _iDSucursal);
+                    if (!IsDeserializing && Sucursal != null && Sucursal.IDSucursal != value) Sucursal = null;
+                    _iDSucursal = value;
+                    OnPropertyChanged("IDSucursal");
+                }
+            }
+        }
+
         private long? _iDSistemaExterno;
         [DataMember]
         public long? IDSistemaExterno
@@ -133,6 +150,23 @@ namespace MileLio.Entities
                     _sistemaExterno = value;
                     FixupSistemaExterno(previousValue);
                     OnNavigationPropertyChanged("SistemaExterno");
+                }
+            }
+        }
+
+        private Sucursal _sucursal;
+        [DataMember]
+        public Sucursal Sucursal
+        {
+            get { return _sucursal; }
+            set
+            {
+                if (!ReferenceEquals(_sucursal, value))
+                {
+                    var previousValue = _sucursal;
+                    _sucursal = value;
+                    FixupSucursal(previousValue);
+                    OnNavigationPropertyChanged("Sucursal");
                 }
             }
         }
@@ -199,6 +233,7 @@ namespace MileLio.Entities
         protected virtual void ClearNavigationProperties()
         {
             SistemaExterno = null;
+            Sucursal = null;
         }
 
         #endregion
@@ -222,6 +257,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("SistemaExterno", previousValue);
                 if (SistemaExterno != null && !SistemaExterno.ChangeTracker.ChangeTrackingEnabled) SistemaExterno.StartTracking();
+            }
+        }
+
+        private void FixupSucursal(Sucursal previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Sucursal != null)
+            {
+                IDSucursal = Sucursal.IDSucursal;
+            }
+            else
+            {
+                IDSucursal = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Sucursal") && ChangeTracker.OriginalValues["Sucursal"] == Sucursal)
+                    ChangeTracker.OriginalValues.Remove("Sucursal");
+                else
+                    ChangeTracker.RecordOriginalValue("Sucursal", previousValue);
+                if (Sucursal != null && !Sucursal.ChangeTracker.ChangeTrackingEnabled) Sucursal.StartTracking();
             }
         }
 

@@ -158,6 +158,7 @@ namespace MileLio.Entities
                 if (_iDEmpresa != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing && Empresa != null && Empresa.IDEmpresa != value) Empresa = null;
                     _iDEmpresa = value;
                     OnPropertyChanged("IDEmpresa");
                 }
@@ -247,6 +248,23 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private Empresa _empresa;
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = _empresa;
+                    _empresa = value;
+                    FixupEmpresa(previousValue);
+                    OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -308,10 +326,28 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Empresa = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa") && ChangeTracker.OriginalValues["Empresa"] == Empresa)
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                else
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
 
         #endregion
 

@@ -143,6 +143,7 @@ namespace MileLio.Entities
                 if (_iDPromocionesGrupo != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDPromocionesGrupo", _iDPromocionesGrupo);
+                    if (!IsDeserializing && PromocionesGrupo != null && PromocionesGrupo.IDPromocionesGrupo != value) PromocionesGrupo = null;
                     _iDPromocionesGrupo = value;
                     OnPropertyChanged("IDPromocionesGrupo");
                 }
@@ -159,6 +160,7 @@ namespace MileLio.Entities
                 if (_iDTipoEmpleado != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDTipoEmpleado", _iDTipoEmpleado);
+                    if (!IsDeserializing && TipoEmpleado != null && TipoEmpleado.IDTipoEmpleado != value) TipoEmpleado = null;
                     _iDTipoEmpleado = value;
                     OnPropertyChanged("IDTipoEmpleado");
                 }
@@ -269,6 +271,40 @@ namespace MileLio.Entities
             }
         }
 
+        private PromocionesGrupo _promocionesGrupo;
+        [DataMember]
+        public PromocionesGrupo PromocionesGrupo
+        {
+            get { return _promocionesGrupo; }
+            set
+            {
+                if (!ReferenceEquals(_promocionesGrupo, value))
+                {
+                    var previousValue = _promocionesGrupo;
+                    _promocionesGrupo = value;
+                    FixupPromocionesGrupo(previousValue);
+                    OnNavigationPropertyChanged("PromocionesGrupo");
+                }
+            }
+        }
+
+        private TipoEmpleado _tipoEmpleado;
+        [DataMember]
+        public TipoEmpleado TipoEmpleado
+        {
+            get { return _tipoEmpleado; }
+            set
+            {
+                if (!ReferenceEquals(_tipoEmpleado, value))
+                {
+                    var previousValue = _tipoEmpleado;
+                    _tipoEmpleado = value;
+                    FixupTipoEmpleado(previousValue);
+                    OnNavigationPropertyChanged("TipoEmpleado");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -333,6 +369,8 @@ namespace MileLio.Entities
             Factura = null;
             Promocion = null;
             FacturaLinea = null;
+            PromocionesGrupo = null;
+            TipoEmpleado = null;
         }
 
         #endregion
@@ -398,6 +436,44 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("FacturaLinea", previousValue);
                 if (FacturaLinea != null && !FacturaLinea.ChangeTracker.ChangeTrackingEnabled) FacturaLinea.StartTracking();
+            }
+        }
+
+        private void FixupPromocionesGrupo(PromocionesGrupo previousValue)
+        {
+            if (IsDeserializing) return;
+            if (PromocionesGrupo != null)
+            {
+                IDPromocionesGrupo = PromocionesGrupo.IDPromocionesGrupo;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("PromocionesGrupo") && ChangeTracker.OriginalValues["PromocionesGrupo"] == PromocionesGrupo)
+                    ChangeTracker.OriginalValues.Remove("PromocionesGrupo");
+                else
+                    ChangeTracker.RecordOriginalValue("PromocionesGrupo", previousValue);
+                if (PromocionesGrupo != null && !PromocionesGrupo.ChangeTracker.ChangeTrackingEnabled) PromocionesGrupo.StartTracking();
+            }
+        }
+
+        private void FixupTipoEmpleado(TipoEmpleado previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoEmpleado != null)
+            {
+                IDTipoEmpleado = TipoEmpleado.IDTipoEmpleado;
+            }
+            else
+            {
+                IDTipoEmpleado = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoEmpleado") && ChangeTracker.OriginalValues["TipoEmpleado"] == TipoEmpleado)
+                    ChangeTracker.OriginalValues.Remove("TipoEmpleado");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoEmpleado", previousValue);
+                if (TipoEmpleado != null && !TipoEmpleado.ChangeTracker.ChangeTrackingEnabled) TipoEmpleado.StartTracking();
             }
         }
 

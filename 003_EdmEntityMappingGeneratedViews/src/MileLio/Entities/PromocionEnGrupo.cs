@@ -143,6 +143,7 @@ namespace MileLio.Entities
                 if (_iDTipoEmpleado != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDTipoEmpleado", _iDTipoEmpleado);
+                    if (!IsDeserializing && TipoEmpleado != null && TipoEmpleado.IDTipoEmpleado != value) TipoEmpleado = null;
                     _iDTipoEmpleado = value;
                     OnPropertyChanged("IDTipoEmpleado");
                 }
@@ -231,6 +232,23 @@ namespace MileLio.Entities
                     _promocionesGrupo = value;
                     FixupPromocionesGrupo(previousValue);
                     OnNavigationPropertyChanged("PromocionesGrupo");
+                }
+            }
+        }
+
+        private TipoEmpleado _tipoEmpleado;
+        [DataMember]
+        public TipoEmpleado TipoEmpleado
+        {
+            get { return _tipoEmpleado; }
+            set
+            {
+                if (!ReferenceEquals(_tipoEmpleado, value))
+                {
+                    var previousValue = _tipoEmpleado;
+                    _tipoEmpleado = value;
+                    FixupTipoEmpleado(previousValue);
+                    OnNavigationPropertyChanged("TipoEmpleado");
                 }
             }
         }
@@ -379,6 +397,7 @@ namespace MileLio.Entities
         {
             Promocion = null;
             PromocionesGrupo = null;
+            TipoEmpleado = null;
             PromocionesDeshabilita.Clear();
             PlanesPagosDeshabilita.Clear();
             PromocionesFinancieraDeshabilita.Clear();
@@ -420,6 +439,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("PromocionesGrupo", previousValue);
                 if (PromocionesGrupo != null && !PromocionesGrupo.ChangeTracker.ChangeTrackingEnabled) PromocionesGrupo.StartTracking();
+            }
+        }
+
+        private void FixupTipoEmpleado(TipoEmpleado previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TipoEmpleado != null)
+            {
+                IDTipoEmpleado = TipoEmpleado.IDTipoEmpleado;
+            }
+            else
+            {
+                IDTipoEmpleado = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TipoEmpleado") && ChangeTracker.OriginalValues["TipoEmpleado"] == TipoEmpleado)
+                    ChangeTracker.OriginalValues.Remove("TipoEmpleado");
+                else
+                    ChangeTracker.RecordOriginalValue("TipoEmpleado", previousValue);
+                if (TipoEmpleado != null && !TipoEmpleado.ChangeTracker.ChangeTrackingEnabled) TipoEmpleado.StartTracking();
             }
         }
 

@@ -168,6 +168,7 @@ namespace MileLio.Entities
                 if (_iDArqueoApertura != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDArqueoApertura", _iDArqueoApertura);
+                    if (!IsDeserializing && ArqueoApertura != null && ArqueoApertura.IDArqueoCaja != value) ArqueoApertura = null;
                     _iDArqueoApertura = value;
                     OnPropertyChanged("IDArqueoApertura");
                 }
@@ -207,9 +208,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDUsuarioConfirmacion;
+        private long? _iDUsuarioConfirmacion;
         [DataMember]
-        public long IDUsuarioConfirmacion
+        public long? IDUsuarioConfirmacion
         {
             get { return _iDUsuarioConfirmacion; }
             set
@@ -217,15 +218,16 @@ namespace MileLio.Entities
                 if (_iDUsuarioConfirmacion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUsuarioConfirmacion", _iDUsuarioConfirmacion);
+                    if (!IsDeserializing && UsuarioConfirmacion != null && UsuarioConfirmacion.IDUsuario != value) UsuarioConfirmacion = null;
                     _iDUsuarioConfirmacion = value;
                     OnPropertyChanged("IDUsuarioConfirmacion");
                 }
             }
         }
 
-        private long _iDUsuarioRecepcion;
+        private long? _iDUsuarioRecepcion;
         [DataMember]
-        public long IDUsuarioRecepcion
+        public long? IDUsuarioRecepcion
         {
             get { return _iDUsuarioRecepcion; }
             set
@@ -233,15 +235,16 @@ namespace MileLio.Entities
                 if (_iDUsuarioRecepcion != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUsuarioRecepcion", _iDUsuarioRecepcion);
+                    if (!IsDeserializing && UsuarioRecepcion != null && UsuarioRecepcion.IDUsuario != value) UsuarioRecepcion = null;
                     _iDUsuarioRecepcion = value;
                     OnPropertyChanged("IDUsuarioRecepcion");
                 }
             }
         }
 
-        private long _iDUsuarioSalida;
+        private long? _iDUsuarioSalida;
         [DataMember]
-        public long IDUsuarioSalida
+        public long? IDUsuarioSalida
         {
             get { return _iDUsuarioSalida; }
             set
@@ -249,6 +252,7 @@ namespace MileLio.Entities
                 if (_iDUsuarioSalida != value)
                 {
                     ChangeTracker.RecordOriginalValue("IDUsuarioSalida", _iDUsuarioSalida);
+                    if (!IsDeserializing && UsuarioSalida != null && UsuarioSalida.IDUsuario != value) UsuarioSalida = null;
                     _iDUsuarioSalida = value;
                     OnPropertyChanged("IDUsuarioSalida");
                 }
@@ -268,6 +272,40 @@ namespace MileLio.Entities
                     if (!IsDeserializing && DepositoOrigen != null && DepositoOrigen.IDDeposito != value) DepositoOrigen = null;
                     _iDDepositoOrigen = value;
                     OnPropertyChanged("IDDepositoOrigen");
+                }
+            }
+        }
+
+        private long? _iDProveedor;
+        [DataMember]
+        public long? IDProveedor
+        {
+            get { return _iDProveedor; }
+            set
+            {
+                if (_iDProveedor != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDProveedor", _iDProveedor);
+                    if (!IsDeserializing && Proveedor != null && Proveedor.IDProveedor != value) Proveedor = null;
+                    _iDProveedor = value;
+                    OnPropertyChanged("IDProveedor");
+                }
+            }
+        }
+
+        private long? _iDTransporte;
+        [DataMember]
+        public long? IDTransporte
+        {
+            get { return _iDTransporte; }
+            set
+            {
+                if (_iDTransporte != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTransporte", _iDTransporte);
+                    if (!IsDeserializing && Transporte != null && Transporte.IDTransporte != value) Transporte = null;
+                    _iDTransporte = value;
+                    OnPropertyChanged("IDTransporte");
                 }
             }
         }
@@ -428,6 +466,108 @@ namespace MileLio.Entities
             }
         }
 
+        private ArqueoCaja _arqueoApertura;
+        [DataMember]
+        public ArqueoCaja ArqueoApertura
+        {
+            get { return _arqueoApertura; }
+            set
+            {
+                if (!ReferenceEquals(_arqueoApertura, value))
+                {
+                    var previousValue = _arqueoApertura;
+                    _arqueoApertura = value;
+                    FixupArqueoApertura(previousValue);
+                    OnNavigationPropertyChanged("ArqueoApertura");
+                }
+            }
+        }
+
+        private Proveedor _proveedor;
+        [DataMember]
+        public Proveedor Proveedor
+        {
+            get { return _proveedor; }
+            set
+            {
+                if (!ReferenceEquals(_proveedor, value))
+                {
+                    var previousValue = _proveedor;
+                    _proveedor = value;
+                    FixupProveedor(previousValue);
+                    OnNavigationPropertyChanged("Proveedor");
+                }
+            }
+        }
+
+        private Transporte _transporte;
+        [DataMember]
+        public Transporte Transporte
+        {
+            get { return _transporte; }
+            set
+            {
+                if (!ReferenceEquals(_transporte, value))
+                {
+                    var previousValue = _transporte;
+                    _transporte = value;
+                    FixupTransporte(previousValue);
+                    OnNavigationPropertyChanged("Transporte");
+                }
+            }
+        }
+
+        private Usuario _usuarioConfirmacion;
+        [DataMember]
+        public Usuario UsuarioConfirmacion
+        {
+            get { return _usuarioConfirmacion; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioConfirmacion, value))
+                {
+                    var previousValue = _usuarioConfirmacion;
+                    _usuarioConfirmacion = value;
+                    FixupUsuarioConfirmacion(previousValue);
+                    OnNavigationPropertyChanged("UsuarioConfirmacion");
+                }
+            }
+        }
+
+        private Usuario _usuarioRecepcion;
+        [DataMember]
+        public Usuario UsuarioRecepcion
+        {
+            get { return _usuarioRecepcion; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioRecepcion, value))
+                {
+                    var previousValue = _usuarioRecepcion;
+                    _usuarioRecepcion = value;
+                    FixupUsuarioRecepcion(previousValue);
+                    OnNavigationPropertyChanged("UsuarioRecepcion");
+                }
+            }
+        }
+
+        private Usuario _usuarioSalida;
+        [DataMember]
+        public Usuario UsuarioSalida
+        {
+            get { return _usuarioSalida; }
+            set
+            {
+                if (!ReferenceEquals(_usuarioSalida, value))
+                {
+                    var previousValue = _usuarioSalida;
+                    _usuarioSalida = value;
+                    FixupUsuarioSalida(previousValue);
+                    OnNavigationPropertyChanged("UsuarioSalida");
+                }
+            }
+        }
+
         private TrackableCollection<RemitoLinea> _lineas;
         [DataMember]
         public TrackableCollection<RemitoLinea> Lineas
@@ -467,6 +607,12 @@ namespace MileLio.Entities
             Factura = null;
             Pedido = null;
             DireccionDestino = null;
+            ArqueoApertura = null;
+            Proveedor = null;
+            Transporte = null;
+            UsuarioConfirmacion = null;
+            UsuarioRecepcion = null;
+            UsuarioSalida = null;
             Lineas.Clear();
         }
 
@@ -590,6 +736,132 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("DireccionDestino", previousValue);
                 if (DireccionDestino != null && !DireccionDestino.ChangeTracker.ChangeTrackingEnabled) DireccionDestino.StartTracking();
+            }
+        }
+
+        private void FixupArqueoApertura(ArqueoCaja previousValue)
+        {
+            if (IsDeserializing) return;
+            if (ArqueoApertura != null)
+            {
+                IDArqueoApertura = ArqueoApertura.IDArqueoCaja;
+            }
+            else
+            {
+                IDArqueoApertura = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("ArqueoApertura") && ChangeTracker.OriginalValues["ArqueoApertura"] == ArqueoApertura)
+                    ChangeTracker.OriginalValues.Remove("ArqueoApertura");
+                else
+                    ChangeTracker.RecordOriginalValue("ArqueoApertura", previousValue);
+                if (ArqueoApertura != null && !ArqueoApertura.ChangeTracker.ChangeTrackingEnabled) ArqueoApertura.StartTracking();
+            }
+        }
+
+        private void FixupProveedor(Proveedor previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Proveedor != null)
+            {
+                IDProveedor = Proveedor.IDProveedor;
+            }
+            else
+            {
+                IDProveedor = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Proveedor") && ChangeTracker.OriginalValues["Proveedor"] == Proveedor)
+                    ChangeTracker.OriginalValues.Remove("Proveedor");
+                else
+                    ChangeTracker.RecordOriginalValue("Proveedor", previousValue);
+                if (Proveedor != null && !Proveedor.ChangeTracker.ChangeTrackingEnabled) Proveedor.StartTracking();
+            }
+        }
+
+        private void FixupTransporte(Transporte previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Transporte != null)
+            {
+                IDTransporte = Transporte.IDTransporte;
+            }
+            else
+            {
+                IDTransporte = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Transporte") && ChangeTracker.OriginalValues["Transporte"] == Transporte)
+                    ChangeTracker.OriginalValues.Remove("Transporte");
+                else
+                    ChangeTracker.RecordOriginalValue("Transporte", previousValue);
+                if (Transporte != null && !Transporte.ChangeTracker.ChangeTrackingEnabled) Transporte.StartTracking();
+            }
+        }
+
+        private void FixupUsuarioConfirmacion(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsuarioConfirmacion != null)
+            {
+                IDUsuarioConfirmacion = UsuarioConfirmacion.IDUsuario;
+            }
+            else
+            {
+                IDUsuarioConfirmacion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioConfirmacion") && ChangeTracker.OriginalValues["UsuarioConfirmacion"] == UsuarioConfirmacion)
+                    ChangeTracker.OriginalValues.Remove("UsuarioConfirmacion");
+                else
+                    ChangeTracker.RecordOriginalValue("UsuarioConfirmacion", previousValue);
+                if (UsuarioConfirmacion != null && !UsuarioConfirmacion.ChangeTracker.ChangeTrackingEnabled) UsuarioConfirmacion.StartTracking();
+            }
+        }
+
+        private void FixupUsuarioRecepcion(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsuarioRecepcion != null)
+            {
+                IDUsuarioRecepcion = UsuarioRecepcion.IDUsuario;
+            }
+            else
+            {
+                IDUsuarioRecepcion = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioRecepcion") && ChangeTracker.OriginalValues["UsuarioRecepcion"] == UsuarioRecepcion)
+                    ChangeTracker.OriginalValues.Remove("UsuarioRecepcion");
+                else
+                    ChangeTracker.RecordOriginalValue("UsuarioRecepcion", previousValue);
+                if (UsuarioRecepcion != null && !UsuarioRecepcion.ChangeTracker.ChangeTrackingEnabled) UsuarioRecepcion.StartTracking();
+            }
+        }
+
+        private void FixupUsuarioSalida(Usuario previousValue)
+        {
+            if (IsDeserializing) return;
+            if (UsuarioSalida != null)
+            {
+                IDUsuarioSalida = UsuarioSalida.IDUsuario;
+            }
+            else
+            {
+                IDUsuarioSalida = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("UsuarioSalida") && ChangeTracker.OriginalValues["UsuarioSalida"] == UsuarioSalida)
+                    ChangeTracker.OriginalValues.Remove("UsuarioSalida");
+                else
+                    ChangeTracker.RecordOriginalValue("UsuarioSalida", previousValue);
+                if (UsuarioSalida != null && !UsuarioSalida.ChangeTracker.ChangeTrackingEnabled) UsuarioSalida.StartTracking();
             }
         }
 

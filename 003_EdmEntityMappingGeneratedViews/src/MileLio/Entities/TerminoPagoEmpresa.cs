@@ -36,8 +36,76 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDTerminoPago;
+        [DataMember]
+        public long IDTerminoPago
+        {
+            get { return _iDTerminoPago; }
+            set
+            {
+                if (_iDTerminoPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTerminoPago", _iDTerminoPago);
+                    if (!IsDeserializing && TerminoPago != null && TerminoPago.IDTerminoPago != value) TerminoPago = null;
+                    _iDTerminoPago = value;
+                    OnPropertyChanged("IDTerminoPago");
+                }
+            }
+        }
+
+        private long _iDEmpresa;
+        [DataMember]
+        public long IDEmpresa
+        {
+            get { return _iDEmpresa; }
+            set
+            {
+                if (_iDEmpresa != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDEmpresa", _iDEmpresa);
+                    if (!IsDeserializing && Empresa != null && Empresa.IDEmpresa != value) Empresa = null;
+                    _iDEmpresa = value;
+                    OnPropertyChanged("IDEmpresa");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
+
+        private TerminoPago _terminoPago;
+        [DataMember]
+        public TerminoPago TerminoPago
+        {
+            get { return _terminoPago; }
+            set
+            {
+                if (!ReferenceEquals(_terminoPago, value))
+                {
+                    var previousValue = _terminoPago;
+                    _terminoPago = value;
+                    FixupTerminoPago(previousValue);
+                    OnNavigationPropertyChanged("TerminoPago");
+                }
+            }
+        }
+
+        private Empresa _empresa;
+        [DataMember]
+        public Empresa Empresa
+        {
+            get { return _empresa; }
+            set
+            {
+                if (!ReferenceEquals(_empresa, value))
+                {
+                    var previousValue = _empresa;
+                    _empresa = value;
+                    FixupEmpresa(previousValue);
+                    OnNavigationPropertyChanged("Empresa");
+                }
+            }
+        }
 
         #endregion
         #region ChangeTracking
@@ -100,10 +168,46 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            TerminoPago = null;
+            Empresa = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupTerminoPago(TerminoPago previousValue)
+        {
+            if (IsDeserializing) return;
+            if (TerminoPago != null)
+            {
+                IDTerminoPago = TerminoPago.IDTerminoPago;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("TerminoPago") && ChangeTracker.OriginalValues["TerminoPago"] == TerminoPago)
+                    ChangeTracker.OriginalValues.Remove("TerminoPago");
+                else
+                    ChangeTracker.RecordOriginalValue("TerminoPago", previousValue);
+                if (TerminoPago != null && !TerminoPago.ChangeTracker.ChangeTrackingEnabled) TerminoPago.StartTracking();
+            }
+        }
+
+        private void FixupEmpresa(Empresa previousValue)
+        {
+            if (IsDeserializing) return;
+            if (Empresa != null)
+            {
+                IDEmpresa = Empresa.IDEmpresa;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empresa") && ChangeTracker.OriginalValues["Empresa"] == Empresa)
+                    ChangeTracker.OriginalValues.Remove("Empresa");
+                else
+                    ChangeTracker.RecordOriginalValue("Empresa", previousValue);
+                if (Empresa != null && !Empresa.ChangeTracker.ChangeTrackingEnabled) Empresa.StartTracking();
+            }
+        }
 
         #endregion
 

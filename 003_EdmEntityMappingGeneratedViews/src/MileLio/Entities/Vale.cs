@@ -77,6 +77,23 @@ namespace MileLio.Entities
             }
         }
 
+        private long? _iDFacturaMedioPagoUso;
+        [DataMember]
+        public long? IDFacturaMedioPagoUso
+        {
+            get { return _iDFacturaMedioPagoUso; }
+            set
+            {
+                if (_iDFacturaMedioPagoUso != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDFacturaMedioPagoUso", _iDFacturaMedioPagoUso);
+                    if (!IsDeserializing && FacturaMedioPagoUso != null && FacturaMedioPagoUso.IDFacturaMediopago != value) FacturaMedioPagoUso = null;
+                    _iDFacturaMedioPagoUso = value;
+                    OnPropertyChanged("IDFacturaMedioPagoUso");
+                }
+            }
+        }
+
         private long? _iDCliente;
         [DataMember]
         public long? IDCliente
@@ -148,6 +165,23 @@ namespace MileLio.Entities
             }
         }
 
+        private FacturaMedioPago _facturaMedioPagoUso;
+        [DataMember]
+        public FacturaMedioPago FacturaMedioPagoUso
+        {
+            get { return _facturaMedioPagoUso; }
+            set
+            {
+                if (!ReferenceEquals(_facturaMedioPagoUso, value))
+                {
+                    var previousValue = _facturaMedioPagoUso;
+                    _facturaMedioPagoUso = value;
+                    FixupFacturaMedioPagoUso(previousValue);
+                    OnNavigationPropertyChanged("FacturaMedioPagoUso");
+                }
+            }
+        }
+
         private TrackableCollection<Factura> _facturasVendido;
         [DataMember]
         public TrackableCollection<Factura> FacturasVendido
@@ -210,6 +244,7 @@ namespace MileLio.Entities
             base.ClearNavigationProperties();
             Cliente = null;
             UsuarioCancelacion = null;
+            FacturaMedioPagoUso = null;
             FacturasVendido.Clear();
             FacturasAutoGenerado.Clear();
         }
@@ -256,6 +291,27 @@ namespace MileLio.Entities
                 else
                     ChangeTracker.RecordOriginalValue("UsuarioCancelacion", previousValue);
                 if (UsuarioCancelacion != null && !UsuarioCancelacion.ChangeTracker.ChangeTrackingEnabled) UsuarioCancelacion.StartTracking();
+            }
+        }
+
+        private void FixupFacturaMedioPagoUso(FacturaMedioPago previousValue)
+        {
+            if (IsDeserializing) return;
+            if (FacturaMedioPagoUso != null)
+            {
+                IDFacturaMedioPagoUso = FacturaMedioPagoUso.IDFacturaMediopago;
+            }
+            else
+            {
+                IDFacturaMedioPagoUso = null;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("FacturaMedioPagoUso") && ChangeTracker.OriginalValues["FacturaMedioPagoUso"] == FacturaMedioPagoUso)
+                    ChangeTracker.OriginalValues.Remove("FacturaMedioPagoUso");
+                else
+                    ChangeTracker.RecordOriginalValue("FacturaMedioPagoUso", previousValue);
+                if (FacturaMedioPagoUso != null && !FacturaMedioPagoUso.ChangeTracker.ChangeTrackingEnabled) FacturaMedioPagoUso.StartTracking();
             }
         }
 

@@ -135,6 +135,23 @@ namespace MileLio.Entities
         #endregion
         #region Navigation Properties
 
+        private Empleado _empleado;
+        [DataMember]
+        public Empleado Empleado
+        {
+            get { return _empleado; }
+            set
+            {
+                if (!ReferenceEquals(_empleado, value))
+                {
+                    var previousValue = _empleado;
+                    _empleado = value;
+                    FixupEmpleado(previousValue);
+                    OnNavigationPropertyChanged("Empleado");
+                }
+            }
+        }
+
         #endregion
         #region ChangeTracking
 
@@ -196,10 +213,29 @@ namespace MileLio.Entities
 
         protected virtual void ClearNavigationProperties()
         {
+            Empleado = null;
         }
 
         #endregion
         #region Association Fixup
+
+        private void FixupEmpleado(Empleado previousValue)
+        {
+            if (IsDeserializing) return;
+            if (previousValue != null && ReferenceEquals(previousValue.Vendedor, this)) previousValue.Vendedor = null;
+            if (Empleado != null)
+            {
+                Empleado.Vendedor = this;
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Empleado") && ChangeTracker.OriginalValues["Empleado"] == Empleado)
+                    ChangeTracker.OriginalValues.Remove("Empleado");
+                else
+                    ChangeTracker.RecordOriginalValue("Empleado", previousValue);
+                if (Empleado != null && !Empleado.ChangeTracker.ChangeTrackingEnabled) Empleado.StartTracking();
+            }
+        }
 
         #endregion
 
