@@ -135,13 +135,17 @@ namespace MileLio.Common.BL
         private List<T> LoadAll<T>(bool empty, Expression<Func<T, bool>> filter, bool propertiesAsIncludes, Expression<Func<T, object>>[] properties) where T : class
         {
             var paths = properties == null ? new string[0] : properties.ParamsAsString().ToArray();
-            IQueryable<T> query = GetSet<T>(empty);
-            if (propertiesAsIncludes)
-                query = paths.Aggregate((ObjectQuery<T>)query, (q, p) => q.Include(p));
-            if (filter != null)
-                query = query.Where(filter);
+            Func<IEnumerable<string>, List<T>> load = includes =>
+            {
+                IQueryable<T> query = includes.Aggregate(GetSet<T>(empty), (q, p) => q.Include(p));
+                return (filter != null ? query.Where(filter) : query).ToList();
+            };
 
-            var res = query.ToList();
+            // One query per include path: the context's fix-up hangs each path's entities on the same objects, and
+            // the store (Effort) cannot read the UNION that several collection includes make in one query.
+            var res = load(propertiesAsIncludes ? paths.Take(1) : new string[0]);
+            if (propertiesAsIncludes)
+                foreach (var path in paths.Skip(1)) load(new[] { path });
             if (!propertiesAsIncludes && paths.Any())
                 Context.LoadCollectionPropertiesIfNull(res, paths);
             return res;

@@ -98,11 +98,11 @@ namespace MileLio.Commons.Utils
     }
 
     /// <summary>
-    /// Estados de Pedido.tEstado como los nombra la validación de pedidos: uno aceptado es uno confirmado.
+    /// Estados de Pedido.tEstado como los nombra la validación de pedidos: uno aceptado (AceptarPedido) queda procesado, listo para servir.
     /// </summary>
     public enum EstadosValidacionPedido
     {
-        Aceptado = (int)EstadoPedido.Confirmado
+        Aceptado = (int)EstadoPedido.Procesado
     }
 
     /// <summary>

@@ -269,9 +269,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDPOS;
+        private long? _iDPOS;
         [DataMember]
-        public long IDPOS
+        public long? IDPOS
         {
             get { return _iDPOS; }
             set
@@ -683,6 +683,10 @@ namespace MileLio.Entities
             if (POS != null)
             {
                 IDPOS = POS.IDPOS;
+            }
+            else
+            {
+                IDPOS = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
