@@ -55,7 +55,7 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// Deja el remito y sus líneas en el contexto; el número lo asigna la base al guardar.
+        /// Deja el remito y sus líneas en el contexto (uno nuevo con la fecha de hoy si no trae); el número lo asigna la base al guardar.
         /// </summary>
         public void SaveRemito(Remito remito)
         {
@@ -64,6 +64,7 @@ namespace MileLio.Common.BL
             {
                 if (remito.IDEmpresa == 0) remito.IDEmpresa = Empresa.IDEmpresa;
                 if (remito.IDSucursal == 0) remito.IDSucursal = Sucursal.IDSucursal;
+                if (remito.FechaDocumento == default(DateTime)) remito.FechaDocumento = DateTime.Now;
             }
             Context.ApplyChanges(remito);
         }

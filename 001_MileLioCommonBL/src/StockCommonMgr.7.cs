@@ -328,7 +328,7 @@ namespace MileLio.Common.BL
         #region Remitos
 
         /// <summary>
-        /// Saca del depósito origen lo que el remito envía y lo deja Enviado.
+        /// Saca del depósito origen lo que el remito envía, lo da por abastecido en el pedido y lo deja Enviado.
         /// </summary>
         public void EnviarRemito(Remito remito)
         {
@@ -345,6 +345,9 @@ namespace MileLio.Common.BL
                     CreateMovimientosStock(new EntityID<SKUEmpresa>(linea.IDSKUEmpresa), new EntityID<TipoMovimientoStock>(tipoDoc.IDTipoMovimientoStockSalida.Value),
                         ubicacion, (decimal)linea.CantidadEnviar, remito, DateTime.Now, remito.Descripcion);
             }
+            // Lo enviado abastece las líneas del pedido: deja de estar reservado.
+            foreach (var linea in remito.Lineas.Where(x => x.IDPedidoSKUAbastece.HasValue))
+                Context.EmptyPedidoSKUSet.Single(x => x.IDPedidoProducto == linea.IDPedidoSKUAbastece).CantidadAbastecida += linea.CantidadEnviar;
             remito.tEstado = (int)EstadoRemito.Enviado;
             remito.FechaEnviar = remito.FechaEnviar ?? DateTime.Now;
             remito.IDUsuarioSalida = CallerUser.ID;

@@ -174,9 +174,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDPedido;
+        private long? _iDPedido;
         [DataMember]
-        public long IDPedido
+        public long? IDPedido
         {
             get { return _iDPedido; }
             set
@@ -561,6 +561,10 @@ namespace MileLio.Entities
             {
                 if (!Pedido.Remitos.Contains(this)) Pedido.Remitos.Add(this);
                 IDPedido = Pedido.IDDocumento;
+            }
+            else
+            {
+                IDPedido = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {

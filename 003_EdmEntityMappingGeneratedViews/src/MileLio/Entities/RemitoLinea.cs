@@ -214,9 +214,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDPedidoSKUAbastece;
+        private long? _iDPedidoSKUAbastece;
         [DataMember]
-        public long IDPedidoSKUAbastece
+        public long? IDPedidoSKUAbastece
         {
             get { return _iDPedidoSKUAbastece; }
             set
@@ -430,6 +430,10 @@ namespace MileLio.Entities
             {
                 if (!PedidoSKUAbastece.RemitoLineasAbastecidas.Contains(this)) PedidoSKUAbastece.RemitoLineasAbastecidas.Add(this);
                 IDPedidoSKUAbastece = PedidoSKUAbastece.IDPedidoProducto;
+            }
+            else
+            {
+                IDPedidoSKUAbastece = null;
             }
             if (ChangeTracker.ChangeTrackingEnabled)
             {
