@@ -336,6 +336,7 @@ namespace MileLio.Common.BL
                 throw new BusinessException("Sólo se puede enviar un remito pendiente.");
             if (remito.IDDepositoOrigen == null)
                 throw new BusinessException("El remito no tiene depósito origen.");
+            Context.LoadPropertiesIfNull(remito, x => x.Lineas);
 
             var tipoDoc = Context.EmptyTipoDocumentoSet.Single(x => x.IDTipoDocumento == remito.IDTipoDocumento);
             if (tipoDoc.MueveStock)
@@ -641,7 +642,7 @@ namespace MileLio.Common.BL
         public void DeleteOrden(EntityID<Orden> ordenID)
         {
             var g = new GenericCommonMgr(Context, CallerUser, Empresa, Sucursal);
-            var orden = g.GetObjectByID<Orden>(ordenID.ID, true, x => x.SKUs, x => x.EntregasParciales.Select(e => e.SKUs));
+            var orden = g.GetObjectByID<Orden>(ordenID.ID, true, x => x.SKUs, x => x.EntregasParciales[0].SKUs);
             if (orden == null) throw new EntityNotFoundException(typeof(Orden), ordenID.ID);
 
             var idTipo = GetTipoMovimientoStock(TipoMovStockRecepcionEntregaParcialCode).ID;

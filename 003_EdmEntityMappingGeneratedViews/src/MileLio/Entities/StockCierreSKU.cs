@@ -13,25 +13,25 @@ namespace MileLio.Entities
     {
         #region Primitive Properties
 
-        public long ID { get { return _iDSKUEmpresa; } }
-        public static string StaticIDPropertyName { get { return "IDSKUEmpresa"; } }
-        public string IDPropertyName { get { return "IDSKUEmpresa"; } }
+        public long ID { get { return _iDStockCierreSKU; } }
+        public static string StaticIDPropertyName { get { return "IDStockCierreSKU"; } }
+        public string IDPropertyName { get { return "IDStockCierreSKU"; } }
         public static bool StaticHasOnePropertyID { get { return true; } }
         public bool HasOnePropertyID { get { return true; } }
 
-        private long _iDSKUEmpresa;
+        private long _iDStockCierreSKU;
         [DataMember]
-        public long IDSKUEmpresa
+        public long IDStockCierreSKU
         {
-            get { return _iDSKUEmpresa; }
+            get { return _iDStockCierreSKU; }
             set
             {
-                if (_iDSKUEmpresa != value)
+                if (_iDStockCierreSKU != value)
                 {
                     if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
-                        throw new InvalidOperationException("The property 'IDSKUEmpresa' is part of the object's key and cannot be changed.");
-                    _iDSKUEmpresa = value;
-                    OnPropertyChanged("IDSKUEmpresa");
+                        throw new InvalidOperationException("The property 'IDStockCierreSKU' is part of the object's key and cannot be changed.");
+                    _iDStockCierreSKU = value;
+                    OnPropertyChanged("IDStockCierreSKU");
                 }
             }
         }
@@ -100,18 +100,18 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDStockCierreSKU;
+        private long _iDSKUEmpresa;
         [DataMember]
-        public long IDStockCierreSKU
+        public long IDSKUEmpresa
         {
-            get { return _iDStockCierreSKU; }
+            get { return _iDSKUEmpresa; }
             set
             {
-                if (_iDStockCierreSKU != value)
+                if (_iDSKUEmpresa != value)
                 {
-                    ChangeTracker.RecordOriginalValue("IDStockCierreSKU", _iDStockCierreSKU);
-                    _iDStockCierreSKU = value;
-                    OnPropertyChanged("IDStockCierreSKU");
+                    ChangeTracker.RecordOriginalValue("IDSKUEmpresa", _iDSKUEmpresa);
+                    _iDSKUEmpresa = value;
+                    OnPropertyChanged("IDSKUEmpresa");
                 }
             }
         }
