@@ -328,7 +328,7 @@ namespace MileLio.Common.BL
         #region Remitos
 
         /// <summary>
-        /// Saca del depósito origen lo que el remito envía y lo deja Enviado.
+        /// Saca del depósito origen lo que el remito envía, lo da por abastecido en el pedido y lo deja Enviado.
         /// </summary>
         public void EnviarRemito(Remito remito)
         {
@@ -336,6 +336,7 @@ namespace MileLio.Common.BL
                 throw new BusinessException("Sólo se puede enviar un remito pendiente.");
             if (remito.IDDepositoOrigen == null)
                 throw new BusinessException("El remito no tiene depósito origen.");
+            Context.LoadPropertiesIfNull(remito, x => x.Lineas);
 
             var tipoDoc = Context.EmptyTipoDocumentoSet.Single(x => x.IDTipoDocumento == remito.IDTipoDocumento);
             if (tipoDoc.MueveStock)
@@ -345,6 +346,9 @@ namespace MileLio.Common.BL
                     CreateMovimientosStock(new EntityID<SKUEmpresa>(linea.IDSKUEmpresa), new EntityID<TipoMovimientoStock>(tipoDoc.IDTipoMovimientoStockSalida.Value),
                         ubicacion, (decimal)linea.CantidadEnviar, remito, DateTime.Now, remito.Descripcion);
             }
+            // Lo enviado abastece las líneas del pedido: deja de estar reservado.
+            foreach (var linea in remito.Lineas.Where(x => x.IDPedidoSKUAbastece.HasValue))
+                Context.EmptyPedidoSKUSet.Single(x => x.IDPedidoProducto == linea.IDPedidoSKUAbastece).CantidadAbastecida += linea.CantidadEnviar;
             remito.tEstado = (int)EstadoRemito.Enviado;
             remito.FechaEnviar = remito.FechaEnviar ?? DateTime.Now;
             remito.IDUsuarioSalida = CallerUser.ID;
@@ -365,7 +369,7 @@ namespace MileLio.Common.BL
         /// </summary>
         public void RecepcionarRemitoCompleto(EntityID<Remito> remitoID)
         {
-            var remito = Context.RemitoSet.Include(x => x.Lineas).SingleOrDefault(x => x.IDDocumento == remitoID.ID);
+            var remito = Context.EmptyRemitoSet.Include(x => x.Lineas).SingleOrDefault(x => x.IDDocumento == remitoID.ID);
             if (remito == null) throw new EntityNotFoundException(typeof(Remito), remitoID.ID);
             foreach (var linea in remito.Lineas)
                 linea.CantidadRecibida = linea.CantidadEnviar;
@@ -439,7 +443,7 @@ namespace MileLio.Common.BL
         /// </summary>
         public void BorrarRemito(EntityID<Remito> remitoID, EntityID<Usuario> idUsuarioAutorizacion)
         {
-            var remito = Context.RemitoSet.SingleOrDefault(x => x.IDDocumento == remitoID.ID);
+            var remito = Context.EmptyRemitoSet.SingleOrDefault(x => x.IDDocumento == remitoID.ID);
             if (remito == null) throw new EntityNotFoundException(typeof(Remito), remitoID.ID);
             if (remito.tEstado != (int)EstadoRemito.Pendiente)
                 throw new BusinessException("Sólo se puede borrar un remito pendiente.");
@@ -582,7 +586,7 @@ namespace MileLio.Common.BL
 
         private Pedido LoadPedido(long id)
         {
-            var pedido = Context.PedidoSet.SingleOrDefault(x => x.IDDocumento == id);
+            var pedido = Context.EmptyPedidoSet.SingleOrDefault(x => x.IDDocumento == id);
             if (pedido == null) throw new EntityNotFoundException(typeof(Pedido), id);
             return pedido;
         }
@@ -638,7 +642,7 @@ namespace MileLio.Common.BL
         public void DeleteOrden(EntityID<Orden> ordenID)
         {
             var g = new GenericCommonMgr(Context, CallerUser, Empresa, Sucursal);
-            var orden = g.GetObjectByID<Orden>(ordenID.ID, true, x => x.SKUs, x => x.EntregasParciales.Select(e => e.SKUs));
+            var orden = g.GetObjectByID<Orden>(ordenID.ID, true, x => x.SKUs, x => x.EntregasParciales[0].SKUs);
             if (orden == null) throw new EntityNotFoundException(typeof(Orden), ordenID.ID);
 
             var idTipo = GetTipoMovimientoStock(TipoMovStockRecepcionEntregaParcialCode).ID;
