@@ -105,7 +105,7 @@ namespace MileLio.Tests
                 ctx.SaveChanges();
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
-            Assert.Contains(otroTipo.Nombre, Assert.Throws<BusinessException>(() => facade.PrintRemito(remito.IDDocumento, remito.IDPOS)).Message);
+            Assert.Contains(otroTipo.Nombre, Assert.Throws<BusinessException>(() => facade.PrintRemito(remito.IDDocumento, remito.IDPOS.Value)).Message);
         }
 
         [Fact]
@@ -128,7 +128,7 @@ namespace MileLio.Tests
             }
             using (var ctx = Store.NewContext(new Usuario { IDUsuario = ids.Item1 }))
             {
-                ctx.ApplyChanges(new ReimpresionDocumento { IDDocumento = remito.IDDocumento, IDPos = remito.IDPOS, IDMotivo = motivo.IDMotivoReimpDoc, FechaHora = DateTime.Now, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 39 });
+                ctx.ApplyChanges(new ReimpresionDocumento { IDDocumento = remito.IDDocumento, IDPos = remito.IDPOS.Value, IDMotivo = motivo.IDMotivoReimpDoc, FechaHora = DateTime.Now, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 39 });
                 ctx.SaveChanges();
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
@@ -136,12 +136,12 @@ namespace MileLio.Tests
             Assert.Equal(new object[] { "Papel trabado", "R", 7L, 39L, facade.CallerUser.NombreUsuario },
                 new object[] { reimpresion.Motivo, reimpresion.SerieDocumento, reimpresion.NumeroDocumento, reimpresion.NumeroOriginal, reimpresion.UsuarioNombre });
             Assert.Empty(facade.GetReimprecionesdocumentos(null, null, ids.Item3, remito.IDPOS, remito.IDTipoDocumento + 1000));
-            Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDTipoDocumento, "r", 8, motivo.IDMotivoReimpDoc, remito.IDPOS, "x"));
-            Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDDocumento, motivo.IDMotivoReimpDoc + 1000, remito.IDPOS, "x"));
-            Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDDocumento, motivo.IDMotivoReimpDoc, remito.IDPOS + 1000, "x"));
+            Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDTipoDocumento, "r", 8, motivo.IDMotivoReimpDoc, remito.IDPOS.Value, "x"));
+            Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDDocumento, motivo.IDMotivoReimpDoc + 1000, remito.IDPOS.Value, "x"));
+            Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDDocumento, motivo.IDMotivoReimpDoc, remito.IDPOS.Value + 1000, "x"));
 
             // The register of the POS has no opening: the reprint is refused and its voids are rolled back.
-            var cerrada = Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDTipoDocumento, "r", 7, motivo.IDMotivoReimpDoc, remito.IDPOS, "Se trabó"));
+            var cerrada = Assert.Throws<BusinessException>(() => facade.ReimprimirDocumento(remito.IDTipoDocumento, "r", 7, motivo.IDMotivoReimpDoc, remito.IDPOS.Value, "Se trabó"));
             Assert.Equal(MileLio.Commons.Properties.ExceptionsMsgs.Caja_Cerrada, cerrada.Message);
 
             Assert.Empty(facade.GetAnulacionesFormularios(null, null, new EntityID<Sucursal>(ids.Item3), null));
@@ -275,8 +275,8 @@ namespace MileLio.Tests
                 var form = new FormularioNumerador { Nombre = Store.Unique("F"), IDSucursal = sucursal.IDSucursal };
                 impreso = new DocumentoFormulario { IDDocumento = remito.IDDocumento, Formulario = form, SeriePreImp = "A", NumeroPreImp = 1, NroVia = 1 };
                 manual = new DocumentoFormulario { IDDocumento = otro.IDDocumento, Formulario = form, SeriePreImp = "A", NumeroPreImp = 2, NroVia = 1 };
-                anulada = new AnulacionFormulario { Formulario = form, IDPOS = remito.IDPOS, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 3, FechaHora = DateTime.Today };
-                quitada = new AnulacionFormulario { Formulario = form, IDPOS = remito.IDPOS, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 4, FechaHora = DateTime.Today };
+                anulada = new AnulacionFormulario { Formulario = form, IDPOS = remito.IDPOS.Value, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 3, FechaHora = DateTime.Today };
+                quitada = new AnulacionFormulario { Formulario = form, IDPOS = remito.IDPOS.Value, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 4, FechaHora = DateTime.Today };
                 ctx.ApplyChanges(impreso); ctx.ApplyChanges(manual); ctx.ApplyChanges(anulada); ctx.ApplyChanges(quitada);
                 ctx.SaveChanges();
             }
