@@ -174,8 +174,8 @@ namespace MileLio.Commons.Utils
     {
         Registrado,
         Anulado,
-        DocumentoFormulario,
-        AnulacionFormulario
+        DocumentoFormulario = Registrado,
+        AnulacionFormulario = Anulado
     }
 
     public enum TipoParametroConsultaSQL

@@ -259,6 +259,38 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void FormControlListsPrintedAndVoidedFormsOfTheBranch()
+        {
+            var ids = Store.Instalacion();
+            Sucursal sucursal;
+            Remito remito;
+            FormularioNumerador form;
+            DocumentoFormulario impreso;
+            AnulacionFormulario anulada;
+            using (var ctx = Store.NewContext())
+            {
+                sucursal = ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3);
+                remito = NuevoRemito(ctx, sucursal, NuevoTipo(ctx, TipoDoc.Remito, ModoImpresion.Impresora));
+                form = new FormularioNumerador { Nombre = Store.Unique("F"), IDSucursal = sucursal.IDSucursal };
+                impreso = new DocumentoFormulario { IDDocumento = remito.IDDocumento, Formulario = form, SeriePreImp = "C", NumeroPreImp = 7, NroVia = 2 };
+                anulada = new AnulacionFormulario { Formulario = form, IDPOS = remito.IDPOS, SeriePreImpOriginal = "C", NumeroPreImpOriginal = 8, FechaHora = DateTime.Today };
+                ctx.ApplyChanges(impreso); ctx.ApplyChanges(anulada);
+                ctx.SaveChanges();
+            }
+            var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
+
+            var filas = facade.GetControlFormularios(sucursal.GetEntityID(), form.GetEntityID(), null, null, "C", null, null);
+            Assert.Equal(new[] { TipoRegistroControl.Registrado, TipoRegistroControl.Anulado }, filas.Select(f => f.TipoRegistro).ToArray());
+            Assert.Equal(new[] { impreso.IDDocumentoFormulario, anulada.IDAnulacionFormulario }, filas.Select(f => f.IDDocFormularioOAnulacion));
+            Assert.Equal(remito.IDTipoDocumento, filas[0].IDTipoDocumento);
+            Assert.Equal(2, filas[0].NumeroVia);
+            Assert.Equal(Documento.GetSerieYNumero(remito.SerieInterna, remito.NumeroInterno), filas[0].SerieYNumeroInterno);
+            Assert.Equal(DateTime.Today, filas[1].FechaImpresion);
+            Assert.Equal(anulada.IDAnulacionFormulario, Assert.Single(facade.GetControlFormularios(null, form.GetEntityID(), DateTime.Today, null, null, 8, null)).IDDocFormularioOAnulacion);
+            Assert.Empty(facade.GetControlFormularios(new EntityID<Sucursal>(Store.Instalacion().Item3), form.GetEntityID(), null, null, null, null, null));
+        }
+
+        [Fact]
         public void FormsAreRenumberedVoidsRedatedAndRemovedVoidsDeleted()
         {
             var ids = Store.Instalacion();

@@ -207,8 +207,9 @@ namespace MileLio.Tests
                 pos = new POS { Numero = 1, IDSucursal = ids.Item3, IDCajaAcumula = apertura.IDCaja };
                 ctx.ApplyChanges(apertura); ctx.ApplyChanges(cierre); ctx.ApplyChanges(pos);
                 var otraCaja = Apertura(ctx, otra.Item3, otra.Item1, DateTime.Today).IDCaja;
+                var ingreso = new TipoMovimientoCaja { Codigo = "ING", Nombre = "Ingreso" };
                 foreach (var caja in new[] { apertura.IDCaja, otraCaja })
-                    ctx.ApplyChanges(new VW_Movimientos_Caja { ID_Movimiento_Caja = caja, ID_Caja = caja, ID_Arqueo_Apertura = apertura.IDArqueoCaja, Fecha_Hora = DateTime.Today.AddHours(10), Monto = 150, Cotizacion = 1, ID_Moneda = pesos.IDMoneda, ID_Tipo_Medio_Pago = efectivo.IDTipoMedioPago });
+                    ctx.ApplyChanges(new MovimientoCaja { IDCaja = caja, IDArqueoApertura = apertura.IDArqueoCaja, FechaHora = DateTime.Today.AddHours(10), Monto = 150, Cotizacion = 1, IDMoneda = pesos.IDMoneda, IDTipoMedioPago = efectivo.IDTipoMedioPago, TipoMovimientoCaja = ingreso });
                 ctx.SaveChanges();
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3) { Pos = pos };
@@ -295,7 +296,9 @@ namespace MileLio.Tests
                 cierre = new ArqueoCaja { IDCaja = apertura.IDCaja, IDAperturaCaja = apertura.IDArqueoCaja, IDUsuarioAuditoria = ids.Item1, Fecha = DateTime.Today.AddHours(20), TipoArqueo = TipoArqueo.Cierre };
                 cierre.Valores.Add(new ArqueoValorCaja { TipoMedioPago = efectivo, Nombre = efectivo.Nombre, IDMoneda = pesos.IDMoneda, MontoTeorico = 1200, MontoReal = 1190 });
                 ctx.ApplyChanges(apertura); ctx.ApplyChanges(cierre);
-                ctx.ApplyChanges(new VW_Movimientos_Caja { ID_Movimiento_Caja = apertura.IDCaja, ID_Caja = apertura.IDCaja, ID_Arqueo_Apertura = apertura.IDArqueoCaja, Fecha_Hora = DateTime.Today.AddHours(10), Monto = 300, Cotizacion = 1, ID_Moneda = pesos.IDMoneda, ID_Tipo_Medio_Pago = efectivo.IDTipoMedioPago, Tipo_Mov_Caja_Codigo = FacturacionCommonMgr.TipoMovimientoCaja_REMESA });
+                ctx.SaveChanges();
+                var remesa = new TipoMovimientoCaja { Codigo = FacturacionCommonMgr.TipoMovimientoCaja_REMESA, Nombre = "Remesa" };
+                ctx.ApplyChanges(new MovimientoCaja { IDCaja = apertura.IDCaja, IDArqueoApertura = apertura.IDArqueoCaja, FechaHora = DateTime.Today.AddHours(10), Monto = 300, Cotizacion = 1, IDMoneda = pesos.IDMoneda, IDTipoMedioPago = efectivo.IDTipoMedioPago, TipoMovimientoCaja = remesa });
                 ctx.SaveChanges();
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);

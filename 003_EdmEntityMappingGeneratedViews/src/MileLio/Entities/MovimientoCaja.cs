@@ -180,6 +180,70 @@ namespace MileLio.Entities
             }
         }
 
+        private string _descripcion;
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private DateTime _fechaHora;
+        [DataMember]
+        public DateTime FechaHora
+        {
+            get { return _fechaHora; }
+            set
+            {
+                if (_fechaHora != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaHora", _fechaHora);
+                    _fechaHora = value;
+                    OnPropertyChanged("FechaHora");
+                }
+            }
+        }
+
+        private long? _iDTipoMedioPago;
+        [DataMember]
+        public long? IDTipoMedioPago
+        {
+            get { return _iDTipoMedioPago; }
+            set
+            {
+                if (_iDTipoMedioPago != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDTipoMedioPago", _iDTipoMedioPago);
+                    _iDTipoMedioPago = value;
+                    OnPropertyChanged("IDTipoMedioPago");
+                }
+            }
+        }
+
+        private long? _iDDocumento;
+        [DataMember]
+        public long? IDDocumento
+        {
+            get { return _iDDocumento; }
+            set
+            {
+                if (_iDDocumento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDDocumento", _iDDocumento);
+                    _iDDocumento = value;
+                    OnPropertyChanged("IDDocumento");
+                }
+            }
+        }
+
         private long? _iDTipoMovimientoCaja;
         [DataMember]
         public long? IDTipoMovimientoCaja

@@ -17,7 +17,7 @@ namespace MileLio.Entities
         public static string StaticIDPropertyName { get { return "IDDocFormularioOAnulacion"; } }
         public string IDPropertyName { get { return "IDDocFormularioOAnulacion"; } }
         public static bool StaticHasOnePropertyID { get { return true; } }
-        public bool HasOnePropertyID { get { return true; } }
+        public bool HasOnePropertyID { get { return false; } }
 
         private long _iDDocFormularioOAnulacion;
         [DataMember]
@@ -36,9 +36,26 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iDFormulario;
+        private int _tTipoRegistro;
         [DataMember]
-        public long IDFormulario
+        public int tTipoRegistro
+        {
+            get { return _tTipoRegistro; }
+            set
+            {
+                if (_tTipoRegistro != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                        throw new InvalidOperationException("The property 'tTipoRegistro' is part of the object's key and cannot be changed.");
+                    _tTipoRegistro = value;
+                    OnPropertyChanged("tTipoRegistro");
+                }
+            }
+        }
+
+        private long? _iDFormulario;
+        [DataMember]
+        public long? IDFormulario
         {
             get { return _iDFormulario; }
             set
@@ -52,9 +69,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iD_Apertura_Caja;
+        private long? _iD_Apertura_Caja;
         [DataMember]
-        public long ID_Apertura_Caja
+        public long? ID_Apertura_Caja
         {
             get { return _iD_Apertura_Caja; }
             set
@@ -96,22 +113,6 @@ namespace MileLio.Entities
                     ChangeTracker.RecordOriginalValue("IDTipoDocumento", _iDTipoDocumento);
                     _iDTipoDocumento = value;
                     OnPropertyChanged("IDTipoDocumento");
-                }
-            }
-        }
-
-        private int _tTipoRegistro;
-        [DataMember]
-        public int tTipoRegistro
-        {
-            get { return _tTipoRegistro; }
-            set
-            {
-                if (_tTipoRegistro != value)
-                {
-                    ChangeTracker.RecordOriginalValue("tTipoRegistro", _tTipoRegistro);
-                    _tTipoRegistro = value;
-                    OnPropertyChanged("tTipoRegistro");
                 }
             }
         }

@@ -84,9 +84,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iD_Arqueo_Apertura;
+        private long? _iD_Arqueo_Apertura;
         [DataMember]
-        public long ID_Arqueo_Apertura
+        public long? ID_Arqueo_Apertura
         {
             get { return _iD_Arqueo_Apertura; }
             set
@@ -116,9 +116,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iD_Documento;
+        private long? _iD_Documento;
         [DataMember]
-        public long ID_Documento
+        public long? ID_Documento
         {
             get { return _iD_Documento; }
             set
@@ -212,9 +212,9 @@ namespace MileLio.Entities
             }
         }
 
-        private int _tipo_Medio_Pago_Medio_Pago;
+        private int? _tipo_Medio_Pago_Medio_Pago;
         [DataMember]
-        public int Tipo_Medio_Pago_Medio_Pago
+        public int? Tipo_Medio_Pago_Medio_Pago
         {
             get { return _tipo_Medio_Pago_Medio_Pago; }
             set
@@ -276,9 +276,9 @@ namespace MileLio.Entities
             }
         }
 
-        private long _iD_Tipo_Medio_Pago;
+        private long? _iD_Tipo_Medio_Pago;
         [DataMember]
-        public long ID_Tipo_Medio_Pago
+        public long? ID_Tipo_Medio_Pago
         {
             get { return _iD_Tipo_Medio_Pago; }
             set
