@@ -299,6 +299,11 @@ namespace MileLio.Tests
                 ctx.SaveChanges();
                 var remesa = new TipoMovimientoCaja { Codigo = FacturacionCommonMgr.TipoMovimientoCaja_REMESA, Nombre = "Remesa" };
                 ctx.ApplyChanges(new MovimientoCaja { IDCaja = apertura.IDCaja, IDArqueoApertura = apertura.IDArqueoCaja, FechaHora = DateTime.Today.AddHours(10), Monto = 300, Cotizacion = 1, IDMoneda = pesos.IDMoneda, IDTipoMedioPago = efectivo.IDTipoMedioPago, TipoMovimientoCaja = remesa });
+                var venta = Venta(ctx, ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3), pesos, 100);
+                venta.IDArqueoApertura = apertura.IDArqueoCaja;
+                var form = new FormularioNumerador { Nombre = Store.Unique("F"), IDSucursal = ids.Item3 };
+                ctx.ApplyChanges(new DocumentoFormulario { IDDocumento = venta.IDDocumento, Formulario = form, SeriePreImp = "A", NumeroPreImp = 5, NroVia = 1 });
+                ctx.ApplyChanges(new AnulacionFormulario { Formulario = form, IDPOS = venta.IDPOS, IDArqueoApertura = apertura.IDArqueoCaja, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 6, FechaHora = DateTime.Today.AddHours(11) });
                 ctx.SaveChanges();
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
@@ -308,6 +313,9 @@ namespace MileLio.Tests
             Assert.Equal(700m, valor.Recaudado);
             Assert.Equal(500m, valor.RendidoApertura);
             Assert.Equal(new[] { "1 - Apertura", "4 - Remesas" }, data.Movimientos.Select(m => m.ReportGroup).OrderBy(g => g).ToArray());
+            var control = Assert.Single(data.ControlFormulatrios);
+            Assert.Equal(new[] { 5L, 6L }, new[] { control.FirstNumero, control.LastNumero });
+            Assert.Equal(new[] { "ANULADOS:1", "Contado:1" }, control.Documentos.Select(d => d.TipoDocumento + ":" + d.TotalDocumentos).ToArray());
 
             var impresora = Store.Unique("EPL");
             facade.PrintArqueoCambioCajero(cierre.GetEntityID(), impresora);
