@@ -273,7 +273,7 @@ namespace MileLio.Tests
                 remito = NuevoRemito(ctx, sucursal, NuevoTipo(ctx, TipoDoc.Remito, ModoImpresion.Impresora));
                 form = new FormularioNumerador { Nombre = Store.Unique("F"), IDSucursal = sucursal.IDSucursal };
                 impreso = new DocumentoFormulario { IDDocumento = remito.IDDocumento, Formulario = form, SeriePreImp = "C", NumeroPreImp = 7, NroVia = 2 };
-                anulada = new AnulacionFormulario { Formulario = form, IDPOS = remito.IDPOS, SeriePreImpOriginal = "C", NumeroPreImpOriginal = 8, FechaHora = DateTime.Today };
+                anulada = new AnulacionFormulario { Formulario = form, IDPOS = remito.IDPOS.Value, SeriePreImpOriginal = "C", NumeroPreImpOriginal = 8, FechaHora = DateTime.Today };
                 ctx.ApplyChanges(impreso); ctx.ApplyChanges(anulada);
                 ctx.SaveChanges();
             }

@@ -303,7 +303,7 @@ namespace MileLio.Tests
                 venta.IDArqueoApertura = apertura.IDArqueoCaja;
                 var form = new FormularioNumerador { Nombre = Store.Unique("F"), IDSucursal = ids.Item3 };
                 ctx.ApplyChanges(new DocumentoFormulario { IDDocumento = venta.IDDocumento, Formulario = form, SeriePreImp = "A", NumeroPreImp = 5, NroVia = 1 });
-                ctx.ApplyChanges(new AnulacionFormulario { Formulario = form, IDPOS = venta.IDPOS, IDArqueoApertura = apertura.IDArqueoCaja, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 6, FechaHora = DateTime.Today.AddHours(11) });
+                ctx.ApplyChanges(new AnulacionFormulario { Formulario = form, IDPOS = venta.IDPOS.Value, IDArqueoApertura = apertura.IDArqueoCaja, SeriePreImpOriginal = "A", NumeroPreImpOriginal = 6, FechaHora = DateTime.Today.AddHours(11) });
                 ctx.SaveChanges();
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
