@@ -110,6 +110,10 @@ namespace MileLio.Common.BL
                 .GetSKUsEmpresaByFilter(null, allUnidadesGestionFiltradas, incluirCategorias, false, productoFilter, null)
                 .ToDictionary(x => x.ID);
             var ids = skus.Keys.ToList();
+            // The SKU list leaves the barcodes out: the internal one is read here.
+            var internos = Context.EmptyCodigoBarraSet.Where(x => x.EsInterno && ids.Contains(x.IDSKUEmpresa))
+                .Select(x => new { x.IDSKUEmpresa, x.CodigoBarras }).ToList()
+                .GroupBy(x => x.IDSKUEmpresa).ToDictionary(g => g.Key, g => g.First().CodigoBarras);
 
             var query = Context.EmptyMovimientoStockSet.Where(x => x.Fecha >= fechaDesde && x.Fecha <= fechaHasta && ids.Contains(x.IDSKUEmpresa));
             if (idDeposito != null) query = query.Where(x => x.Ubicacion.IDDeposito == idDeposito.ID);
@@ -137,7 +141,7 @@ namespace MileLio.Common.BL
                     ID = m.Mov.ID,
                     IDSKUEmpresa = sku.ID,
                     NombreProducto = sku.Producto,
-                    CodigoInternoSKU = sku.CodigoInterno,
+                    CodigoInternoSKU = internos.TryGetValue(sku.ID, out var interno) ? interno : null,
                     CalidadSKU = sku.Calidad,
                     EsSaldoSKU = sku.EsSaldo,
                     Fecha = m.Mov.Fecha,

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Common.BL.Model;
+using MileLio.Common.BL.ParamObjects;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
@@ -35,7 +36,8 @@ namespace MileLio.Tests
                 var producto = new Producto { Nombre = Store.Unique("Remera"), UnidadMedida = new Unidad { Codigo = Store.Unique("U"), Nombre = Store.Unique("N") },
                     UnidadGestion = new UnidadGestion { Codigo = "UG", Nombre = "Unidad" } };
                 var sku = new SKUEmpresa { IDEmpresa = t.IDEmpresa, SKU = new SKU { Producto = producto }, Calidad = new Calidad { Codigo = "C", Nombre = "Primera" },
-                    ProductoEmpresa = new ProductoEmpresa { Producto = producto, IDEmpresa = t.IDEmpresa, Activo = true } };
+                    ProductoEmpresa = new ProductoEmpresa { Producto = producto, IDEmpresa = t.IDEmpresa, Activo = true, Impuesto = new Impuesto { Nombre = "IVA", Tasa = 22 } } };
+                sku.CodigosBarras.Add(new CodigoBarra { CodigoBarras = Store.Unique("CB"), EsInterno = true });
                 var entrada = TipoMov(ctx, Store.Unique("ENT"), TipoMovimientoStock.Signo.Positivo);
                 var salida = TipoMov(ctx, Store.Unique("SAL"), TipoMovimientoStock.Signo.Negativo);
                 foreach (var codigo in new[] { StockCommonMgr.TipoMovStockRecepcionEntregaParcialCode, StockCommonMgr.TipoMovStockRegularizacionInventarioCode, StockCommonMgr.TipoMovStockCrearPackCode })
@@ -309,6 +311,26 @@ namespace MileLio.Tests
 
             facade.DeleteOrden(orden.GetEntityID());
             Assert.Equal(0, EnDeposito(facade, t, t.IDDeposito));
+        }
+
+        [Fact]
+        public void StockMovementsOfARemitoAreListedPerSKUAndPerFilter()
+        {
+            var t = NuevaTienda();
+            Existencias(t, 10);
+            var facade = t.Facade();
+            var remito = RemitoPendiente(facade, t, 3);
+            facade.EnviarRemitos(new List<EntityID<Remito>> { remito.GetEntityID() }, DateTime.Today, "Flete");
+            facade.RecepcionarRemitoCompleto(remito.GetEntityID());
+
+            var salida = Assert.Single(facade.GetAllMovimientosDeStock(new EntityID<SKUEmpresa>(t.IDSKUEmpresa), new EntityID<Deposito>(t.IDDeposito),
+                DateTime.Today, DateTime.Today, null));
+            Assert.Equal(-3, salida.Cantidad);
+            Assert.Equal(remito.ID, salida.DocumentoID);
+            var movs = facade.GetAllMovimientosDeStock(new ProductoFilterParam(new List<long> { t.IDSKUEmpresa }), false, null, null, DateTime.Today, DateTime.Today, null);
+            Assert.Equal(new[] { -3.0, 3.0 }, movs.Select(x => x.Cantidad).OrderBy(x => x).ToArray());
+            Assert.Equal(t.IDDeposito2, movs.Single(x => x.Cantidad > 0).DepositoID);
+            Assert.StartsWith("CB", salida.CodigoInternoSKU);
         }
 
         [Fact]
