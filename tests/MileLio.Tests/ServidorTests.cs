@@ -111,6 +111,47 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void ProductIsUnassignedFromACompanyUnlessItsInvoicesUseIt()
+        {
+            var ids = Store.Instalacion();
+            var otra = Store.Instalacion();
+            Producto p;
+            Impuesto iva = new Impuesto { Nombre = "IVA", Tasa = 22 };
+            using (var ctx = Store.NewContext())
+            {
+                p = Producto(ctx, ids.Item2, "AB5", otra.Item2);
+                ctx.ApplyChanges(iva);
+                ctx.SaveChanges();
+            }
+            var facade = new ServerFacade(ids.Item1, ids.Item2, ids.Item3);
+            facade.SaveProducto(p);
+            var sel = new List<ProductoSelectionData> { new ProductoSelectionData { ID = p.IDProducto, CodigoInterno = "AB5" } };
+            var ninguno = new List<ProductoSelectionData>();
+            var empresa = new EntityID<Empresa>(otra.Item2);
+            facade.AsignarProductosAEmpresa(sel, ninguno, empresa, iva.GetEntityID(), false);
+
+            Assert.Equal(Tuple.Create(0, 1), facade.AsignarProductosAEmpresa(ninguno, sel, empresa, iva.GetEntityID(), false));
+            using (var ctx = Store.NewContext())
+            {
+                Assert.False(ctx.ProductoEmpresaSet.Any(x => x.IDProducto == p.IDProducto && x.IDEmpresa == otra.Item2));
+                Assert.False(ctx.SKUEmpresaSet.Any(x => x.SKU.IDProducto == p.IDProducto && x.IDEmpresa == otra.Item2));
+            }
+
+            facade.AsignarProductosAEmpresa(sel, ninguno, empresa, iva.GetEntityID(), false);
+            using (var ctx = Store.NewContext())
+            {
+                var factura = new Factura { IDEmpresa = otra.Item2, IDSucursal = otra.Item3, POS = new POS { Numero = 1, IDSucursal = otra.Item3 }, TipoDocumento = new TipoDocumento { Nombre = "Contado" }, FechaDocumento = DateTime.Today };
+                factura.Lineas.Add(new FacturaLinea { IDSKUEmpresa = ctx.SKUEmpresaSet.Single(x => x.SKU.IDProducto == p.IDProducto && x.IDEmpresa == otra.Item2).IDSKUEmpresa, Cantidad = 1 });
+                ctx.ApplyChanges(factura);
+                ctx.SaveChanges();
+            }
+            var ex = Assert.Throws<BusinessException>(() => facade.AsignarProductosAEmpresa(ninguno, sel, empresa, iva.GetEntityID(), false));
+            Assert.Equal(ExceptionType.EntityInUse, ex.Type);
+            using (var ctx = Store.NewContext())
+                Assert.True(ctx.ProductoEmpresaSet.Any(x => x.IDProducto == p.IDProducto && x.IDEmpresa == otra.Item2));
+        }
+
+        [Fact]
         public void SizeAndSizeChartAreDeletedOnlyWhenUnusedAndACompanyProductIsFlaggedDeleted()
         {
             var ids = Store.Instalacion();

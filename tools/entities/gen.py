@@ -43,8 +43,10 @@ for line in open(os.path.join(GEN, 'spec.txt')):
         cur.extra += ['', '        public %s %s' % (t[1][1:], t[0]), '        {', '            get { return (%s)%s; }' % (t[1][1:].rstrip('?'), t[2]) if not t[1].endswith('?') else '            get { return (%s)%s; }' % (t[1][1:], t[2]),
                       '            set { %s = (%s)value; }' % (t[2], 'int?' if t[1].endswith('?') else 'int'), '        }']
         continue
-    if t[1] == '>':   # ref: Name > Type FK [Inverse]   (Inverse may be a collection or, with '1:', a reference)
-        cur.refs.append({'name': t[0], 'type': t[2], 'fk': t[3], 'inv': t[4] if len(t) > 4 else None})
+    if t[1] == '>':   # ref: Name > Type FK [Inverse] [cascade]   (Inverse may be a collection or, with '1:', a reference; cascade: the store deletes the row with its principal)
+        casc = t[-1] == 'cascade'
+        if casc: t = t[:-1]
+        cur.refs.append({'name': t[0], 'type': t[2], 'fk': t[3], 'inv': t[4] if len(t) > 4 else None, 'cascade': casc})
     elif t[1] == '**': # many-to-many: Name ** Type JoinTable OwnerColumn TargetColumn
         cur.colls.append({'name': t[0], 'type': t[2], 'inv': None, 'join': t[3], 'cols': (t[4], t[5])})
     elif t[1] == '*': # collection: Name * Type InverseRef
@@ -319,9 +321,10 @@ def gen_model():
             ssdl.append('      <Property Name="%s" Type="int64" Nullable="true" />' % x['col'])
         ssdl.append('    </EntityType>')
         scont.append('    <EntitySet Name="%s" EntityType="Self.%s" store:Type="Tables" Schema="dbo" />' % (tn, tn))
+    ONDEL = '><OnDelete Action="Cascade" /></End>'
     for (an, pt, d, pm, fk, r) in assocs:
         csdl += ['    <Association Name="%s">' % an,
-                 '      <End Role="Principal" Type="MileLioModel.%s" Multiplicity="%s" />' % (pt, pm),
+                 '      <End Role="Principal" Type="MileLioModel.%s" Multiplicity="%s"%s' % (pt, pm, ONDEL if r.get('cascade') else ' />'),
                  '      <End Role="Dependent" Type="MileLioModel.%s" Multiplicity="%s" />' % (d.name, '0..1' if (r['fk'] == '-' or inverse_kind(r) == 'one') else '*'),
                  '      <ReferentialConstraint><Principal Role="Principal"><PropertyRef Name="%s" /></Principal><Dependent Role="Dependent"><PropertyRef Name="%s" /></Dependent></ReferentialConstraint>' % (keyprop(spec[pt]), fk),
                  '    </Association>']
@@ -331,7 +334,7 @@ def gen_model():
         pk = keyprop(spec[pt]); pkcol = pcols.get(pk) or table_of(root(spec[pt]))[1][pk]
         if fk not in dcols: dtab = table_of(root(d))[0] if d.base and fk not in dcols else dtab
         ssdl += ['    <Association Name="%s">' % an,
-                 '      <End Role="Principal" Type="Self.%s" Multiplicity="%s" />' % (ptab, pm),
+                 '      <End Role="Principal" Type="Self.%s" Multiplicity="%s"%s' % (ptab, pm, ONDEL if r.get('cascade') else ' />'),
                  '      <End Role="Dependent" Type="Self.%s" Multiplicity="%s" />' % (dtab, '0..1' if (r['fk'] == '-' or inverse_kind(r) == 'one') else '*'),
                  '      <ReferentialConstraint><Principal Role="Principal"><PropertyRef Name="%s" /></Principal><Dependent Role="Dependent"><PropertyRef Name="%s" /></Dependent></ReferentialConstraint>' % (pkcol, fkcol),
                  '    </Association>']
