@@ -294,7 +294,7 @@ namespace MileLio.Common.BL
             }).ToList();
 
             var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal)
-                .GetSKUsEmpresaByFilter(null, null, true, false, new ProductoFilterParam(lineas.Select(x => x.IDSKUEmpresa).Distinct().ToList()), null)
+                .GetSKUsEmpresaByFilter(null, null, false, false, new ProductoFilterParam(lineas.Select(x => x.IDSKUEmpresa).Distinct().ToList()), null)
                 .ToDictionary(x => x.ID);
 
             return lineas.Select(l => new SKUsARecibirSelectionData
@@ -764,7 +764,7 @@ namespace MileLio.Common.BL
         {
             var lineas = Context.EmptyInventarioSKUSet.Where(x => x.IDInventario == idInventario.ID).ToList();
             var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal)
-                .GetSKUsEmpresaByFilter(null, null, true, false, new ProductoFilterParam(lineas.Select(x => x.IDSKUempresa).ToList()), null)
+                .GetSKUsEmpresaByFilter(null, null, false, false, new ProductoFilterParam(lineas.Select(x => x.IDSKUempresa).ToList()), null)
                 .ToDictionary(x => x.ID);
             return lineas.Select(x => new InventarioSKUSelectionData
             {

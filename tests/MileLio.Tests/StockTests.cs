@@ -233,6 +233,9 @@ namespace MileLio.Tests
             var facade = t.Facade();
             var remito = RemitoPendiente(facade, t, 5);
             facade.EnviarRemitos(new List<EntityID<Remito>> { remito.GetEntityID() }, DateTime.Today, null);
+            var enCamino = Assert.Single(facade.GetSKUsPendientesRecibir(null, t.IDSucursal2, false));
+            Assert.Equal(5, enCamino.Cantidad);
+            Assert.Equal(t.IDSKUEmpresa, enCamino.SKUEmpresa.ID);
 
             using (var qh = new QueryHelper())
             {
@@ -241,6 +244,8 @@ namespace MileLio.Tests
                 facade.RecepcionarRemito(leido, new EntityID<DepositoUbicacion>(t.IDUbicacion2));
             }
             Assert.Equal(3, EnDeposito(facade, t, t.IDDeposito2));
+            Assert.Empty(facade.GetSKUsPendientesRecibir(t.IDSucursal, t.IDSucursal2, false));
+            Assert.Equal(2, Assert.Single(facade.GetSKUsPendientesRecibir(t.IDSucursal, t.IDSucursal2, true)).Cantidad);
 
             using (var qh = new QueryHelper())
             {
@@ -348,6 +353,9 @@ namespace MileLio.Tests
             Assert.True(facade.ExisteInventarioNoFinalizado(deposito));
             Assert.Throws<BusinessException>(() => facade.SaveInventarioNoFinalizado(new Inventario { IDDeposito = t.IDDeposito }, lineas));
             Assert.Single(facade.GetInventariosByFilter(null, null, deposito, true));
+            var guardada = Assert.Single(facade.GetInvetarioSKUs(inventario.GetEntityID()));
+            Assert.Equal(8, guardada.CantidadContada);
+            Assert.Equal(t.IDSKUEmpresa, guardada.SKUEmpresa.ID);
             facade.RegularizarInventario(inventario.GetEntityID(), lineas, "Conteo anual");
             Assert.Equal(8, EnDeposito(facade, t, t.IDDeposito));
             Assert.False(facade.ExisteInventarioNoFinalizado(deposito));
