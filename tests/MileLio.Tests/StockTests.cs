@@ -33,7 +33,7 @@ namespace MileLio.Tests
                 var pos = new POS { Numero = 1, IDSucursal = t.IDSucursal };
                 var d1 = new Deposito { Codigo = "D1", Nombre = "Central", IDSucursal = t.IDSucursal };
                 var d2 = new Deposito { Codigo = "D2", Nombre = "Local", Sucursal = s2 };
-                var producto = new Producto { Nombre = Store.Unique("Remera"), UnidadMedida = new Unidad { Codigo = Store.Unique("U"), Nombre = Store.Unique("N") },
+                var producto = new Producto { Nombre = Store.Unique("Remera"), CodigoInterno = Store.Unique("R"), UnidadMedida = new Unidad { Codigo = Store.Unique("U"), Nombre = Store.Unique("N") },
                     UnidadGestion = new UnidadGestion { Codigo = "UG", Nombre = "Unidad" } };
                 var sku = new SKUEmpresa { IDEmpresa = t.IDEmpresa, SKU = new SKU { Producto = producto }, Calidad = new Calidad { Codigo = "C", Nombre = "Primera" },
                     ProductoEmpresa = new ProductoEmpresa { Producto = producto, IDEmpresa = t.IDEmpresa, Activo = true, Impuesto = new Impuesto { Nombre = "IVA", Tasa = 22 } } };
