@@ -110,6 +110,10 @@ namespace MileLio.Common.BL
                 .GetSKUsEmpresaByFilter(null, allUnidadesGestionFiltradas, incluirCategorias, false, productoFilter, null)
                 .ToDictionary(x => x.ID);
             var ids = skus.Keys.ToList();
+            // The SKU list leaves the barcodes out: the internal one is read here.
+            var internos = Context.EmptyCodigoBarraSet.Where(x => x.EsInterno && ids.Contains(x.IDSKUEmpresa))
+                .Select(x => new { x.IDSKUEmpresa, x.CodigoBarras }).ToList()
+                .GroupBy(x => x.IDSKUEmpresa).ToDictionary(g => g.Key, g => g.First().CodigoBarras);
 
             var query = Context.EmptyMovimientoStockSet.Where(x => x.Fecha >= fechaDesde && x.Fecha <= fechaHasta && ids.Contains(x.IDSKUEmpresa));
             if (idDeposito != null) query = query.Where(x => x.Ubicacion.IDDeposito == idDeposito.ID);
@@ -137,7 +141,7 @@ namespace MileLio.Common.BL
                     ID = m.Mov.ID,
                     IDSKUEmpresa = sku.ID,
                     NombreProducto = sku.Producto,
-                    CodigoInternoSKU = sku.CodigoInterno,
+                    CodigoInternoSKU = internos.TryGetValue(sku.ID, out var interno) ? interno : null,
                     CalidadSKU = sku.Calidad,
                     EsSaldoSKU = sku.EsSaldo,
                     Fecha = m.Mov.Fecha,
@@ -290,7 +294,7 @@ namespace MileLio.Common.BL
             }).ToList();
 
             var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal)
-                .GetSKUsEmpresaByFilter(null, null, true, false, new ProductoFilterParam(lineas.Select(x => x.IDSKUEmpresa).Distinct().ToList()), null)
+                .GetSKUsEmpresaByFilter(null, null, false, false, new ProductoFilterParam(lineas.Select(x => x.IDSKUEmpresa).Distinct().ToList()), null)
                 .ToDictionary(x => x.ID);
 
             return lineas.Select(l => new SKUsARecibirSelectionData
@@ -760,7 +764,7 @@ namespace MileLio.Common.BL
         {
             var lineas = Context.EmptyInventarioSKUSet.Where(x => x.IDInventario == idInventario.ID).ToList();
             var skus = new ProductoCommonMgr(Context, CallerUser, Empresa, Sucursal)
-                .GetSKUsEmpresaByFilter(null, null, true, false, new ProductoFilterParam(lineas.Select(x => x.IDSKUempresa).ToList()), null)
+                .GetSKUsEmpresaByFilter(null, null, false, false, new ProductoFilterParam(lineas.Select(x => x.IDSKUempresa).ToList()), null)
                 .ToDictionary(x => x.ID);
             return lineas.Select(x => new InventarioSKUSelectionData
             {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using MileLio.Common.BL;
 using MileLio.Common.BL.Model;
+using MileLio.Common.BL.ParamObjects;
 using MileLio.Common.BL.Utils;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
@@ -32,10 +33,11 @@ namespace MileLio.Tests
                 var pos = new POS { Numero = 1, IDSucursal = t.IDSucursal };
                 var d1 = new Deposito { Codigo = "D1", Nombre = "Central", IDSucursal = t.IDSucursal };
                 var d2 = new Deposito { Codigo = "D2", Nombre = "Local", Sucursal = s2 };
-                var producto = new Producto { Nombre = Store.Unique("Remera"), UnidadMedida = new Unidad { Codigo = Store.Unique("U"), Nombre = Store.Unique("N") },
+                var producto = new Producto { Nombre = Store.Unique("Remera"), CodigoInterno = Store.Unique("R"), UnidadMedida = new Unidad { Codigo = Store.Unique("U"), Nombre = Store.Unique("N") },
                     UnidadGestion = new UnidadGestion { Codigo = "UG", Nombre = "Unidad" } };
                 var sku = new SKUEmpresa { IDEmpresa = t.IDEmpresa, SKU = new SKU { Producto = producto }, Calidad = new Calidad { Codigo = "C", Nombre = "Primera" },
-                    ProductoEmpresa = new ProductoEmpresa { Producto = producto, IDEmpresa = t.IDEmpresa, Activo = true } };
+                    ProductoEmpresa = new ProductoEmpresa { Producto = producto, IDEmpresa = t.IDEmpresa, Activo = true, Impuesto = new Impuesto { Nombre = "IVA", Tasa = 22 } } };
+                sku.CodigosBarras.Add(new CodigoBarra { CodigoBarras = Store.Unique("CB"), EsInterno = true });
                 var entrada = TipoMov(ctx, Store.Unique("ENT"), TipoMovimientoStock.Signo.Positivo);
                 var salida = TipoMov(ctx, Store.Unique("SAL"), TipoMovimientoStock.Signo.Negativo);
                 foreach (var codigo in new[] { StockCommonMgr.TipoMovStockRecepcionEntregaParcialCode, StockCommonMgr.TipoMovStockRegularizacionInventarioCode, StockCommonMgr.TipoMovStockCrearPackCode })
@@ -231,6 +233,9 @@ namespace MileLio.Tests
             var facade = t.Facade();
             var remito = RemitoPendiente(facade, t, 5);
             facade.EnviarRemitos(new List<EntityID<Remito>> { remito.GetEntityID() }, DateTime.Today, null);
+            var enCamino = Assert.Single(facade.GetSKUsPendientesRecibir(null, t.IDSucursal2, false));
+            Assert.Equal(5, enCamino.Cantidad);
+            Assert.Equal(t.IDSKUEmpresa, enCamino.SKUEmpresa.ID);
 
             using (var qh = new QueryHelper())
             {
@@ -239,6 +244,8 @@ namespace MileLio.Tests
                 facade.RecepcionarRemito(leido, new EntityID<DepositoUbicacion>(t.IDUbicacion2));
             }
             Assert.Equal(3, EnDeposito(facade, t, t.IDDeposito2));
+            Assert.Empty(facade.GetSKUsPendientesRecibir(t.IDSucursal, t.IDSucursal2, false));
+            Assert.Equal(2, Assert.Single(facade.GetSKUsPendientesRecibir(t.IDSucursal, t.IDSucursal2, true)).Cantidad);
 
             using (var qh = new QueryHelper())
             {
@@ -312,6 +319,26 @@ namespace MileLio.Tests
         }
 
         [Fact]
+        public void StockMovementsOfARemitoAreListedPerSKUAndPerFilter()
+        {
+            var t = NuevaTienda();
+            Existencias(t, 10);
+            var facade = t.Facade();
+            var remito = RemitoPendiente(facade, t, 3);
+            facade.EnviarRemitos(new List<EntityID<Remito>> { remito.GetEntityID() }, DateTime.Today, "Flete");
+            facade.RecepcionarRemitoCompleto(remito.GetEntityID());
+
+            var salida = Assert.Single(facade.GetAllMovimientosDeStock(new EntityID<SKUEmpresa>(t.IDSKUEmpresa), new EntityID<Deposito>(t.IDDeposito),
+                DateTime.Today, DateTime.Today, null));
+            Assert.Equal(-3, salida.Cantidad);
+            Assert.Equal(remito.ID, salida.DocumentoID);
+            var movs = facade.GetAllMovimientosDeStock(new ProductoFilterParam(new List<long> { t.IDSKUEmpresa }), false, null, null, DateTime.Today, DateTime.Today, null);
+            Assert.Equal(new[] { -3.0, 3.0 }, movs.Select(x => x.Cantidad).OrderBy(x => x).ToArray());
+            Assert.Equal(t.IDDeposito2, movs.Single(x => x.Cantidad > 0).DepositoID);
+            Assert.StartsWith("CB", salida.CodigoInternoSKU);
+        }
+
+        [Fact]
         public void InventoryCountIsSavedAsDraftThenPostsItsDifferencesToStock()
         {
             var t = NuevaTienda();
@@ -326,6 +353,9 @@ namespace MileLio.Tests
             Assert.True(facade.ExisteInventarioNoFinalizado(deposito));
             Assert.Throws<BusinessException>(() => facade.SaveInventarioNoFinalizado(new Inventario { IDDeposito = t.IDDeposito }, lineas));
             Assert.Single(facade.GetInventariosByFilter(null, null, deposito, true));
+            var guardada = Assert.Single(facade.GetInvetarioSKUs(inventario.GetEntityID()));
+            Assert.Equal(8, guardada.CantidadContada);
+            Assert.Equal(t.IDSKUEmpresa, guardada.SKUEmpresa.ID);
             facade.RegularizarInventario(inventario.GetEntityID(), lineas, "Conteo anual");
             Assert.Equal(8, EnDeposito(facade, t, t.IDDeposito));
             Assert.False(facade.ExisteInventarioNoFinalizado(deposito));
