@@ -359,6 +359,11 @@ namespace MileLio.Tests
             facade.RegularizarInventario(inventario.GetEntityID(), lineas, "Conteo anual");
             Assert.Equal(8, EnDeposito(facade, t, t.IDDeposito));
             Assert.False(facade.ExisteInventarioNoFinalizado(deposito));
+
+            var borrador = new Inventario { IDDeposito = t.IDDeposito };
+            facade.SaveInventarioNoFinalizado(borrador, lineas);
+            facade.DeleteInventario(borrador.GetEntityID());
+            Assert.False(facade.ExisteInventarioNoFinalizado(deposito));
         }
 
         [Fact]
