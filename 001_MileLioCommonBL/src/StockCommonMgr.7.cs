@@ -373,7 +373,7 @@ namespace MileLio.Common.BL
         /// </summary>
         public void RecepcionarRemitoCompleto(EntityID<Remito> remitoID)
         {
-            var remito = Context.EmptyRemitoSet.Include(x => x.Lineas).SingleOrDefault(x => x.IDDocumento == remitoID.ID);
+            var remito = Context.RemitoSet.Include(x => x.Lineas).SingleOrDefault(x => x.IDDocumento == remitoID.ID);
             if (remito == null) throw new EntityNotFoundException(typeof(Remito), remitoID.ID);
             foreach (var linea in remito.Lineas)
                 linea.CantidadRecibida = linea.CantidadEnviar;
@@ -447,7 +447,7 @@ namespace MileLio.Common.BL
         /// </summary>
         public void BorrarRemito(EntityID<Remito> remitoID, EntityID<Usuario> idUsuarioAutorizacion)
         {
-            var remito = Context.EmptyRemitoSet.SingleOrDefault(x => x.IDDocumento == remitoID.ID);
+            var remito = Context.RemitoSet.SingleOrDefault(x => x.IDDocumento == remitoID.ID);
             if (remito == null) throw new EntityNotFoundException(typeof(Remito), remitoID.ID);
             if (remito.tEstado != (int)EstadoRemito.Pendiente)
                 throw new BusinessException("Sólo se puede borrar un remito pendiente.");
@@ -590,7 +590,7 @@ namespace MileLio.Common.BL
 
         private Pedido LoadPedido(long id)
         {
-            var pedido = Context.EmptyPedidoSet.SingleOrDefault(x => x.IDDocumento == id);
+            var pedido = Context.PedidoSet.SingleOrDefault(x => x.IDDocumento == id);
             if (pedido == null) throw new EntityNotFoundException(typeof(Pedido), id);
             return pedido;
         }
