@@ -43,7 +43,7 @@ namespace MileLio.Common.BL
 
 			var rr = skusEmpresa.GroupBy(p => new { p.ID_SKU, p.ID_Calidad, p.ID_SKU_Empresa, p.ID_Producto, p.ID_Producto_Empresa, p.Nombre_Producto, p.ID_Unidad_Gestion, p.Codigo_Interno, p.CALIDAD_COD, p.Calidad_Nombre, p.ID_Talle, p.Es_Saldo, p.A_Liquidar, p.Saldo_Nivel_Producto, p.TEMPORADA_NOMBRE, p.Impuesto_Tasa, p.ID_Imagen_Principal, p.TAG_ON, p.Importado}).ToList();
 			
-			SKUEmpresaSelectionData cht = rr.Select(Prod => CreateSKUEmpresaSelectionDataFromEntity(Context.EmptySKUEmpresaSet.Single(x => x.IDSKUEmpresa == Prod.Key.ID_SKU_Empresa)))
+			SKUEmpresaSelectionData cht = rr.Select(Prod => BuildSKUEmpresaSelectionData(Prod, allTalles))
 										   .FirstOrDefault();
 			return cht;
 		}

@@ -74,7 +74,18 @@ namespace MileLio.Common.BL
                 p.Importado
             }).ToList();
 
-            var ret = listGroup.Select(Prod => new SKUEmpresaSelectionData
+            var ret = listGroup.Select(Prod => BuildSKUEmpresaSelectionData(Prod, allTalles)).FirstOrDefault();
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Arma el SKUEmpresaSelectionData de un SKU de empresa a partir de sus filas de ALL_SKU_INFO (una por código de barras),
+        /// agrupadas por los datos del SKU, y de los talles
+        /// </summary>
+        private static SKUEmpresaSelectionData BuildSKUEmpresaSelectionData(IGrouping<dynamic, dynamic> Prod, Dictionary<long, Talle> allTalles)
+        {
+            return new SKUEmpresaSelectionData
             {
                 ID                      = new EntityID<SKUEmpresa>(Prod.Key.ID_SKU_Empresa),
                 IDProducto              = Prod.Key.ID_Producto,
@@ -104,9 +115,7 @@ namespace MileLio.Common.BL
                             ID_Codigo_Barra = cb.ID_Codigo_Barra
                         }).ToList(),
                 Importado = Prod.Key.Importado
-            }).FirstOrDefault();
-
-            return ret;
+            };
         }
 
         /// <summary>

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
 using System.Linq;
+using System.Net.Configuration;
 using MileLio.Common.BL;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
@@ -374,6 +377,16 @@ namespace MileLio.Tests
             facade.CalculateFacturaTotals(factura);
             Assert.Equal(100, factura.DescuentoTotalPorcentaje);
             Assert.Equal(0.01m, factura.TotalFinalIVAIncl);
+
+            // A total discount over 100 % is refused and mailed to support
+            var pickup = ((SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp")).SpecifiedPickupDirectory.PickupDirectoryLocation;
+            Directory.CreateDirectory(pickup);
+            var mails = Directory.GetFiles(pickup).Length;
+            factura.Descuento = 150;
+            Assert.Throws<BusinessException>(() => facade.CalculateFacturaTotals(factura));
+            var mail = new DirectoryInfo(pickup).GetFiles().OrderBy(f => f.LastWriteTime).Last();
+            Assert.Equal(mails + 1, Directory.GetFiles(pickup).Length);
+            Assert.Contains("Subject: Descuento > 100 en " + facade.Sucursal.Nombre, File.ReadAllText(mail.FullName));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace MileLio.Tests
     public class ProductosTests
     {
         /// <summary>A product of the company with one SKU in first quality and its internal barcode, stored in one save.</summary>
-        private static SKUEmpresa Articulo(long idEmpresa, string nombre, UnidadGestion ug = null, string codigo = null)
+        private static SKUEmpresa Articulo(long idEmpresa, string nombre, UnidadGestion ug = null, string codigo = null, Talle talle = null)
         {
             var producto = new Producto
             {
@@ -21,7 +21,7 @@ namespace MileLio.Tests
                 UnidadGestion = ug ?? new UnidadGestion { Codigo = Store.Unique("UG"), Nombre = Store.Unique("Ropa"), Nivel = 1 }
             };
             var pe = new ProductoEmpresa { Producto = producto, IDEmpresa = idEmpresa, Activo = true, HabilitadoVenta = true, Impuesto = new Impuesto { Nombre = Store.Unique("IVA"), Tasa = 21 } };
-            var sku = new SKU { Producto = producto };
+            var sku = new SKU { Producto = producto, Talle = talle };
             var se = new SKUEmpresa { SKU = sku, ProductoEmpresa = pe, IDEmpresa = idEmpresa, Calidad = new Calidad { Codigo = Store.Unique("C"), Nombre = Store.Unique("Primera") } };
             se.CodigosBarras.Add(new CodigoBarra { CodigoBarras = Store.Unique("779"), EsInterno = true });
             using (var ctx = Store.NewContext())
@@ -37,7 +37,7 @@ namespace MileLio.Tests
         {
             var ids = Store.Instalacion();
             var nombre = Store.Unique("Remera");
-            var se = Articulo(ids.Item2, nombre);
+            var se = Articulo(ids.Item2, nombre, talle: new Talle { Codigo = Store.Unique("T"), Valor1 = "M" });
             Articulo(Store.Instalacion().Item2, nombre);
             using (var ctx = Store.NewContext())
             {
@@ -59,7 +59,10 @@ namespace MileLio.Tests
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
             var producto = Assert.Single(facade.GetProductosByFilter(new ProductoFilterParam { Nombre = nombre }, null));
             Assert.Equal(se.IDProductoEmpresa, Assert.Single(producto.ProductosEmpresa).ID);
-            Assert.Equal(se.IDSKUEmpresa, facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(se.IDSKUEmpresa)).ID);
+            var porId = facade.GetSKUsEmpresaSelectionByIDSinCategorias(new EntityID<SKUEmpresa>(se.IDSKUEmpresa));
+            Assert.Equal(se.IDSKUEmpresa, porId.ID);
+            Assert.Equal(se.CodigosBarras[0].CodigoBarras, Assert.Single(porId.CodigosBarra).Item1);
+            Assert.Equal("M", porId.Talle.Valor1);
         }
     
         /// <summary>A price list of the company in the given currency, with a price for each SKU given.</summary>
