@@ -181,12 +181,13 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// Las imágenes cuyo nombre contiene el texto dado (todas si es vacío). Imagen no guarda su
-        /// categoría, así que la categoría no filtra.
+        /// Las imágenes de la categoría (que SaveImagen guarda en Dato4) cuyo nombre contiene el texto dado
+        /// (todas las de la categoría si es vacío).
         /// </summary>
         public List<ImagenSelectionData> GetImagenesByNombre(CategoriaImagen categoria, string nombre)
         {
-            var q = Context.EmptyImagenSet.AsQueryable();
+            var dato4 = categoria.ToString();
+            var q = Context.EmptyImagenSet.Where(x => x.Dato4 == dato4);
             if (!StringUtils.IsNullOrWhiteSpace(nombre)) q = q.Where(x => x.Nombre.Contains(nombre));
             return q.OrderBy(x => x.Nombre).ToList().Select(x => (ImagenSelectionData)new ImagenSelectionData().CreateSelectionDataFromEntity(x)).ToList();
         }

@@ -91,6 +91,7 @@ namespace MileLio.Common.BL
         /// Anula los formularios preimpresos numerados de <paramref name="numeroPreImpresoDesde"/> a
         /// <paramref name="numeroPreImpresoHasta"/>, que no pueden estar usados por un documento ni anulados.
         /// Sin <paramref name="useGivenApertura"/>, la anulación queda en la apertura de caja actual del POS.
+        /// Con <paramref name="llamarInterfazShopping"/>, las anulaciones se guardan y se informan, con sus IDs, al shopping.
         /// </summary>
         public List<AnulacionFormulario> AnularFormulario(DateTime fecha, string seriePreImpresa, long numeroPreImpresoDesde, long numeroPreImpresoHasta,
             EntityID<MotivoReimpresionDocumento> motivo, EntityID<FormularioNumerador> formulario, EntityID<POS> pos, string comentarios,
@@ -147,6 +148,7 @@ namespace MileLio.Common.BL
 
             if (llamarInterfazShopping)
             {
+                Context.SaveChanges();
                 POS posEntity = Context.EmptyPOSSet.FirstOrDefault(x => x.IDPOS == pos.ID);
                 foreach (var anulacion in anulaciones)
                     ExecuteAfterAnulacionFormulario(new AnulacionFormularioSelectionData

@@ -94,7 +94,7 @@ namespace MileLio.Common.BL
                 if (!incluirPadres) break;
                 if (e is POS) { var id = ((POS)e).IDSucursal; e = Context.EmptySucursalSet.First(x => x.IDSucursal == id); }
                 else if (e is Sucursal) { var id = ((Sucursal)e).IDEmpresa; e = Context.EmptyEmpresaSet.First(x => x.IDEmpresa == id); }
-                else if (e is Empresa) { var id = ((Empresa)e).IDGrupoComercial; e = Context.EmptyGrupoComercialSet.First(x => x.IDGrupoComercial == id); }
+                else if (e is Empresa) { var id = ((Empresa)e).IDGrupoComercial; e = Context.EmptyGrupoComercialSet.FirstOrDefault(x => x.IDGrupoComercial == id); }
                 else e = null;
             }
             return res;
@@ -110,7 +110,7 @@ namespace MileLio.Common.BL
         /// </summary>
         public List<UsuarioSelectionData> GetUsuariosByFilters(EntityID<Usuario> id, string nombreUsuarioOrNroEmpleadoOrCodigoBarras, string nombre, string apellido, bool soloHabilitados)
         {
-            var q = Context.EmptyUsuarioSet.AsQueryable();
+            var q = Context._EmptyUsuarioSet.AsQueryable();
             var empleados = Context.EmptyEmpleadoSet;
             if (id != null) q = q.Where(x => x.IDUsuario == id.ID);
             if (!StringUtils.IsNullOrWhiteSpace(nombreUsuarioOrNroEmpleadoOrCodigoBarras))

@@ -355,7 +355,9 @@ namespace MileLio.Tests
             var id = Assert.Single(emisor.GetNotificacionesOutbox(NotificationFilterType.ALL, null, null)).ID;
             receptor.TomarNotificacion(id);
             Assert.Equal(0, receptor.CountNewNotifications());
-            Assert.Single(receptor.GetNotificacionesInbox(NotificationFilterType.ASIGNADAS_A_MI, null, null, false));
+            var fila = Assert.Single(receptor.GetNotificacionesInbox(NotificationFilterType.ASIGNADAS_A_MI, null, null, false));
+            var usuario = receptor.CallerUser.NombreUsuario;
+            Assert.Equal(new[] { "Empresa", "Sucursal", "Sucursal", usuario, usuario }, new[] { fila.Empresa, fila.SucursalOrigen, fila.SucursalDestino, fila.UsuarioAsignado, fila.Acciones.Single().Usuario });
 
             var cerrada = receptor.CerrarNotificacion(id, "Recibida");
             Assert.Equal(EstadoNotificacion.Cerrada, cerrada.EstadoNotificacion);

@@ -162,13 +162,14 @@ namespace MileLio.Tests
             var sinShopping = Store.Instalacion();
             var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
             ArqueoCaja apertura;
+            POS pos;
             using (var ctx = Store.NewContext())
             {
                 Parametro(ctx, ids.Item3, ParametrosCodes.EXEC_PROG_AFTER_FACTURA, Shopping.SistemaShopping.Nombre);
                 Parametro(ctx, ids.Item3, ParametrosCodes.EXEC_PROG_AFTER_FACTURA_PARAMS, null, "local=12");
                 Parametro(ctx, ids.Item3, ParametrosCodes.EXEC_PROG_AFTER_CIERRE_CAJA, Shopping.SistemaShopping.Nombre);
                 Parametro(ctx, sinShopping.Item3, ParametrosCodes.EXEC_PROG_AFTER_FACTURA, ParametrosValues.EXEC_PROG_AFTER_FACTURA_NONE);
-                Venta(ctx, ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3), pesos, 100);
+                pos = Venta(ctx, ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3), pesos, 100).POS;
                 apertura = Apertura(ctx, ids.Item3, ids.Item1, DateTime.Today);
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
@@ -179,11 +180,16 @@ namespace MileLio.Tests
             Assert.Null(facade.ExecuteAfterAnulacionFormulario(anulacion));
             facade.ExecuteAfterCierreCaja(apertura.GetEntityID());
             Assert.Null(new CommonFacade(sinShopping.Item1, sinShopping.Item2, sinShopping.Item3).ExecuteAfterFactura(factura));
+            var form = new FormularioNumerador { Nombre = Store.Unique("F"), IDSucursal = ids.Item3 };
+            facade.SaveFormularioNumerador(form);
+            facade.AnularFormulario(DateTime.Now, "S", 5, 7, null, form.GetEntityID(), pos.GetEntityID(), "Rotos", null, false, true);
 
             var recibidos = Shopping.SistemaShopping.Recibidos;
             Assert.Equal("local=12", recibidos.Single(r => r.Dato == factura && r.Tipo == "VENTA").Parametros);
             Assert.Contains(recibidos, r => r.Dato == anulacion && r.Tipo == "ANULACION_FORMULARIO");
             Assert.Contains(recibidos, r => r.Tipo == "CIERRE" && ((ArqueoCaja)r.Dato).IDArqueoCaja == apertura.IDArqueoCaja);
+            Assert.Equal(facade.GetAnulacionesFormularios(null, null, null, pos.GetEntityID()).Select(a => a.ID).OrderBy(x => x),
+                recibidos.Select(r => r.Dato).OfType<AnulacionFormularioSelectionData>().Where(a => a.IDFormulario == form.IDImpresora).Select(a => a.ID));
         }
     
         [Fact]

@@ -94,6 +94,8 @@ namespace MileLio.Tests
             var facade = Facade(ids);
             var sucursal = facade.Sucursal;
             var ajena = Facade(otra).Sucursal;
+            var sinGrupo = new Sucursal { Codigo = "S1", Nombre = "Sin grupo", Empresa = new Empresa { Codigo = Store.Unique("E"), Nombre = "Sin grupo" } };
+            Guardar(sinGrupo);
 
             Assert.True(facade.UsuarioTienePermiso(funcion, sucursal, ids.Item1));
             Assert.False(facade.UsuarioTienePermiso(funcion, ajena, ids.Item1));
@@ -106,6 +108,8 @@ namespace MileLio.Tests
 
             Guardar(new PermisoSeguridad { IDUsuario = otra.Item1, IDRol = rol.IDRol });
             Assert.True(facade.UsuarioTienePermiso(funcion, sucursal, otra.Item1));
+            Assert.True(facade.UsuarioTienePermiso(funcion, sinGrupo, otra.Item1));
+            Assert.False(facade.UsuarioTienePermiso(funcion, sinGrupo, ids.Item1));
         }
 
         [Fact]
@@ -165,6 +169,11 @@ namespace MileLio.Tests
             Assert.Equal(facade.CallerUser.NombreUsuario, encontrado.NombreUsuario);
             Assert.Empty(facade.GetEmpleadosByFilter(null, null, apellido, null, encargado.IDTipoEmpleado, null, null));
             Assert.Equal(ids.Item1, Assert.Single(facade.GetUsuariosByFilters(null, "4711", "Ana", apellido, true)).ID);
+            var viejo = new Usuario { NombreUsuario = Store.Unique("viejo") };
+            Guardar(viejo);
+            facade.DeleteObjectByID<Usuario>(viejo.IDUsuario);
+            Assert.Empty(facade.GetUsuariosByFilters(null, viejo.NombreUsuario, null, null, true));
+            Assert.Equal(viejo.IDUsuario, Assert.Single(facade.GetUsuariosByFilters(null, viejo.NombreUsuario, null, null, false)).ID);
             Assert.Contains(facade.GetAllTipoEmpleadosHabilitadosParaControlHorario(), t => t.IDTipoEmpleado == cajero.IDTipoEmpleado);
             Assert.DoesNotContain(facade.GetAllTipoEmpleadosHabilitadosParaControlHorario(), t => t.IDTipoEmpleado == encargado.IDTipoEmpleado);
 
@@ -354,7 +363,9 @@ namespace MileLio.Tests
             img.Descripcion = "igual tamaño";
             facade.SaveImagen(img);
 
+            facade.SaveImagen(new ImagenSelectionData { Categoria = (CategoriaImagen)1, Nombre = nombre + " Costa", Img = new byte[] { 5 }, Thumbnail = new byte[] { 5 } });
             Assert.Equal("igual tamaño", Assert.Single(facade.GetImagenesByNombre(default(CategoriaImagen), nombre)).Descripcion);
+            Assert.Equal(nombre + " Costa", Assert.Single(facade.GetImagenesByNombre((CategoriaImagen)1, nombre)).Nombre);
             Assert.Equal(new byte[] { 1, 2, 3, 4 }, facade.GetFullSizeImage(img.ID));
             Assert.Equal(new byte[] { 8 }, facade.GetThumbnailImage(img.ID));
             var imagen = new EntityID<Imagen>(img.ID);

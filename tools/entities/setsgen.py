@@ -7,7 +7,7 @@ import json, re, sys
 D = json.load(open(os.path.join(GEN, 'ents.json'))); ENTS = D['ents']
 OUT = os.path.join(ROOT, '003_EdmEntityMappingGeneratedViews/src/MileLio/Entities/MileLioEntities.Sets.cs')
 fields = open(os.path.join(GEN, 'fields.txt')).read().strip().split('\n')
-sets = [l.split() for l in open(os.path.join(GEN, 'sets.txt')).read().strip().split('\n') if l.strip()]  # Type [SetName] [nofilter]
+sets = [l.split() for l in open(os.path.join(GEN, 'sets.txt')).read().strip().split('\n') if l.strip()]  # Type [SetName] [nofilter] [all / emptyall: also the unfiltered _XSet and _EmptyXSet / only _EmptyXSet] [include=...]
 import os as _os
 _given = ''.join(open(_os.path.join(ROOT, '003_EdmEntityMappingGeneratedViews/src/MileLio/Entities', f), encoding='utf-8-sig').read() for f in ('MileLioEntities.cs', 'MileLioEntities.Context.cs'))
 def _exists(prop): return re.search(r'public ObjectQuery<\w+> ' + prop + r'\b', _given) is not None
@@ -17,7 +17,8 @@ for s in sets:
     e = ENTS.get(t); borrado = e and any(p == 'Borrado' for p, c in e['props']) and 'nofilter' not in s
     base = setname[:-3] if setname.endswith('Set') else setname
     variants = [(('Empty' + base + 'Set') if setname.endswith('Set') else None, '_empty_' + base[0].lower() + base[1:] + 'Set', True), (setname, '_' + base[0].lower() + base[1:] + ('Set' if setname.endswith('Set') else ''), True)]
-    if 'all' in s: variants += [('_' + base + 'Set', '_All_' + base[0].lower() + base[1:] + 'Set', False), ('_Empty' + base + 'Set', '_EmptyAll_' + base[0].lower() + base[1:] + 'Set', False)]
+    if 'all' in s: variants += [('_' + base + 'Set', '_All_' + base[0].lower() + base[1:] + 'Set', False)]
+    if 'all' in s or 'emptyall' in s: variants += [('_Empty' + base + 'Set', '_EmptyAll_' + base[0].lower() + base[1:] + 'Set', False)]
     for prop, field, filtered in variants:
         if prop is None or _exists(prop): continue
         o += ['        private ObjectQuery<%s> %s;' % (t, field), '', '        #region ' + prop, '        public ObjectQuery<%s> %s' % (t, prop), '        {', '            get', '            {',

@@ -574,7 +574,7 @@ private ObjectQuery<Area> _All_areaSet;
             {
                 if ((_notificacionSet == null))
                 {
-                    _notificacionSet = base.CreateObjectSet<Notificacion>("NotificacionSet");
+                    _notificacionSet = base.CreateObjectSet<Notificacion>("NotificacionSet").Include("Empresa").Include("SucursalOrigen").Include("SucursalDestino").Include("Area").Include("UsuarioAsignado").Include("Acciones.Usuario");
                 }
                 return _notificacionSet;
             }
@@ -677,6 +677,22 @@ private ObjectQuery<Area> _All_areaSet;
                         _usuarioSet = _usuarioSet.Where("it.Borrado = false");
                 }
                 return _usuarioSet;
+            }
+        }
+        #endregion
+
+        private ObjectQuery<Usuario> _EmptyAll_usuarioSet;
+
+        #region _EmptyUsuarioSet
+        public ObjectQuery<Usuario> _EmptyUsuarioSet
+        {
+            get
+            {
+                if ((_EmptyAll_usuarioSet == null))
+                {
+                    _EmptyAll_usuarioSet = base.CreateObjectSet<Usuario>("UsuarioSet");
+                }
+                return _EmptyAll_usuarioSet;
             }
         }
         #endregion
