@@ -51,7 +51,7 @@ namespace MileLio.Common.BL
 
             return q.OrderBy(x => x.Nombre).Select(x => new
             {
-                x.IDListaPrecio, x.Nombre, x.Descripcion, x.tTipoPrecios, x.tTipoLista, x.tTipoRedondeo, x.ColorFuente, x.ColorFondo, x.IDListaBase,
+                x.IDListaPrecio, x.Nombre, x.Descripcion, x.tTipoPrecios, x.tTipoLista, x.tTipoRedondeo, x.ColorFuente, x.ColorFondo, IDListaBase = (long?)x.ListaBase.IDListaPrecio,
                 Moneda = x.Moneda.Nombre, MonedaSimbolo = x.Moneda.Simbolo, Temporada = x.Temporada.Nombre
             }).ToList()
             .Select(x => new ListaPrecioSelectionData

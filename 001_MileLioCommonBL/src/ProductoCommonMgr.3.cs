@@ -212,9 +212,9 @@ namespace MileLio.Common.BL
             // before the entry is picked.
             Context.LoadPropertiesIfNull(sucursal,
                                           x => x.ListasPrecios[0].ListaPrecio.Moneda);
-            // Returns null when no assigned list has the requested Orden, which is 0 if none is
+            // Returns null when no assigned list in force has the requested Orden, which is 0 if none is
             // passed.
-            return sucursal.ListasPrecios.FirstOrDefault(x => x.Orden == ordenLista);
+            return sucursal.ListasPrecios.FirstOrDefault(x => x.Orden == ordenLista && x.Vigente);
         }
 
 

@@ -40,11 +40,20 @@ namespace MileLio.Common.BL
             }
 
             #region Eager Loading
+            // La lista de este contexto (la dada puede venir de otro) y las listas en que se basa, con sus bases.
+            long idListaPrecio = listaPrecio.ID;
+            listaPrecio = Context._EmptyListaPrecioSet.Single(x => x.IDListaPrecio == idListaPrecio);
+            var idsListas = new List<long>();
+            for (var l = listaPrecio; l != null && !idsListas.Contains(l.ID); l = l.ListaBase == null ? null : l.ListaBase.ListaPrecio)
+            {
+                Context.LoadPropertiesIfNull(l, x => x.ListaBase.ListaPrecio);
+                idsListas.Add(l.ID);
+            }
             ToList(Context.EmptyListaPrecioSet.Include(x => x.ListaBase)
-                    .Where(x => x.ListasBasadas.Select(y => y.IDListaPrecio).Any(z => z == listaPrecio.ID))
+                    .Where(x => idsListas.Contains(x.IDListaPrecio))
                     .SelectMany(x => x.ListasBasadas));
 
-            ToList(Context.EmptyPrecioSKUSetWithLoadedSKUEmpresaAndLoadedListaPrecio.Where(x => x.IDSKUEmpresa == idSKUEmpresa).Where(x => x.ListaPrecio.ListasBasadas.Select(y => y.IDListaPrecio).Any(z => z == listaPrecio.ID)));
+            ToList(Context.EmptyPrecioSKUSetWithLoadedSKUEmpresaAndLoadedListaPrecio.Where(x => x.IDSKUEmpresa == idSKUEmpresa).Where(x => idsListas.Contains(x.IDListaPrecio)));
             #endregion
             while (listaPrecio != null)
             {

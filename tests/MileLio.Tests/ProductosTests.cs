@@ -196,12 +196,22 @@ namespace MileLio.Tests
             var ids = Store.Instalacion();
             var se = Articulo(ids.Item2, Store.Unique("Short"));
             var sinPrecio = Articulo(ids.Item2, Store.Unique("Media"));
-            ListaPrecio general, oferta;
+            var enDolares = Articulo(ids.Item2, Store.Unique("Gorro"));
+            ListaPrecio general, oferta, mayorista, vencida, dolar;
+            var categoria = new CategoriaClienteRetail { Habilitado = true };
             using (var ctx = Store.NewContext())
             {
                 var pesos = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
-                general = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(se, 100m));
+                var dolares = new Moneda { Codigo = Store.Unique("M"), Nombre = "Dólares", Simbolo = "U$S" };
+                general = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(se, 520m));
                 oferta = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Variables, general, Tuple.Create(se, -10m));
+                // Lists that no other list is based on: the customer's category list, an expired one and one in dollars.
+                mayorista = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(se, 400m));
+                vencida = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(se, 500m));
+                dolar = Lista(ctx, ids.Item2, dolares, TipoPreciosLista.Fijos, null, Tuple.Create(enDolares, 20m));
+                categoria.IDListaPrecio = mayorista.IDListaPrecio;
+                ctx.ApplyChanges(categoria);
+                ctx.ApplyChanges(new MonedaCotizacion { IDMoneda = dolares.IDMoneda, IDSucursal = ids.Item3, Fecha = DateTime.Today.AddDays(-1), Compra = 40, Venta = 42 });
                 ctx.EmpresaSet.Single(x => x.IDEmpresa == ids.Item2).IDMonedaLocal = pesos.IDMoneda;
                 ctx.SaveChanges();
             }
@@ -210,14 +220,23 @@ namespace MileLio.Tests
             Assert.Throws<PrecioNotFoundException>(() => facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, facade.Sucursal));
             using (var ctx = Store.NewContext())
             {
-                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = general.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1 });
-                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = oferta.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 2, VigenciaHasta = DateTime.Today.AddDays(-1) });
+                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = vencida.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1, VigenciaHasta = DateTime.Today.AddDays(-1) });
+                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = general.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 2 });
+                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = dolar.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 3 });
                 ctx.SaveChanges();
             }
+            var ana = new ClienteFinalRetail { Nombre = "Ana", Apellido = Store.Unique("Ruiz"), IDEmpresa = ids.Item2, IDCategoriaCliente = categoria.IDCategoriaClienteRetail };
+            facade.SaveClienteFinalRetail(ana);
 
-            Assert.Equal(100m, facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, facade.Sucursal));
+            Assert.Equal(520m, facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, facade.Sucursal));
+            Assert.Equal(800m, facade.GetPrecioSKUEmpresaRetail(enDolares.IDSKUEmpresa, facade.Sucursal));
+            Assert.Equal(400m, facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, ana.IDCliente, null, null, facade.Sucursal));
+            // The override list as a caller reads it (from another context).
+            oferta = facade.GetListaPreciosByID(oferta.IDListaPrecio);
+            Assert.Equal(468m, facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, null, null, oferta, facade.Sucursal));
+            Assert.Equal(468m, facade.GetPrecioRealSKUEmpresa(se.IDSKUEmpresa, oferta));
             Assert.Throws<PrecioNotFoundException>(() => facade.GetPrecioSKUEmpresaRetail(sinPrecio.IDSKUEmpresa, facade.Sucursal));
-            Assert.Throws<BusinessException>(() => facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, null, null, oferta, facade.Sucursal));
+            Assert.Throws<BusinessException>(() => facade.GetPrecioSKUEmpresaRetail(se.IDSKUEmpresa, null, null, vencida, facade.Sucursal));
         }
 
         [Fact]
@@ -253,24 +272,28 @@ namespace MileLio.Tests
         public void PriceListsAreFoundByNameAndOnlyUnusedOnesDeleted()
         {
             var ids = Store.Instalacion();
-            ListaPrecio usada, libre;
+            ListaPrecio usada, libre, vencida;
             using (var ctx = Store.NewContext())
             {
                 var pesos = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
+                vencida = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null);
                 usada = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null);
-                libre = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null);
-                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = usada.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1 });
+                libre = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Variables, usada);
+                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = vencida.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1, VigenciaHasta = DateTime.Today.AddDays(-1) });
+                ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = usada.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 2 });
                 ctx.SaveChanges();
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
 
-            Assert.Equal(libre.IDListaPrecio, Assert.Single(facade.GetListasPreciosByFilters(libre.Nombre, null)).ID);
-            Assert.Equal(2, facade.GetListasPreciosByFilters(null, null).Count);
-            Assert.Equal("Pesos", Assert.Single(facade.GetListasPreciosSucursal(ids.Item3)).ListaPrecio.Moneda.Nombre);
+            var encontrada = Assert.Single(facade.GetListasPreciosByFilters(libre.Nombre, null));
+            Assert.Equal(libre.IDListaPrecio, encontrada.ID);
+            Assert.Equal(usada.IDListaPrecio, encontrada.IDListaPrecioBase);
+            Assert.Equal(3, facade.GetListasPreciosByFilters(null, null).Count);
+            Assert.All(facade.GetListasPreciosSucursal(ids.Item3), x => Assert.Equal("Pesos", x.ListaPrecio.Moneda.Nombre));
             Assert.Equal(usada.IDListaPrecio, facade.GetPrimeraListaPrecioSucursalVigente(new EntityID<Sucursal>(ids.Item3)).IDListaPrecio);
             Assert.Throws<BusinessException>(() => facade.DeleteListaPrecio(new EntityID<ListaPrecio>(usada.IDListaPrecio)));
             facade.DeleteListaPrecio(new EntityID<ListaPrecio>(libre.IDListaPrecio));
-            Assert.Equal(usada.IDListaPrecio, Assert.Single(facade.GetListasPreciosByFilters(null, null)).ID);
+            Assert.Equal(2, facade.GetListasPreciosByFilters(null, null).Count);
         }
 
         [Fact]
