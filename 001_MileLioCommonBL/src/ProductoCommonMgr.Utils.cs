@@ -130,7 +130,7 @@ namespace MileLio.Common.BL
             return sku;
         }
 
-        public List<SKUEmpresa> GetSKUsEmpresaByIDs(List<EntityID<SKUEmpresa>> SKUsEmpersaIDs, bool includeValoresCategoria = true)
+        public List<SKUEmpresa> GetSKUsEmpresaByIDs(List<EntityID<SKUEmpresa>> SKUsEmpersaIDs, bool includeValoresCategoria = false)
         {
             if (Empresa == null)
                 throw new ErrorDeProgramacionException("Llamado a GetSKUsEmpresaByIDs logueado como Grupo Comercial");

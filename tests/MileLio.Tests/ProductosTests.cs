@@ -258,7 +258,7 @@ namespace MileLio.Tests
             {
                 var pesos = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
                 usada = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null);
-                libre = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null);
+                libre = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(Articulo(ids.Item2, Store.Unique("Gorro")), 10m));
                 ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = usada.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1 });
                 ctx.SaveChanges();
             }

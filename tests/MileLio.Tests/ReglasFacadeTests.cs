@@ -103,6 +103,7 @@ namespace MileLio.Tests
 
             Assert.Contains(hijos, h => h.Codigo == "Linea.Color" + sufijo + "_Codigo" && h.Tip == "Color " + sufijo + " código");
             Assert.Contains(hijos, h => h.Codigo == "Linea.Color" + sufijo + "_Valor" && h.IsEnabled);
+            Assert.DoesNotContain(hijos, h => h.Codigo == "Linea.Color" + sufijo);
             Assert.Equal(new[] { "40", "42" }, hijos.Single(h => h.Codigo == "Linea.TalleEuro" + sufijo).Tip.Split(',').OrderBy(v => v));
             Assert.Contains(hijos, h => h.Codigo == "Linea.SKUEmpresa");
         }

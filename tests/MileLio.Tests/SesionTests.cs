@@ -206,6 +206,9 @@ namespace MileLio.Tests
             var facade = Facade(ids);
 
             var ventana = facade.CreateNewGadgetWindow();
+            ventana.Nombre = "Ventas";
+            facade.SaveUserGadegtWindow(ventana);
+            ventana.Nombre = "Ventas del mes";
             facade.SaveUserGadegtWindow(ventana);
             var segunda = facade.CreateNewGadgetWindow();
             Assert.Equal(ventana.Numero + 1, segunda.Numero);
@@ -213,9 +216,12 @@ namespace MileLio.Tests
             facade.SaveUserGadget(gadget, GadgetType.Cotizaciones);
             facade.SaveGadgetSettings(facade.Empresa, facade.CallerUser, 0, gadget.IDGadgetUsuario, "USD,EUR", GadgetType.Cotizaciones);
 
-            Assert.Equal(ventana.IDGadgetWindowUsuario, Assert.Single(facade.GetUserGadegtWindows()).IDGadgetWindowUsuario);
+            Assert.Equal("Ventas del mes", Assert.Single(facade.GetUserGadegtWindows()).Nombre);
             Assert.Equal("USD,EUR", Assert.Single(facade.GetUserGadgets(GadgetType.Cotizaciones, 1)).Settings);
             Assert.Empty(facade.GetUserGadgets(GadgetType.Cotizaciones, 2));
+            gadget.Pagina = 2;
+            facade.SaveUserGadget(gadget, GadgetType.Cotizaciones);
+            Assert.Equal(2, Assert.Single(facade.GetUserGadgets(GadgetType.Cotizaciones)).Pagina);
 
             facade.DeleteUserGadegtWindow(ventana);
             Assert.Empty(facade.GetUserGadegtWindows());
@@ -398,8 +404,12 @@ namespace MileLio.Tests
             Assert.Equal("Renombrada", facade.GetEmptyObjectByID<ConsultaSQL>(abierta.IDConsultaSQL, null, true, x => x.Views).Views.Single().Nombre);
             facade.DeleteConsultaSQLView(vista.GetEntityID());
             Assert.Null(facade.GetEmptyObjectByID<ConsultaSQLView>(vista.IDConsultaSQLView));
+            var segunda = facade.SaveConsultaSQLView(abierta, null, "<layout/>", "Otra", default(TipoViewConsultaSQL));
             facade.DeleteConsultaSQLView(abierta);
+            facade.DeleteConsultaSQLView(restringida);
             Assert.Null(facade.GetEmptyObjectByID<ConsultaSQL>(abierta.IDConsultaSQL));
+            Assert.Null(facade.GetEmptyObjectByID<ConsultaSQLView>(segunda.IDConsultaSQLView));
+            Assert.Null(facade.GetEmptyObjectByID<ConsultaSQL>(restringida.IDConsultaSQL));
         }
     }
 }

@@ -160,6 +160,17 @@ namespace MileLio.Tests
             pedido.SKUs.Add(new PedidoSKU { IDSKUEmpresa = t.IDSKUEmpresa, CantidadPedida = 2, Vigente = true });
 
             facade.SavePedido(pedido);
+            pedido.SKUs.Add(new PedidoSKU { IDSKUEmpresa = t.IDSKUEmpresa, CantidadPedida = 3, Vigente = true });
+            facade.SavePedido(pedido);
+            using (var qh = new QueryHelper())
+            {
+                var editado = facade.GetPedidoForEdit(pedido.GetEntityID(), qh);
+                editado.SKUs.Remove(editado.SKUs.Single(x => x.CantidadPedida == 2));
+                editado.SKUs.Single().CantidadPedida = 5;
+                facade.SavePedido(editado);
+            }
+            using (var qh = new QueryHelper())
+                Assert.Equal(5, facade.GetPedidoForEdit(pedido.GetEntityID(), qh).SKUs.Single().CantidadPedida);
             Assert.Throws<BusinessException>(() => facade.AceptarPedido(pedido.GetEntityID()));
             facade.ConfirmarPedidoPorSolicitante(pedido.GetEntityID());
             facade.AceptarPedido(pedido.GetEntityID());
@@ -210,6 +221,17 @@ namespace MileLio.Tests
             var enviar = RemitoPendiente(facade, t, 3);
             using (var qh = new QueryHelper())
                 Assert.Equal(2, facade.GetRemitoForEdit(borrar.GetEntityID(), qh).Lineas.Single().CantidadEnviar);
+            enviar.Lineas.Add(new RemitoLinea { IDSKUEmpresa = t.IDSKUEmpresa, CantidadEnviar = 4 });
+            facade.SaveRemito(enviar);
+            using (var qh = new QueryHelper())
+            {
+                var editado = facade.GetRemitoForEdit(enviar.GetEntityID(), qh);
+                editado.Lineas.Remove(editado.Lineas.Single(x => x.CantidadEnviar == 4));
+                editado.Lineas.Single().CantidadEnviar = 5;
+                facade.SaveRemito(editado);
+            }
+            var listados = facade.GetRemitosByFilter(null, new EntityID<Sucursal>(t.IDSucursal), null, null, null, null, null, null, null);
+            Assert.Equal(new[] { 2.0, 5.0 }, listados.OrderBy(x => x.ID).Select(x => x.Lineas.Single().Cantidad));
 
             facade.BorrarRemito(borrar.GetEntityID(), null);
             facade.EnviarRemitos(new List<EntityID<Remito>> { enviar.GetEntityID() }, DateTime.Today, "Flete");
@@ -221,7 +243,7 @@ namespace MileLio.Tests
                 Assert.Equal((int)EstadoRemito.Enviado, enviado.tEstado);
                 Assert.Equal("Reposición - Flete", enviado.Descripcion);
             }
-            Assert.Equal(-3, EnDeposito(facade, t, t.IDDeposito));
+            Assert.Equal(-5, EnDeposito(facade, t, t.IDDeposito));
             Assert.Throws<BusinessException>(() => facade.BorrarRemito(enviar.GetEntityID(), null));
         }
 

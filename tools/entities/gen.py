@@ -47,8 +47,8 @@ for line in open(os.path.join(GEN, 'spec.txt')):
         casc = t[-1] == 'cascade'
         if casc: t = t[:-1]
         cur.refs.append({'name': t[0], 'type': t[2], 'fk': t[3], 'inv': t[4] if len(t) > 4 else None, 'cascade': casc})
-    elif t[1] == '**': # many-to-many: Name ** Type JoinTable OwnerColumn TargetColumn
-        cur.colls.append({'name': t[0], 'type': t[2], 'inv': None, 'join': t[3], 'cols': (t[4], t[5])})
+    elif t[1] == '**': # many-to-many: Name ** Type JoinTable OwnerColumn TargetColumn [cascade]   (cascade: the store deletes the owner's links with it)
+        cur.colls.append({'name': t[0], 'type': t[2], 'inv': None, 'join': t[3], 'cols': (t[4], t[5]), 'cascade': t[-1] == 'cascade'})
     elif t[1] == '*': # collection: Name * Type InverseRef
         cur.colls.append({'name': t[0], 'type': t[2], 'inv': t[3]})
     elif t[1] == '>>': # independent association: Name >> Type StoreColumn [InverseOne]
@@ -375,7 +375,7 @@ def gen_model():
             for (col, tt) in ((oc, e), (tc, spec[c['type']])):
                 san = '%s_%s' % (jt, col)
                 ptab, pcols = table_of(root(tt))
-                ssdl += ['    <Association Name="%s">' % san, '      <End Role="Principal" Type="Self.%s" Multiplicity="1" />' % ptab,
+                ssdl += ['    <Association Name="%s">' % san, '      <End Role="Principal" Type="Self.%s" Multiplicity="1"%s' % (ptab, ONDEL if c.get('cascade') and col == oc else ' />'),
                          '      <End Role="Dependent" Type="Self.%s" Multiplicity="*" />' % jt,
                          '      <ReferentialConstraint><Principal Role="Principal"><PropertyRef Name="%s" /></Principal><Dependent Role="Dependent"><PropertyRef Name="%s" /></Dependent></ReferentialConstraint>' % (pcols[keyprop(tt)], col),
                          '    </Association>']

@@ -20,6 +20,7 @@ namespace MileLio.Entities
             }
             set
             {
+                ChangeTracker.ChangeTrackingEnabled = true;
                 switch (value)
                 {
                     case System.Data.Entity.EntityState.Added: ChangeTracker.State = ObjectState.Added; break;

@@ -36,6 +36,9 @@ namespace MileLio.Entities
         {
             var graph = new List<IObjectWithChangeTracker>();
             Collect(root, graph);
+            // Las que el contexto leyó y se marcaron borradas fuera del grafo, como las líneas que CopyTo quitó.
+            graph.AddRange(context.ObjectStateManager.GetObjectStateEntries(EntityState.Unchanged | EntityState.Modified).Select(x => x.Entity)
+                .OfType<IObjectWithChangeTracker>().Where(x => x.ChangeTracker.State == ObjectState.Deleted).Except(graph, ReferenceComparer.Instance).ToList());
             var manager = context.ObjectStateManager;
             ObjectStateEntry entry;
 
@@ -79,7 +82,7 @@ namespace MileLio.Entities
             graph.Add(entity);
             foreach (var p in entity.GetType().GetProperties())
             {
-                if (p.GetIndexParameters().Length > 0 || p.Name == "ChangeTracker") continue;
+                if (p.GetIndexParameters().Length > 0 || p.Name == "ChangeTracker" || !p.CanWrite) continue;
                 if (typeof(IObjectWithChangeTracker).IsAssignableFrom(p.PropertyType))
                     Collect((IObjectWithChangeTracker)p.GetValue(entity, null), graph);
                 else if (p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(TrackableCollection<>))

@@ -57,11 +57,13 @@ namespace MileLio.Entities
         }
 
         /// <summary>
-        /// True si la entidad todavía no se guardó (su estado es Added).
+        /// True si la entidad todavía no se guardó: su estado es Added y la base no le dio un ID (un Save
+        /// devuelve con CopyTo el ID al objeto de la UI, que así se vuelve a guardar como existente).
         /// </summary>
         public static bool IsNewEntity(this IObjectWithChangeTracker entity)
         {
-            return entity.ChangeTracker.State == ObjectState.Added;
+            var st = entity as ISTEntity;
+            return entity.ChangeTracker.State == ObjectState.Added && (st == null || !st.HasOnePropertyID || st.ID == 0);
         }
 
         public static long? ReferenceNulleableID<T, TRef>(this T entity, Expression<Func<T, TRef>> reference) where TRef : class, ISTEntity
