@@ -281,7 +281,7 @@ namespace MileLio.Tests
                 var pesos = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
                 vencida = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null);
                 usada = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null);
-                libre = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Variables, usada);
+                libre = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Variables, usada, Tuple.Create(Articulo(ids.Item2, Store.Unique("Gorro")), 10m));
                 ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = vencida.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 1, VigenciaHasta = DateTime.Today.AddDays(-1) });
                 ctx.ApplyChanges(new ListaPrecioSucursal { IDListaPrecio = usada.IDListaPrecio, IDSucursal = ids.Item3, Ordenbusqueda = 2 });
                 ctx.SaveChanges();
