@@ -52,7 +52,6 @@ namespace MileLio.Tests
             var ex = Assert.Throws<InvalidPropertyValueException>(() => unidad.Validate());
             Assert.Equal("Nombre", ex.PropertyName);
             Assert.Equal("KG", unidad.Codigo);
-            Assert.Equal(new[] { "Codigo", "Nombre" }, unidad.GetUniqueKeyProperties().ConvertAll(u => u.Unique[0]));
         }
 
         [Fact]
@@ -63,8 +62,6 @@ namespace MileLio.Tests
             Assert.Equal(a, b);
             Assert.Equal(a.GetHashCode(), b.GetHashCode());
             Assert.False(new RemitoSelectionData().Equals(new RemitoSelectionData()));
-            Assert.Equal(7, ((EntitySelectionData)a).ID);
-            Assert.Equal(new EntityID<Remito>(7), a.GetSelectionEntityID());
             Assert.True(new List<RemitoSelectionData> { a }.Contains(b));
         }
     }

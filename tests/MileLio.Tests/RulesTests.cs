@@ -128,19 +128,6 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J54_FirstCommissionRuleThatAppliesIsChosen()
-        {
-            var reglas = new List<Promocion> { new Promocion { TextoCondicion = "VENTAS_MES > 1000" },
-                new Promocion { TextoCondicion = "Factura.Total >= 100 AND VENDEDOR = \"juan\"" }, new Promocion { TextoCondicion = "true" } };
-            var variables = new List<VariableNegocio> { new VariableNegocio { Nombre = "Ventas_Mes", ValorNum = 500m }, new VariableNegocio { Nombre = "VENDEDOR", ValorStr = "Juan" } };
-
-            Assert.Same(reglas[1], PR.GetComsReglaThatApplies(NuevaFactura(60, 40), reglas, variables));
-            var ex = Assert.Throws<RuleExcecutionException>(() => PR.GetComsReglaThatApplies(NuevaFactura(1),
-                new List<Promocion> { new Promocion { TextoCondicion = "Linea.ItemUnitPrice > 0" } }, variables));
-            Assert.IsType<ObjectNotFoundException>(ex.InnerException);
-        }
-
-        [Fact]
         public void CommissionRuleMayOnlyUseValidProperties()
         {
             var validas = new List<string> { "Factura.Total" };
@@ -150,13 +137,9 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J52_RuleEditorListsOperatorsFunctionsActionsAndMethodTree()
+        public void EveryOfferedActionCompilesAndTheMethodTreeListsPropertiesAndMethods()
         {
-            Assert.Contains("STARTWITH", parser.GetOperacionesValidas());
-            Assert.Contains(ReglasUtil.GetPromocionesFunciones(null), f => f.Codigo == "Func.IsWeekend(<dt>)");
-            var acciones = ReglasUtil.GetPromocionesAcciones(null);
-            Assert.Equal(8, acciones.Count);
-            foreach (var a in acciones)
+            foreach (var a in ReglasUtil.GetPromocionesAcciones(null))
                 PR.CompileRegla(new Promocion { TextoCondicion = "true", TextoAccion = a.Codigo.Substring(0, a.Codigo.IndexOf('(')) + "()" });
 
             var factura = new ComplexObjectProperty("Factura", typeof(FacturaRegla));

@@ -11,6 +11,10 @@ sets = [l.split() for l in open(os.path.join(GEN, 'sets.txt')).read().strip().sp
 import os as _os
 _given = ''.join(open(_os.path.join(ROOT, '003_EdmEntityMappingGeneratedViews/src/MileLio/Entities', f), encoding='utf-8-sig').read() for f in ('MileLioEntities.cs', 'MileLioEntities.Context.cs'))
 def _exists(prop): return re.search(r'public ObjectQuery<\w+> ' + prop + r'\b', _given) is not None
+# Only the set properties that the code reads by name (GenericCommonMgr falls back from EmptyXSet to XSet)
+_code = ''.join(open(_os.path.join(d, f), encoding='utf-8-sig', errors='ignore').read() for d, ds, fs in _os.walk(ROOT) if not re.search(r'/(bin|obj|\.git)(/|$)', d)
+                for f in fs if f.endswith('.cs') and f != 'MileLioEntities.Sets.cs')
+def _read(prop): return re.search(r'\b' + prop + r'\b', _code) is not None
 o = ['using System.Data.Entity.Core.Objects;', '', 'namespace MileLio.Entities', '{', '    public partial class MileLioEntities', '    {'] + fields + ['']
 for s in sets:
     t = s[0]; setname = s[1] if len(s) > 1 and s[1] not in ('-', 'all', 'nofilter') and not s[1].startswith('include=') else t + 'Set'
@@ -20,7 +24,7 @@ for s in sets:
     if 'all' in s: variants += [('_' + base + 'Set', '_All_' + base[0].lower() + base[1:] + 'Set', False)]
     if 'all' in s or 'emptyall' in s: variants += [('_Empty' + base + 'Set', '_EmptyAll_' + base[0].lower() + base[1:] + 'Set', False)]
     for prop, field, filtered in variants:
-        if prop is None or _exists(prop): continue
+        if prop is None or _exists(prop) or not _read(prop): continue
         o += ['        private ObjectQuery<%s> %s;' % (t, field), '', '        #region ' + prop, '        public ObjectQuery<%s> %s' % (t, prop), '        {', '            get', '            {',
               '                if ((%s == null))' % field, '                {', '                    %s = base.CreateObjectSet<%s>("%s");' % (field, t, setname)]
         inc = next((x[8:].split(',') for x in s if x.startswith('include=')), [])

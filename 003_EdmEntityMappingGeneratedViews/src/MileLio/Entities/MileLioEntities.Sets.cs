@@ -171,22 +171,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<Producto> _EmptyAll_productoSet;
-
-        #region _EmptyProductoSet
-        public ObjectQuery<Producto> _EmptyProductoSet
-        {
-            get
-            {
-                if ((_EmptyAll_productoSet == null))
-                {
-                    _EmptyAll_productoSet = base.CreateObjectSet<Producto>("ProductoSet");
-                }
-                return _EmptyAll_productoSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<ProductoEmpresa> _empty_productoEmpresaSet;
 
         #region EmptyProductoEmpresaSet
@@ -267,22 +251,6 @@ private ObjectQuery<Area> _All_areaSet;
                     _All_sKUEmpresaSet = base.CreateObjectSet<SKUEmpresa>("SKUEmpresaSet");
                 }
                 return _All_sKUEmpresaSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<SKUEmpresa> _EmptyAll_sKUEmpresaSet;
-
-        #region _EmptySKUEmpresaSet
-        public ObjectQuery<SKUEmpresa> _EmptySKUEmpresaSet
-        {
-            get
-            {
-                if ((_EmptyAll_sKUEmpresaSet == null))
-                {
-                    _EmptyAll_sKUEmpresaSet = base.CreateObjectSet<SKUEmpresa>("SKUEmpresaSet");
-                }
-                return _EmptyAll_sKUEmpresaSet;
             }
         }
         #endregion
@@ -529,22 +497,6 @@ private ObjectQuery<Area> _All_areaSet;
                     _All_sucursalSet = base.CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa");
                 }
                 return _All_sucursalSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<Sucursal> _EmptyAll_sucursalSet;
-
-        #region _EmptySucursalSet
-        public ObjectQuery<Sucursal> _EmptySucursalSet
-        {
-            get
-            {
-                if ((_EmptyAll_sucursalSet == null))
-                {
-                    _EmptyAll_sucursalSet = base.CreateObjectSet<Sucursal>("SucursalSet").Include("Empresa");
-                }
-                return _EmptyAll_sucursalSet;
             }
         }
         #endregion
@@ -831,22 +783,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<Cliente> _All_clienteSet;
-
-        #region _ClienteSet
-        public ObjectQuery<Cliente> _ClienteSet
-        {
-            get
-            {
-                if ((_All_clienteSet == null))
-                {
-                    _All_clienteSet = base.CreateObjectSet<Cliente>("ClienteSet");
-                }
-                return _All_clienteSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<Cliente> _EmptyAll_clienteSet;
 
         #region _EmptyClienteSet
@@ -895,22 +831,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<ConfiguracionContableEmpresa> _empty_configuracionContableEmpresaSet;
-
-        #region EmptyConfiguracionContableEmpresaSet
-        public ObjectQuery<ConfiguracionContableEmpresa> EmptyConfiguracionContableEmpresaSet
-        {
-            get
-            {
-                if ((_empty_configuracionContableEmpresaSet == null))
-                {
-                    _empty_configuracionContableEmpresaSet = base.CreateObjectSet<ConfiguracionContableEmpresa>("ConfiguracionContableEmpresaSet");
-                }
-                return _empty_configuracionContableEmpresaSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<ConfiguracionContableEmpresa> _configuracionContableEmpresaSet;
 
         #region ConfiguracionContableEmpresaSet
@@ -923,22 +843,6 @@ private ObjectQuery<Area> _All_areaSet;
                     _configuracionContableEmpresaSet = base.CreateObjectSet<ConfiguracionContableEmpresa>("ConfiguracionContableEmpresaSet");
                 }
                 return _configuracionContableEmpresaSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<ConfiguracionContableTarjetaCredito> _empty_configuracionContableTarjetaCreditoSet;
-
-        #region EmptyConfiguracionContableTarjetaCreditoSet
-        public ObjectQuery<ConfiguracionContableTarjetaCredito> EmptyConfiguracionContableTarjetaCreditoSet
-        {
-            get
-            {
-                if ((_empty_configuracionContableTarjetaCreditoSet == null))
-                {
-                    _empty_configuracionContableTarjetaCreditoSet = base.CreateObjectSet<ConfiguracionContableTarjetaCredito>("ConfiguracionContableTarjetaCreditoSet");
-                }
-                return _empty_configuracionContableTarjetaCreditoSet;
             }
         }
         #endregion
@@ -959,22 +863,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<ConfiguracionContableUnidadGestion> _empty_configuracionContableUnidadGestionSet;
-
-        #region EmptyConfiguracionContableUnidadGestionSet
-        public ObjectQuery<ConfiguracionContableUnidadGestion> EmptyConfiguracionContableUnidadGestionSet
-        {
-            get
-            {
-                if ((_empty_configuracionContableUnidadGestionSet == null))
-                {
-                    _empty_configuracionContableUnidadGestionSet = base.CreateObjectSet<ConfiguracionContableUnidadGestion>("ConfiguracionContableUnidadGestionSet");
-                }
-                return _empty_configuracionContableUnidadGestionSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<ConfiguracionContableUnidadGestion> _configuracionContableUnidadGestionSet;
 
         #region ConfiguracionContableUnidadGestionSet
@@ -987,22 +875,6 @@ private ObjectQuery<Area> _All_areaSet;
                     _configuracionContableUnidadGestionSet = base.CreateObjectSet<ConfiguracionContableUnidadGestion>("ConfiguracionContableUnidadGestionSet");
                 }
                 return _configuracionContableUnidadGestionSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<ConfiguracionContableVale> _empty_configuracionContableValeSet;
-
-        #region EmptyConfiguracionContableValeSet
-        public ObjectQuery<ConfiguracionContableVale> EmptyConfiguracionContableValeSet
-        {
-            get
-            {
-                if ((_empty_configuracionContableValeSet == null))
-                {
-                    _empty_configuracionContableValeSet = base.CreateObjectSet<ConfiguracionContableVale>("ConfiguracionContableValeSet");
-                }
-                return _empty_configuracionContableValeSet;
             }
         }
         #endregion
@@ -1187,22 +1059,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<Deposito> _All_depositoSet;
-
-        #region _DepositoSet
-        public ObjectQuery<Deposito> _DepositoSet
-        {
-            get
-            {
-                if ((_All_depositoSet == null))
-                {
-                    _All_depositoSet = base.CreateObjectSet<Deposito>("DepositoSet");
-                }
-                return _All_depositoSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<Deposito> _EmptyAll_depositoSet;
 
         #region _EmptyDepositoSet
@@ -1355,23 +1211,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<Direccion> _empty_direccionSet;
-
-        #region EmptyDireccionSet
-        public ObjectQuery<Direccion> EmptyDireccionSet
-        {
-            get
-            {
-                if ((_empty_direccionSet == null))
-                {
-                    _empty_direccionSet = base.CreateObjectSet<Direccion>("DireccionSet");
-                        _empty_direccionSet = _empty_direccionSet.Where("it.Borrado = false");
-                }
-                return _empty_direccionSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<Direccion> _direccionSet;
 
         #region DireccionSet
@@ -1385,22 +1224,6 @@ private ObjectQuery<Area> _All_areaSet;
                         _direccionSet = _direccionSet.Where("it.Borrado = false");
                 }
                 return _direccionSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<Direccion> _All_direccionSet;
-
-        #region _DireccionSet
-        public ObjectQuery<Direccion> _DireccionSet
-        {
-            get
-            {
-                if ((_All_direccionSet == null))
-                {
-                    _All_direccionSet = base.CreateObjectSet<Direccion>("DireccionSet");
-                }
-                return _All_direccionSet;
             }
         }
         #endregion
@@ -1451,22 +1274,6 @@ private ObjectQuery<Area> _All_areaSet;
                         _documentoSet = _documentoSet.Where("it.Borrado = false");
                 }
                 return _documentoSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<Documento> _All_documentoSet;
-
-        #region _DocumentoSet
-        public ObjectQuery<Documento> _DocumentoSet
-        {
-            get
-            {
-                if ((_All_documentoSet == null))
-                {
-                    _All_documentoSet = base.CreateObjectSet<Documento>("DocumentoSet");
-                }
-                return _All_documentoSet;
             }
         }
         #endregion
@@ -1745,22 +1552,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<ImpuestoEmpresa> _empty_impuestoEmpresaSet;
-
-        #region EmptyImpuestoEmpresaSet
-        public ObjectQuery<ImpuestoEmpresa> EmptyImpuestoEmpresaSet
-        {
-            get
-            {
-                if ((_empty_impuestoEmpresaSet == null))
-                {
-                    _empty_impuestoEmpresaSet = base.CreateObjectSet<ImpuestoEmpresa>("ImpuestoEmpresaSet");
-                }
-                return _empty_impuestoEmpresaSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<ImpuestoEmpresa> _impuestoEmpresaSet;
 
         #region ImpuestoEmpresaSet
@@ -1941,22 +1732,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<Moneda> _All_monedaSet;
-
-        #region _MonedaSet
-        public ObjectQuery<Moneda> _MonedaSet
-        {
-            get
-            {
-                if ((_All_monedaSet == null))
-                {
-                    _All_monedaSet = base.CreateObjectSet<Moneda>("MonedaSet");
-                }
-                return _All_monedaSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<Moneda> _EmptyAll_monedaSet;
 
         #region _EmptyMonedaSet
@@ -1969,22 +1744,6 @@ private ObjectQuery<Area> _All_areaSet;
                     _EmptyAll_monedaSet = base.CreateObjectSet<Moneda>("MonedaSet");
                 }
                 return _EmptyAll_monedaSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<MonedaCotizacion> _empty_monedaCotizacionSet;
-
-        #region EmptyMonedaCotizacionSet
-        public ObjectQuery<MonedaCotizacion> EmptyMonedaCotizacionSet
-        {
-            get
-            {
-                if ((_empty_monedaCotizacionSet == null))
-                {
-                    _empty_monedaCotizacionSet = base.CreateObjectSet<MonedaCotizacion>("MonedaCotizacionSet");
-                }
-                return _empty_monedaCotizacionSet;
             }
         }
         #endregion
@@ -2201,22 +1960,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<Parametro> _empty_parametroSet;
-
-        #region EmptyParametroSet
-        public ObjectQuery<Parametro> EmptyParametroSet
-        {
-            get
-            {
-                if ((_empty_parametroSet == null))
-                {
-                    _empty_parametroSet = base.CreateObjectSet<Parametro>("ParametroSet");
-                }
-                return _empty_parametroSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<Parametro> _parametroSet;
 
         #region ParametroSet
@@ -2229,22 +1972,6 @@ private ObjectQuery<Area> _All_areaSet;
                     _parametroSet = base.CreateObjectSet<Parametro>("ParametroSet");
                 }
                 return _parametroSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<ParametroInst> _empty_parametroInstSet;
-
-        #region EmptyParametroInstSet
-        public ObjectQuery<ParametroInst> EmptyParametroInstSet
-        {
-            get
-            {
-                if ((_empty_parametroInstSet == null))
-                {
-                    _empty_parametroInstSet = base.CreateObjectSet<ParametroInst>("ParametroInstSet");
-                }
-                return _empty_parametroInstSet;
             }
         }
         #endregion
@@ -2557,22 +2284,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<SucursalNumeradorDoc> _empty_sucursalNumeradorDocSet;
-
-        #region EmptySucursalNumeradorDocSet
-        public ObjectQuery<SucursalNumeradorDoc> EmptySucursalNumeradorDocSet
-        {
-            get
-            {
-                if ((_empty_sucursalNumeradorDocSet == null))
-                {
-                    _empty_sucursalNumeradorDocSet = base.CreateObjectSet<SucursalNumeradorDoc>("SucursalNumeradorDocSet");
-                }
-                return _empty_sucursalNumeradorDocSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<SucursalNumeradorDoc> _sucursalNumeradorDocSet;
 
         #region SucursalNumeradorDocSet
@@ -2619,22 +2330,6 @@ private ObjectQuery<Area> _All_areaSet;
                         _talleSet = _talleSet.Where("it.Borrado = false");
                 }
                 return _talleSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<Talle> _All_talleSet;
-
-        #region _TalleSet
-        public ObjectQuery<Talle> _TalleSet
-        {
-            get
-            {
-                if ((_All_talleSet == null))
-                {
-                    _All_talleSet = base.CreateObjectSet<Talle>("TalleSet");
-                }
-                return _All_talleSet;
             }
         }
         #endregion
@@ -2753,22 +2448,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<TipoDocumento> _All_tipoDocumentoSet;
-
-        #region _TipoDocumentoSet
-        public ObjectQuery<TipoDocumento> _TipoDocumentoSet
-        {
-            get
-            {
-                if ((_All_tipoDocumentoSet == null))
-                {
-                    _All_tipoDocumentoSet = base.CreateObjectSet<TipoDocumento>("TipoDocumentoSet");
-                }
-                return _All_tipoDocumentoSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<TipoDocumento> _EmptyAll_tipoDocumentoSet;
 
         #region _EmptyTipoDocumentoSet
@@ -2853,22 +2532,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<TipoMedioPagoEmpresa> _empty_tipoMedioPagoEmpresaSet;
-
-        #region EmptyTipoMedioPagoEmpresaSet
-        public ObjectQuery<TipoMedioPagoEmpresa> EmptyTipoMedioPagoEmpresaSet
-        {
-            get
-            {
-                if ((_empty_tipoMedioPagoEmpresaSet == null))
-                {
-                    _empty_tipoMedioPagoEmpresaSet = base.CreateObjectSet<TipoMedioPagoEmpresa>("TipoMedioPagoEmpresaSet");
-                }
-                return _empty_tipoMedioPagoEmpresaSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<TipoMedioPagoEmpresa> _tipoMedioPagoEmpresaSet;
 
         #region TipoMedioPagoEmpresaSet
@@ -2915,22 +2578,6 @@ private ObjectQuery<Area> _All_areaSet;
                         _tipoMovimientoCajaSet = _tipoMovimientoCajaSet.Where("it.Borrado = false");
                 }
                 return _tipoMovimientoCajaSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<TipoMovimientoCajaEmpresa> _empty_tipoMovimientoCajaEmpresaSet;
-
-        #region EmptyTipoMovimientoCajaEmpresaSet
-        public ObjectQuery<TipoMovimientoCajaEmpresa> EmptyTipoMovimientoCajaEmpresaSet
-        {
-            get
-            {
-                if ((_empty_tipoMovimientoCajaEmpresaSet == null))
-                {
-                    _empty_tipoMovimientoCajaEmpresaSet = base.CreateObjectSet<TipoMovimientoCajaEmpresa>("TipoMovimientoCajaEmpresaSet");
-                }
-                return _empty_tipoMovimientoCajaEmpresaSet;
             }
         }
         #endregion
@@ -3013,22 +2660,6 @@ private ObjectQuery<Area> _All_areaSet;
                     _unidadSet = base.CreateObjectSet<Unidad>("UnidadSet");
                 }
                 return _unidadSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<VWControlFormularios> _empty_vWControlFormulariosSet;
-
-        #region EmptyVWControlFormulariosSet
-        public ObjectQuery<VWControlFormularios> EmptyVWControlFormulariosSet
-        {
-            get
-            {
-                if ((_empty_vWControlFormulariosSet == null))
-                {
-                    _empty_vWControlFormulariosSet = base.CreateObjectSet<VWControlFormularios>("VWControlFormulariosSet");
-                }
-                return _empty_vWControlFormulariosSet;
             }
         }
         #endregion
@@ -3261,23 +2892,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<FidelizacionCliente> _empty_fidelizacionClienteSet;
-
-        #region EmptyFidelizacionClienteSet
-        public ObjectQuery<FidelizacionCliente> EmptyFidelizacionClienteSet
-        {
-            get
-            {
-                if ((_empty_fidelizacionClienteSet == null))
-                {
-                    _empty_fidelizacionClienteSet = base.CreateObjectSet<FidelizacionCliente>("FidelizacionClienteSet");
-                        _empty_fidelizacionClienteSet = _empty_fidelizacionClienteSet.Where("it.Borrado = false");
-                }
-                return _empty_fidelizacionClienteSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<FidelizacionCliente> _fidelizacionClienteSet;
 
         #region FidelizacionClienteSet
@@ -3457,22 +3071,6 @@ private ObjectQuery<Area> _All_areaSet;
         }
         #endregion
 
-        private ObjectQuery<Lote> _empty_loteSet;
-
-        #region EmptyLoteSet
-        public ObjectQuery<Lote> EmptyLoteSet
-        {
-            get
-            {
-                if ((_empty_loteSet == null))
-                {
-                    _empty_loteSet = base.CreateObjectSet<Lote>("LoteSet");
-                }
-                return _empty_loteSet;
-            }
-        }
-        #endregion
-
         private ObjectQuery<Lote> _loteSet;
 
         #region LoteSet
@@ -3519,22 +3117,6 @@ private ObjectQuery<Area> _All_areaSet;
                         _planPagosSet = _planPagosSet.Where("it.Borrado = false");
                 }
                 return _planPagosSet;
-            }
-        }
-        #endregion
-
-        private ObjectQuery<ConversionUnidad> _empty_conversionUnidadSet;
-
-        #region EmptyConversionUnidadSet
-        public ObjectQuery<ConversionUnidad> EmptyConversionUnidadSet
-        {
-            get
-            {
-                if ((_empty_conversionUnidadSet == null))
-                {
-                    _empty_conversionUnidadSet = base.CreateObjectSet<ConversionUnidad>("ConversionUnidadSet");
-                }
-                return _empty_conversionUnidadSet;
             }
         }
         #endregion
