@@ -169,7 +169,7 @@ namespace MileLio.Common.BL
 
                         // validarStock: true asks the stock manager to check stock while building
                         // the note from the order's ID, the document type and the chosen depot.
-                        var remito = stockMgr.CrearRemitoDePedido(pedido.GetEntityID(), tipoDocID, depositoInicial.GetEntityID(), createLineas: true);
+                        var remito = stockMgr.CrearRemitoDePedido(pedido.GetEntityID(), tipoDocID, depositoInicial.GetEntityID(), validarStock: true);
 
 
 

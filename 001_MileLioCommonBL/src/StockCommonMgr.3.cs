@@ -42,7 +42,7 @@ namespace MileLio.Common.BL
 
         }
 
-        public Remito CrearRemitoDePedido(EntityID<Pedido> pedidoId, EntityID<TipoDocumento> tipoDoc, EntityID<Deposito> depositoOrigen, bool createLineas = true)
+        public Remito CrearRemitoDePedido(EntityID<Pedido> pedidoId, EntityID<TipoDocumento> tipoDoc, EntityID<Deposito> depositoOrigen, bool createLineas = true, bool validarStock = false)
         {
             if (pedidoId == null) throw new ArgumentNullException("pedidoId");
             if (tipoDoc == null) throw new ArgumentNullException("tipoDoc");
@@ -97,6 +97,7 @@ namespace MileLio.Common.BL
                     }
                 }
             }
+            if (validarStock) ValidarStockRemito(remito, depositoOrigen);
 
             return remito;
         }

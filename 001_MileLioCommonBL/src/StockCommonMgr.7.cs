@@ -269,14 +269,14 @@ namespace MileLio.Common.BL
         }
 
         /// <summary>
-        /// Lo que viaja hacia una sucursal: las líneas de los remitos enviados (y, si se pide, de los confirmados con diferencias).
+        /// Lo que viaja hacia una sucursal: las líneas de los remitos enviados (y, si se pide, de los confirmados con diferencias aún sin resolver).
         /// </summary>
         public List<SKUsARecibirSelectionData> GetSKUsPendientesRecibir(long? idSucursalOrigen, long? idSucursalDestino, bool includeConfirmado)
         {
             var enviado = (int)EstadoRemito.Enviado;
             var confirmado = (int)EstadoRemito.Confirmado;
             IQueryable<RemitoLinea> query = Context.EmptyRemitoLineaSet.Where(l => l.Remito.tEstado == enviado || (includeConfirmado && l.Remito.tEstado == confirmado
-                && l.CantidadRecibida < l.CantidadEnviar));
+                && l.Remito.HuboDiferenciasSKU && l.CantidadRecibida < l.CantidadEnviar));
             if (idSucursalOrigen != null) query = query.Where(l => l.Remito.DepositoOrigen.IDSucursal == idSucursalOrigen);
             if (idSucursalDestino != null) query = query.Where(l => l.Remito.DepositoDestino.IDSucursal == idSucursalDestino);
 
@@ -485,6 +485,20 @@ namespace MileLio.Common.BL
                     });
                 return remito;
             }).ToList();
+        }
+
+        /// <summary>
+        /// Rechaza el remito si el depósito origen no alcanza a servir lo que envía de algún SKU (CrearRemitoDePedido con validarStock).
+        /// </summary>
+        private void ValidarStockRemito(Remito remito, EntityID<Deposito> depositoOrigen)
+        {
+            var pedidos = remito.Lineas.GroupBy(x => x.IDSKUEmpresa).ToDictionary(g => g.Key, g => g.Sum(x => x.CantidadEnviar));
+            var stocks = GetConsultaStockSKUEmpresaEnDeposito(pedidos.Keys.Select(id => new SKUEmpresaSelectionData { ID = id }).ToList(), depositoOrigen.ID, false);
+            var faltante = stocks.FirstOrDefault(x => x.CantDeposito < pedidos[x.IDSkuEmpresa]);
+            if (faltante == null) return;
+            var codigo = Context.EmptyCodigoBarraSet.Where(x => x.IDSKUEmpresa == faltante.IDSkuEmpresa && x.EsInterno).Select(x => x.CodigoBarras).FirstOrDefault();
+            throw new BusinessException(string.Format("El depósito {0} no tiene stock para servir el SKU {1}: hay {2} y se piden {3}.",
+                faltante.Deposito.Nombre, codigo ?? faltante.IDSkuEmpresa.ToString(), faltante.CantDeposito, pedidos[faltante.IDSkuEmpresa]));
         }
 
         /// <summary>
@@ -805,13 +819,19 @@ namespace MileLio.Common.BL
         #region Packs
 
         /// <summary>
-        /// Abre (o arma) packs del SKU en el depósito: un movimiento del tipo ABRIR_PACK (o CREAR_PACK) en su ubicación por defecto.
+        /// Abre (o arma) packs del SKU en el depósito: un movimiento del tipo ABRIR_PACK (o CREAR_PACK) en su ubicación por defecto, y sus componentes (cantidad x Cantidad) al revés.
         /// </summary>
         public void Abrir_CrearPack(EntityID<SKUEmpresa> skuEmpresa, decimal cantidadAMover, bool abrirPack, EntityID<Deposito> deposito, string observaciones)
         {
             if (cantidadAMover <= 0) throw new BusinessException("La cantidad a mover debe ser mayor que cero.");
+            var ubicacion = GetUbicacionDefault(deposito.ID);
             CreateMovimientosStock(skuEmpresa, GetTipoMovimientoStock(abrirPack ? TipoMovStockAbrirPackCode : TipoMovStockCrearPackCode),
-                GetUbicacionDefault(deposito.ID), cantidadAMover, null, DateTime.Now, observaciones);
+                ubicacion, cantidadAMover, null, DateTime.Now, observaciones);
+            // Los componentes se mueven al revés que el pack (con el tipo contrario): abrirlo los ingresa, armarlo los consume.
+            var tipoComponentes = GetTipoMovimientoStock(abrirPack ? TipoMovStockCrearPackCode : TipoMovStockAbrirPackCode);
+            foreach (var componente in Context.EmptySKUComponenteSet.Where(x => x.IDCompuesto == skuEmpresa.ID).ToList())
+                CreateMovimientosStock(new EntityID<SKUEmpresa>(componente.IDComponente), tipoComponentes, ubicacion,
+                    cantidadAMover * (decimal)componente.Cantidad, null, DateTime.Now, observaciones);
         }
 
         #endregion

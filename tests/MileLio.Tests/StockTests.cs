@@ -200,6 +200,9 @@ namespace MileLio.Tests
             using (var qh = new QueryHelper())
                 Assert.Equal((int)EstadoRemito.Confirmado, facade.GetRemitoForEdit(remito.GetEntityID(), qh).tEstado);
             Assert.Equal(10, facade.GetStockRealAFecha(t.Sku, new EntityID<Deposito>(t.IDDeposito), DateTime.Now.AddMinutes(-5), false).CantDeposito);
+            // Depot 1 now holds 6: an order for 7 is refused naming the SKU.
+            var excedido = Assert.Throws<BusinessException>(() => facade.CrearRemitoDePedido(NuevoPedido(t, EstadoPedido.Procesado, 7), new EntityID<TipoDocumento>(t.IDTipoRemito)));
+            Assert.Contains("SKU CB", excedido.Message);
         }
         [Fact]
         public void PendingRemitoIsSavedReadAndDeletedButNotOnceSent()
@@ -257,6 +260,7 @@ namespace MileLio.Tests
                 facade.ResolverDiferenciasRemito(leido, new List<ArticuloRemito> { accion });
             }
             Assert.Equal(7, EnDeposito(facade, t, t.IDDeposito));
+            Assert.Empty(facade.GetSKUsPendientesRecibir(t.IDSucursal, t.IDSucursal2, true));
         }
 
         [Fact]
@@ -372,9 +376,17 @@ namespace MileLio.Tests
             var t = NuevaTienda();
             var cierre = new StockCierre { IDDeposito = t.IDDeposito, FechaCierre = DateTime.Now.AddDays(-1) };
             cierre.SKUs.Add(new StockCierreSKU { IDSKUEmpresa = t.IDSKUEmpresa, Cantidad = 5, FechaCierre = cierre.FechaCierre });
+            SKUEmpresa suelto;
             using (var ctx = Store.NewContext())
             {
+                var pack = ctx.SKUEmpresaSet.Single(x => x.IDSKUEmpresa == t.IDSKUEmpresa);
+                // The pack holds two loose units of another SKU, of which the depot has 10.
+                suelto = new SKUEmpresa { IDEmpresa = t.IDEmpresa, IDSKU = pack.IDSKU, IDCalidad = pack.IDCalidad, IDProductoEmpresa = pack.IDProductoEmpresa };
                 ctx.ApplyChanges(cierre);
+                ctx.ApplyChanges(suelto);
+                ctx.SaveChanges();
+                ctx.ApplyChanges(new SKUComponente { IDCompuesto = pack.IDSKUEmpresa, IDComponente = suelto.IDSKUEmpresa, Cantidad = 2 });
+                ctx.ApplyChanges(new SKUEmpresaUbicacion { IDSKUEmpresa = suelto.IDSKUEmpresa, IDUbicacion = t.IDUbicacion, Cantidad = 10 });
                 ctx.SaveChanges();
             }
             var facade = t.Facade();
@@ -389,6 +401,7 @@ namespace MileLio.Tests
             Assert.Equal(7, facade.GetStockRealAFecha(t.Sku, deposito, DateTime.Now.AddMinutes(1), true).CantDeposito);
             Assert.Equal(5, facade.GetStockRealAFecha(t.Sku, deposito, DateTime.Now.AddHours(-1), true).CantDeposito);
             Assert.Equal(2, EnDeposito(facade, t, t.IDDeposito));
+            Assert.Equal(6, facade.GetConsultaStockSKUEmpresaEnDeposito(new SKUEmpresaSelectionData { ID = suelto.IDSKUEmpresa }, t.IDDeposito, false).CantDeposito);
         }
 
         [Fact]

@@ -116,6 +116,38 @@ namespace MileLio.Entities
             }
         }
 
+        private long _iDComponente;
+        [DataMember]
+        public long IDComponente
+        {
+            get { return _iDComponente; }
+            set
+            {
+                if (_iDComponente != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IDComponente", _iDComponente);
+                    _iDComponente = value;
+                    OnPropertyChanged("IDComponente");
+                }
+            }
+        }
+
+        private double _cantidad;
+        [DataMember]
+        public double Cantidad
+        {
+            get { return _cantidad; }
+            set
+            {
+                if (_cantidad != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Cantidad", _cantidad);
+                    _cantidad = value;
+                    OnPropertyChanged("Cantidad");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
