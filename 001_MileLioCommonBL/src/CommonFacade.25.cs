@@ -413,7 +413,7 @@ namespace MileLio.Common.BL
         /// Unlike the other two builders, this one returns a list of root groups instead of one
         /// root: one group for social networks and one for agreements, each holding one node per
         /// external system. The leaf keys are not dotted paths. Each is a system name and a
-        /// property name separated by a comma, mostly written with embedded quotes. They take the
+        /// property name separated by a comma, each written with embedded quotes. They take the
         /// form of the &lt;Sistema&gt;,&lt;Propiedad&gt; pair in the invoice tree's
         /// ValorPropiedadExterna entries. Nothing here reads the database, and each call returns a
         /// new list.
@@ -438,7 +438,7 @@ namespace MileLio.Common.BL
                     new ReglaPropiedad("Groupon", "Groupon", false)
                     {Hijos = new List<ReglaPropiedad>()
                     {
-                        new ReglaPropiedad("Groupon,PROMO_LV_65", "Promoción PROMO_LV_65", true)
+                        new ReglaPropiedad("\"Groupon\",\"PROMO_LV_65\"", "Promoción PROMO_LV_65", true)
                     }},
                     new ReglaPropiedad("ElPais", "El País", false)
                     {Hijos = new List<ReglaPropiedad>()

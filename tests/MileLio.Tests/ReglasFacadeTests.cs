@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brilania.PromocionesCommons.Exceptions;
 using MileLio.Common.BL;
+using MileLio.Common.BL.ParamObjects;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Utils;
 using MileLio.Entities;
@@ -86,14 +87,48 @@ namespace MileLio.Tests
             Assert.IsType<RulesParserMainException>(ex.InnerException);
         }
 
+        /// <summary>
+        /// A sale of two lines of one product, built as the point of sale builds it (CreateLineaFacturaRetail with the
+        /// given categories, CalculateFacturaTotals), with every record that the rule editor's paths go through.
+        /// </summary>
+        static Factura Venta(CommonFacade facade, List<CategoriaProducto> categorias)
+        {
+            var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
+            var temporada = new Temporada { Codigo = "V", Nombre = "Verano", Activo = true };
+            var producto = new Producto { Nombre = "Remera", CodigoInterno = "REM", Temporada = temporada, UnidadGestion = new UnidadGestion { Codigo = "UG", Nombre = "Ropa" } };
+            var sku = new SKUEmpresa { SKU = new SKU { Producto = producto, Temporada = temporada, Talle = new Talle { Codigo = "M", Valor1 = "M" } },
+                ProductoEmpresa = new ProductoEmpresa { Producto = producto, Impuesto = new Impuesto { Nombre = "IVA", Tasa = 22 } }, Calidad = new Calidad { Codigo = "C", Nombre = "Primera" } };
+            sku.CodigosBarras.Add(new CodigoBarra { CodigoBarras = "7790001", EsInterno = true });
+            sku.Propiedades.Add(new PropiedadProducto { Nombre = "Talle Euro", Valor = "42" });
+            var cajero = new Usuario { NombreUsuario = "caja", CodigoBarras = "111", Empleado = new Empleado { Nombre = "Eva", NumeroEmpleado = 7, FechaNacimiento = DateTime.Today.AddYears(-30).AddDays(3) } };
+            var cliente = new ClienteFinalRetail { Nombre = "Ana", Apellido = "Paz", TipoDocIdentidad = new TipoDocumentoIdentidad { Nombre = "CI" }, CategoriaCliente = new CategoriaClienteRetail { Nombre = "Oro", Descuento = 5 } };
+            cliente.Direcciones.Add(new Direccion { Calle = "Rambla", Numero = "1" });
+            cliente.CuentasSistExterno.Add(new CuentaCliente { SistemaExterno = new SistemaExterno { Nombre = "Facebook" } });
+            cliente.AddPropiedadExterna(new PropiedadExternaFactura { IDSistema = 4, Propiedad = "page_fan", Autorizado = true, Resultado = "2020" });
+            var factura = new Factura { TipoDocumento = new TipoDocumento { Nombre = "Contado", CalculaImpuestos = true }, Moneda = pesos, FechaDocumento = DateTime.Today, Descuento = 10,
+                Sucursal = facade.Sucursal, POS = new POS { Numero = 1 }, ListaPrecio = new ListaPrecio { Nombre = "Minorista", Moneda = pesos }, Cajero = cajero, Vendedor = cajero, Cliente = cliente };
+            factura.Lineas.Add(facade.CreateLineaFacturaRetail(sku, 2, pesos, 100, 100, facade.Sucursal, "{0} x {1};SKUEmpresa.SKU.Producto.Nombre;Cantidad", categorias, true));
+            factura.Lineas.Add(facade.CreateLineaFacturaRetail(sku, 1, pesos, 50, 100, facade.Sucursal, "{0} x {1};SKUEmpresa.SKU.Producto.Nombre;Cantidad", categorias, true));
+            factura.Lineas[0].IDFacturaLinea = 1;
+            factura.Lineas[1].IDFacturaLinea = 2;
+            facade.CalculateFacturaTotals(factura);
+            return factura;
+        }
+
+        static IEnumerable<string> Hojas(ReglaPropiedad nodo)
+        {
+            return nodo.Hijos.Any() ? nodo.Hijos.SelectMany(Hojas) : new[] { nodo.Codigo };
+        }
+
         [Fact]
         public void J52_ArticleTreeOffersTheStoredCategoriesAndProductProperties()
         {
             var facade = Facade(Store.Instalacion());
             var sufijo = Store.Unique("");
+            var color = new CategoriaProducto { Nombre = "Color " + sufijo };
             using (var ctx = Store.NewContext())
             {
-                ctx.ApplyChanges(new CategoriaProducto { Nombre = "Color " + sufijo });
+                ctx.ApplyChanges(color);
                 foreach (var valor in new[] { "40", "42", "40" })
                     ctx.ApplyChanges(new PropiedadProducto { Nombre = "Talle-Euro " + sufijo, Valor = valor });
                 ctx.SaveChanges();
@@ -105,6 +140,25 @@ namespace MileLio.Tests
             Assert.Contains(hijos, h => h.Codigo == "Linea.Color" + sufijo + "_Valor" && h.IsEnabled);
             Assert.Equal(new[] { "40", "42" }, hijos.Single(h => h.Codigo == "Linea.TalleEuro" + sufijo).Tip.Split(',').OrderBy(v => v));
             Assert.Contains(hijos, h => h.Codigo == "Linea.SKUEmpresa");
+
+            // Every path of the editor's fixed lists, and the stored category's, resolves on a sale built with that category.
+            var factura = Venta(facade, new List<CategoriaProducto> { color });
+            var linea = facade.GetPromocionesPorpiedadesArticulo();
+            var fijas = linea.Hijos.Take(linea.Hijos.FindIndex(h => h.Codigo == "Linea.TotalLinea") + 1).Concat(linea.Hijos.Where(h => h.Codigo.Contains("Color" + sufijo + "_")));
+            var externas = facade.GetPromocionesPropiedadesSistemasExternos().SelectMany(Hojas).ToList();
+            var rutas = Hojas(facade.GetPromocionesPorpiedadesFactura()).Concat(fijas.SelectMany(Hojas))
+                .SelectMany(r => r.Contains("<Sistema>") ? externas.Select(e => r.Replace("<Sistema>,<Propiedad>", e)) : new[] { r.Replace("<sistema>", "\"Facebook\"") });
+            var fallan = new List<string>();
+            foreach (var ruta in rutas)
+            {
+                var regla = ruta.StartsWith("Linea.") ? EnGrupo(1, "true", "APPLYALLITEMDISCOUNT(1, " + ruta + " = " + ruta + ")") : EnGrupo(1, ruta + " = " + ruta, "APPLYINVOICEDISCOUNT(1)");
+                try
+                {
+                    if (facade.EjecutarPromociones(factura, new List<PromocionEnGrupo> { regla }, new List<VariableNegocio>()).PromocionesAplicadas.Count != 1) fallan.Add(ruta);
+                }
+                catch (Exception ex) { fallan.Add(ruta + ": " + ex.Message); }
+            }
+            Assert.True(fallan.Count == 0, string.Join("\n", fallan));
         }
 
         [Fact]

@@ -148,6 +148,54 @@ namespace MileLio.Entities
             }
         }
 
+        private double _descuento;
+        [DataMember]
+        public double Descuento
+        {
+            get { return _descuento; }
+            set
+            {
+                if (_descuento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descuento", _descuento);
+                    _descuento = value;
+                    OnPropertyChanged("Descuento");
+                }
+            }
+        }
+
+        private bool _esVendible;
+        [DataMember]
+        public bool EsVendible
+        {
+            get { return _esVendible; }
+            set
+            {
+                if (_esVendible != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsVendible", _esVendible);
+                    _esVendible = value;
+                    OnPropertyChanged("EsVendible");
+                }
+            }
+        }
+
+        private int _orden;
+        [DataMember]
+        public int Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (_orden != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Orden", _orden);
+                    _orden = value;
+                    OnPropertyChanged("Orden");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -12,6 +13,19 @@ namespace MileLio.Entities
         public bool ContainsPropiedadExterna(PropiedadExternaFactura prop)
         {
             return PropiedadesExternas.Any(x => x.IDSistema == prop.IDSistema && x.Propiedad == prop.Propiedad);
+        }
+
+        /// <summary>El valor cargado para el cliente de una propiedad de un sistema externo ("Facebook", "Page_Fan"); null si no lo hay.</summary>
+        public PropiedadExternaFactura ValorPropiedadExterna(string sistema, string propiedad)
+        {
+            return PropiedadesExternas.FirstOrDefault(x => string.Equals(x.SistemaNombre, sistema, StringComparison.OrdinalIgnoreCase)
+                && string.Equals(x.Propiedad, propiedad, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>True si el cliente tiene una cuenta en ese sistema externo.</summary>
+        public bool ConectadoSistema(string sistema)
+        {
+            return CuentasSistExterno.Any(x => x.SistemaExterno != null && string.Equals(x.SistemaExterno.Nombre, sistema, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>La categoría asignada al cliente.</summary>

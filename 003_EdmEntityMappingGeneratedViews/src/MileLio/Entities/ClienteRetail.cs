@@ -63,6 +63,54 @@ namespace MileLio.Entities
             }
         }
 
+        private int? _tEstadoCivil;
+        [DataMember]
+        public int? tEstadoCivil
+        {
+            get { return _tEstadoCivil; }
+            set
+            {
+                if (_tEstadoCivil != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tEstadoCivil", _tEstadoCivil);
+                    _tEstadoCivil = value;
+                    OnPropertyChanged("tEstadoCivil");
+                }
+            }
+        }
+
+        private DateTime? _fechaNacimiento;
+        [DataMember]
+        public DateTime? FechaNacimiento
+        {
+            get { return _fechaNacimiento; }
+            set
+            {
+                if (_fechaNacimiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("FechaNacimiento", _fechaNacimiento);
+                    _fechaNacimiento = value;
+                    OnPropertyChanged("FechaNacimiento");
+                }
+            }
+        }
+
+        private int? _tSexo;
+        [DataMember]
+        public int? tSexo
+        {
+            get { return _tSexo; }
+            set
+            {
+                if (_tSexo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("tSexo", _tSexo);
+                    _tSexo = value;
+                    OnPropertyChanged("tSexo");
+                }
+            }
+        }
+
         private long? _iDTipoDocIdentidad;
         [DataMember]
         public long? IDTipoDocIdentidad
@@ -225,5 +273,17 @@ namespace MileLio.Entities
         }
 
         #endregion
+
+        public int? EstadoCivil
+        {
+            get { return (int?)tEstadoCivil; }
+            set { tEstadoCivil = (int?)value; }
+        }
+
+        public int? Sexo
+        {
+            get { return (int?)tSexo; }
+            set { tSexo = (int?)value; }
+        }
     }
 }

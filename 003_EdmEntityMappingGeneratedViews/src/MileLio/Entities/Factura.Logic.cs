@@ -29,6 +29,18 @@ namespace MileLio.Entities
             }
         }
 
+        /// <summary>Cantidad de artículos: la suma de las cantidades de las líneas.</summary>
+        public double CantArticulos { get { return Lineas.Sum(x => x.Cantidad); } }
+
+        /// <summary>Suma de los totales de las líneas, con sus descuentos y el impuesto incluidos (los calcula CalculateFacturaTotals).</summary>
+        public decimal SumaPreciosLineasConDtoIvaInc { get { return Lineas.Sum(x => x.TotalLinea); } }
+
+        /// <summary>El valor de una propiedad de un sistema externo ("ElPais", "TarjetaValida") cargado para el cliente de la factura; null si no lo hay.</summary>
+        public PropiedadExternaFactura ValorPropiedadExterna(string sistema, string propiedad)
+        {
+            return Cliente == null ? null : Cliente.ValorPropiedadExterna(sistema, propiedad);
+        }
+
         /// <summary>Los medios de pago con tarjeta de crédito.</summary>
         public List<FacturaMedioPago> GetMediosPagoTarjeta()
         {

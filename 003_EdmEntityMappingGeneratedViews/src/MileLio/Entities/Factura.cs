@@ -531,6 +531,22 @@ namespace MileLio.Entities
             }
         }
 
+        private string _codigoDescuento;
+        [DataMember]
+        public string CodigoDescuento
+        {
+            get { return _codigoDescuento; }
+            set
+            {
+                if (_codigoDescuento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CodigoDescuento", _codigoDescuento);
+                    _codigoDescuento = value;
+                    OnPropertyChanged("CodigoDescuento");
+                }
+            }
+        }
+
         private long? _iDCliente;
         [DataMember]
         public long? IDCliente

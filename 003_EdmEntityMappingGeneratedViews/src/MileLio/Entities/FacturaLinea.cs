@@ -632,13 +632,20 @@ namespace MileLio.Entities
          bool Brilania.PromocionesCommons.Interfaces.IInvoiceArticle.IsReturnItem { get { return Cantidad < 0; } }
 
          /// <summary>
-         /// Los valores de categoría del SKU de la línea, como los nombran las reglas ("Color_Codigo", "Color_Valor").
+         /// Las propiedades del producto que registró la línea al crearse, una por categoría ("Color"), y los valores
+         /// de categoría del SKU, como los nombran las reglas ("Color_Codigo", "Color_Valor"; null si el SKU no la tiene).
          /// </summary>
          IDictionary<string, object> Brilania.PromocionesCommons.Interfaces.IRuleBusinessObject.Properties
          {
              get
              {
          var props = new Dictionary<string, object>();
+         foreach (var p in PropiedadesProductoParaReglas)
+         {
+             props[p.Key] = p.Value;
+             props[p.Key + "_Codigo"] = null;
+             props[p.Key + "_Valor"] = null;
+         }
          if (SKUEmpresa != null && SKUEmpresa.SKU != null)
              foreach (var v in SKUEmpresa.SKU.Valores)
                  if (v.Categoria != null)

@@ -182,6 +182,54 @@ namespace MileLio.Entities
             }
         }
 
+        private string _descripcion;
+        [DataMember]
+        public string Descripcion
+        {
+            get { return _descripcion; }
+            set
+            {
+                if (_descripcion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Descripcion", _descripcion);
+                    _descripcion = value;
+                    OnPropertyChanged("Descripcion");
+                }
+            }
+        }
+
+        private bool _esFijo;
+        [DataMember]
+        public bool EsFijo
+        {
+            get { return _esFijo; }
+            set
+            {
+                if (_esFijo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsFijo", _esFijo);
+                    _esFijo = value;
+                    OnPropertyChanged("EsFijo");
+                }
+            }
+        }
+
+        private bool _puedeCerrarVta;
+        [DataMember]
+        public bool PuedeCerrarVta
+        {
+            get { return _puedeCerrarVta; }
+            set
+            {
+                if (_puedeCerrarVta != value)
+                {
+                    ChangeTracker.RecordOriginalValue("PuedeCerrarVta", _puedeCerrarVta);
+                    _puedeCerrarVta = value;
+                    OnPropertyChanged("PuedeCerrarVta");
+                }
+            }
+        }
+
         private long? _iDMonedaFacturacionDefault;
         [DataMember]
         public long? IDMonedaFacturacionDefault

@@ -295,6 +295,38 @@ namespace MileLio.Entities
             }
         }
 
+        private int? _edadRequeridaVTA;
+        [DataMember]
+        public int? EdadRequeridaVTA
+        {
+            get { return _edadRequeridaVTA; }
+            set
+            {
+                if (_edadRequeridaVTA != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EdadRequeridaVTA", _edadRequeridaVTA);
+                    _edadRequeridaVTA = value;
+                    OnPropertyChanged("EdadRequeridaVTA");
+                }
+            }
+        }
+
+        private int? _garantiaDias;
+        [DataMember]
+        public int? GarantiaDias
+        {
+            get { return _garantiaDias; }
+            set
+            {
+                if (_garantiaDias != value)
+                {
+                    ChangeTracker.RecordOriginalValue("GarantiaDias", _garantiaDias);
+                    _garantiaDias = value;
+                    OnPropertyChanged("GarantiaDias");
+                }
+            }
+        }
+
         private long? _iDCosto;
         [DataMember]
         public long? IDCosto

@@ -309,6 +309,22 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _esShopping;
+        [DataMember]
+        public bool EsShopping
+        {
+            get { return _esShopping; }
+            set
+            {
+                if (_esShopping != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsShopping", _esShopping);
+                    _esShopping = value;
+                    OnPropertyChanged("EsShopping");
+                }
+            }
+        }
+
         private long? _iDImagen;
         [DataMember]
         public long? IDImagen

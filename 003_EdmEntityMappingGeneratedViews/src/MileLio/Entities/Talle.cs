@@ -180,6 +180,22 @@ namespace MileLio.Entities
             }
         }
 
+        private int _orden;
+        [DataMember]
+        public int Orden
+        {
+            get { return _orden; }
+            set
+            {
+                if (_orden != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Orden", _orden);
+                    _orden = value;
+                    OnPropertyChanged("Orden");
+                }
+            }
+        }
+
         #endregion
         #region Navigation Properties
 
@@ -270,5 +286,6 @@ namespace MileLio.Entities
             return ID > 0 ? (int)ID : base.GetHashCode();
         }
          public string Nombre { get { return Codigo; } }
+         public int CantValores { get { return (string.IsNullOrEmpty(Valor1) ? 0 : 1) + (string.IsNullOrEmpty(Valor2) ? 0 : 1) + (string.IsNullOrEmpty(Valor3) ? 0 : 1); } }
     }
 }

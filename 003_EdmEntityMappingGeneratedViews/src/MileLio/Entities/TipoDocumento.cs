@@ -340,6 +340,70 @@ namespace MileLio.Entities
             }
         }
 
+        private bool _admiteCancelacion;
+        [DataMember]
+        public bool AdmiteCancelacion
+        {
+            get { return _admiteCancelacion; }
+            set
+            {
+                if (_admiteCancelacion != value)
+                {
+                    ChangeTracker.RecordOriginalValue("AdmiteCancelacion", _admiteCancelacion);
+                    _admiteCancelacion = value;
+                    OnPropertyChanged("AdmiteCancelacion");
+                }
+            }
+        }
+
+        private string _codigo;
+        [DataMember]
+        public string Codigo
+        {
+            get { return _codigo; }
+            set
+            {
+                if (_codigo != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Codigo", _codigo);
+                    _codigo = value;
+                    OnPropertyChanged("Codigo");
+                }
+            }
+        }
+
+        private bool _esContado;
+        [DataMember]
+        public bool EsContado
+        {
+            get { return _esContado; }
+            set
+            {
+                if (_esContado != value)
+                {
+                    ChangeTracker.RecordOriginalValue("EsContado", _esContado);
+                    _esContado = value;
+                    OnPropertyChanged("EsContado");
+                }
+            }
+        }
+
+        private bool _generaAsiento;
+        [DataMember]
+        public bool GeneraAsiento
+        {
+            get { return _generaAsiento; }
+            set
+            {
+                if (_generaAsiento != value)
+                {
+                    ChangeTracker.RecordOriginalValue("GeneraAsiento", _generaAsiento);
+                    _generaAsiento = value;
+                    OnPropertyChanged("GeneraAsiento");
+                }
+            }
+        }
+
         private long? _iDTipoMovimientoCaja;
         [DataMember]
         public long? IDTipoMovimientoCaja
