@@ -185,6 +185,15 @@ namespace MileLio.Tests
             Assert.Equal(new[] { todas.Promocion.Nombre, cara.Promocion.Nombre, "8% de descuento", cinco.Promocion.Nombre }, resultado.AccionesAMostrar);
             Assert.Equal(new[] { 10.0, 55.0 }, factura.Lineas.Select(l => Math.Round(l.DescuentoPromoReglas, 6)));
             Assert.Equal(8.0, factura.DescuentoPromoReglas);
+
+            // A product property that the line recorded, and the editor's invoice total (244 + 61 with tax).
+            var venta = Venta(facade, new List<CategoriaProducto> { new CategoriaProducto { Nombre = "Talle Euro" } });
+            var talle = EnGrupo(1, "true", "APPLYALLITEMDISCOUNT(10, Linea.TalleEuro = \"42\" AND Linea.PrecioUnitario < 80)");
+            var total = EnGrupo(2, "Factura.SumaPreciosLineasConDtoIvaInc > 300", "APPLYINVOICEDISCOUNT(7)");
+            var mayor = EnGrupo(3, "Factura.SumaPreciosLineasConDtoIvaInc > 310", "APPLYINVOICEDISCOUNT(9)");
+            Assert.Equal(new[] { talle, total }, facade.EjecutarPromociones(venta, new List<PromocionEnGrupo> { talle, total, mayor }, new List<VariableNegocio>()).PromocionesAplicadas);
+            Assert.Equal(new[] { 0.0, 10.0 }, venta.Lineas.Select(l => l.DescuentoPromoReglas));
+            Assert.Equal(7.0, venta.DescuentoPromoReglas);
         }
 
         [Fact]
