@@ -85,6 +85,12 @@ namespace MileLio.Tests
             var ex = Assert.Throws<BusinessException>(() => facade.CompilarPromocion(sinAccion, true));
             Assert.Equal("No se definió la función a aplicar", ex.Message);
             Assert.IsType<RulesParserMainException>(ex.InnerException);
+
+            // Errors give the line of the text the user wrote, and name what is there.
+            var enAccion = new Promocion { TextoCondicion = "Factura.Monto > 100\nAND true", TextoCADA = "cada(2, true)", TextoAccion = "APPLYINVOICEDISCOUNT(5,)" };
+            Assert.Equal("Linea 1 : Se esperaba un valor y se encontró )", Assert.Throws<BusinessException>(() => facade.CompilarPromocion(enAccion, true)).Message);
+            var sinOperando = new Promocion { TextoCondicion = "true AND\nFactura.Monto >", TextoAccion = "APPLYINVOICEDISCOUNT(5)" };
+            Assert.Equal("Linea 2 : Se esperaba un valor y se encontró el fin de la condición", Assert.Throws<BusinessException>(() => facade.CompilarPromocion(sinOperando, true)).Message);
         }
 
         /// <summary>

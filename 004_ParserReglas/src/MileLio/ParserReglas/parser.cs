@@ -10,8 +10,9 @@
  *   unario   := - número | número | "texto" | TRUE | FALSE | "(" expr ")" | VARIABLE_NEGOCIO | llamado
  *   llamado  := nombre ["(" args ")"] ("." nombre ["(" args ")"])*    args := [expr ("," expr)*]
  *
- * A promotion's three texts are joined with the two section markers. Errors are thrown as
- * RulesParserMainException("Linea n : ...") through Utility.error, like the lexer's.
+ * A promotion's three texts are read one after the other, with the section markers between them.
+ * Errors are thrown as RulesParserMainException("Linea n : ...") through Utility.error, like the
+ * lexer's, with the line of the text the user wrote.
  */
 using System;
 using System.Collections.Generic;
@@ -61,10 +62,37 @@ namespace MileLio.ParserReglas
 
         public static ParsedRule GenerarArbol(IPromoRule regla)
         {
-            string texto = regla.TextoRegla;
-            if (!string.IsNullOrWhiteSpace(regla.ForEachText)) texto += "\nCADA_TEXT_START\n" + regla.ForEachText;
-            if (!string.IsNullOrWhiteSpace(regla.ActionText)) texto += "\nACTION_TEXT_START\n" + regla.ActionText;
-            return GenerarArbol(texto);
+            var secciones = new List<Tuple<int, string, string>> { Tuple.Create(TokenKind.EOF, regla.TextoRegla, "el fin de la condición") };
+            if (!string.IsNullOrWhiteSpace(regla.ForEachText)) secciones.Add(Tuple.Create(TokenKind.CADA_TEXT_START, regla.ForEachText, "el fin de CADA"));
+            if (!string.IsNullOrWhiteSpace(regla.ActionText)) secciones.Add(Tuple.Create(TokenKind.ACTION_TEXT_START, regla.ActionText, ""));
+            return new parser(new Secciones(secciones)).Regla();
+        }
+
+        /// <summary>
+        /// Los textos de una promoción, cada uno leído por su propio lexer, de modo que la línea de un error es la del
+        /// texto que escribió el usuario; entre uno y otro, la marca de la sección siguiente, que se nombra como el fin
+        /// del texto anterior.
+        /// </summary>
+        private class Secciones : Scanner
+        {
+            private readonly List<Tuple<int, string, string>> secciones;
+            private int actual;
+            private Yylex lexer;
+
+            public Secciones(List<Tuple<int, string, string>> secciones)
+            {
+                this.secciones = secciones;
+                lexer = new Yylex(new StringReader(secciones[0].Item2 ?? ""));
+            }
+
+            public Symbol next_token()
+            {
+                var token = lexer.next_token();
+                if (token.sym != TokenKind.EOF || actual + 1 == secciones.Count) return token;
+                string fin = secciones[actual].Item3;
+                lexer = new Yylex(new StringReader(secciones[++actual].Item2));
+                return new Symbol(secciones[actual].Item1, fin);
+            }
         }
 
         /// <summary>
