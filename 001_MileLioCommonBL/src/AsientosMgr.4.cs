@@ -79,7 +79,7 @@ namespace MileLio.Common.BL
             if (confContV == null || confContV.CuentaEmision == null) throw new BusinessException(StringUtils.FormatString("No se definió  la cuenta contable de emisión para el Tipo de Vale {0} en Moneda {1}", vale.TipoDocumento, moneda));
 
             var linea = new AsientoContableLN();
-            SetCuentaToAsientoLinea(linea, sucursal, confContV.CuentaCobro, confContEmpresa.NombreAuxiliarSucursales);
+            SetCuentaToAsientoLinea(linea, sucursal, confContV.CuentaEmision, confContEmpresa.NombreAuxiliarSucursales);
 
             linea.Comentarios = vale.TipoDocumento.Nombre;
             linea.EsDebe = vale.MontoSinIVA < 0;
@@ -163,7 +163,7 @@ namespace MileLio.Common.BL
                 if (esArqueoCierre)
 					linea.ImporteML = (Math.Abs(valorArqueo.MontoRealML));
                 else
-                        linea.ImporteML = valorArqueo.MontoTeorico * ValorCotizacioEnArqueo;
+                        linea.ImporteML = Math.Abs(valorArqueo.MontoTeorico * ValorCotizacioEnArqueo);
                 if (valorArqueo.TipoValorArqueo == TipoValorArqueo.MedioPago)
                 {
                     if (valorArqueo.TipoMedioPago.TipoMPago == TipoMPago.TarjetaCredito)
@@ -265,19 +265,19 @@ namespace MileLio.Common.BL
                                                          bool esSaldo,
                                                          List<ConfiguracionContableUnidadGestion> confContUGMoneda)
         {
-            var cfgUG = confContUGMoneda.Where(x => x.UnidadGestion.ID == UG.ID
-                                                 && x.Calidad.ID == idCalidad
+            var cfgUG = confContUGMoneda.Where(x => x.UnidadGestion != null && x.UnidadGestion.ID == UG.ID
+                                                 && x.Calidad != null && x.Calidad.ID == idCalidad
                                                  && x.EsSaldo == esSaldo).FirstOrDefault();
 
             if (cfgUG != null)
                 return cfgUG.CuentaContable;
 
-            cfgUG = confContUGMoneda.Where(x => x.UnidadGestion.ID == UG.ID && x.Calidad.ID == idCalidad).FirstOrDefault();
+            cfgUG = confContUGMoneda.Where(x => x.UnidadGestion != null && x.UnidadGestion.ID == UG.ID && x.Calidad != null && x.Calidad.ID == idCalidad).FirstOrDefault();
             if (cfgUG != null) return cfgUG.CuentaContable;
 
             if (UG.UnidadGestionPadre == null)
             {
-                var cfgUGT = confContUGMoneda.Where(x => x.UnidadGestion == null).Where(x => x.Calidad.ID == idCalidad).Where(x => x.EsSaldo == esSaldo).FirstOrDefault();
+                var cfgUGT = confContUGMoneda.Where(x => x.UnidadGestion == null).Where(x => x.Calidad != null && x.Calidad.ID == idCalidad).Where(x => x.EsSaldo == esSaldo).FirstOrDefault();
       
                 if (cfgUGT != null) return cfgUGT.CuentaContable;
 
