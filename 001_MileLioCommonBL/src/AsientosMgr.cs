@@ -36,9 +36,8 @@ namespace MileLio.Common.BL
                 var fechaDesde = DateTimeUtil.GetDateFloorOrMinDate(fechaProcesar);
                 var fechaHasta = DateTimeUtil.GetDateCeilingOrMaxDate(fechaProcesar);
 
-                // The opening date must lie strictly between the bounds DateTimeUtil returns, so a
-                // date equal to either bound is excluded.
-                cierres = cierres.Where(x => x.AperturaCaja.Fecha > fechaDesde && x.AperturaCaja.Fecha < fechaHasta);
+                // The opening date must lie within the bounds DateTimeUtil returns, both included.
+                cierres = cierres.Where(x => x.AperturaCaja.Fecha >= fechaDesde && x.AperturaCaja.Fecha <= fechaHasta);
             }
 
             // The list is ordered by opening date, then branch name, so sessions are handed on

@@ -135,6 +135,10 @@ namespace MileLio.Tests
             Assert.Contains("No se configuró el número centro de costos de la sucursal Sucursal", File.ReadAllText(log));
             Assert.Equal(new[] { log }, Directory.GetFiles(dir));
             Assert.Null(facade.GenerarAsientos(new EntityID<ArqueoCaja>(-1), true, dir, log, false));
+            // A session opened exactly at midnight (00:00:00) belongs to that day.
+            var otra = Store.Instalacion();
+            CierreDeCaja(otra, dia.AddHours(-9));
+            Assert.Equal(Tuple.Create(1, 0), new CommonFacade(otra.Item1, otra.Item2, otra.Item3).GenerarAsientos(new EntityID<Empresa>(otra.Item2), dia, false, dir, log, false));
             Directory.Delete(dir, true);
         }
     }
