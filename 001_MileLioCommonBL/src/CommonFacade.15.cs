@@ -170,7 +170,7 @@ namespace MileLio.Common.BL
 
                         var docMgr = new DocumentoCommonMgr(ctx, CallerUser, Empresa, Sucursal);
 
-                        var valeSel = ctx.EmptyValeSet.Single(x => x.IDDocumento == idVale);
+                        var valeSel = ctx.EmptyValeSet.SingleOrDefault(x => x.IDDocumento == idVale);
 
                         if (valeSel == null)
                         {
