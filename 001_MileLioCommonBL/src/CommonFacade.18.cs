@@ -93,6 +93,14 @@ namespace MileLio.Common.BL
                                             //al último formulario reservado, los cuales si estan ok, no hará falta anularlos.
                                             mapeoImpresora = mgr.PreparePrintDocument(d.GetEntityID(), d.GetReferenceEntityID<Documento, TipoDocumento>(x => x.TipoDocumento), new EntityID<POS>(idPos), d.CantLineas, null, printResult.Serie, printResult.NumeroLong, false);
                                         }
+                                        else
+                                        {
+                                            var facturaLineas = new ConfiguracionCommonMgr(ctx, CallerUser, Empresa, Sucursal).GetFacturaFooterLines();
+                                            if (!pos.NumeroFiscal.HasValue) throw new BusinessException(ExceptionsMsgs.ImpresionFiscal_NumeroFiscalPosNull);
+                                            printResult = implementacion.PrintFactura(f, 0, "", mapeoImpresora.NombreImpresoraSistema,
+                                                facturaLineas, mapeoImpresora.ModeloImpresora, mapeoImpresora.NumeroSerieImpresora, mapeoImpresora.PuertoImpresora, pos.NumeroFiscal.Value);
+                                            mapeoImpresora = mgr.PreparePrintDocument(d.GetEntityID(), d.GetReferenceEntityID<Documento, TipoDocumento>(x => x.TipoDocumento), new EntityID<POS>(idPos), d.CantLineas, null, printResult.Serie, printResult.NumeroLong, false);
+                                        }
                                         ctx.SaveChanges();
                                     }
                                     else
