@@ -23,6 +23,8 @@ namespace MileLio.Common.BL
      public Sucursal GetSucursal(long id, QueryHelper qHelper)
         {
             var cntx = this.GetContext(qHelper);
+            try
+            {
 
             // Materializes every price list into the context before the branch is read, so that
             // Entity Framework can fix up price-list references on the entities loaded below
@@ -57,6 +59,11 @@ namespace MileLio.Common.BL
 
                                     );
             return sucursal;
+            }
+            finally
+            {
+                this.DisposeIfNeeded(qHelper, cntx);
+            }
         }
 
 	public List<SucursalSelectionData> SearchSucursales(string codigo, string nombre, TipoSucursal? tipo, GrupoSucursales grupo, bool incluirImagenes, bool incluirBorrados)
