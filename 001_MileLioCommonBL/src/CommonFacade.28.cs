@@ -56,7 +56,8 @@ namespace MileLio.Common.BL
                     Moneda monedaSuc;
                     if (sucursal.Empresa == null || sucursal.Empresa.Moneda == null)
                     {
-                        System.Diagnostics.Debugger.Break();
+                        if (System.Diagnostics.Debugger.IsAttached)
+                            System.Diagnostics.Debugger.Break();
                         monedaSuc = this.Empresa.Moneda;
                     }
                     else
