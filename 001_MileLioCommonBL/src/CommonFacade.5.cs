@@ -41,6 +41,8 @@ namespace MileLio.Common.BL
             // Checked before any context is obtained, so a null id never opens a connection.
             if (idProducto == null) throw new ArgumentNullException("idProducto");
             MileLioEntities ctx = GetContext(qHelper);
+            try
+            {
             // Single throws when no product or more than one product has this id, so a missing
             // product ends the method here.
             Producto productoEditado = ctx._ProductoSet.Single(x => x.IDProducto == idProducto.ID);
@@ -94,8 +96,9 @@ namespace MileLio.Common.BL
             }
             // Everything the caller needs has been loaded at this point, so the returned graph
             // does not depend on the context staying open.
-            DisposeIfNeeded(qHelper, ctx);
             return productoEditado;
+            }
+            finally { DisposeIfNeeded(qHelper, ctx); }
         }
 
         /// <summary>
