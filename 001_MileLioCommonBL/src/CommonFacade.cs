@@ -33,6 +33,7 @@ namespace MileLio.Common.BL
         /// ResetFechaActual.
         /// </summary>
         private static DateTime _FechaActual = DateTime.Now;
+        private static bool _FechaActualFijada = false;
         private static FacebookClient facebookClientInstance = null;
         private static String pageID;
 
@@ -418,12 +419,12 @@ namespace MileLio.Common.BL
         #region Métodos de Fecha y Configuración
 
         /// <summary>
-        /// Reads the system clock on every call, so two calls a moment apart can return different
-        /// values.
+        /// Returns the date set by SetFechaActual when one is set; otherwise reads the system clock
+        /// on every call, so two calls a moment apart can return different values.
         /// </summary>
         public static DateTime FechaActual()
         {
-            DateTime fecha = DateTime.Now;
+            DateTime fecha = _FechaActualFijada ? _FechaActual : DateTime.Now;
             return fecha;
         }
 
@@ -439,11 +440,13 @@ namespace MileLio.Common.BL
         public void SetFechaActual(DateTime fecha)
         {
             _FechaActual = fecha;
+            _FechaActualFijada = true;
         }
 
         public void ResetFechaActual()
         {
             _FechaActual = DateTime.Now;
+            _FechaActualFijada = false;
         }
 
         /// <summary>
