@@ -123,17 +123,18 @@ namespace MileLio.Common.BL
 		{
 			if (mapeoImpresora == null)
 				throw new ArgumentNullException("mapeoImpresora");
-			var reporte = CreateDocumentReport(reporteLayout, documento, tipoDoc);
-			var textoVias = tipoDoc.TextoVias != null ? tipoDoc.TextoVias.Split(';') : null;
-			for (int c = 1; c <= tipoDoc.CantViasImprimir; c++) {
-				if (reporte.Parameters["NroVia"] != null)
-					reporte.Parameters["NroVia"].Value = c;
-				try {
-					if (reporte.Parameters["TextoVia"] != null)
-						reporte.Parameters["TextoVia"].Value = textoVias != null ? textoVias[c - 1] : "";
-				} catch {}
-				reporte.CreateDocument();
-				reporte.Print(mapeoImpresora.NombreImpresoraSistema);
+			using (var reporte = CreateDocumentReport(reporteLayout, documento, tipoDoc)) {
+				var textoVias = tipoDoc.TextoVias != null ? tipoDoc.TextoVias.Split(';') : null;
+				for (int c = 1; c <= tipoDoc.CantViasImprimir; c++) {
+					if (reporte.Parameters["NroVia"] != null)
+						reporte.Parameters["NroVia"].Value = c;
+					try {
+						if (reporte.Parameters["TextoVia"] != null)
+							reporte.Parameters["TextoVia"].Value = textoVias != null && textoVias.Length >= c ? textoVias[c - 1] : "";
+					} catch {}
+					reporte.CreateDocument();
+					reporte.Print(mapeoImpresora.NombreImpresoraSistema);
+				}
 			}
 		}
 
@@ -245,7 +246,7 @@ namespace MileLio.Common.BL
 					reporte.Parameters["NroVia"].Value = c;
 				try {
 					if (reporte.Parameters["TextoVia"] != null)
-						reporte.Parameters["TextoVia"].Value = textoVias != null ? textoVias[c - 1] : "";
+						reporte.Parameters["TextoVia"].Value = textoVias != null && textoVias.Length >= c ? textoVias[c - 1] : "";
 				} catch { }
 
 				reporte.CreateDocument();
