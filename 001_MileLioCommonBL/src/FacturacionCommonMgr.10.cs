@@ -3,7 +3,7 @@
  * limited to the current branch. A single Entity Framework query groups the non-suspended
  * documents by currency and seller and sums signed amounts and units. The result is then
  * materialized. Local-currency groups become report rows directly, and every other currency group
- * is converted through ProductoCommonMgr and then merged into the row with the same seller name or
+ * is converted through ProductoCommonMgr and then merged into the row with the same seller name and user or
  * appended as a new row.
  */
 using System;
@@ -22,7 +22,7 @@ namespace MileLio.Common.BL
     public partial class FacturacionCommonMgr : BLManager
     {
         /// <summary>
-        /// Returns one row per seller name, with every amount expressed in the company's local
+        /// Returns one row per seller name and user, with every amount expressed in the company's local
         /// currency, even when the seller sold in several currencies.
         /// </summary>
         internal List<RptVentasEmpleado> GetVentasEmpleados(DateTime fechaDesde)
@@ -96,9 +96,10 @@ namespace MileLio.Common.BL
                 montoVentaTmp = pMgr.ConvertPrecio(rpt.VentaMonto, new EntityID<Moneda>(rpt.Moneda), new EntityID<Moneda>((long)Empresa.IDMonedaLocal), false, null);
                 montoVentaSinIVATmp = pMgr.ConvertPrecio(rpt.VentaMontoSinIVA, new EntityID<Moneda>(rpt.Moneda), new EntityID<Moneda>((long)Empresa.IDMonedaLocal), false, null);
 
-                // Rows are matched by the concatenated full name only. For example, 500 in local
+                // Rows are matched by the concatenated full name and the user name. For example, 500 in local
                 // currency plus a foreign group that converts to 200 gives 700 in the same row.
-                RptVentasEmpleado vtEmpelado = res.Where(x => x.NombreApellidoEmpleado == (rpt.NombreEmpleado + " " + rpt.ApellidoEmpleado)).FirstOrDefault();
+                RptVentasEmpleado vtEmpelado = res.Where(x => x.NombreApellidoEmpleado == (rpt.NombreEmpleado + " " + rpt.ApellidoEmpleado)
+                                                             && x.NombreUsuarioEmpleado == rpt.NombreUsuarioEmpleado).FirstOrDefault();
 
                 if (vtEmpelado != null)
                 {
