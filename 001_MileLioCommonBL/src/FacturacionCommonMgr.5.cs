@@ -249,18 +249,20 @@ namespace MileLio.Common.BL
 
                         if (!(factura.DescuentoTotalPorcentaje <= 100) && factura.DescuentoTotalPorcentaje <= 102)
                         {
-                            Debugger.Break();
+                            if (Debugger.IsAttached)
+                                Debugger.Break();
                             factura.DescuentoTotalPorcentaje = 100;
                         }
 
                         if (!(factura.DescuentoTotalPorcentaje <= 100))
                         {
-                            Debugger.Break();
+                            if (Debugger.IsAttached)
+                                Debugger.Break();
                             var e = new BusinessException("Error en calculo de descuentos: Descuento total = {0}".
                                     FormatString( factura.DescuentoTotalPorcentaje) );
 
                             var mailBody = "Factura.DescuentoTotalPorcentaje > 100 en línea 868 FacturacionCommonMgr. Descuento{0} ".
-                                FormatString(factura.DescuentoTotalPorcentaje) + e.StackTrace;
+                                FormatString(factura.DescuentoTotalPorcentaje) + Environment.StackTrace;
                             MailUtils.SendMailToSupport(mailBody, "Descuento > 100 en {0}".FormatString(Sucursal.Nombre), true);
                             throw e;
                         }
