@@ -139,9 +139,9 @@ namespace MileLio.Common.BL
       // Si hay listas me llegaron ya filtradas por UGs y usuarios
       if (listas.Any())
       {
-        // Replaces the incoming lists with every list whose CanRead holds, evaluated in memory
-        // after loading, so the rows cover those lists.
-        listas = Context.EmptyListaPrecioSet.Include(x => x.ListaBase.ListaPrecio).ToList().Where(x => x.CanRead).ToList();
+        // Reloads the incoming lists whose CanRead holds, evaluated in memory after loading
+        // every list, so the rows cover those lists and their ListaBase chains are available.
+        listas = Context.EmptyListaPrecioSet.Include(x => x.ListaBase.ListaPrecio).ToList().Where(x => x.CanRead && listasConHerenciaIDs.Contains(x.ID)).ToList();
         // Ahora me fijo con que listas estan emparentadas
         foreach (var lp in listas)
         {
