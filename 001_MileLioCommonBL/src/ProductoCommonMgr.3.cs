@@ -77,8 +77,8 @@ namespace MileLio.Common.BL
                                                             SKUEmpresa = sku
                                                         }).ToList();
 
-                // Lists with no remaining prices get no entry here, and ToDictionary throws if one
-                // list holds two prices for the same SKU.
+                // Lists with no remaining prices get an empty entry below, and ToDictionary throws
+                // if one list holds two prices for the same SKU.
                 var preciosPorLista = (from x in joinSKUChepe
                                                           group x by x.IDListaPrecio into x
                                                           select new ListaPrecioSelectionData
@@ -86,15 +86,16 @@ namespace MileLio.Common.BL
                                                                   ID = x.Key,
                                                                   Precios = x.ToDictionary(y => y.IDSKUEmpresa)
                                                               }).ToList();
+                foreach (var idSinPrecios in idsListasRelacionadas.Distinct().Where(id => preciosPorLista.All(p => p.ID != id)).ToList())
+                    preciosPorLista.Add(new ListaPrecioSelectionData { ID = idSinPrecios, Precios = new Dictionary<long, PrecioSKUSelectionData>() });
                 foreach (var listaSel in preciosPorLista)
                 {
                     var lista = temp.SingleOrDefault(x => x.ID == listaSel.ID);
                     var lBase = lista.ListaBase;
                     if(lBase != null)
                     {
-                        // The base link is set only when the base list has at least one price; for
-                        // chain 3→2→1 where list 2 has no prices, list 3 ends up with no
-                        // ListaPrecioBase.
+                        // The base link is set when the base list is among the related lists, even
+                        // if it holds no prices of its own.
                         listaSel.ListaPrecioBase = preciosPorLista.SingleOrDefault(x => x.ID == lBase.IDListaPrecio);
                         if(listaSel.ListaPrecioBase != null)
                             listaSel.IDListaPrecioBase = listaSel.ListaPrecioBase.ID;
@@ -110,8 +111,8 @@ namespace MileLio.Common.BL
                     listaSel.ColorFuente = lista.ColorFuente;
                     listaSel.ColorFondo = lista.ColorFondo;
                 }
-                // The requested list is missing here when none of its own prices survived the
-                // join.
+                // The requested list can be missing here when it is not among the related
+                // lists.
                 var listaPrecio = preciosPorLista.SingleOrDefault(x => x.ID == idListaPrecios);
                 if (listaPrecio == null)
                 {

@@ -176,12 +176,15 @@ namespace MileLio.Tests
             var ids = Store.Instalacion();
             var se = Articulo(ids.Item2, Store.Unique("Short"));
             var otro = Articulo(ids.Item2, Store.Unique("Media"));
-            ListaPrecio oferta;
+            ListaPrecio oferta, nieta;
             using (var ctx = Store.NewContext())
             {
                 var pesos = new Moneda { Codigo = Store.Unique("M"), Nombre = "Pesos", Simbolo = "$" };
                 var general = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, null, Tuple.Create(se, 100m), Tuple.Create(otro, 30m));
                 oferta = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Variables, general, Tuple.Create(se, -10m));
+                // A list with no prices of its own in the middle of the chain.
+                var intermedia = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, general);
+                nieta = Lista(ctx, ids.Item2, pesos, TipoPreciosLista.Fijos, intermedia, Tuple.Create(otro, 25m));
             }
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
 
@@ -191,6 +194,8 @@ namespace MileLio.Tests
             Assert.Equal(30m, facade.GetPrecioRealSKUEmpresa(lista, otro.IDSKUEmpresa));
             var completa = CommonFacade.GetPreciosListaCompleta(lista);
             Assert.Equal(new[] { otro.IDSKUEmpresa, se.IDSKUEmpresa }.OrderBy(x => x), completa.Precios.Keys.OrderBy(x => x));
+            var completaNieta = CommonFacade.GetPreciosListaCompleta(facade.GetListaPrecios(nieta.IDListaPrecio, true, null));
+            Assert.Equal(100m, completaNieta.Precios[se.IDSKUEmpresa].Precio);
         }
 
         [Fact]
