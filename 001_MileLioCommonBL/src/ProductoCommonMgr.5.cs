@@ -117,6 +117,8 @@ namespace MileLio.Common.BL
             //Controlamos si la lista a filtrar supera el porcentaje aceptable
             bool forceSkuTolO2003 = exactExpressibleCount == 0 || (((double)(exactExpressibleCount)) / ((double)filter.IdsSKUsEmpresa.Count) ) > thresholdPorcentaje;
             bool forceCodBarrasTo2003 = exactExpressibleCount == 0 || (((double)(exactExpressibleCount)) / ((double)filter.CodigosBarras.Count) ) > thresholdPorcentaje;
+            int codPages = (forceCodBarrasTo2003 && filter.CodigosBarras.Any()) ? (filter.CodigosBarras.Count + ContainsQueryMax - 1) / ContainsQueryMax : 1;
+            int skuPages = (forceSkuTolO2003 && filter.IdsSKUsEmpresa.Any()) ? (filter.IdsSKUsEmpresa.Count + ContainsQueryMax - 1) / ContainsQueryMax : 1;
 
             #region LewPartition
             while (true)
@@ -127,7 +129,7 @@ namespace MileLio.Common.BL
                 {
                     //La propiedad por la que más variedad de elementos hay es SKU_Empresa, y además para mandar más de 2000 se hace partición,
                     //con lo que resulta preferible hacer particiones por SKU_Empresa, para evitar hacer muchos submensajes con repeticiones
-                    idsSkuEmpresaToFilter = filter.IdsSKUsEmpresa.Skip(skuEmpIterCount * ContainsQueryMax).Take(ContainsQueryMax).ToList();
+                    idsSkuEmpresaToFilter = filter.IdsSKUsEmpresa.Skip((skuEmpIterCount / codPages) * ContainsQueryMax).Take(ContainsQueryMax).ToList();
                 }
                 skuEmpIterCount++;
 
@@ -142,7 +144,7 @@ namespace MileLio.Common.BL
 
                 if (forceCodBarrasTo2003)
                 {
-                    codBarrasToFilter = filter.CodigosBarras.Skip(codIterCount * ContainsQueryMax).Take(ContainsQueryMax).ToList();
+                    codBarrasToFilter = filter.CodigosBarras.Skip((codIterCount % codPages) * ContainsQueryMax).Take(ContainsQueryMax).ToList();
                 }
                 codIterCount++;
 
@@ -156,7 +158,7 @@ namespace MileLio.Common.BL
                 }
 
                 //Si no se están mandando partes del code de barras ni del SKUEmpresa, y ya se hizo al menos una consulta, salgo.
-                if (!codBarrasExecuted && !skuEmpExecuted && forceCountInExpressible)
+                if (((!codBarrasExecuted && !skuEmpExecuted) || skuEmpIterCount > skuPages * codPages) && forceCountInExpressible)
                 {
                     break;
                 }
