@@ -70,6 +70,7 @@ namespace MileLio.Common.BL
             // properties that are still null.
             Context.LoadPropertiesIfNull(skuEmpresa.ProductoEmpresa, x => x.Producto);
             Context.LoadPropertiesIfNull(skuEmpresa, x => x.Calidad);
+            Context.LoadPropertiesIfNull(skuEmpresa, x => x.SKU);
             Context.LoadPropertiesIfNull(skuEmpresa.SKU, x => x.Talle);
             Context.LoadPropertiesIfNull(skuEmpresa.SKU, x => x.Valores);
             Context.LoadPropertiesIfNull(skuEmpresa.ProductoEmpresa.Producto, x => x.Temporada);
