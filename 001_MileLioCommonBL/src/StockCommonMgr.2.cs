@@ -145,7 +145,7 @@ namespace MileLio.Common.BL
                 }
 
                 IQueryable<MovimientoStock> movsStock = Context.MovimientoStockSet
-                                                                .Where(mov => mov.Fecha >= fecha
+                                                                .Where(mov => mov.Fecha > fecha
                                                                           && mov.Ubicacion.IDDeposito == idDeposito.ID);
 
                 var movsStockGroupQuery = (from mov in movsStock
