@@ -30,7 +30,8 @@ namespace MileLio.Common.BL
                 var ordenEncontrada = Context.EmptyOrdenSet
                     .Include(x => x.Proveedor)
                     .Where(x => x.IDProveedor == idProv.ID && x.NroOrdenProveedor.ToUpper() == orden.NroOrdenProveedor.ToUpper())
-                    .FirstOrDefault();
+                    .AsEnumerable()
+                    .FirstOrDefault(x => x.ID != orden.ID);
 
 
                 if (ordenEncontrada != null)
@@ -65,8 +66,8 @@ namespace MileLio.Common.BL
                         }
                         else
                         {
-                            var cantNueva = entregaSku.CantEstimada;
-                            var cantAnterior = entregaOriginal.SKUs.Where(x => x.ID == entregaSku.ID).First().CantEstimada;
+                            var cantNueva = entregaSku.CantEntregada;
+                            var cantAnterior = entregaOriginal.SKUs.Where(x => x.ID == entregaSku.ID).First().CantEntregada;
 
                             var resta = cantNueva - cantAnterior;
                             if (resta != 0)
@@ -168,7 +169,8 @@ namespace MileLio.Common.BL
             var ordenEncontrada = Context.EmptyOrdenEntregaParcialSet
                 .Include(x => x.Proveedor)
                 .Where(x => x.IDProveedor == idProv.ID && x.NroDocProveedor.ToUpper() == entrega.NroDocProveedor.ToUpper())
-                .FirstOrDefault();
+                .AsEnumerable()
+                .FirstOrDefault(x => x.ID != entrega.ID);
 
             if (ordenEncontrada != null)
                 throw new BusinessException(Messages.Orden_YaExisteNumeroOrden.FormatString(entrega.NroDocProveedor, ordenEncontrada.Proveedor.Nombre), ExceptionType.Validate);

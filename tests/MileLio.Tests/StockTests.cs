@@ -339,6 +339,10 @@ namespace MileLio.Tests
             Assert.Equal(5, guardada.CantidadTotalEnviada);
             var repetida = new Orden { Fecha = DateTime.Today, IDSucursalRecepcion = t.IDSucursal, NroOrdenProveedor = orden.NroOrdenProveedor, IDProveedor = proveedor.IDProveedor };
             Assert.Throws<BusinessException>(() => facade.SaveOrden(repetida, true));
+            var editada = facade.GetObjectByID<Orden>(orden.IDOrden, null, true, x => x.SKUs, x => x.EntregasParciales[0].SKUs);
+            editada.EntregasParciales.Single().SKUs.Single().CantEntregada = 3;
+            facade.SaveOrden(editada, true);
+            Assert.Equal(3, EnDeposito(facade, t, t.IDDeposito));
 
             facade.DeleteOrden(orden.GetEntityID());
             Assert.Equal(0, EnDeposito(facade, t, t.IDDeposito));
