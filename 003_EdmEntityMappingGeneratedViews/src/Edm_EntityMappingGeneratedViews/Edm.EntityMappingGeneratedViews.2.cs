@@ -54,8 +54,8 @@ namespace Edm_EntityMappingGeneratedViews {
         
         private System.Collections.Generic.KeyValuePair<string, string> GetView403() {
             System.Text.StringBuilder c = new System.Text.StringBuilder(2149);
-            c.Append("\r\n    SELECT VALUE -- Constructing IdentificacionTarjetaBancoSet\r\n        [IPoin");
-            c.Append("tModel.IdentificacionTarjetaBanco](T1.IdentificacionTarjetaBanco_IDIdentificacio");
+            c.Append("\r\n    SELECT VALUE -- Constructing IdentificacionTarjetaBancoSet\r\n        [");
+            c.Append("MileLioModel.IdentificacionTarjetaBanco](T1.IdentificacionTarjetaBanco_IDIdentificacio");
             c.Append("nTarjetaBanco, T1.IdentificacionTarjetaBanco_BINTarjeta, T1.IdentificacionTarjet");
             c.Append("aBanco_LargoNumero, T1.IdentificacionTarjetaBanco_IDTarjeta, T1.IdentificacionTa");
             c.Append("rjetaBanco_IDBanco, T1.IdentificacionTarjetaBanco_IDPais, T1.IdentificacionTarje");
@@ -79,8 +79,8 @@ namespace Edm_EntityMappingGeneratedViews {
             c.Append("icacionTarjetaBanco_Dato3, \r\n            T.Dato4 AS IdentificacionTarjetaBanco_D");
             c.Append("ato4, \r\n            T.Dato5 AS IdentificacionTarjetaBanco_Dato5, \r\n            T");
             c.Append(".Dato6 AS IdentificacionTarjetaBanco_Dato6, \r\n            T.Row_Version AS Ident");
-            c.Append("ificacionTarjetaBanco_RowVersion, \r\n            True AS _from0\r\n        FROM IPo");
-            c.Append("intModelStoreContainer.Identificacion_Tarjeta_Banco AS T\r\n    ) AS T1");
+            c.Append("ificacionTarjetaBanco_RowVersion, \r\n            True AS _from0\r\n        FROM ");
+            c.Append("MileLioModelStoreContainer.Identificacion_Tarjeta_Banco AS T\r\n    ) AS T1");
             return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.IdentificacionTarjetaBancoSet", c.ToString());
         }
         

@@ -34,8 +34,8 @@ namespace Edm_EntityMappingGeneratedViews
                     " T.Cod_Valid_TC AS POS_CodigoValidacionTC, \r\n            T.ID_Imagen_Fondo AS PO" +
                     "S_IDImagenFondo, \r\n            T.Intervalo_Sync AS POS_IntervaloSync, \r\n        " +
                     "    T.Admite_Facturar_Empleados AS POS_AdmiteFacturarEmpleados, \r\n            T." +
-                    "Numero_Fiscal AS POS_NumeroFiscal, \r\n            True AS _from0\r\n        FROM IP" +
-                    "ointModelStoreContainer.POS AS T\r\n    ) AS T1");
+                    "Numero_Fiscal AS POS_NumeroFiscal, \r\n            True AS _from0\r\n        FROM " +
+                    "MileLioModelStoreContainer.POS AS T\r\n    ) AS T1");
             return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.POSSet", builder.ToString());
         }
         
@@ -115,8 +115,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "PrecioSKU_Dato1, \r\n            T.Dato2 AS PrecioSKU_Dato2, \r\n            T.Dato3 " +
                     "AS PrecioSKU_Dato3, \r\n            T.Dato4 AS PrecioSKU_Dato4, \r\n            T.Dato5" +
                     " AS PrecioSKU_Dato5, \r\n            T.Dato6 AS PrecioSKU_Dato6, \r\n            T.Row_V" +
-                    "ersion AS PrecioSKU_RowVersion, \r\n            True AS _from0\r\n        FROM IPoin" +
-                    "tModelStoreContainer.Precio_SKU AS T\r\n    ) AS T1");
+                    "ersion AS PrecioSKU_RowVersion, \r\n            True AS _from0\r\n        FROM " +
+                    "MileLioModelStoreContainer.Precio_SKU AS T\r\n    ) AS T1");
         }
         
         // Retrieves the EntitySet that this view represents and the query that defines it.
@@ -228,8 +228,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "   T.Temporalidad AS Producto_tTemporalidad, \r\n            T.Temporada_A_Nivel_P" +
                     "roducto AS Producto_TemporadaANivelProducto, \r\n            T.Descripcion_Abrevia" +
                     "da AS Producto_DescripcionAbreviada, \r\n            T.Contabiliza_Stock_Defecto A" +
-                    "S Producto_ContabilizaStockDefecto, \r\n            True AS _from0\r\n        FROM I" +
-                    "PointModelStoreContainer.Producto AS T\r\n    ) AS T1");
+                    "S Producto_ContabilizaStockDefecto, \r\n            True AS _from0\r\n        FROM " +
+                    "MileLioModelStoreContainer.Producto AS T\r\n    ) AS T1");
             return new System.Collections.Generic.KeyValuePair<string, string>("MileLioEntities.ProductoSet", builder.ToString());
         }
         

@@ -231,8 +231,8 @@ namespace Edm_EntityMappingGeneratedViews {
         }
         private KeyValuePair<String, String> GetView400() {
             StringBuilder builder = new StringBuilder(2092);
-            builder.Append("\r\n    SELECT VALUE -- Constructing TipoMedioPagoEmpresaSet\r\n        [IPoin" +
-                    "tModel.TipoMedioPagoEmpresa](T1.TipoMedioPagoEmpresa_IDTipoMedioPagoEmpresa, T" +
+            builder.Append("\r\n    SELECT VALUE -- Constructing TipoMedioPagoEmpresaSet\r\n        [" +
+                    "MileLioModel.TipoMedioPagoEmpresa](T1.TipoMedioPagoEmpresa_IDTipoMedioPagoEmpresa, T" +
                     "1.TipoMedioPagoEmpresa_IDTipoMedioPago, T1.TipoMedioPagoEmpresa_IDEmpresa, T1.T" +
                     "ipoMedioPagoEmpresa_IDMoneda, T1.TipoMedioPagoEmpresa_IDCuentaContable, T1.Tipo" +
                     "MedioPagoEmpresa_MensajeCobranza, T1.TipoMedioPagoEmpresa_UsrCreacion, T1.TipoM" +

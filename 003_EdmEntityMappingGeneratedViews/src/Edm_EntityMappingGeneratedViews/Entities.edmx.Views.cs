@@ -178,8 +178,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "erado.Dato2], \r\n            T.Dato3 AS [Credito_Generado.Dato3], \r\n            T" +
                     ".Dato4 AS [Credito_Generado.Dato4], \r\n            T.Dato5 AS [Credito_Generado.D" +
                     "ato5], \r\n            T.Dato6 AS [Credito_Generado.Dato6], \r\n            T.Borrad" +
-                    "o AS [Credito_Generado.Borrado], \r\n            True AS _from0\r\n        FROM IPoi" +
-                    "ntEntities.CreditoGeneradoSet AS T\r\n    ) AS T1");
+                    "o AS [Credito_Generado.Borrado], \r\n            True AS _from0\r\n        FROM MileLio" +
+                    "Entities.CreditoGeneradoSet AS T\r\n    ) AS T1");
             // Pairs the finished text with the Credito_Generado extent name. A new pair and string
             // are created on each call, so callers share no mutable state.
             return new global::System.Collections.Generic.KeyValuePair<string, string>("MileLioModelStoreContainer.Credito_Generado", builder.ToString());

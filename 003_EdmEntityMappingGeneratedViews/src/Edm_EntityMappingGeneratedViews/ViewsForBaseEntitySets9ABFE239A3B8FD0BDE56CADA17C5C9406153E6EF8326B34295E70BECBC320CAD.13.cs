@@ -69,8 +69,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("rista.Borrado], T2._from0, T1._from1\r\n        FROM  (\r\n            SELECT \r\n    ");
             builder.Append("            Key(T.Vendedor_Mayorista).IDVendedorMayorista AS [Vendedor_Mayorista");
             builder.Append(".ID_Vendedor_Mayorista], \r\n                Key(T.Empleado).IDCliente AS [Vendedo");
-            builder.Append("r_Mayorista.ID_Cliente], \r\n                True AS _from1\r\n            FROM IPoi");
-            builder.Append("ntEntities.Vendedor_May_Emp_FK AS T) AS T1\r\n            INNER JOIN (\r\n          ");
+            builder.Append("r_Mayorista.ID_Cliente], \r\n                True AS _from1\r\n            FROM ");
+            builder.Append("MileLioEntities.Vendedor_May_Emp_FK AS T) AS T1\r\n            INNER JOIN (\r\n          ");
             builder.Append("  SELECT \r\n                T.IDVendedorMayorista AS [Vendedor_Mayorista.ID_Vende");
             builder.Append("dor_Mayorista], \r\n                T.AplicarCuota AS [Vendedor_Mayorista.Aplicar_");
             builder.Append("Cuota], \r\n                T.FechaLiberacioncuota AS [Vendedor_Mayorista.Fecha_Li");

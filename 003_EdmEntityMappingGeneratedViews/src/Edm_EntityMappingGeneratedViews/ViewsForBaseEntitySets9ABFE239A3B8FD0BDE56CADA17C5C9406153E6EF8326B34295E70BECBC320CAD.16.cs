@@ -265,11 +265,11 @@ namespace Edm_EntityMappingGeneratedViews
             // property names, so the alias has to keep it.
             builder.Append(".ID_Categoria_Cliente AS Cliente_IDCategoriaCliente, \r\n                T.Condici");
             builder.Append("on_IVA AS Cliente_tCondicionIVA, \r\n                T.ID_Sucursal_Creacion AS Cli");
-            builder.Append("ente_IDSucursalCreacion, \r\n                True AS _from0\r\n            FROM IPoi");
+            builder.Append("ente_IDSucursalCreacion, \r\n                True AS _from0\r\n            FROM ");
             // T2 is joined on the client ID with a LEFT OUTER JOIN, so clients without a
             // Cliente_Mayorista row are kept, with NULL wholesale columns and a NULL _from1. An
             // inner join here would drop every non-wholesale client from the set.
-            builder.Append("ntModelStoreContainer.Cliente AS T) AS T1\r\n            LEFT OUTER JOIN (\r\n      ");
+            builder.Append("MileLioModelStoreContainer.Cliente AS T) AS T1\r\n            LEFT OUTER JOIN (\r\n      ");
             builder.Append("      SELECT \r\n                T.ID_Cliente AS Cliente_IDCliente, \r\n            ");
             builder.Append("    T.Nro_Cliente_Contabilidad AS ClienteMayorista_NroClienteContabilidad, \r\n   ");
             builder.Append("             T.Codigo AS ClienteMayorista_Codigo, \r\n                T.Cant_Max_M");
@@ -505,11 +505,11 @@ namespace Edm_EntityMappingGeneratedViews
             // break in the middle of identifiers such as MileLioModel and
             // ConfiguracionCodBarrasItem, so what must stay correct is the concatenated text, not
             // the individual pieces.
-            builder.Append("\r\n    SELECT VALUE -- Constructing ConfiguracionCodBarrasItemSet\r\n        [IPoin");
+            builder.Append("\r\n    SELECT VALUE -- Constructing ConfiguracionCodBarrasItemSet\r\n        [");
             // The constructor lists twenty arguments in the item entity's property order.
             // CaracterRelleno, tTipoRelleno and DigitosDesde come after RowVersion, so they sit
             // after the audit and Dato columns and not next to Digitos and Posicion.
-            builder.Append("tModel.ConfiguracionCodBarrasItem](T1.ConfiguracionCodBarrasItem_IDConfigCodBarr");
+            builder.Append("MileLioModel.ConfiguracionCodBarrasItem](T1.ConfiguracionCodBarrasItem_IDConfigCodBarr");
             builder.Append("asItem, T1.ConfiguracionCodBarrasItem_IDConfigCodBarras, T1.ConfiguracionCodBarr");
             builder.Append("asItem_Posicion, T1.ConfiguracionCodBarrasItem_Digitos, T1.ConfiguracionCodBarra");
             builder.Append("sItem_tTipoItemCodigo, T1.ConfiguracionCodBarrasItem_IDCategoriaProducto, T1.Con");

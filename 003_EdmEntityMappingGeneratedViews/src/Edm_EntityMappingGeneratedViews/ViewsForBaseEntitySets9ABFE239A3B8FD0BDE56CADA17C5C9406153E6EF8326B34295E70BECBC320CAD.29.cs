@@ -36,14 +36,14 @@ namespace Edm_EntityMappingGeneratedViews
             // The "--" starts an Entity SQL comment that runs to the end of the line, so the
             // "\r\n" right after "Constructing CategoriaClienteRetailSucursalSet" is required;
             // without it the rest of the query would be commented out. Fragments split words
-            // freely: "[I" here and "PointModel..." on the next line join into
+            // freely: "[" here and "MileLioModel..." on the next line join into
             // "[MileLioModel.CategoriaClienteRetailSucursal]".
-            builder.Append("\r\n    SELECT VALUE -- Constructing CategoriaClienteRetailSucursalSet\r\n        [I");
+            builder.Append("\r\n    SELECT VALUE -- Constructing CategoriaClienteRetailSucursalSet\r\n        [");
             // The type constructor takes its arguments by position, not by name, so this list must
             // follow the property order of CategoriaClienteRetailSucursal. Here that is 20 values,
             // ending with RowVersion and Borrado. A swapped pair of compatible types would put
             // values into the wrong properties without any error.
-            builder.Append("PointModel.CategoriaClienteRetailSucursal](T1.CategoriaClienteRetailSucursal_IDC");
+            builder.Append("MileLioModel.CategoriaClienteRetailSucursal](T1.CategoriaClienteRetailSucursal_IDC");
             builder.Append("ategoriaClienteRetailSucursal, T1.CategoriaClienteRetailSucursal_IDCategoriaClie");
             builder.Append("nteRetail, T1.CategoriaClienteRetailSucursal_IDSucursal, T1.CategoriaClienteReta");
             builder.Append("ilSucursal_CreditoMaximo, T1.CategoriaClienteRetailSucursal_Descuento, T1.Catego");
@@ -95,10 +95,10 @@ namespace Edm_EntityMappingGeneratedViews
             // Row_Version and Borrado are read like any other column. The query has no WHERE
             // clause, so every row of the table becomes an entity, whatever its Borrado value.
             builder.Append(" AS CategoriaClienteRetailSucursal_RowVersion, \r\n            T.Borrado AS Catego");
-            builder.Append("riaClienteRetailSucursal_Borrado, \r\n            True AS _from0\r\n        FROM IPo");
+            builder.Append("riaClienteRetailSucursal_Borrado, \r\n            True AS _from0\r\n        FROM ");
             // The view reads a single table with no joins, so each row maps to exactly one
             // CategoriaClienteRetailSucursal entity.
-            builder.Append("intModelStoreContainer.Categoria_Cliente_Retail_Sucursal AS T\r\n    ) AS T1");
+            builder.Append("MileLioModelStoreContainer.Categoria_Cliente_Retail_Sucursal AS T\r\n    ) AS T1");
             // ToString joins the fragments only once, here. The key names the container
             // MileLioEntities and the set CategoriaClienteRetailSucursalSet, and it must refer to
             // the same set that the query builds.

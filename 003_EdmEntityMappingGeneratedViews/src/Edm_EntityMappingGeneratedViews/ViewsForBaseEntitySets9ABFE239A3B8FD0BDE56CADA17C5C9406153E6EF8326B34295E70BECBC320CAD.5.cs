@@ -168,8 +168,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "            T.Dato2 AS [Factura_Terceros_Linea.Dato2], \r\n            T.Dato3 AS [F" +
                     "actura_Terceros_Linea.Dato3], \r\n            T.Dato4 AS [Factura_Terceros_Linea.Dat" +
                     "o4], \r\n            T.Dato5 AS [Factura_Terceros_Linea.Dato5], \r\n            T.Dato6" +
-                    " AS [Factura_Terceros_Linea.Dato6], \r\n            True AS _from0\r\n        FROM IPoi" +
-                    "ntEntities.FacturaTercerosLineaSet AS T\r\n    ) AS T1");
+                    " AS [Factura_Terceros_Linea.Dato6], \r\n            True AS _from0\r\n        FROM " +
+                    "MileLioEntities.FacturaTercerosLineaSet AS T\r\n    ) AS T1");
             return pair2;
         }
         
