@@ -121,8 +121,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("       T.Dato3 AS [Tarjeta_Fidelizacion.Dato3], \r\n            T.Dato4 AS [Tarjet");
             builder.Append("a_Fidelizacion.Dato4], \r\n            T.Dato5 AS [Tarjeta_Fidelizacion.Dato5], \r\n");
             builder.Append("            T.Dato6 AS [Tarjeta_Fidelizacion.Dato6], \r\n            T.Borrado AS ");
-            builder.Append("[Tarjeta_Fidelizacion.Borrado], \r\n            True AS _from0\r\n        FROM IPoin");
-            builder.Append("tEntities.TarjetaFidelizacionSet AS T\r\n    ) AS T1");
+            builder.Append("[Tarjeta_Fidelizacion.Borrado], \r\n            True AS _from0\r\n        FROM MileL");
+            builder.Append("ioEntities.TarjetaFidelizacionSet AS T\r\n    ) AS T1");
             return new System.Collections.Generic.KeyValuePair<string, string>(@"MileLioModelStoreContainer.Tarjeta_Fidelizacion", builder.ToString());
         }
     }
