@@ -85,6 +85,7 @@ namespace MileLio.Entities
         {
             ValoresSKUTupla = new List<TuplaCategoriaValor>();
             ValoresProdcutoTupla = new List<TuplaCategoriaValor>();
+            CodigosBarra = new List<Tuple<string, Boolean, Int64>>();
         }
 
         public TuplaCategoriaValor GetValorCategoria(Int64 idCategoria, Boolean soloProducto = false)
