@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using MileLio.Commons.Exceptions;
 using MileLio.Commons.Exceptions.Validation;
 using MileLio.Entities;
@@ -59,8 +58,7 @@ namespace MileLio.Tests
             using (var ctx = Store.NewContext())
             {
                 ctx.ApplyChanges(new Unidad { Codigo = codigo });
-                var ex = Assert.Throws<TargetInvocationException>(() => ctx.SaveChanges());
-                Assert.IsType<InvalidPropertyValueException>(ex.InnerException);
+                Assert.Throws<InvalidPropertyValueException>(() => ctx.SaveChanges());
             }
             using (var ctx = Store.NewContext())
             {
@@ -70,8 +68,7 @@ namespace MileLio.Tests
             using (var ctx = Store.NewContext())
             {
                 ctx.ApplyChanges(new Unidad { Codigo = codigo.ToLower(), Nombre = Store.Unique("N") });
-                var ex = Assert.Throws<TargetInvocationException>(() => ctx.SaveChanges());
-                Assert.IsType<UniqueConstraintException>(ex.InnerException);
+                Assert.Throws<UniqueConstraintException>(() => ctx.SaveChanges());
             }
         }
 

@@ -103,7 +103,7 @@ namespace MileLio.Entities {
                     entity = objState.Entity;
                     if (!(entity is IObjectWithChangeTracker) || ((IObjectWithChangeTracker)entity).ChangeTracker.State == ObjectState.Unchanged)
                     {
-                         if (Debugger.IsAttached) System.Diagnostics.Debug.WriteLine(StringUtils.FormatString("Relación Tratando de llamar a Add AuditData con {0} con estado: {1}", entity, ((IObjectWithChangeTracker)entity).ChangeTracker.State));
+                         if (Debugger.IsAttached) System.Diagnostics.Debug.WriteLine(StringUtils.FormatString("Relación Tratando de llamar a Add AuditData con {0} con estado: {1}", entity, entity is IObjectWithChangeTracker ? (object)((IObjectWithChangeTracker)entity).ChangeTracker.State : null));
                          continue;
                     }
                 }
@@ -121,7 +121,15 @@ namespace MileLio.Entities {
                 {
                     // Llamar a la funcion TEMPLATE: MileLioEntities.ValidateEntity (Usada para la validacion de Unique Keys)
                     MethodInfo mi = this.GetType().GetMethod("ValidateEntity").MakeGenericMethod(entity.GetType());
-                    mi.Invoke(this, new Object[] { entity, objectContext });
+                    try
+                    {
+                        mi.Invoke(this, new Object[] { entity, objectContext });
+                    }
+                    catch (TargetInvocationException ex)
+                    {
+                        if (ex.InnerException != null) throw ex.InnerException;
+                        throw;
+                    }
                 }
 
                 // Audit data
@@ -475,11 +483,12 @@ namespace MileLio.Entities {
             
             SqlConnection conn = this.GetSqlConnection();
             SqlDataReader reader = null;
+            bool opened = false;
             
             try
             {
                 // Open connection, if it is closed
-                if (conn.State != ConnectionState.Open) conn.Open();
+                if (conn.State != ConnectionState.Open) { conn.Open(); opened = true; }
 
                 SqlCommand comm = conn.CreateCommand();
                 comm.CommandText = query;
@@ -502,7 +511,7 @@ namespace MileLio.Entities {
             {
                 try
                 {
-                    if (conn.State != ConnectionState.Closed) conn.Close();
+                    if (opened && conn.State != ConnectionState.Closed) conn.Close();
                     if (reader != null) reader.Close();
                 }
                 catch { }
@@ -514,7 +523,7 @@ namespace MileLio.Entities {
 
         public void BulkCopy(DataTable dataTable, string destinationTableName)
         {
-            SqlBulkCopy bulkCopy;
+            SqlBulkCopy bulkCopy = null;
             SqlConnection conn = this.GetSqlConnection();
             try
             {
@@ -529,6 +538,7 @@ namespace MileLio.Entities {
             {
                 try
                 {
+                    if (bulkCopy != null) ((IDisposable)bulkCopy).Dispose();
                     if (conn.State != ConnectionState.Closed) conn.Close();
                 }
                 catch { }
