@@ -215,7 +215,7 @@ namespace MileLio.Entities
                             PrecioUnitarioLista = l.PrecioUnitarioLista,
                             PrecioManual = l.PrecioManual
                         }
-                    )
+                    ).ToList()
             };
         }
 
