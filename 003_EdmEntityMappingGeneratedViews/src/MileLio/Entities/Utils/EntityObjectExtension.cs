@@ -27,15 +27,20 @@ namespace MileLio.Entities.Utils
     /// </summary>
     public static class EntityObjectExtension
     {
-        private static readonly List<SelfReferencesTracking> _tracking = new List<SelfReferencesTracking>();
+        [ThreadStatic]
+        private static List<SelfReferencesTracking> _tracking;
+        [ThreadStatic]
+        private static int _depth;
         public static EntityObject Clone(this EntityObject entityObject)
         {
             //entityObject de otro modelo
             //cargar las claves
             //agregarlo a la lista
 
+            if (_depth == 0) _tracking = new List<SelfReferencesTracking>();
             object newEntity = entityObject.GetType().GetConstructor(new Type[] { }).Invoke(new object[] { }); 
             _tracking.Add(new SelfReferencesTracking() { EntitySetName = entityObject.EntityKey.EntitySetName, OriginalKeys = entityObject.EntityKey, NewEntityObject = (EntityObject)newEntity });
+            _depth++;
             PropertyInfo[] info = entityObject.GetType().GetProperties();
 
             foreach (PropertyInfo prop in info)
@@ -46,7 +51,7 @@ namespace MileLio.Entities.Utils
                     if (entityObject.EntityKey.EntityKeyValues.Where(x => x.Key == prop.Name).Count() == 0)
                     {
                         if (prop.PropertyType != typeof(EntityKey) && prop.PropertyType != typeof(EntityState)
-                            && prop.PropertyType != typeof(EntityReference<>))
+                            && !(prop.PropertyType.IsGenericType && prop.PropertyType.GetGenericTypeDefinition() == typeof(EntityReference<>)))
                         {
                             // null propierties entity attributes
                             if (prop.GetCustomAttributes(typeof(EdmRelationshipNavigationPropertyAttribute), false).Count() == 1)
@@ -64,7 +69,7 @@ namespace MileLio.Entities.Utils
                                             {
                                                 if (selfRefrencedEntityObjectClon == null)
                                                 {
-                                                    if (ekm.Key == keyMember.Key && object.Equals(ekm.Value, keyMember.Value))
+                                                    if (tracking.OriginalKeys.Equals(selfRefrencedEntityObject.EntityKey))
                                                     {
                                                         selfRefrencedEntityObjectClon = tracking.NewEntityObject;
                                                     }
@@ -98,11 +103,15 @@ namespace MileLio.Entities.Utils
                                             foreach (object child in childList)
                                             {
                                                 MethodInfo add = instance.GetType().GetMethod("Add");
-                                                add.Invoke(instance, new object[] { Clone((EntityObject)child) });
+                                                add.Invoke(instance, new object[] { CloneOrTracked((EntityObject)child) });
                                             }
                                             // assign child list to property
                                             prop.SetValue(newEntity, instance, null);
                                         }
+                                    }
+                                    else
+                                    {
+                                        prop.SetValue(newEntity, CloneOrTracked((EntityObject)propValue), null);
                                     }
                                 }
                             }
@@ -124,7 +133,14 @@ namespace MileLio.Entities.Utils
                     LogHelper.LogUnhandledException(e, null);
                 }
             } 
+            _depth--;
             return (EntityObject)newEntity;
+        }
+
+        private static EntityObject CloneOrTracked(EntityObject original)
+        {
+            SelfReferencesTracking tracked = _tracking.FirstOrDefault(x => x.OriginalKeys.Equals(original.EntityKey));
+            return tracked != null ? tracked.NewEntityObject : Clone(original);
         }
     }
 }
