@@ -859,7 +859,8 @@ internal class Yylex : TUVienna.CS_CUP.Runtime.Scanner {
 			// Looks up the move through the state-to-row and character-to-column maps. YY_EOF
 			// (129) is a valid yy_cmap index, so this lookup is safe even before the end-of-input
 			// test.
-			yy_next_state = yy_nxt[yy_rmap[yy_state]][yy_cmap[yy_lookahead]];
+			if (yy_lookahead < yy_cmap.Length)
+				yy_next_state = yy_nxt[yy_rmap[yy_state]][yy_cmap[yy_lookahead]];
 			// End of input before any character of this token was taken ends the stream with CUP
 			// symbol 0 and empty text. End of input in the middle of a token goes through the
 			// table like any other lookahead.
