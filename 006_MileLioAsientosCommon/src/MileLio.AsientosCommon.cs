@@ -133,7 +133,7 @@ namespace MileLio.AsientosCommon
                                        + "{7}" + sep //ImporteMO
                                        + "{8}" + sep //ImporteML
                             , l.Cta
-                            , l.Comentarios.Replace(Environment.NewLine, " ")
+                            , l.Comentarios.Replace(Environment.NewLine, " ").Replace(sep, ' ')
                             , l.EsDebe?"D":"C"
                             , l.NombreAuxiliar
                             , l.Auxiliar
