@@ -293,6 +293,12 @@ namespace MileLio.CommisionsEngine
             Decimal? valorIzquierdaD = ReglasUtil.ToNumberOrNull(valorIzquierda.ToString());
             Decimal? valorDerechaD = ReglasUtil.ToNumberOrNull(valorDerecha.ToString());
 
+            if (valorIzquierdaD == null)
+                throw new NodeTypeNotExpectedException(valorIzquierda, "Numérico");
+
+            if (valorDerechaD == null)
+                throw new NodeTypeNotExpectedException(valorDerecha, "Numérico");
+
             if (nodo.TipoNodo == TiposNodo.OPERACION_SUMA)
                 return (valorIzquierdaD + valorDerechaD);
 
