@@ -121,6 +121,8 @@ namespace MileLio.Tests
 
             var cada = Ejecutar(f, "true", "cada(2, Linea.ItemUnitPrice >= 80)", "APPLYSELECTEDITEMSDISCOUNT(50)");
             Assert.Equal(new[] { 1L, 2L }, cada.Select(a => a.InvoiceArticleID.Value));
+            var dosVeces = Ejecutar(NuevaFactura(100, 90, 85, 80), "true", "cada(2, Linea.ItemUnitPrice >= 80)", "APPLYSELECTEDITEMSDISCOUNT(50)");
+            Assert.Equal(new[] { 1L, 2L, 3L, 4L }, dosVeces.Select(a => a.InvoiceArticleID.Value).OrderBy(i => i));
 
             f.Lineas.Add(new Linea { InvoiceArticleID = 5, ArticleCode = "A3", ItemUnitPrice = 30, IsReturnItem = true });
             var devuelto = Ejecutar(f, "true", null, "APPLYALLITEMDISCOUNT(5, Linea.ItemUnitPrice < 50)");

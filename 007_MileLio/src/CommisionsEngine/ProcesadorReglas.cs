@@ -194,6 +194,14 @@ namespace MileLio.CommisionsEngine
                     throw new RulesParserMainException("[" + nombreCampoMain + "] no es una propiedad válida");
                 }
             }
+
+            foreach (string nombreFuncion in nodosFunciones)
+            {
+                if (metodosValidos != null && !metodosValidos.Contains(nombreFuncion))
+                {
+                    throw new RulesParserMainException("[" + nombreFuncion + "] no es un método válido");
+                }
+            }
         }
 
         /// <summary>
@@ -538,7 +546,7 @@ namespace MileLio.CommisionsEngine
 
                 if (sentenciaUpper == "SETEARPRECIOSARTICULOSSELECCIONADOS" || sentenciaUpper == "SETSELECTEDITEMSPRICE")
                 {
-                    var articleFinders = articleList.Where(x => x.SelectedForEachSame).ToList();
+                    var articleFinders = articleList.Where(x => x.SelectedForEachSame && !x.PromoAppliedMark).ToList();
 
                     if (articleFinders.Count != 0)
                     {
@@ -570,7 +578,7 @@ namespace MileLio.CommisionsEngine
 
                 if (sentenciaUpper == "APLICARDESCUENTOARTICULOSSELECCIONADOS" || sentenciaUpper == "APPLYSELECTEDITEMSDISCOUNT")
                 {
-                    var articleFinders = articleList.Where(x => x.SelectedForEachSame).ToList();
+                    var articleFinders = articleList.Where(x => x.SelectedForEachSame && !x.PromoAppliedMark).ToList();
 
                     
 
