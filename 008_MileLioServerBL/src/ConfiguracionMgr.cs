@@ -41,11 +41,14 @@ namespace MileLio.Server.BL
                     ReflectionUtils.GetPropertyName<Entities.TipoMovimientoCaja>(c => c.tSigno),
                     ReflectionUtils.GetPropertyName<Entities.TipoMovimientoCaja>(c => c.InternoSistema)};
 
-                var dbVersion = new GenericCommonMgr(Common.BL.CommonFacade.CreateEmptyContext(), CallerUser, Empresa, Sucursal)
-                    .GetObjectByID<Entities.TipoMovimientoCaja>(e.ID);
+                using (var emptyContext = Common.BL.CommonFacade.CreateEmptyContext())
+                {
+                    var dbVersion = new GenericCommonMgr(emptyContext, CallerUser, Empresa, Sucursal)
+                        .GetObjectByID<Entities.TipoMovimientoCaja>(e.ID);
 
-                if (dbVersion.CompareTwoEntitiesByGivenReadonlyPrimitiveFields(e, propArr) == false)
-                    throw new BusinessException(ResourceHelper.GetExceptionMsg("tipoMovimientoCajaUpdateFail"));
+                    if (dbVersion.CompareTwoEntitiesByGivenReadonlyPrimitiveFields(e, propArr) == false)
+                        throw new BusinessException(ResourceHelper.GetExceptionMsg("tipoMovimientoCajaUpdateFail"));
+                }
             }
 
             Context.ApplyChanges<Entities.TipoMovimientoCaja>(e);
@@ -63,11 +66,11 @@ namespace MileLio.Server.BL
                 }
 
                 var qry = Context.ConversionUnidadSet.Where(
-                    c =>
-                        (c.UnidadOrigen.IDUnidad == conversionUnidad.UnidadOrigen.IDUnidad
+                    c => c.IDConversionUnidad != conversionUnidad.ID &&
+                        ((c.UnidadOrigen.IDUnidad == conversionUnidad.UnidadOrigen.IDUnidad
                             && c.UnidadDestino.IDUnidad == conversionUnidad.UnidadDestino.IDUnidad) ||
                         (c.UnidadDestino.IDUnidad == conversionUnidad.UnidadOrigen.IDUnidad
-                            && c.UnidadOrigen.IDUnidad == conversionUnidad.UnidadDestino.IDUnidad));
+                            && c.UnidadOrigen.IDUnidad == conversionUnidad.UnidadDestino.IDUnidad)));
 
                 if (qry.Any() == true)
                 {

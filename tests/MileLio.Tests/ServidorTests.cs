@@ -243,9 +243,11 @@ namespace MileLio.Tests
             facade.SaveTipoMovimientoCaja(sistema);
             sistema.Codigo = "TM2";
             Assert.Throws<BusinessException>(() => facade.SaveTipoMovimientoCaja(sistema));
-            facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = gr } });
+            var conversion = new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = gr };
+            facade.SaveConversionUnidadList(new List<ConversionUnidad> { conversion });
             Assert.Throws<BusinessException>(() => facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = gr, UnidadDestino = kg } }));
             Assert.Throws<BusinessException>(() => facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = kg } }));
+            facade.SaveConversionUnidadList(new List<ConversionUnidad> { conversion });
             var mapeo = new MapeoCodigosSistema { SistemaExterno = new SistemaExterno { Nombre = Store.Unique("Sis") } };
             facade.SaveMapeoCodigosSistemaList(new List<MapeoCodigosSistema> { mapeo });
 
