@@ -427,7 +427,7 @@ namespace MileLio.Tests
             var art = new ControlDescuentosPorArticulos { DocEsDevolucion = true, DtoUsuario = 10, DtoPromociones = 10, CantArticulos = 2, PrecioUnitario = 50, ImpuestoTasa = 22, TotalLineaIVAInc = 100 };
 
             Assert.Equal(new decimal?[] { -90, -20, -30, -10 }, new[] { doc.TotalFinalIVAIncConSigno, doc.TotalDescuentosMontoConSigno, doc.TotalDescuentosDocumentoYArticulosConSigno, doc.TotalDescuentosArticulosConSigno });
-            Assert.Equal(10, doc.DtoTarjetas);
+            Assert.Equal(11.11, doc.DtoTarjetas);
             doc.ImporteProductos = null;
             Assert.Equal(0, doc.TotalDescuentosArticulosConSigno);
             Assert.Equal(new[] { 19m, -22m }, new[] { (decimal)art.DtoTotal, art.TotalDescuentosMontoConSigno });

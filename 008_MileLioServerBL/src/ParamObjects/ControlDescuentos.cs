@@ -44,7 +44,7 @@ namespace MileLio.Server.BL.ParamObjects
             {
                 //TotalFinalIVAInc-Recargo = antes del descuento. Recargo se maneja como argumento de costo de envío y no se prorratea entre los artículos.
                 if (TotalFinalIVAInc - this.Recargo + this.MontoDtoTarjetas > 0)
-                    return (double)Math.Round(MontoDtoTarjetas / (TotalFinalIVAInc + Redondeo + MontoDtoTarjetas) * 100, CIFRAS_REDONDEO); 
+                    return (double)Math.Round(MontoDtoTarjetas / (TotalFinalIVAInc - this.Recargo + this.MontoDtoTarjetas) * 100, CIFRAS_REDONDEO); 
                 else
                     return 0;
             }
