@@ -134,9 +134,10 @@ namespace MileLio.Server.BL
                     foreach (SKUEmpresa sk in prodEmp.SKUsEmpresa)
                     {
                         var codigosOtrasEmp = new List<CodigoBarra>();
-                        prod.SKUs.ToList().ForEach(
-                            s => s.CodigosBarras.ToList().ForEach(
-                                    c => codigosOtrasEmp.Add(c)));
+                        prod.ProductosEmpresa.Where(pe => pe.IDEmpresa != emp.ID).ToList().ForEach(
+                            pe => pe.SKUsEmpresa.Where(s => s.IDSKU == sk.IDSKU).ToList().ForEach(
+                                s => s.CodigosBarras.ToList().ForEach(
+                                    c => codigosOtrasEmp.Add(c))));
                         foreach (var codigo in codigosOtrasEmp)
                         {
                             var cod = sk.CodigosBarras.Where(x => x.CodigoBarras == codigo.CodigoBarras).FirstOrDefault();
