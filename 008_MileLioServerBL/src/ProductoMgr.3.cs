@@ -69,7 +69,7 @@ namespace MileLio.Server.BL
                         ret += FillCodigo(valorCategoria.Codigo, valorCategoria.Valor, item);
                         break;
                     case TipoItemCodigo.CodigoTemporada:
-                        var temporada = Context.EmptyTemporadaSet.Where(x => x.IDTemporada == idTemporada.ID)
+                        var temporada = idTemporada == null ? null : Context.EmptyTemporadaSet.Where(x => x.IDTemporada == idTemporada.ID)
                                             .Select(x => new { x.Codigo, x.Nombre })
                                             .FirstOrDefault();
                         if (temporada != null)
