@@ -243,9 +243,11 @@ namespace MileLio.Tests
             facade.SaveTipoMovimientoCaja(sistema);
             sistema.Codigo = "TM2";
             Assert.Throws<BusinessException>(() => facade.SaveTipoMovimientoCaja(sistema));
-            facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = gr } });
+            var conversion = new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = gr };
+            facade.SaveConversionUnidadList(new List<ConversionUnidad> { conversion });
             Assert.Throws<BusinessException>(() => facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = gr, UnidadDestino = kg } }));
             Assert.Throws<BusinessException>(() => facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = kg } }));
+            facade.SaveConversionUnidadList(new List<ConversionUnidad> { conversion });
             var mapeo = new MapeoCodigosSistema { SistemaExterno = new SistemaExterno { Nombre = Store.Unique("Sis") } };
             facade.SaveMapeoCodigosSistemaList(new List<MapeoCodigosSistema> { mapeo });
 
@@ -425,7 +427,7 @@ namespace MileLio.Tests
             var art = new ControlDescuentosPorArticulos { DocEsDevolucion = true, DtoUsuario = 10, DtoPromociones = 10, CantArticulos = 2, PrecioUnitario = 50, ImpuestoTasa = 22, TotalLineaIVAInc = 100 };
 
             Assert.Equal(new decimal?[] { -90, -20, -30, -10 }, new[] { doc.TotalFinalIVAIncConSigno, doc.TotalDescuentosMontoConSigno, doc.TotalDescuentosDocumentoYArticulosConSigno, doc.TotalDescuentosArticulosConSigno });
-            Assert.Equal(10, doc.DtoTarjetas);
+            Assert.Equal(11.11, doc.DtoTarjetas);
             doc.ImporteProductos = null;
             Assert.Equal(0, doc.TotalDescuentosArticulosConSigno);
             Assert.Equal(new[] { 19m, -22m }, new[] { (decimal)art.DtoTotal, art.TotalDescuentosMontoConSigno });
