@@ -5,7 +5,7 @@ using MileLio.Commons.Utils;
 
 namespace MileLio.Common.BL {
     public partial class FacturacionCommonMgr: BLManager {
-        private static MileLio.Entities.FacturaSelectionData maperycho33(System.Linq.IGrouping<dynamic, dynamic> f) {
+        private static MileLio.Entities.FacturaSelectionData MapearFactura(System.Linq.IGrouping<dynamic, dynamic> f) {
                 return new FacturaSelectionData() {
                     ID = f.Key.IDDocumento,
                     IDArqueoApertura = f.Key.IDArqueoApertura,
@@ -83,14 +83,14 @@ namespace MileLio.Common.BL {
                     _Lineas =
                         f
                         .Where(x => x.LineaID != null)
-                        .Select(x => (FacturaSelectionData.FacturaLineaSelectionData)maperycho1(f.Key, x)).Distinct(),
+                        .Select(x => (FacturaSelectionData.FacturaLineaSelectionData)MapearFacturaLinea(f.Key, x)).Distinct(),
                     _AllMediosPago =
                         f
                         .Where(x => x.MedioPagoID != null)
-                        .Select(x => (FacturaSelectionData.FacturaMedioPagoSelectionData)maperycho2(f.Key, x)).Distinct(),
+                        .Select(x => (FacturaSelectionData.FacturaMedioPagoSelectionData)MapearFacturaMedioPago(f.Key, x)).Distinct(),
                     TerminosPago =
                         f.Where(x => x.TerminoPagoID != null)
-                        .Select(x => (FacturaSelectionData.FacturaTerminoPagoSelectionData)maperycho3(f.Key, x)).Distinct(),
+                        .Select(x => (FacturaSelectionData.FacturaTerminoPagoSelectionData)MapearFacturaTerminoPago(f.Key, x)).Distinct(),
                     ValeAutoGenerado =
                         f.Key.ValeAutoGeneradoID == null ? null :
                         new FacturaSelectionData.FacturaLineaSelectionData() {

@@ -111,7 +111,7 @@ namespace MileLio.Common.BL
             var retail = Context.ClienteSet.OfType<ClienteRetail>().Where(c => idsClientes.Contains(c.IDCliente))
                 .Select(c => new { c.IDCliente, c.DocumentoIdentidad, c.Apellido, c.IDTipoDocIdentidad }).ToList().ToDictionary(c => c.IDCliente);
 
-            // Los enum no se proyectan en la consulta; se convierten acá, con los nombres que lee maperycho33.
+            // Los enum no se proyectan en la consulta; se convierten acá, con los nombres que lee MapearFactura.
             var cabezales = proyectados.Select(x =>
             {
                 var r = x.IDCliente != null && retail.ContainsKey(x.IDCliente.Value) ? retail[x.IDCliente.Value] : null;
@@ -159,11 +159,11 @@ namespace MileLio.Common.BL
                 .Concat(lineas).Concat(mediosPago).Concat(terminosPago);
 
             var grupos = filas.GroupBy(x => porId[x.IDDocumento]).ToDictionary(g => g.Key);
-            return cabezales.Select(c => maperycho33(grupos[c])).ToList();
+            return cabezales.Select(c => MapearFactura(grupos[c])).ToList();
         }
 
         /// <summary>
-        /// Cabezal de una factura para maperycho33: expone como dinámicos los datos proyectados y los dos modos de
+        /// Cabezal de una factura para MapearFactura: expone como dinámicos los datos proyectados y los dos modos de
         /// impresión de vales ya convertidos.
         /// </summary>
         private sealed class CabezalFactura : System.Dynamic.DynamicObject
@@ -203,7 +203,7 @@ namespace MileLio.Common.BL
         /// <summary>
         /// Línea de la factura desde su fila (ver FilaFactura).
         /// </summary>
-        private static FacturaSelectionData.FacturaLineaSelectionData maperycho1(dynamic cabezal, dynamic fila)
+        private static FacturaSelectionData.FacturaLineaSelectionData MapearFacturaLinea(dynamic cabezal, dynamic fila)
         {
             dynamic x = fila.Datos;
             return new FacturaSelectionData.FacturaLineaSelectionData
@@ -233,7 +233,7 @@ namespace MileLio.Common.BL
         /// <summary>
         /// Medio de pago de la factura desde su fila (ver FilaFactura).
         /// </summary>
-        private static FacturaSelectionData.FacturaMedioPagoSelectionData maperycho2(dynamic cabezal, dynamic fila)
+        private static FacturaSelectionData.FacturaMedioPagoSelectionData MapearFacturaMedioPago(dynamic cabezal, dynamic fila)
         {
             dynamic x = fila.Datos;
             return new FacturaSelectionData.FacturaMedioPagoSelectionData
@@ -272,7 +272,7 @@ namespace MileLio.Common.BL
         /// <summary>
         /// Término de pago de la factura desde su fila (ver FilaFactura).
         /// </summary>
-        private static FacturaSelectionData.FacturaTerminoPagoSelectionData maperycho3(dynamic cabezal, dynamic fila)
+        private static FacturaSelectionData.FacturaTerminoPagoSelectionData MapearFacturaTerminoPago(dynamic cabezal, dynamic fila)
         {
             dynamic x = fila.Datos;
             return new FacturaSelectionData.FacturaTerminoPagoSelectionData
