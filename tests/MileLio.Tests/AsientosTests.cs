@@ -62,7 +62,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J47_AccountingConfigurationIsSavedInOneGo()
+        public void AccountingConfigurationIsSavedInOneGo()
         {
             var ids = Store.Instalacion();
             var facade = new CommonFacade(ids.Item1, ids.Item2, ids.Item3);
@@ -93,7 +93,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J48_CashClosingGivesABalancedEntryFileAndIsMarkedPassed()
+        public void CashClosingGivesABalancedEntryFileAndIsMarkedPassed()
         {
             var ids = Store.Instalacion();
             var idCierre = new EntityID<ArqueoCaja>(CierreDeCaja(ids, new DateTime(2026, 12, 17)));

@@ -30,7 +30,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J50_BranchPromotionGroupIsNewUntilSavedThenReadWithItsPromotions()
+        public void BranchPromotionGroupIsNewUntilSavedThenReadWithItsPromotions()
         {
             var ids = Store.Instalacion();
             var facade = Facade(ids);
@@ -75,7 +75,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J51_RuleWithoutActionCompilesOnlyWhenActionsAreNotChecked()
+        public void RuleWithoutActionCompilesOnlyWhenActionsAreNotChecked()
         {
             var facade = Facade(Store.Instalacion());
             var sinAccion = new Promocion { TextoCondicion = "Factura.Monto > 100 AND Func.IsWeekend(Factura.FechaDocumento)" };
@@ -127,7 +127,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J52_ArticleTreeOffersTheStoredCategoriesAndProductProperties()
+        public void ArticleTreeOffersTheStoredCategoriesAndProductProperties()
         {
             var facade = Facade(Store.Instalacion());
             var sufijo = Store.Unique("");
@@ -169,7 +169,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J53_GroupPromotionsRunInOrderCompoundLineDiscountsAndKeepTheBestInvoiceDiscount()
+        public void GroupPromotionsRunInOrderCompoundLineDiscountsAndKeepTheBestInvoiceDiscount()
         {
             var facade = Facade(Store.Instalacion());
             var factura = new Factura { Monto = 300, DescuentoPromoReglas = 50 };
@@ -204,7 +204,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J54_CommissionComesFromTheFirstRuleThatAppliesInTheBranchsCurrentGroup()
+        public void CommissionComesFromTheFirstRuleThatAppliesInTheBranchsCurrentGroup()
         {
             var ids = Store.Instalacion();
             var facade = Facade(ids);

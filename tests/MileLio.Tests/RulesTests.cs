@@ -56,7 +56,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J51_PromotionRuleCompilesToItsTree()
+        public void PromotionRuleCompilesToItsTree()
         {
             var regla = PR.CompileRegla(new Promocion { TextoCondicion = "Factura.Total >= 100 AND NOT Factura.Fecha = Func.Today()",
                 TextoCADA = "cada(2, Linea.ArticleCode like \"A%\") or cadasumaimporte(500, true)",
@@ -98,7 +98,7 @@ namespace MileLio.Tests
         }
 
         [Fact]
-        public void J53_PromotionAppliesItsActionToTheInvoice()
+        public void PromotionAppliesItsActionToTheInvoice()
         {
             var acciones = Ejecutar(NuevaFactura(60, 40, 90), "Factura.Total > 100", null, "APPLYCHEAPESTAITEMDISCOUNT(10, Linea.ItemUnitPrice >= 50)");
 
