@@ -6,7 +6,9 @@ ROOT = os.path.abspath(os.path.join(GEN, '..', '..'))
 import json, re, sys, glob
 D = json.load(open(os.path.join(GEN, 'ents.json'))); ENTS, TABLES = D['ents'], D['tables']
 code = ""
-for f in glob.glob(os.path.join(ROOT, '00[1-8]*/**/*.cs'), recursive=True):
+for f in (f for d in ('MileLio.Common.BL', 'RuleFunctions', 'MileLio.Entities', 'MileLio.ParserReglas', 'MileLio.Branch.BL',
+                      'MileLio.AsientosCommon', 'MileLio.CommisionsEngine', 'MileLio.Server.BL')
+          for f in glob.glob(os.path.join(ROOT, d, '**/*.cs'), recursive=True)):
     if 'Edm_EntityMappingGeneratedViews' in f: continue
     code += open(f, encoding='utf-8-sig', errors='ignore').read()
 lines = open(os.path.join(GEN, 'spec.txt')).read().split('\n')

@@ -3,7 +3,7 @@ GEN = os.path.dirname(os.path.abspath(__file__))
 ROOT = os.path.abspath(os.path.join(GEN, '..', '..'))
 import re, glob, json
 src = ""
-for f in sorted(glob.glob(os.path.join(ROOT, '003_EdmEntityMappingGeneratedViews/src/Edm_EntityMappingGeneratedViews/*.cs'))):
+for f in sorted(glob.glob(os.path.join(ROOT, 'Edm_EntityMappingGeneratedViews/*.cs'))):
     src += open(f, encoding='utf-8-sig').read() + "\n"
 meths = re.split(r'\n\s*(?:private|public|internal)[^\n]*GetView(\d+)\(\)', src)
 LIT = r'@"((?:[^"]|"")*)"|"((?:[^"\\]|\\.)*)"'

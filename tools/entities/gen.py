@@ -7,7 +7,7 @@ import json, re, sys, os
 from xml.sax.saxutils import escape as xml_escape
 D = json.load(open(os.path.join(GEN, 'ents.json')))
 ENTS, TABLES = D['ents'], D['tables']
-OUT = os.path.join(ROOT, '003_EdmEntityMappingGeneratedViews/src/MileLio/Entities')
+OUT = os.path.join(ROOT, 'MileLio.Entities/Entities')
 SKIP_CS = {'Unidad', 'ConfiguracionContableEmpresa', 'VWFacturas'}  # classes already written by hand in the first commit
 
 class E:

@@ -5,11 +5,11 @@ GEN = os.path.dirname(os.path.abspath(__file__))
 ROOT = os.path.abspath(os.path.join(GEN, '..', '..'))
 import json, re, sys
 D = json.load(open(os.path.join(GEN, 'ents.json'))); ENTS = D['ents']
-OUT = os.path.join(ROOT, '003_EdmEntityMappingGeneratedViews/src/MileLio/Entities/MileLioEntities.Sets.cs')
+OUT = os.path.join(ROOT, 'MileLio.Entities/Entities/MileLioEntities.Sets.cs')
 fields = open(os.path.join(GEN, 'fields.txt')).read().strip().split('\n')
 sets = [l.split() for l in open(os.path.join(GEN, 'sets.txt')).read().strip().split('\n') if l.strip()]  # Type [SetName] [nofilter] [all / emptyall: also the unfiltered _XSet and _EmptyXSet / only _EmptyXSet] [include=...]
 import os as _os
-_given = ''.join(open(_os.path.join(ROOT, '003_EdmEntityMappingGeneratedViews/src/MileLio/Entities', f), encoding='utf-8-sig').read() for f in ('MileLioEntities.cs', 'MileLioEntities.Context.cs'))
+_given = ''.join(open(_os.path.join(ROOT, 'MileLio.Entities/Entities', f), encoding='utf-8-sig').read() for f in ('MileLioEntities.cs', 'MileLioEntities.Context.cs'))
 def _exists(prop): return re.search(r'public ObjectQuery<\w+> ' + prop + r'\b', _given) is not None
 # Only the set properties that the code reads by name (GenericCommonMgr falls back from EmptyXSet to XSet)
 _code = ''.join(open(_os.path.join(d, f), encoding='utf-8-sig', errors='ignore').read() for d, ds, fs in _os.walk(ROOT) if not re.search(r'/(bin|obj|\.git)(/|$)', d)
