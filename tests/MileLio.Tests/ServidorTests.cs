@@ -245,6 +245,9 @@ namespace MileLio.Tests
             Assert.Throws<BusinessException>(() => facade.SaveTipoMovimientoCaja(sistema));
             var conversion = new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = gr };
             facade.SaveConversionUnidadList(new List<ConversionUnidad> { conversion });
+            conversion.StartTracking();
+            conversion.UnidadOrigen = gr; conversion.UnidadDestino = kg;
+            facade.SaveConversionUnidadList(new List<ConversionUnidad> { conversion });
             Assert.Throws<BusinessException>(() => facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = gr, UnidadDestino = kg } }));
             Assert.Throws<BusinessException>(() => facade.SaveConversionUnidadList(new List<ConversionUnidad> { new ConversionUnidad { UnidadOrigen = kg, UnidadDestino = kg } }));
             facade.SaveConversionUnidadList(new List<ConversionUnidad> { conversion });
@@ -255,6 +258,7 @@ namespace MileLio.Tests
             {
                 Assert.Equal("Ventas", ctx.TipoMovimientoCajaSet.Single(x => x.IDTipoMovimientoCaja == sistema.IDTipoMovimientoCaja).Nombre);
                 Assert.Equal(1, ctx.ConversionUnidadSet.Count(x => x.IDUnidadOrigen == kg.IDUnidad || x.IDUnidadDestino == kg.IDUnidad));
+                Assert.Equal(gr.IDUnidad, ctx.ConversionUnidadSet.Single(x => x.IDConversionUnidad == conversion.IDConversionUnidad).IDUnidadOrigen);
                 Assert.True(ctx.MapeoCodigosSistemaSet.Any(x => x.IDMapeo == mapeo.IDMapeo));
             }
         }
