@@ -67,7 +67,7 @@ namespace MileLio.Common.BL
                         pUnitHasta = new ProductoCommonMgr(context, this.CallerUser, this.Empresa, sucursal).GetPrecioSKUEmpresaForFacturacion(skuEmp.ID, remitoActual.IDCliente, monedaSuc, null,sucursal);
 
                 }
-                return new StockCommonMgr(context, this.CallerUser, this.Empresa, sucursal).CreateRemitoLinea(sucursal.GetEntityID(), skuEmp, remitoActual, cant, pUnitHasta, pUnitHasta);
+                return new StockCommonMgr(context, this.CallerUser, this.Empresa, sucursal).CreateRemitoLinea(sucursal != null ? sucursal.GetEntityID() : null, skuEmp, remitoActual, cant, pUnitHasta, pUnitHasta);
             }
             catch (Exception e)
             {

@@ -248,6 +248,10 @@ namespace MileLio.Tests
             }
             Assert.Equal(-5, EnDeposito(facade, t, t.IDDeposito));
             Assert.Throws<BusinessException>(() => facade.BorrarRemito(enviar.GetEntityID(), null));
+
+            // A line made without a branch has no price to read and is priced at 0.
+            var linea = facade.CreateRemitoLinea(null, new SKUEmpresa { IDSKUEmpresa = t.IDSKUEmpresa }, enviar, 6, null, null);
+            Assert.Equal(new object[] { t.IDSKUEmpresa, 6.0, 0m }, new object[] { linea.IDSKUEmpresa, linea.CantidadEnviar, linea.PrecioUnitario });
         }
 
         [Fact]
