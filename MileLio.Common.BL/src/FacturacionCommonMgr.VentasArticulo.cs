@@ -106,6 +106,7 @@ namespace MileLio.Common.BL
 						IDSucursal = (long)row["ID_SUCURSAL_FACTURA"],
 						MonedaID = (long)row["ID_MONEDA"],
 						Unidades = (double)row["CANTIDAD"],
+						Importe = (decimal)(double)row["Importe_Articulos"],
 						CostoVenta = (decimal)row["COSTO_SKU"],
 						Impuesto = (decimal)row["IMPUESTO"],
 						PrecioUnitario = (decimal)row["PRECIO_UNITARIO"],
