@@ -163,7 +163,7 @@ namespace MileLio.Common.BL
                 if (esArqueoCierre)
 					linea.ImporteML = (Math.Abs(valorArqueo.MontoRealML));
                 else
-                        linea.ImporteML = Math.Abs(valorArqueo.MontoTeorico * ValorCotizacioEnArqueo);
+                        linea.ImporteML = valorArqueo.MontoReal != 0 ? Math.Abs(valorArqueo.MontoTeorico * ValorCotizacioEnArqueo) : Math.Abs(valorArqueo.MontoTeoricoML);
                 if (valorArqueo.TipoValorArqueo == TipoValorArqueo.MedioPago)
                 {
                     if (valorArqueo.TipoMedioPago.TipoMPago == TipoMPago.TarjetaCredito)

@@ -13,6 +13,7 @@ namespace MileLio.Tests
     public class AsientosTests
     {
         // A day of one cash box: opened with 100 in cash, one sale of 100 + 22% VAT, closed with 222; the cash account is netted.
+        // It also holds 10 dollars (400 in pesos), left uncounted at the opening and counted at the closing.
         static long CierreDeCaja(Tuple<long, long, long> ids, DateTime dia)
         {
             using (var ctx = Store.NewContext())
@@ -22,6 +23,7 @@ namespace MileLio.Tests
                 sucursal.Cont_Nro_CC = "CC1";
                 var empresa = ctx.EmpresaSet.Single(e => e.IDEmpresa == ids.Item2);
                 var pesos = new Moneda { Codigo = "UYU", Nombre = "Pesos", Simbolo = "$" };
+                var dolares = new Moneda { Codigo = "USD", Nombre = "Dólares", Simbolo = "U$S" };
                 var iva = new Impuesto { Nombre = "IVA", Tasa = 22 };
                 empresa.Moneda = pesos;
                 empresa.ImpuestoIVA = iva;
@@ -36,6 +38,7 @@ namespace MileLio.Tests
                 ctx.ApplyChanges(empresa);
                 ctx.ApplyChanges(new ConfiguracionContableEmpresa { IDEmpresa = ids.Item2, CuentaRedondeo = cuenta("4901"), CuentaRecargos = cuenta("4902"), CuentaDescuentos = cuenta("4903"), NombreAuxiliarSucursales = "Locales" });
                 ctx.ApplyChanges(new TipoMedioPagoEmpresa { IDEmpresa = ids.Item2, TipoMedioPago = efectivo, Moneda = pesos, CuentaContable = ctaCaja });
+                ctx.ApplyChanges(new TipoMedioPagoEmpresa { IDEmpresa = ids.Item2, TipoMedioPago = efectivo, Moneda = dolares, CuentaContable = cuenta("1102") });
                 ctx.ApplyChanges(new ImpuestoEmpresa { IDEmpresa = ids.Item2, Impuesto = iva, CuentaContable = ctaIva });
                 ctx.SaveChanges();
 
@@ -44,6 +47,7 @@ namespace MileLio.Tests
                 {
                     var a = new ArqueoCaja { Caja = caja, Fecha = dia.AddHours(9 + 9 * tipo), tTipoArqueo = tipo, IDUsuarioAuditoria = ids.Item1 };
                     a.Valores.Add(new ArqueoValorCaja { Nombre = "Efectivo", Moneda = pesos, TipoMedioPago = efectivo, MontoTeorico = teorico, MontoReal = real, MontoRealML = real });
+                    a.Valores.Add(new ArqueoValorCaja { Nombre = "Dólares", Moneda = dolares, TipoMedioPago = efectivo, MontoTeorico = 10, MontoTeoricoML = 400, MontoReal = 10 * tipo, MontoRealML = 400 * tipo });
                     return a;
                 };
                 var apertura = arqueo(0, 100, 100);
@@ -107,7 +111,7 @@ namespace MileLio.Tests
             var asiento = AsientoContable.ReadFromFileFile(archivo);
             Assert.Equal("P", asiento.FlagBalancea);
             Assert.True(asiento.AsientoBalancea());
-            Assert.Equal(new[] { "4101 C 100 //CC1", "2141 C 22 //", "1101 D 122 AUX1/Locales/" },
+            Assert.Equal(new[] { "1102 C 400 //", "1102 D 400 //", "4101 C 100 //CC1", "2141 C 22 //", "1101 D 122 AUX1/Locales/" },
                 asiento.Lineas.Select(l => string.Format("{0} {1} {2:0} {3}/{4}/{5}", l.Cta, l.EsDebe ? "D" : "C", l.ImporteML, l.Auxiliar, l.NombreAuxiliar, l.CC)));
             using (var ctx = Store.NewContext())
                 Assert.NotNull(ctx.ArqueoCajaSet.Single(a => a.IDArqueoCaja == idCierre.ID).FechaPasajeContabilidad);
