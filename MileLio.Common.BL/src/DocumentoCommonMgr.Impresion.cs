@@ -222,6 +222,10 @@ namespace MileLio.Common.BL
 				rep = new RemitoReport();
 			if (documento.TipoDocumento.Tipo == TipoDoc.Pedido)
 				rep = new PedidoReport();
+			if (reporteLayout != null) {
+				rep = new XtraReport();
+				ReportsUtils.LoadLayout(reporteLayout.Layout, rep);
+			}
 
 			IList dataSource = new ArrayList();
 			dataSource.Add(documento);

@@ -185,6 +185,10 @@ namespace MileLio.Tests
                 manual = NuevoTipo(ctx, TipoDoc.Factura, ModoImpresion.Disabled);
                 ctx.ApplyChanges(pos);
                 ctx.SaveChanges();
+                // A document's report is built from the configured layout, whatever the document's type.
+                var sucursal = ctx.SucursalSet.Single(s => s.IDSucursal == ids.Item3);
+                var interno = new Remito { TipoDocumento = NuevoTipo(ctx, TipoDoc.RemitoInterno, ModoImpresion.Impresora) };
+                Assert.Equal(new byte[] { 4 }, new DocumentoCommonMgr(ctx, null, sucursal.Empresa, sucursal).CreateDocumentReport(guardados[0], interno).Layout);
             }
             facade.SaveFormularioNumerador(form);
             string motivo;
